@@ -1,0 +1,34 @@
+using UnityEngine;
+
+/// <summary>
+/// Also ticks in the editor.
+/// </summary>
+[ExecuteInEditMode]
+public class AutoSetNoActive : MonoBehaviour
+{
+
+    public float LifeTime = 0.5f;
+    public float CurTime = 0;
+    // Use this for initialization
+    void Start()
+    {
+        // Start runs only once, so a reactivated object keeps its elapsed time and hides on its
+        // next frame.
+        CurTime = 0;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        UpdateActive();
+    }
+
+    public void UpdateActive()
+    {
+        CurTime += Time.deltaTime;
+        if (CurTime > LifeTime)
+        {
+            this.gameObject.SetActive(false);
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using Data;
+using UnityEngine;
+using System;
+using CppInterface;
+using CppMsg;
+using Common;
+using DataConfig;
+using GameLogic.UI;
+using Newbie = NewbieModule.Logic;
+
+using ResData;
+
+/// <summary>
+/// Windows平台登录逻辑管理器
+/// </summary>
+[Obsolete]
+public class LogicMgr_Windows : LoginMgr
+{
+    /// <summary>
+    /// Adds nothing over the base type.
+    /// </summary>
+    public LogicMgr_Windows()
+        : base()
+    {
+      
+    }
+}

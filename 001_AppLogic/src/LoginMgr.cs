@@ -1,0 +1,21 @@
+using UnityEngine;
+using System;
+using CppInterface;
+using CppMsg;
+using DataConfig;
+using ResData;
+using Newbie = NewbieModule.Logic;
+
+/// <summary>
+/// 平台登录逻辑管理器
+/// </summary>
+[Obsolete]
+public abstract class LoginMgr
+{
+    /// <summary>
+    /// Protected constructor, so only subclasses can create it.
+    /// </summary>
+    protected LoginMgr()
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+using ResData;
+
+// Root的确认窗体
+[System.Obsolete]
+public class ServerDialogStep1 : MonoBehaviour {
+
+}

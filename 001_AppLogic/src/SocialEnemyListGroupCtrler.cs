@@ -1,0 +1,103 @@
+using GameFramework;
+using UnityEngine;
+using System;
+using System.Collections.Generic;
+using GameLogic;
+using GameLogic.LogicObj;
+using UnityEngine.UI;
+using Common;
+
+public class SocialEnemyListGroupCtrler : SocialListGroupCtrlerBase
+{
+    private List<Enemy> data = new List<Enemy>();
+
+    // Use this for initialization
+    void Start ()
+    {
+	
+	}
+	
+	// Update is called once per frame
+	void Update ()
+    {
+	
+	}
+
+    public override void ClearOldData()
+    {
+        base.ClearOldData();
+
+        data.Clear();
+    }
+
+    /// <summary>
+    /// Nothing is recorded unless the object has a SocialFriendButton, so GetTotalNum counts only
+    /// entries that have a button.
+    /// </summary>
+    public void Add(Enemy fdata)
+    {
+        GameObject objbtn = AddObj(fdata.szName);
+        SocialFriendButton btn = objbtn.GetComponent<SocialFriendButton>();
+        if (btn)
+        {
+            btn.SetData(fdata);
+            data.Add(fdata);
+            // A repeated id replaces the button in dic, while data keeps both entries.
+            dic[fdata.id] = btn;
+            if (fdata.bFlagOnline)
+            {
+                btn.SetOnline();
+                MoveToTop(btn.gameObject);
+            }
+            else
+            {
+                // This stays where AddObj placed it. Online enemies are moved above it.
+                btn.SetOffline();
+            }
+        }
+    }
+
+    public void SetOnlineState(Enemy fdata)
+    {
+        Enemy cfinddata = data.Find(item => item.id.Equals(fdata.id));
+        cfinddata.bFlagOnline = fdata.bFlagOnline;
+
+        SocialFriendButton btn = null;
+        if (dic.TryGetValue(fdata.id, out btn))
+        {
+            if (fdata.bFlagOnline)
+            {
+                // Button data is refreshed only when the enemy comes online.
+                btn.SetData(fdata);
+                btn.SetOnline();
+                MoveToTop(btn.gameObject);
+            }
+            else
+            {
+                btn.SetOffline();
+                MoveToBottom(btn.gameObject);
+            }
+        }
+    }
+
+    public int GetOnlineNum()
+    {
+        List<Enemy> lst = data.FindAll(item => item.bFlagOnline);
+
+        return lst.Count;
+    }
+
+    public int GetTotalNum()
+    {
+        return data.Count;
+    }
+
+    public override void Show(bool flag)
+    {
+        // The group stays hidden while empty, whatever flag asks.
+        if (flag && GetTotalNum() > 0)
+            base.Show(true);
+        else
+            base.Show(false);
+    }
+}
