@@ -456,22 +456,22 @@ public sealed partial class AOTDataConfig : TypeModel {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         // Wire values come from these cases, not from the enum's numeric values. Reordering the
         // enum therefore keeps the protocol unchanged. A new member needs a case here and in each
-        // matching Read, or writing it throws. For example, db_timeout goes out as 0x08 0x03.
+        // matching Read, or writing it throws. For example, RT_EXIST goes out as 0x08 0x03.
         switch (rtCode)
         {
-        case global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.success:
+        case global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.RT_SYSTEM_ERRO:
             global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
             break;
-        case global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.star_limit:
+        case global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.RT_OK:
             global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
             break;
-        case global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.passport_not_found:
+        case global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.RT_NOT_ENOUGH_INFO:
             global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
             break;
-        case global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.db_timeout:
+        case global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.RT_EXIST:
             global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
             break;
-        case global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.db_error:
+        case global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.RT_MAX:
             global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
             break;
         default:
@@ -560,31 +560,31 @@ public sealed partial class AOTDataConfig : TypeModel {
                                     // takes effect. It only lets the compiler treat returnCode as
                                     // assigned.
                                     reader.ThrowEnumException(typeof(global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode), rawCode);
-                                    returnCode = global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.success;
+                                    returnCode = global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.RT_SYSTEM_ERRO;
                                 }
                                 else
                                 {
-                                    returnCode = global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.db_error;
+                                    returnCode = global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.RT_MAX;
                                 }
                             }
                             else
                             {
-                                returnCode = global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.db_timeout;
+                                returnCode = global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.RT_EXIST;
                             }
                         }
                         else
                         {
-                            returnCode = global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.passport_not_found;
+                            returnCode = global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.RT_NOT_ENOUGH_INFO;
                         }
                     }
                     else
                     {
-                        returnCode = global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.star_limit;
+                        returnCode = global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.RT_OK;
                     }
                 }
                 else
                 {
-                    returnCode = global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.success;
+                    returnCode = global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.RT_SYSTEM_ERRO;
                 }
                 global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode parsedCode = returnCode;
                 obj.rtCode = parsedCode;
@@ -608,19 +608,19 @@ public sealed partial class AOTDataConfig : TypeModel {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-        case global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.success:
+        case global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.RT_SYSTEM_ERRO:
             global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
             return;
-        case global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.star_limit:
+        case global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.RT_OK:
             global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
             return;
-        case global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.passport_not_found:
+        case global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.RT_NOT_ENOUGH_INFO:
             global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
             return;
-        case global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.db_timeout:
+        case global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.RT_EXIST:
             global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
             return;
-        case global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.db_error:
+        case global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.RT_MAX:
             global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
             return;
         default:
@@ -651,31 +651,31 @@ public sealed partial class AOTDataConfig : TypeModel {
                             // This call throws. The fallback assignment below only satisfies
                             // definite assignment.
                             reader.ThrowEnumException(typeof(global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode), rawValue);
-                            result = global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.success;
+                            result = global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.RT_SYSTEM_ERRO;
                         }
                         else
                         {
-                            result = global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.db_error;
+                            result = global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.RT_MAX;
                         }
                     }
                     else
                     {
-                        result = global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.db_timeout;
+                        result = global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.RT_EXIST;
                     }
                 }
                 else
                 {
-                    result = global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.passport_not_found;
+                    result = global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.RT_NOT_ENOUGH_INFO;
                 }
             }
             else
             {
-                result = global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.star_limit;
+                result = global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.RT_OK;
             }
         }
         else
         {
-            result = global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.success;
+            result = global::NetMsg.MsgAddIntegralConsigneeRealS2C.returnCode.RT_SYSTEM_ERRO;
         }
         return result;
     }
@@ -770,19 +770,19 @@ public sealed partial class AOTDataConfig : TypeModel {
         // enum.
         switch (rtCode)
         {
-        case global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.success:
+        case global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.RT_SYSTEM_ERRO:
             global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
             break;
-        case global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.star_limit:
+        case global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.RT_OK:
             global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
             break;
-        case global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.passport_not_found:
+        case global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.RT_NOT_ENOUGH_INFO:
             global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
             break;
-        case global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.db_timeout:
+        case global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.RT_EXIST:
             global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
             break;
-        case global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.db_error:
+        case global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.RT_MAX:
             global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
             break;
         default:
@@ -866,31 +866,31 @@ public sealed partial class AOTDataConfig : TypeModel {
                                     // This call throws. The fallback assignment below only
                                     // satisfies definite assignment.
                                     reader.ThrowEnumException(typeof(global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode), rawCode);
-                                    returnCode = global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.success;
+                                    returnCode = global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.RT_SYSTEM_ERRO;
                                 }
                                 else
                                 {
-                                    returnCode = global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.db_error;
+                                    returnCode = global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.RT_MAX;
                                 }
                             }
                             else
                             {
-                                returnCode = global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.db_timeout;
+                                returnCode = global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.RT_EXIST;
                             }
                         }
                         else
                         {
-                            returnCode = global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.passport_not_found;
+                            returnCode = global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.RT_NOT_ENOUGH_INFO;
                         }
                     }
                     else
                     {
-                        returnCode = global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.star_limit;
+                        returnCode = global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.RT_OK;
                     }
                 }
                 else
                 {
-                    returnCode = global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.success;
+                    returnCode = global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.RT_SYSTEM_ERRO;
                 }
                 global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode parsedCode = returnCode;
                 obj.rtCode = parsedCode;
@@ -915,19 +915,19 @@ public sealed partial class AOTDataConfig : TypeModel {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-        case global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.success:
+        case global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.RT_SYSTEM_ERRO:
             global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
             return;
-        case global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.star_limit:
+        case global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.RT_OK:
             global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
             return;
-        case global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.passport_not_found:
+        case global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.RT_NOT_ENOUGH_INFO:
             global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
             return;
-        case global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.db_timeout:
+        case global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.RT_EXIST:
             global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
             return;
-        case global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.db_error:
+        case global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.RT_MAX:
             global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
             return;
         default:
@@ -956,31 +956,31 @@ public sealed partial class AOTDataConfig : TypeModel {
                             // This call throws. The fallback assignment below only satisfies
                             // definite assignment.
                             reader.ThrowEnumException(typeof(global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode), rawValue);
-                            result = global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.success;
+                            result = global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.RT_SYSTEM_ERRO;
                         }
                         else
                         {
-                            result = global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.db_error;
+                            result = global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.RT_MAX;
                         }
                     }
                     else
                     {
-                        result = global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.db_timeout;
+                        result = global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.RT_EXIST;
                     }
                 }
                 else
                 {
-                    result = global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.passport_not_found;
+                    result = global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.RT_NOT_ENOUGH_INFO;
                 }
             }
             else
             {
-                result = global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.star_limit;
+                result = global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.RT_OK;
             }
         }
         else
         {
-            result = global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.success;
+            result = global::NetMsg.MsgAddIntegralConsigneeVirtualS2C.returnCode.RT_SYSTEM_ERRO;
         }
         return result;
     }

@@ -154,15 +154,15 @@ public sealed partial class AOTDataConfig : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
-            case global::NetMsg.MsgClearLogonLockS2C.ErrCode.LOCKED_OTHER_PLATFORM:
+            case global::NetMsg.MsgClearLogonLockS2C.ErrCode.NOT_BIND:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgClearLogonLockS2C.ErrCode.LOCKED_OTHER_PLATFORM, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgClearLogonLockS2C.ErrCode.NOT_BIND, writer);
                 }
 
                 break;
-            case global::NetMsg.MsgClearLogonLockS2C.ErrCode.LOCKED_SUCCESS:
+            case global::NetMsg.MsgClearLogonLockS2C.ErrCode.INVALID:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgClearLogonLockS2C.ErrCode.LOCKED_SUCCESS, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgClearLogonLockS2C.ErrCode.INVALID, writer);
                 }
 
                 break;
@@ -182,15 +182,15 @@ public sealed partial class AOTDataConfig : TypeModel
         int raw = reader.ReadInt32();
         switch (raw)
         {
-            case (int)global::NetMsg.MsgClearLogonLockS2C.ErrCode.LOCKED_OTHER_PLATFORM:
+            case (int)global::NetMsg.MsgClearLogonLockS2C.ErrCode.NOT_BIND:
                 {
-                    result = global::NetMsg.MsgClearLogonLockS2C.ErrCode.LOCKED_OTHER_PLATFORM;
+                    result = global::NetMsg.MsgClearLogonLockS2C.ErrCode.NOT_BIND;
                 }
 
                 break;
-            case (int)global::NetMsg.MsgClearLogonLockS2C.ErrCode.LOCKED_SUCCESS:
+            case (int)global::NetMsg.MsgClearLogonLockS2C.ErrCode.INVALID:
                 {
-                    result = global::NetMsg.MsgClearLogonLockS2C.ErrCode.LOCKED_SUCCESS;
+                    result = global::NetMsg.MsgClearLogonLockS2C.ErrCode.INVALID;
                 }
 
                 break;
@@ -225,21 +225,21 @@ public sealed partial class AOTDataConfig : TypeModel
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         switch (dialogType)
         {
-            case global::NetMsg.MsgDialogBox.DialogType.Confirm:
+            case global::NetMsg.MsgDialogBox.DialogType.CONFIRM:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgDialogBox.DialogType.Confirm, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgDialogBox.DialogType.CONFIRM, writer);
                 }
 
                 break;
-            case global::NetMsg.MsgDialogBox.DialogType.Warning:
+            case global::NetMsg.MsgDialogBox.DialogType.CONFIRM_CANCEL:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgDialogBox.DialogType.Warning, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgDialogBox.DialogType.CONFIRM_CANCEL, writer);
                 }
 
                 break;
-            case global::NetMsg.MsgDialogBox.DialogType.Error:
+            case global::NetMsg.MsgDialogBox.DialogType.YES_NO:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgDialogBox.DialogType.Error, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgDialogBox.DialogType.YES_NO, writer);
                 }
 
                 break;
@@ -252,13 +252,13 @@ public sealed partial class AOTDataConfig : TypeModel
         }
         global::NetMsg.MsgDialogBox.OptType optType = obj.opt;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-        // Reconnect is the only OptType that can be written. Any other value makes the whole
+        // NONE is the only OptType that can be written. Any other value makes the whole
         // dialog fail to serialize.
         switch (optType)
         {
-            case global::NetMsg.MsgDialogBox.OptType.Reconnect:
+            case global::NetMsg.MsgDialogBox.OptType.NONE:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgDialogBox.OptType.Reconnect, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgDialogBox.OptType.NONE, writer);
                 }
 
                 break;
@@ -298,21 +298,21 @@ public sealed partial class AOTDataConfig : TypeModel
                         // field.
                         switch (raw)
                         {
-                            case (int)global::NetMsg.MsgDialogBox.DialogType.Confirm:
+                            case (int)global::NetMsg.MsgDialogBox.DialogType.CONFIRM:
                                 {
-                                    dialogType = global::NetMsg.MsgDialogBox.DialogType.Confirm;
+                                    dialogType = global::NetMsg.MsgDialogBox.DialogType.CONFIRM;
                                 }
 
                                 break;
-                            case (int)global::NetMsg.MsgDialogBox.DialogType.Warning:
+                            case (int)global::NetMsg.MsgDialogBox.DialogType.CONFIRM_CANCEL:
                                 {
-                                    dialogType = global::NetMsg.MsgDialogBox.DialogType.Warning;
+                                    dialogType = global::NetMsg.MsgDialogBox.DialogType.CONFIRM_CANCEL;
                                 }
 
                                 break;
-                            case (int)global::NetMsg.MsgDialogBox.DialogType.Error:
+                            case (int)global::NetMsg.MsgDialogBox.DialogType.YES_NO:
                                 {
-                                    dialogType = global::NetMsg.MsgDialogBox.DialogType.Error;
+                                    dialogType = global::NetMsg.MsgDialogBox.DialogType.YES_NO;
                                 }
 
                                 break;
@@ -335,9 +335,9 @@ public sealed partial class AOTDataConfig : TypeModel
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
-                            case (int)global::NetMsg.MsgDialogBox.OptType.Reconnect:
+                            case (int)global::NetMsg.MsgDialogBox.OptType.NONE:
                                 {
-                                    optType = global::NetMsg.MsgDialogBox.OptType.Reconnect;
+                                    optType = global::NetMsg.MsgDialogBox.OptType.NONE;
                                 }
 
                                 break;
@@ -365,28 +365,28 @@ public sealed partial class AOTDataConfig : TypeModel
         return obj;
     }
     /// <summary>
-    /// Standalone DialogType, written as field 1. It accepts only Confirm, Warning and Error.
+    /// Standalone DialogType, written as field 1. It accepts only CONFIRM, CONFIRM_CANCEL and YES_NO.
     /// </summary>
     private static void Write(global::NetMsg.MsgDialogBox.DialogType value, ProtoWriter writer)
     {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
-            case global::NetMsg.MsgDialogBox.DialogType.Confirm:
+            case global::NetMsg.MsgDialogBox.DialogType.CONFIRM:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgDialogBox.DialogType.Confirm, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgDialogBox.DialogType.CONFIRM, writer);
                 }
 
                 break;
-            case global::NetMsg.MsgDialogBox.DialogType.Warning:
+            case global::NetMsg.MsgDialogBox.DialogType.CONFIRM_CANCEL:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgDialogBox.DialogType.Warning, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgDialogBox.DialogType.CONFIRM_CANCEL, writer);
                 }
 
                 break;
-            case global::NetMsg.MsgDialogBox.DialogType.Error:
+            case global::NetMsg.MsgDialogBox.DialogType.YES_NO:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgDialogBox.DialogType.Error, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgDialogBox.DialogType.YES_NO, writer);
                 }
 
                 break;
@@ -404,21 +404,21 @@ public sealed partial class AOTDataConfig : TypeModel
         int raw = reader.ReadInt32();
         switch (raw)
         {
-            case (int)global::NetMsg.MsgDialogBox.DialogType.Confirm:
+            case (int)global::NetMsg.MsgDialogBox.DialogType.CONFIRM:
                 {
-                    result = global::NetMsg.MsgDialogBox.DialogType.Confirm;
+                    result = global::NetMsg.MsgDialogBox.DialogType.CONFIRM;
                 }
 
                 break;
-            case (int)global::NetMsg.MsgDialogBox.DialogType.Warning:
+            case (int)global::NetMsg.MsgDialogBox.DialogType.CONFIRM_CANCEL:
                 {
-                    result = global::NetMsg.MsgDialogBox.DialogType.Warning;
+                    result = global::NetMsg.MsgDialogBox.DialogType.CONFIRM_CANCEL;
                 }
 
                 break;
-            case (int)global::NetMsg.MsgDialogBox.DialogType.Error:
+            case (int)global::NetMsg.MsgDialogBox.DialogType.YES_NO:
                 {
-                    result = global::NetMsg.MsgDialogBox.DialogType.Error;
+                    result = global::NetMsg.MsgDialogBox.DialogType.YES_NO;
                 }
 
                 break;
@@ -432,16 +432,16 @@ public sealed partial class AOTDataConfig : TypeModel
         return result;
     }
     /// <summary>
-    /// Standalone OptType, written as field 1. Reconnect is the only accepted value.
+    /// Standalone OptType, written as field 1. NONE is the only accepted value.
     /// </summary>
     private static void Write(global::NetMsg.MsgDialogBox.OptType value, ProtoWriter writer)
     {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
-            case global::NetMsg.MsgDialogBox.OptType.Reconnect:
+            case global::NetMsg.MsgDialogBox.OptType.NONE:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgDialogBox.OptType.Reconnect, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgDialogBox.OptType.NONE, writer);
                 }
 
                 break;
@@ -459,9 +459,9 @@ public sealed partial class AOTDataConfig : TypeModel
         int raw = reader.ReadInt32();
         switch (raw)
         {
-            case (int)global::NetMsg.MsgDialogBox.OptType.Reconnect:
+            case (int)global::NetMsg.MsgDialogBox.OptType.NONE:
                 {
-                    result = global::NetMsg.MsgDialogBox.OptType.Reconnect;
+                    result = global::NetMsg.MsgDialogBox.OptType.NONE;
                 }
 
                 break;
@@ -541,38 +541,38 @@ public sealed partial class AOTDataConfig : TypeModel
     private static void Write(global::NetMsg.MsgExchangeIntegralItemS2C obj, ProtoWriter writer)
     {
         if ((object)obj.GetType() != typeof(global::NetMsg.MsgExchangeIntegralItemS2C)) { TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.MsgExchangeIntegralItemS2C), obj.GetType()); }
-        // rtCode is always written, success included. Only the five listed members are allowed.
+        // rtCode is always written, RT_SYSTEM_ERRO included. Only the five listed members are allowed.
         global::NetMsg.MsgExchangeIntegralItemS2C.returnCode rtCode = obj.rtCode;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (rtCode)
         {
-            case global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.success:
+            case global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_SYSTEM_ERRO:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.success, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_SYSTEM_ERRO, writer);
                 }
 
                 break;
-            case global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.failed:
+            case global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_OK:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.failed, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_OK, writer);
                 }
 
                 break;
-            case global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.unknowItemID:
+            case global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_NO_ENOUGH_REMAIN_COUNT:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.unknowItemID, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_NO_ENOUGH_REMAIN_COUNT, writer);
                 }
 
                 break;
-            case global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.NotEnoughItem:
+            case global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_NO_ENOUGH_INTEGRAL:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.NotEnoughItem, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_NO_ENOUGH_INTEGRAL, writer);
                 }
 
                 break;
-            case global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.notEnoughIntegral:
+            case global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_PASSPORT_NO_BIND:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.notEnoughIntegral, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_PASSPORT_NO_BIND, writer);
                 }
 
                 break;
@@ -602,40 +602,40 @@ public sealed partial class AOTDataConfig : TypeModel
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
-                            case (int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.success:
+                            case (int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_SYSTEM_ERRO:
                                 {
-                                    rtCode = global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.success;
+                                    rtCode = global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_SYSTEM_ERRO;
                                 }
 
                                 break;
-                            case (int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.failed:
+                            case (int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_OK:
                                 {
-                                    rtCode = global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.failed;
+                                    rtCode = global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_OK;
                                 }
 
                                 break;
-                            case (int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.unknowItemID:
+                            case (int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_NO_ENOUGH_REMAIN_COUNT:
                                 {
-                                    rtCode = global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.unknowItemID;
+                                    rtCode = global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_NO_ENOUGH_REMAIN_COUNT;
                                 }
 
                                 break;
-                            case (int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.NotEnoughItem:
+                            case (int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_NO_ENOUGH_INTEGRAL:
                                 {
-                                    rtCode = global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.NotEnoughItem;
+                                    rtCode = global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_NO_ENOUGH_INTEGRAL;
                                 }
 
                                 break;
-                            case (int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.notEnoughIntegral:
+                            case (int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_PASSPORT_NO_BIND:
                                 {
-                                    rtCode = global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.notEnoughIntegral;
+                                    rtCode = global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_PASSPORT_NO_BIND;
                                 }
 
                                 break;
                             default:
                                 {
                                     // An unrecognised return code throws, and the whole response
-                                    // is lost rather than mapped to failed.
+                                    // is lost rather than mapped to RT_OK.
                                     reader.ThrowEnumException(typeof(global::NetMsg.MsgExchangeIntegralItemS2C.returnCode), raw);
                                 }
 
@@ -662,33 +662,33 @@ public sealed partial class AOTDataConfig : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
-            case global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.success:
+            case global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_SYSTEM_ERRO:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.success, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_SYSTEM_ERRO, writer);
                 }
 
                 break;
-            case global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.failed:
+            case global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_OK:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.failed, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_OK, writer);
                 }
 
                 break;
-            case global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.unknowItemID:
+            case global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_NO_ENOUGH_REMAIN_COUNT:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.unknowItemID, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_NO_ENOUGH_REMAIN_COUNT, writer);
                 }
 
                 break;
-            case global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.NotEnoughItem:
+            case global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_NO_ENOUGH_INTEGRAL:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.NotEnoughItem, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_NO_ENOUGH_INTEGRAL, writer);
                 }
 
                 break;
-            case global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.notEnoughIntegral:
+            case global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_PASSPORT_NO_BIND:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.notEnoughIntegral, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_PASSPORT_NO_BIND, writer);
                 }
 
                 break;
@@ -706,33 +706,33 @@ public sealed partial class AOTDataConfig : TypeModel
         int raw = reader.ReadInt32();
         switch (raw)
         {
-            case (int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.success:
+            case (int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_SYSTEM_ERRO:
                 {
-                    result = global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.success;
+                    result = global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_SYSTEM_ERRO;
                 }
 
                 break;
-            case (int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.failed:
+            case (int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_OK:
                 {
-                    result = global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.failed;
+                    result = global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_OK;
                 }
 
                 break;
-            case (int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.unknowItemID:
+            case (int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_NO_ENOUGH_REMAIN_COUNT:
                 {
-                    result = global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.unknowItemID;
+                    result = global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_NO_ENOUGH_REMAIN_COUNT;
                 }
 
                 break;
-            case (int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.NotEnoughItem:
+            case (int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_NO_ENOUGH_INTEGRAL:
                 {
-                    result = global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.NotEnoughItem;
+                    result = global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_NO_ENOUGH_INTEGRAL;
                 }
 
                 break;
-            case (int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.notEnoughIntegral:
+            case (int)global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_PASSPORT_NO_BIND:
                 {
-                    result = global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.notEnoughIntegral;
+                    result = global::NetMsg.MsgExchangeIntegralItemS2C.returnCode.RT_PASSPORT_NO_BIND;
                 }
 
                 break;
@@ -873,39 +873,39 @@ public sealed partial class AOTDataConfig : TypeModel
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         switch (rtCode)
         {
-            case global::NetMsg.MsgLockGameS2C.ReturnCode.VALID:
+            case global::NetMsg.MsgLockGameS2C.ReturnCode.LockOk:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgLockGameS2C.ReturnCode.VALID, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgLockGameS2C.ReturnCode.LockOk, writer);
                 }
 
                 break;
-            case global::NetMsg.MsgLockGameS2C.ReturnCode.INVALID:
+            case global::NetMsg.MsgLockGameS2C.ReturnCode.unverify:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgLockGameS2C.ReturnCode.INVALID, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgLockGameS2C.ReturnCode.unverify, writer);
                 }
 
                 break;
-            case global::NetMsg.MsgLockGameS2C.ReturnCode.SUCCESS:
+            case global::NetMsg.MsgLockGameS2C.ReturnCode.frequently:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgLockGameS2C.ReturnCode.SUCCESS, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgLockGameS2C.ReturnCode.frequently, writer);
                 }
 
                 break;
-            case global::NetMsg.MsgLockGameS2C.ReturnCode.CANCEL_SUCCESS:
+            case global::NetMsg.MsgLockGameS2C.ReturnCode.LockFail:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgLockGameS2C.ReturnCode.CANCEL_SUCCESS, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgLockGameS2C.ReturnCode.LockFail, writer);
                 }
 
                 break;
-            case global::NetMsg.MsgLockGameS2C.ReturnCode.CANCEL_FAIL:
+            case global::NetMsg.MsgLockGameS2C.ReturnCode.NoExist:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgLockGameS2C.ReturnCode.CANCEL_FAIL, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgLockGameS2C.ReturnCode.NoExist, writer);
                 }
 
                 break;
-            case global::NetMsg.MsgLockGameS2C.ReturnCode.ALREADY_LOCKED:
+            case global::NetMsg.MsgLockGameS2C.ReturnCode.LockedAlready:
                 {
-                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgLockGameS2C.ReturnCode.ALREADY_LOCKED, writer);
+                    ProtoWriter.WriteInt32((int)global::NetMsg.MsgLockGameS2C.ReturnCode.LockedAlready, writer);
                 }
 
                 break;

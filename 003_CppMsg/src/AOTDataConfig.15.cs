@@ -66,22 +66,22 @@ public sealed partial class AOTDataConfig : TypeModel
 					source.ThrowEnumException(typeof(global::NetMsg.MsgLockGameS2C.ReturnCode), rawValue);
 					break;
 				case 0:
-					returnCode = global::NetMsg.MsgLockGameS2C.ReturnCode.Success;
+					returnCode = global::NetMsg.MsgLockGameS2C.ReturnCode.LockOk;
 					break;
 				case 1:
-					returnCode = global::NetMsg.MsgLockGameS2C.ReturnCode.GamePlaying;
+					returnCode = global::NetMsg.MsgLockGameS2C.ReturnCode.unverify;
 					break;
 				case 2:
-					returnCode = global::NetMsg.MsgLockGameS2C.ReturnCode.FailByPassportName;
+					returnCode = global::NetMsg.MsgLockGameS2C.ReturnCode.frequently;
 					break;
 				case 3:
-					returnCode = global::NetMsg.MsgLockGameS2C.ReturnCode.FailByUserPassword;
+					returnCode = global::NetMsg.MsgLockGameS2C.ReturnCode.LockFail;
 					break;
 				case 4:
-					returnCode = global::NetMsg.MsgLockGameS2C.ReturnCode.TransError;
+					returnCode = global::NetMsg.MsgLockGameS2C.ReturnCode.NoExist;
 					break;
 				case 5:
-					returnCode = global::NetMsg.MsgLockGameS2C.ReturnCode.FailNoMac;
+					returnCode = global::NetMsg.MsgLockGameS2C.ReturnCode.LockedAlready;
 					break;
 				}
 				instance.rtCode = returnCode;
@@ -141,7 +141,7 @@ public sealed partial class AOTDataConfig : TypeModel
 	/// </summary>
 	private static void Write(global::NetMsg.MsgLockGameS2C.ReturnCode value, global::ProtoBuf.ProtoWriter dest)
 	{
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch (value)
 		{
 		default:
@@ -149,22 +149,22 @@ public sealed partial class AOTDataConfig : TypeModel
 			// here rather than written as raw numbers.
 			global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
 			break;
-		case global::NetMsg.MsgLockGameS2C.ReturnCode.Success:
+		case global::NetMsg.MsgLockGameS2C.ReturnCode.LockOk:
 			global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 			break;
-		case global::NetMsg.MsgLockGameS2C.ReturnCode.GamePlaying:
+		case global::NetMsg.MsgLockGameS2C.ReturnCode.unverify:
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 			break;
-		case global::NetMsg.MsgLockGameS2C.ReturnCode.FailByPassportName:
+		case global::NetMsg.MsgLockGameS2C.ReturnCode.frequently:
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 			break;
-		case global::NetMsg.MsgLockGameS2C.ReturnCode.FailByUserPassword:
+		case global::NetMsg.MsgLockGameS2C.ReturnCode.LockFail:
 			global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 			break;
-		case global::NetMsg.MsgLockGameS2C.ReturnCode.TransError:
+		case global::NetMsg.MsgLockGameS2C.ReturnCode.NoExist:
 			global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
 			break;
-		case global::NetMsg.MsgLockGameS2C.ReturnCode.FailNoMac:
+		case global::NetMsg.MsgLockGameS2C.ReturnCode.LockedAlready:
 			global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
 			break;
 		}
@@ -172,7 +172,7 @@ public sealed partial class AOTDataConfig : TypeModel
 
 	/// <summary>
 	/// The value parameter is ignored, and the result depends only on the wire. The mapping must
-	/// mirror the Write overload above: 0=Success up to 5=FailNoMac.
+	/// mirror the Write overload above: 0=LockOk up to 5=LockedAlready.
 	/// </summary>
 	private static global::NetMsg.MsgLockGameS2C.ReturnCode Read(global::NetMsg.MsgLockGameS2C.ReturnCode value, global::ProtoBuf.ProtoReader source)
 	{
@@ -184,22 +184,22 @@ public sealed partial class AOTDataConfig : TypeModel
 			source.ThrowEnumException(typeof(global::NetMsg.MsgLockGameS2C.ReturnCode), rawValue);
 			break;
 		case 0:
-			result = global::NetMsg.MsgLockGameS2C.ReturnCode.Success;
+			result = global::NetMsg.MsgLockGameS2C.ReturnCode.LockOk;
 			break;
 		case 1:
-			result = global::NetMsg.MsgLockGameS2C.ReturnCode.GamePlaying;
+			result = global::NetMsg.MsgLockGameS2C.ReturnCode.unverify;
 			break;
 		case 2:
-			result = global::NetMsg.MsgLockGameS2C.ReturnCode.FailByPassportName;
+			result = global::NetMsg.MsgLockGameS2C.ReturnCode.frequently;
 			break;
 		case 3:
-			result = global::NetMsg.MsgLockGameS2C.ReturnCode.FailByUserPassword;
+			result = global::NetMsg.MsgLockGameS2C.ReturnCode.LockFail;
 			break;
 		case 4:
-			result = global::NetMsg.MsgLockGameS2C.ReturnCode.TransError;
+			result = global::NetMsg.MsgLockGameS2C.ReturnCode.NoExist;
 			break;
 		case 5:
-			result = global::NetMsg.MsgLockGameS2C.ReturnCode.FailNoMac;
+			result = global::NetMsg.MsgLockGameS2C.ReturnCode.LockedAlready;
 			break;
 		}
 		// Only reached for 0 to 5, because the default branch throws.
@@ -294,24 +294,24 @@ public sealed partial class AOTDataConfig : TypeModel
 		// rtCode is always written, even when it holds the default, because this writer has no
 		// skip-if-default check.
 		global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode value = instance.rtCode;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch (value)
 		{
-		// Wire numbers 0 to 3 here are independent of MsgLockGameS2C's codes. The same name, such
-		// as TransError, maps to a different number (3 here, 4 there).
+		// Wire numbers 0 to 3 here are independent of MsgLockGameS2C's codes. The same number
+		// names a different code, such as 3 (RT_NO_CHANGE here, LockFail there).
 		default:
 			global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
 			break;
-		case global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.Success:
+		case global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.RT_SYSTEM_ERRO:
 			global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 			break;
-		case global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.AlreadySwitch:
+		case global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.RT_OK:
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 			break;
-		case global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.InvalidMac:
+		case global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.RT_REPEATED:
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 			break;
-		case global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.TransError:
+		case global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.RT_NO_CHANGE:
 			global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 			break;
 		}
@@ -357,16 +357,16 @@ public sealed partial class AOTDataConfig : TypeModel
 					source.ThrowEnumException(typeof(global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode), rawValue);
 					break;
 				case 0:
-					returnCode = global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.Success;
+					returnCode = global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.RT_SYSTEM_ERRO;
 					break;
 				case 1:
-					returnCode = global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.AlreadySwitch;
+					returnCode = global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.RT_OK;
 					break;
 				case 2:
-					returnCode = global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.InvalidMac;
+					returnCode = global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.RT_REPEATED;
 					break;
 				case 3:
-					returnCode = global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.TransError;
+					returnCode = global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.RT_NO_CHANGE;
 					break;
 				}
 				instance.rtCode = returnCode;
@@ -408,22 +408,22 @@ public sealed partial class AOTDataConfig : TypeModel
 	/// </summary>
 	private static void Write(global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode value, global::ProtoBuf.ProtoWriter dest)
 	{
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch (value)
 		{
 		default:
 			global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
 			break;
-		case global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.Success:
+		case global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.RT_SYSTEM_ERRO:
 			global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 			break;
-		case global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.AlreadySwitch:
+		case global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.RT_OK:
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 			break;
-		case global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.InvalidMac:
+		case global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.RT_REPEATED:
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 			break;
-		case global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.TransError:
+		case global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.RT_NO_CHANGE:
 			global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 			break;
 		}
@@ -443,16 +443,16 @@ public sealed partial class AOTDataConfig : TypeModel
 			source.ThrowEnumException(typeof(global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode), rawValue);
 			break;
 		case 0:
-			result = global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.Success;
+			result = global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.RT_SYSTEM_ERRO;
 			break;
 		case 1:
-			result = global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.AlreadySwitch;
+			result = global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.RT_OK;
 			break;
 		case 2:
-			result = global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.InvalidMac;
+			result = global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.RT_REPEATED;
 			break;
 		case 3:
-			result = global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.TransError;
+			result = global::NetMsg.MsgModifyIntegralConsigneeRealS2C.returnCode.RT_NO_CHANGE;
 			break;
 		}
 		return result;
@@ -533,22 +533,22 @@ public sealed partial class AOTDataConfig : TypeModel
 		// Mapping 0 to 3 must stay identical to the physical-delivery reply and to the Read
 		// overloads below.
 		global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode value = instance.rtCode;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch (value)
 		{
 		default:
 			global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
 			break;
-		case global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.Success:
+		case global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.RT_SYSTEM_ERRO:
 			global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 			break;
-		case global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.AlreadySwitch:
+		case global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.RT_OK:
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 			break;
-		case global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.InvalidMac:
+		case global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.RT_REPEATED:
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 			break;
-		case global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.TransError:
+		case global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.RT_NO_CHANGE:
 			global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 			break;
 		}
@@ -595,16 +595,16 @@ public sealed partial class AOTDataConfig : TypeModel
 					source.ThrowEnumException(typeof(global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode), rawValue);
 					break;
 				case 0:
-					returnCode = global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.Success;
+					returnCode = global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.RT_SYSTEM_ERRO;
 					break;
 				case 1:
-					returnCode = global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.AlreadySwitch;
+					returnCode = global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.RT_OK;
 					break;
 				case 2:
-					returnCode = global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.InvalidMac;
+					returnCode = global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.RT_REPEATED;
 					break;
 				case 3:
-					returnCode = global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.TransError;
+					returnCode = global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.RT_NO_CHANGE;
 					break;
 				}
 				instance.rtCode = returnCode;
@@ -640,22 +640,22 @@ public sealed partial class AOTDataConfig : TypeModel
 
 	private static void Write(global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode value, global::ProtoBuf.ProtoWriter dest)
 	{
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch (value)
 		{
 		default:
 			global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
 			break;
-		case global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.Success:
+		case global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.RT_SYSTEM_ERRO:
 			global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 			break;
-		case global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.AlreadySwitch:
+		case global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.RT_OK:
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 			break;
-		case global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.InvalidMac:
+		case global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.RT_REPEATED:
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 			break;
-		case global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.TransError:
+		case global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.RT_NO_CHANGE:
 			global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 			break;
 		}
@@ -675,16 +675,16 @@ public sealed partial class AOTDataConfig : TypeModel
 			source.ThrowEnumException(typeof(global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode), rawValue);
 			break;
 		case 0:
-			result = global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.Success;
+			result = global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.RT_SYSTEM_ERRO;
 			break;
 		case 1:
-			result = global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.AlreadySwitch;
+			result = global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.RT_OK;
 			break;
 		case 2:
-			result = global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.InvalidMac;
+			result = global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.RT_REPEATED;
 			break;
 		case 3:
-			result = global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.TransError;
+			result = global::NetMsg.MsgModifyIntegralConsigneeVirtualS2C.returnCode.RT_NO_CHANGE;
 			break;
 		}
 		return result;

@@ -17,16 +17,16 @@ public sealed partial class AOTDataConfig : TypeModel
         switch (number)
         {
             case 0:
-                result = MsgQueryLockStatusS2C.LockStatus.PASS_UNLOCK;
+                result = MsgQueryLockStatusS2C.LockStatus.Unlock;
                 break;
             case 1:
-                result = MsgQueryLockStatusS2C.LockStatus.PASS_LOCK;
+                result = MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode;
                 break;
             case 2:
-                result = MsgQueryLockStatusS2C.LockStatus.ROLE_EXIST_UNLOCK;
+                result = MsgQueryLockStatusS2C.LockStatus.LockedWithSafeCode;
                 break;
             case 3:
-                result = MsgQueryLockStatusS2C.LockStatus.ROLE_EXIST_LOCK;
+                result = MsgQueryLockStatusS2C.LockStatus.PassportNoExist;
                 break;
             // Any number outside 0 to 3 makes the reader throw. The assignment after the throw
             // call only satisfies definite assignment, because the compiler cannot see that
@@ -66,7 +66,7 @@ public sealed partial class AOTDataConfig : TypeModel
         // Field 2 is written on every call, even when subType holds its default. The header is
         // emitted before the value is checked, so an unmapped subType throws after the header is
         // already in the writer.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         // RecordType goes out as LOGIN=1, LOGOUT=2, REGISTER=3 by explicit case, independent of
         // the enum's numeric values in code.
         switch (subType)
@@ -204,7 +204,7 @@ public sealed partial class AOTDataConfig : TypeModel
         }
 
         RecordType subType = message.subType;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         switch (subType)
         {
             case RecordType.LOGIN:
@@ -369,12 +369,12 @@ public sealed partial class AOTDataConfig : TypeModel
         }
 
         int gameVersion = message.gameVersion;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         // WriteInt32 writes a negative value as a 10-byte varint. For example, serverId -1 takes
         // 10 bytes, while 300 takes 2.
         global::ProtoBuf.ProtoWriter.WriteInt32(gameVersion, writer);
         int serverId = message.serverId;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(serverId, writer);
         string passAccount = message.passAccount;
         if (passAccount != null)
@@ -744,7 +744,7 @@ public sealed partial class AOTDataConfig : TypeModel
             case 0:
                 break;
             default:
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt64(timestamp, writer);
                 break;
         }
@@ -842,21 +842,21 @@ public sealed partial class AOTDataConfig : TypeModel
     }
 
     /// <summary>
-    /// Writes an ErrCode as field 1 with the wire numbers PASSPORT_EMPTY=11, PASSPORT_IN_LOCK=12
-    /// and PASSPORT_IN_UNLOCK=13. Any other value throws after the header is written.
+    /// Writes an ErrCode as field 1 with the wire numbers NOT_BIND=11, INVALID=12
+    /// and HAS_SECURITY_KEY=13. Any other value throws after the header is written.
     /// </summary>
     private static void Write(MsgSetLogonLockS2C.ErrCode value, global::ProtoBuf.ProtoWriter writer)
     {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case MsgSetLogonLockS2C.ErrCode.PASSPORT_EMPTY:
+            case MsgSetLogonLockS2C.ErrCode.NOT_BIND:
                 global::ProtoBuf.ProtoWriter.WriteInt32(11, writer);
                 break;
-            case MsgSetLogonLockS2C.ErrCode.PASSPORT_IN_LOCK:
+            case MsgSetLogonLockS2C.ErrCode.INVALID:
                 global::ProtoBuf.ProtoWriter.WriteInt32(12, writer);
                 break;
-            case MsgSetLogonLockS2C.ErrCode.PASSPORT_IN_UNLOCK:
+            case MsgSetLogonLockS2C.ErrCode.HAS_SECURITY_KEY:
                 global::ProtoBuf.ProtoWriter.WriteInt32(13, writer);
                 break;
             default:
@@ -875,13 +875,13 @@ public sealed partial class AOTDataConfig : TypeModel
         switch (number)
         {
             case 11:
-                errCode = MsgSetLogonLockS2C.ErrCode.PASSPORT_EMPTY;
+                errCode = MsgSetLogonLockS2C.ErrCode.NOT_BIND;
                 break;
             case 12:
-                errCode = MsgSetLogonLockS2C.ErrCode.PASSPORT_IN_LOCK;
+                errCode = MsgSetLogonLockS2C.ErrCode.INVALID;
                 break;
             case 13:
-                errCode = MsgSetLogonLockS2C.ErrCode.PASSPORT_IN_UNLOCK;
+                errCode = MsgSetLogonLockS2C.ErrCode.HAS_SECURITY_KEY;
                 break;
             default:
                 reader.ThrowEnumException(typeof(MsgSetLogonLockS2C.ErrCode), number);
@@ -1011,7 +1011,7 @@ public sealed partial class AOTDataConfig : TypeModel
         }
 
         long value = message.totalIntegral;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt64(value, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)(object)message, writer);
     }

@@ -17,7 +17,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteString(passportName, b);
 		}
 		NetMsg.MsgUnlockGameS2C.ReturnCode rtCode = a.rtCode;
-		// Field 2 is written on every call, even for SUCCEED (wire 0). A reader can therefore tell
+		// Field 2 is written on every call, even for unlockOk (wire 0). A reader can therefore tell
 		// a success reply from one where the field was never set.
 		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
 		// The wire value is mapped case by case and never taken from the enum's underlying number.
@@ -25,22 +25,22 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
 		// needs a case both here and in Read.
 		switch (rtCode)
 		{
-		case NetMsg.MsgUnlockGameS2C.ReturnCode.SUCCEED:
+		case NetMsg.MsgUnlockGameS2C.ReturnCode.unlockOk:
 			ProtoBuf.ProtoWriter.WriteInt32(0, b);
 			break;
-		case NetMsg.MsgUnlockGameS2C.ReturnCode.WRONG_PASSPORT:
+		case NetMsg.MsgUnlockGameS2C.ReturnCode.unverify:
 			ProtoBuf.ProtoWriter.WriteInt32(1, b);
 			break;
-		case NetMsg.MsgUnlockGameS2C.ReturnCode.WRONG_PASSPORT_PWD:
+		case NetMsg.MsgUnlockGameS2C.ReturnCode.unlockFail:
 			ProtoBuf.ProtoWriter.WriteInt32(2, b);
 			break;
-		case NetMsg.MsgUnlockGameS2C.ReturnCode.NOT_REQUEST:
+		case NetMsg.MsgUnlockGameS2C.ReturnCode.NoExist:
 			ProtoBuf.ProtoWriter.WriteInt32(3, b);
 			break;
-		case NetMsg.MsgUnlockGameS2C.ReturnCode.TIMEOUT:
+		case NetMsg.MsgUnlockGameS2C.ReturnCode.SafeCodeError:
 			ProtoBuf.ProtoWriter.WriteInt32(4, b);
 			break;
-		case NetMsg.MsgUnlockGameS2C.ReturnCode.DB_ERROR:
+		case NetMsg.MsgUnlockGameS2C.ReturnCode.NoLocked:
 			ProtoBuf.ProtoWriter.WriteInt32(5, b);
 			break;
 		default:
@@ -96,28 +96,28 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
 				switch (value)
 				{
 				case 0:
-					rtCode = NetMsg.MsgUnlockGameS2C.ReturnCode.SUCCEED;
+					rtCode = NetMsg.MsgUnlockGameS2C.ReturnCode.unlockOk;
 					break;
 				case 1:
-					rtCode = NetMsg.MsgUnlockGameS2C.ReturnCode.WRONG_PASSPORT;
+					rtCode = NetMsg.MsgUnlockGameS2C.ReturnCode.unverify;
 					break;
 				case 2:
-					rtCode = NetMsg.MsgUnlockGameS2C.ReturnCode.WRONG_PASSPORT_PWD;
+					rtCode = NetMsg.MsgUnlockGameS2C.ReturnCode.unlockFail;
 					break;
 				case 3:
-					rtCode = NetMsg.MsgUnlockGameS2C.ReturnCode.NOT_REQUEST;
+					rtCode = NetMsg.MsgUnlockGameS2C.ReturnCode.NoExist;
 					break;
 				case 4:
-					rtCode = NetMsg.MsgUnlockGameS2C.ReturnCode.TIMEOUT;
+					rtCode = NetMsg.MsgUnlockGameS2C.ReturnCode.SafeCodeError;
 					break;
 				case 5:
-					rtCode = NetMsg.MsgUnlockGameS2C.ReturnCode.DB_ERROR;
+					rtCode = NetMsg.MsgUnlockGameS2C.ReturnCode.NoLocked;
 					break;
 				// ThrowEnumException is expected to throw. The assignment after it only satisfies
 				// definite assignment and has no effect at run time.
 				default:
 					b.ThrowEnumException(typeof(NetMsg.MsgUnlockGameS2C.ReturnCode), value);
-					rtCode = NetMsg.MsgUnlockGameS2C.ReturnCode.SUCCEED;
+					rtCode = NetMsg.MsgUnlockGameS2C.ReturnCode.unlockOk;
 					break;
 				}
 				a.rtCode = rtCode;
@@ -162,22 +162,22 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 		switch (a)
 		{
-		case NetMsg.MsgUnlockGameS2C.ReturnCode.SUCCEED:
+		case NetMsg.MsgUnlockGameS2C.ReturnCode.unlockOk:
 			ProtoBuf.ProtoWriter.WriteInt32(0, b);
 			break;
-		case NetMsg.MsgUnlockGameS2C.ReturnCode.WRONG_PASSPORT:
+		case NetMsg.MsgUnlockGameS2C.ReturnCode.unverify:
 			ProtoBuf.ProtoWriter.WriteInt32(1, b);
 			break;
-		case NetMsg.MsgUnlockGameS2C.ReturnCode.WRONG_PASSPORT_PWD:
+		case NetMsg.MsgUnlockGameS2C.ReturnCode.unlockFail:
 			ProtoBuf.ProtoWriter.WriteInt32(2, b);
 			break;
-		case NetMsg.MsgUnlockGameS2C.ReturnCode.NOT_REQUEST:
+		case NetMsg.MsgUnlockGameS2C.ReturnCode.NoExist:
 			ProtoBuf.ProtoWriter.WriteInt32(3, b);
 			break;
-		case NetMsg.MsgUnlockGameS2C.ReturnCode.TIMEOUT:
+		case NetMsg.MsgUnlockGameS2C.ReturnCode.SafeCodeError:
 			ProtoBuf.ProtoWriter.WriteInt32(4, b);
 			break;
-		case NetMsg.MsgUnlockGameS2C.ReturnCode.DB_ERROR:
+		case NetMsg.MsgUnlockGameS2C.ReturnCode.NoLocked:
 			ProtoBuf.ProtoWriter.WriteInt32(5, b);
 			break;
 		default:
@@ -197,33 +197,33 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
 		switch (value)
 		{
 		case 0:
-			result = NetMsg.MsgUnlockGameS2C.ReturnCode.SUCCEED;
+			result = NetMsg.MsgUnlockGameS2C.ReturnCode.unlockOk;
 			break;
 		case 1:
-			result = NetMsg.MsgUnlockGameS2C.ReturnCode.WRONG_PASSPORT;
+			result = NetMsg.MsgUnlockGameS2C.ReturnCode.unverify;
 			break;
 		case 2:
-			result = NetMsg.MsgUnlockGameS2C.ReturnCode.WRONG_PASSPORT_PWD;
+			result = NetMsg.MsgUnlockGameS2C.ReturnCode.unlockFail;
 			break;
 		case 3:
-			result = NetMsg.MsgUnlockGameS2C.ReturnCode.NOT_REQUEST;
+			result = NetMsg.MsgUnlockGameS2C.ReturnCode.NoExist;
 			break;
 		case 4:
-			result = NetMsg.MsgUnlockGameS2C.ReturnCode.TIMEOUT;
+			result = NetMsg.MsgUnlockGameS2C.ReturnCode.SafeCodeError;
 			break;
 		case 5:
-			result = NetMsg.MsgUnlockGameS2C.ReturnCode.DB_ERROR;
+			result = NetMsg.MsgUnlockGameS2C.ReturnCode.NoLocked;
 			break;
 		default:
 			b.ThrowEnumException(typeof(NetMsg.MsgUnlockGameS2C.ReturnCode), value);
-			result = NetMsg.MsgUnlockGameS2C.ReturnCode.SUCCEED;
+			result = NetMsg.MsgUnlockGameS2C.ReturnCode.unlockOk;
 			break;
 		}
 		return result;
 	}
 
 	/// <summary>
-	/// The wire numbers here start at 1, not 0. LOGIN is 1, LOGOUT 2 and CHANGEROLE 3, so 0 is not
+	/// The wire numbers here start at 1, not 0. LOGIN is 1, LOGOUT 2 and REGISTER 3, so 0 is not
 	/// a valid RecordType on the wire.
 	/// </summary>
 	private static void Write(NetMsg.RecordType a, ProtoBuf.ProtoWriter b)
@@ -237,7 +237,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
 		case NetMsg.RecordType.LOGOUT:
 			ProtoBuf.ProtoWriter.WriteInt32(2, b);
 			break;
-		case NetMsg.RecordType.CHANGEROLE:
+		case NetMsg.RecordType.REGISTER:
 			ProtoBuf.ProtoWriter.WriteInt32(3, b);
 			break;
 		default:
@@ -262,7 +262,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
 			result = NetMsg.RecordType.LOGOUT;
 			break;
 		case 3:
-			result = NetMsg.RecordType.CHANGEROLE;
+			result = NetMsg.RecordType.REGISTER;
 			break;
 		default:
 			b.ThrowEnumException(typeof(NetMsg.RecordType), value);

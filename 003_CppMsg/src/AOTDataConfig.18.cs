@@ -13,7 +13,7 @@ public sealed partial class AOTDataConfig : TypeModel
 	/// match the numbers given to the same types in knownTypes in the static constructor: a type
 	/// reaches the wrong reader, or the cast throws InvalidCastException, if the two drift apart.
 	/// </summary>
-	protected internal override object Deserialize(int key, object value, ProtoReader source)
+	protected override object Deserialize(int key, object value, ProtoReader source)
 	{
 		// The case numbers run densely from 0 to 127 in the same order as the knownTypes entries,
 		// so a new type must take a fresh key in both places.

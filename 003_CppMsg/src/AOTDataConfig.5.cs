@@ -795,7 +795,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	{
 		var prop = ((CppMsg.CppMsgPassportInfo)instance).state;
-		// Invalid is the enum default and is omitted from the output. It reads back as the default
+		// NORMAL is the enum default and is omitted from the output. It reads back as the default
 		// because field 2 is then absent.
 		if (prop != default(CppMsg.CppMsgPassportInfo.PassportState))
 		{
@@ -806,10 +806,10 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 			// cast value throws rather than writing an arbitrary integer.
 			switch (value)
 			{
-				case CppMsg.CppMsgPassportInfo.PassportState.Invalid:
+				case CppMsg.CppMsgPassportInfo.PassportState.NORMAL:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)(0), dest);
 					break;
-				case CppMsg.CppMsgPassportInfo.PassportState.Valid:
+				case CppMsg.CppMsgPassportInfo.PassportState.UNVALID:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)(1), dest);
 					break;
 				default:
@@ -900,16 +900,16 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 			num2 = source.ReadInt32();
 			{
 			// The raw integer is cast first and then checked against the known members. Values
-			// other than 0 (Invalid) and 1 (Valid) raise an enum exception instead of storing an
+			// other than 0 (NORMAL) and 1 (UNVALID) raise an enum exception instead of storing an
 			// undefined state.
 			var pass_value = (CppMsg.CppMsgPassportInfo.PassportState)num2;
 			switch (pass_value)
 			{
-				case CppMsg.CppMsgPassportInfo.PassportState.Invalid:
-					pass_value = CppMsg.CppMsgPassportInfo.PassportState.Invalid;
+				case CppMsg.CppMsgPassportInfo.PassportState.NORMAL:
+					pass_value = CppMsg.CppMsgPassportInfo.PassportState.NORMAL;
 					break;
-				case CppMsg.CppMsgPassportInfo.PassportState.Valid:
-					pass_value = CppMsg.CppMsgPassportInfo.PassportState.Valid;
+				case CppMsg.CppMsgPassportInfo.PassportState.UNVALID:
+					pass_value = CppMsg.CppMsgPassportInfo.PassportState.UNVALID;
 					break;
 				default:
 					source.ThrowEnumException(typeof(CppMsg.CppMsgPassportInfo.PassportState), num2);
@@ -982,10 +982,10 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		var value = instance;
 		switch (value)
 		{
-			case CppMsg.CppMsgPassportInfo.PassportState.Invalid:
+			case CppMsg.CppMsgPassportInfo.PassportState.NORMAL:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)(0), dest);
 				break;
-			case CppMsg.CppMsgPassportInfo.PassportState.Valid:
+			case CppMsg.CppMsgPassportInfo.PassportState.UNVALID:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)(1), dest);
 				break;
 			default:
@@ -1009,11 +1009,11 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		var pass_value = (CppMsg.CppMsgPassportInfo.PassportState)num;
 		switch (pass_value)
 		{
-			case CppMsg.CppMsgPassportInfo.PassportState.Invalid:
-				pass_value = CppMsg.CppMsgPassportInfo.PassportState.Invalid;
+			case CppMsg.CppMsgPassportInfo.PassportState.NORMAL:
+				pass_value = CppMsg.CppMsgPassportInfo.PassportState.NORMAL;
 				break;
-			case CppMsg.CppMsgPassportInfo.PassportState.Valid:
-				pass_value = CppMsg.CppMsgPassportInfo.PassportState.Valid;
+			case CppMsg.CppMsgPassportInfo.PassportState.UNVALID:
+				pass_value = CppMsg.CppMsgPassportInfo.PassportState.UNVALID;
 				break;
 			default:
 				source.ThrowEnumException(typeof(CppMsg.CppMsgPassportInfo.PassportState), num);

@@ -66,7 +66,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val0 = obj.idTarget;
 		if (val0 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val0, dest);
 		}
 		else
@@ -75,7 +75,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val1 = obj.dwData;
 		if (val1 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val1, dest);
 		}
 		else
@@ -84,7 +84,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val2 = obj.ucAction;
 		if (val2 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val2, dest);
 		}
 		else
@@ -93,7 +93,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val3 = obj.usQueryType;
 		if (val3 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val3, dest);
 		}
 		else
@@ -195,7 +195,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val0 = obj.idAccount;
 		if (val0 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val0, dest);
 		}
 		else
@@ -204,7 +204,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val1 = obj.usLevel;
 		if (val1 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val1, dest);
 		}
 		else
@@ -213,7 +213,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val2 = obj.usProfession;
 		if (val2 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val2, dest);
 		}
 		else
@@ -222,7 +222,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val3 = obj.ucCanRegisterDragonride;
 		if (val3 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val3, dest);
 		}
 		else
@@ -313,7 +313,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val0 = obj.idAccount;
 		if (val0 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val0, dest);
 		}
 		else
@@ -322,7 +322,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val1 = obj.idAuthoAccount;
 		if (val1 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val1, dest);
 		}
 		else
@@ -373,7 +373,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val4 = obj.ucAmount;
 		if (val4 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val4, dest);
 		}
 		else
@@ -404,7 +404,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val6 = obj.ucAction;
 		if (val6 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val6, dest);
 		}
 		else
@@ -477,7 +477,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val0 = obj.unActionType;
 		if (val0 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val0, dest);
 		}
 		else
@@ -488,7 +488,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		int val1 = obj.dwServerSystemTime;
 		if (val1 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(val1, dest);
 		}
 		else
@@ -497,7 +497,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		int val2 = obj.dwServerTimeZone;
 		if (val2 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(val2, dest);
 		}
 		else
@@ -558,7 +558,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val0 = obj.dwType;
 		if (val0 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val0, dest);
 		}
 		else
@@ -567,7 +567,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val1 = obj.dwData;
 		if (val1 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val1, dest);
 		}
 		else
@@ -615,7 +615,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val0 = obj.ucAttributeType;
 		if (val0 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val0, dest);
 		}
 		else
@@ -624,7 +624,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val1 = obj.dwAttributeData;
 		if (val1 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val1, dest);
 		}
 		else
@@ -694,7 +694,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val2 = obj.ucLevel;
 		if (val2 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val2, dest);
 		}
 		else
@@ -703,7 +703,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val3 = obj.ucProfession;
 		if (val3 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val3, dest);
 		}
 		else
@@ -712,7 +712,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val4 = obj.ucBetrayalDays;
 		if (val4 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val4, dest);
 		}
 		else
@@ -721,7 +721,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val5 = obj.usPkValue;
 		if (val5 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val5, dest);
 		}
 		else
@@ -730,7 +730,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val6 = obj.usRank;
 		if (val6 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val6, dest);
 		}
 		else
@@ -739,7 +739,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val7 = obj.ucNobilityRank;
 		if (val7 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val7, dest);
 		}
 		else
@@ -748,7 +748,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val8 = obj.ucRelation;
 		if (val8 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val8, dest);
 		}
 		else
@@ -757,7 +757,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val9 = obj.ucStatus;
 		if (val9 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val9, dest);
 		}
 		else
@@ -766,7 +766,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val10 = obj.ucMemberTitle;
 		if (val10 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val10, dest);
 		}
 		else
@@ -775,7 +775,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val11 = obj.dwSynID_Rank;
 		if (val11 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val11, dest);
 		}
 		else
@@ -784,7 +784,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val12 = obj.dwLookFace;
 		if (val12 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val12, dest);
 		}
 		else
@@ -793,7 +793,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val13 = obj.usStatus;
 		if (val13 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(14, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val13, dest);
 		}
 		else
@@ -802,7 +802,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val14 = obj.usBattleLev;
 		if (val14 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(15, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val14, dest);
 		}
 		else
@@ -813,7 +813,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		int val15 = obj.nJoinDate;
 		if (val15 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(16, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(val15, dest);
 		}
 		else
@@ -822,7 +822,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val16 = obj.usChallengePos;
 		if (val16 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(17, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(17, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val16, dest);
 		}
 		else
@@ -833,7 +833,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val17 = obj.bSell;
 		if (val17 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(18, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(18, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val17, dest);
 		}
 		else
@@ -842,7 +842,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val18 = obj.idMember;
 		if (val18 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(19, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(19, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val18, dest);
 		}
 		else
@@ -851,7 +851,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		uint val19 = obj.bBox;
 		if (val19 != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(20, WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(20, WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(val19, dest);
 		}
 		else

@@ -20,19 +20,19 @@ public sealed partial class AOTDataConfig : TypeModel
         {
           // The header is one byte for fields 1 to 15, computed as (field << 3) | wire type. For
           // field 1 as a varint that is 0x08. A value such as 300 then adds two varint bytes.
-          ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
           ProtoWriter.WriteUInt32((uint)val0, dest);
         }
         uint val1 = obj.ucNobilityRank;
         if(val1 != (uint)default(uint))
         {
-          ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
           ProtoWriter.WriteUInt32((uint)val1, dest);
         }
         uint val2 = obj.ucLevel;
         if(val2 != (uint)default(uint))
         {
-          ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
           ProtoWriter.WriteUInt32((uint)val2, dest);
         }
         // sPk is signed and written as a plain varint, not zigzag. Any negative value, for example
@@ -40,13 +40,13 @@ public sealed partial class AOTDataConfig : TypeModel
         int val3 = obj.sPk;
         if(val3 != (int)default(int))
         {
-          ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
           ProtoWriter.WriteInt32((int)val3, dest);
         }
         uint val4 = obj.dwLookFace;
         if(val4 != (uint)default(uint))
         {
-          ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
           ProtoWriter.WriteUInt32((uint)val4, dest);
         }
         // Only null is skipped. An empty array is still written as the header plus a zero length
@@ -66,31 +66,31 @@ public sealed partial class AOTDataConfig : TypeModel
         int val7 = obj.nStatus;
         if(val7 != (int)default(int))
         {
-          ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
           ProtoWriter.WriteInt32((int)val7, dest);
         }
         uint val8 = obj.nEudProfferSort;
         if(val8 != (uint)default(uint))
         {
-          ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
           ProtoWriter.WriteUInt32((uint)val8, dest);
         }
         uint val9 = obj.nTotalProfferSort;
         if(val9 != (uint)default(uint))
         {
-          ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
           ProtoWriter.WriteUInt32((uint)val9, dest);
         }
         uint val10 = obj.usChallengePos;
         if(val10 != (uint)default(uint))
         {
-          ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
           ProtoWriter.WriteUInt32((uint)val10, dest);
         }
         uint val11 = obj.usRank;
         if(val11 != (uint)default(uint))
         {
-          ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
           ProtoWriter.WriteUInt32((uint)val11, dest);
         }
         // Writes back any unknown fields captured on read. This stays last so those fields follow
@@ -194,13 +194,13 @@ public sealed partial class AOTDataConfig : TypeModel
         uint val0 = obj.idUser;
         if(val0 != (uint)default(uint))
         {
-          ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
           ProtoWriter.WriteUInt32((uint)val0, dest);
         }
         uint val1 = obj.dwAttributeNum;
         if(val1 != (uint)default(uint))
         {
-          ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
           ProtoWriter.WriteUInt32((uint)val1, dest);
         }
         // A null list writes nothing, and an empty list also writes nothing. The two cases are
@@ -266,31 +266,31 @@ public sealed partial class AOTDataConfig : TypeModel
         uint val0 = obj.unTxtAttribute;
         if(val0 != (uint)default(uint))
         {
-          ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
           ProtoWriter.WriteUInt32((uint)val0, dest);
         }
         uint val1 = obj.unTxtStyle;
         if(val1 != (uint)default(uint))
         {
-          ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
           ProtoWriter.WriteUInt32((uint)val1, dest);
         }
         uint val2 = obj.dwTime;
         if(val2 != (uint)default(uint))
         {
-          ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
           ProtoWriter.WriteUInt32((uint)val2, dest);
         }
         uint val3 = obj.idEffectItem;
         if(val3 != (uint)default(uint))
         {
-          ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
           ProtoWriter.WriteUInt32((uint)val3, dest);
         }
         uint val4 = obj.dwLookFace;
         if(val4 != (uint)default(uint))
         {
-          ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
           ProtoWriter.WriteUInt32((uint)val4, dest);
         }
         // Each chat buffer is written as its own field 6 entry, in list order. The reader depends
@@ -307,7 +307,7 @@ public sealed partial class AOTDataConfig : TypeModel
         uint val6 = obj.dwWordsColor;
         if(val6 != (uint)default(uint))
         {
-          ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
           ProtoWriter.WriteUInt32((uint)val6, dest);
         }
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -373,13 +373,13 @@ public sealed partial class AOTDataConfig : TypeModel
         uint val0 = obj.idUser;
         if(val0 != (uint)default(uint))
         {
-          ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
           ProtoWriter.WriteUInt32((uint)val0, dest);
         }
         uint val1 = obj.dwAttributeNum;
         if(val1 != (uint)default(uint))
         {
-          ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
           ProtoWriter.WriteUInt32((uint)val1, dest);
         }
         List<CppMsgST_UserAttribStruct> val2 = obj.aUserAttrib;

@@ -1,8 +1,6 @@
 using ProtoBuf.Meta;
 
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace CppMsg
-{
 
     public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
     {
@@ -430,4 +428,3 @@ namespace CppMsg
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
     }
-}

@@ -2,9 +2,8 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
+using CppMsg;
 
-namespace CppMsg
-{
     public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
 {
     /// <summary>
@@ -551,13 +550,13 @@ namespace CppMsg
         uint id = obj.id;
         if (id != 0u)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(id, dest);
         }
         uint idOwnerPlayer = obj.idOwnerPlayer;
         if (idOwnerPlayer != 0u)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(idOwnerPlayer, dest);
         }
         // iPageIndex is signed and written with WriteInt32, so a negative page index takes ten
@@ -565,31 +564,31 @@ namespace CppMsg
         int iPageIndex = obj.iPageIndex;
         if (iPageIndex != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(iPageIndex, dest);
         }
         uint ucAction = obj.ucAction;
         if (ucAction != 0u)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(ucAction, dest);
         }
         uint ucType = obj.ucType;
         if (ucType != 0u)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(ucType, dest);
         }
         uint dwData = obj.dwData;
         if (dwData != 0u)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(dwData, dest);
         }
         uint usSize = obj.usSize;
         if (usSize != 0u)
         {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(usSize, dest);
         }
         // A null list writes nothing, and an empty list also writes nothing; the reader cannot
@@ -619,7 +618,7 @@ namespace CppMsg
         uint idItem = obj.idItem;
         if (idItem != 0u)
         {
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(idItem, dest);
         }
         // Extension data is appended last, after all known fields, so unknown fields read earlier
@@ -802,37 +801,37 @@ namespace CppMsg
         uint dwLookFace = obj.dwLookFace;
         if (dwLookFace != 0u)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(dwLookFace, dest);
         }
         uint ucAction = obj.ucAction;
         if (ucAction != 0u)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(ucAction, dest);
         }
         uint ucOnlineFlag = obj.ucOnlineFlag;
         if (ucOnlineFlag != 0u)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(ucOnlineFlag, dest);
         }
         uint ucLevel = obj.ucLevel;
         if (ucLevel != 0u)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(ucLevel, dest);
         }
         uint ucSell = obj.ucSell;
         if (ucSell != 0u)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(ucSell, dest);
         }
         uint ucBox = obj.ucBox;
         if (ucBox != 0u)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(ucBox, dest);
         }
         // Null skips field 7, but an empty array is written as a zero-length field, so a reader
@@ -846,7 +845,7 @@ namespace CppMsg
         uint idData = obj.idData;
         if (idData != 0u)
         {
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(idData, dest);
         }
         // Field 9 follows the same null-versus-empty rule as szName.
@@ -860,18 +859,16 @@ namespace CppMsg
         int nStatus = obj.nStatus;
         if (nStatus != 0)
         {
-            ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
             ProtoWriter.WriteInt32(nStatus, dest);
         }
         uint idFriend = obj.idFriend;
         if (idFriend != 0u)
         {
-            ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(idFriend, dest);
         }
         // Keeps unknown fields collected by an earlier read, placed after the known ones.
         ProtoWriter.AppendExtensionData(obj, dest);
     }
-}
-
 }

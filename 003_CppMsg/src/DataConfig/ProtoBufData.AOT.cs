@@ -1,4 +1,3 @@
-namespace DataConfig {
     public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel {
         /// <summary>
         /// Reads one ItemType message. Field numbers 1 to 65 are the wire contract, so renumbering
@@ -449,7 +448,7 @@ namespace DataConfig {
             // stringID is written even when it is 0, so every record carries at least the header
             // 0x08 and one varint byte. Example: 300 is written as 0x08 0xAC 0x02.
             uint val = instance.stringID;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
             string val1;
             // Content is written whenever it is non-null, including when it holds no characters.
@@ -547,7 +546,7 @@ namespace DataConfig {
             if (instance.GetType() != typeof(DataConfig.SafetyCheckItemDef)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(DataConfig.SafetyCheckItemDef), instance.GetType());
 
             uint val = instance.stringID;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
             string val1;
             if ((val1 = instance.Content) != null && val1 != "") {
@@ -598,4 +597,3 @@ namespace DataConfig {
             return instance;
         }
     }
-}

@@ -4,7 +4,6 @@ using Extensible = ProtoBuf.Extensible;
 using pb = global::ProtoBuf;
 
 #pragma warning disable CS1591, CS0612, CS3021
-namespace NetMsg {
 public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 {
 
@@ -246,13 +245,13 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch(value)
             {
-                case global::NetMsg.MsgPassportExamS2C.ErrCode.Success:
-                    // The wire numbers for this enum start at 11, not 0. Success goes out as 11
-                    // and Fail as 12, so the enum's own numeric values never reach the wire, and
+                case global::NetMsg.MsgPassportExamS2C.ErrCode.NOT_BIND:
+                    // The wire numbers for this enum start at 11, not 0. NOT_BIND goes out as 11
+                    // and INVALID as 12, written as literals rather than cast from the enum, and
                     // the read side must map the same pair back.
                     global::ProtoBuf.ProtoWriter.WriteInt32(11, writer);
                     break;
-                case global::NetMsg.MsgPassportExamS2C.ErrCode.Fail:
+                case global::NetMsg.MsgPassportExamS2C.ErrCode.INVALID:
                     global::ProtoBuf.ProtoWriter.WriteInt32(12, writer);
                     break;
                 default:
@@ -270,9 +269,9 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
             switch(num)
             {
                 case 11:
-                    return global::NetMsg.MsgPassportExamS2C.ErrCode.Success;
+                    return global::NetMsg.MsgPassportExamS2C.ErrCode.NOT_BIND;
                 case 12:
-                    return global::NetMsg.MsgPassportExamS2C.ErrCode.Fail;
+                    return global::NetMsg.MsgPassportExamS2C.ErrCode.INVALID;
             }
             // Any wire number other than 11 or 12 is rejected here, so a peer that adds a new
             // error code breaks decoding of the whole message until this switch learns the new
@@ -647,27 +646,27 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
                 global::ProtoBuf.ProtoWriter.WriteString(obj.passportName, writer);
             }
             global::NetMsg.MsgQueryLockStatusS2C.LockStatus status = obj.status;
-            // A status of None is never written, because protobuf treats a missing field as its
+            // A status of Unlock is never written, because protobuf treats a missing field as its
             // default. On the read side an absent field 2 leaves the status at whatever the object
             // already held, which for a fresh object is the enum's default.
-            if(status != global::NetMsg.MsgQueryLockStatusS2C.LockStatus.None)
+            if(status != global::NetMsg.MsgQueryLockStatusS2C.LockStatus.Unlock)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 switch(status)
                 {
-                    // This branch never runs from the check above, since None is filtered out
+                    // This branch never runs from the check above, since Unlock is filtered out
                     // first. It keeps the mapping table complete and identical to the standalone
                     // enum writer below, so the two can be compared line by line.
-                    case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.None:
+                    case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.Unlock:
                         global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                         break;
-                    case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.LockPassword:
+                    case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode:
                         global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                         break;
-                    case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.LockAccount:
+                    case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.LockedWithSafeCode:
                         global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                         break;
-                    case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.LockIdCard:
+                    case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.PassportNoExist:
                         global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                         break;
                     default:
@@ -716,23 +715,23 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
                               global::ProtoBuf.ProtoReader.NoteObject(z_status, reader);
                               obj = z_status;
                         }
-                        // The status starts as None so that, if the throwing call above ever
+                        // The status starts as Unlock so that, if the throwing call above ever
                         // returns, the field is assigned a defined value rather than a stale one.
-                        global::NetMsg.MsgQueryLockStatusS2C.LockStatus prop_status = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.None;
+                        global::NetMsg.MsgQueryLockStatusS2C.LockStatus prop_status = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.Unlock;
                         int value_status = reader.ReadInt32();
                         switch (value_status)
                         {
                             case 0:
-                                prop_status = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.None;
+                                prop_status = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.Unlock;
                                 break;
                             case 1:
-                                prop_status = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.LockPassword;
+                                prop_status = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode;
                                 break;
                             case 2:
-                                prop_status = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.LockAccount;
+                                prop_status = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.LockedWithSafeCode;
                                 break;
                             case 3:
-                                prop_status = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.LockIdCard;
+                                prop_status = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.PassportNoExist;
                                 break;
                             default:
                                 // An unknown lock-status number throws and aborts the whole
@@ -786,7 +785,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
         }
 
         /// <summary>
-        /// This standalone writer always emits field 1, even for None, because it encodes the enum
+        /// This standalone writer always emits field 1, even for Unlock, because it encodes the enum
         /// as a value on its own rather than as an optional member of a message. Its number table
         /// must stay the same as the one inside the message writer.
         /// </summary>
@@ -795,16 +794,16 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch(value)
             {
-                case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.None:
+                case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.Unlock:
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     break;
-                case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.LockPassword:
+                case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.LockAccount:
+                case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.LockedWithSafeCode:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.LockIdCard:
+                case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.PassportNoExist:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
                 default:
@@ -812,6 +811,5 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
                     break;
             }
         }
-}
 }
 #pragma warning restore CS1591, CS0612, CS3021

@@ -1,6 +1,4 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace ProtoBufData.AOT
-{
     using global::System;
     using global::ProtoBuf;
     using global::ProtoBuf.Meta;
@@ -31,7 +29,7 @@ namespace ProtoBufData.AOT
                 {
                     // The header for field 1 with wire type Varint (0) is (1 << 3) | 0 = 8, which
                     // fits in one byte.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -39,7 +37,7 @@ namespace ProtoBufData.AOT
                 uint val = value.dwAttributeNum;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -182,7 +180,7 @@ namespace ProtoBufData.AOT
                 // one header plus its varint, for example 300 takes 2 bytes.
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -190,7 +188,7 @@ namespace ProtoBufData.AOT
                 uint val = value.id;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -198,7 +196,7 @@ namespace ProtoBufData.AOT
                 uint val = value.dwType;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -206,7 +204,7 @@ namespace ProtoBufData.AOT
                 uint val = value.usAmount;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -214,7 +212,7 @@ namespace ProtoBufData.AOT
                 uint val = value.usAmountLimit;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -222,7 +220,7 @@ namespace ProtoBufData.AOT
                 uint val = value.ucAction;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -230,7 +228,7 @@ namespace ProtoBufData.AOT
                 uint val = value.ucStatus;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -238,7 +236,7 @@ namespace ProtoBufData.AOT
                 uint val = value.ucPosition;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -246,7 +244,7 @@ namespace ProtoBufData.AOT
                 uint val = value.ucGem1;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -254,7 +252,7 @@ namespace ProtoBufData.AOT
                 uint val = value.ucGem2;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -262,7 +260,7 @@ namespace ProtoBufData.AOT
                 uint val = value.ucMagic1;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -270,7 +268,7 @@ namespace ProtoBufData.AOT
                 uint val = value.ucMagic2;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -278,7 +276,7 @@ namespace ProtoBufData.AOT
                 uint val = value.ucMagic3;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -286,7 +284,7 @@ namespace ProtoBufData.AOT
                 uint val = value.nData;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -294,7 +292,7 @@ namespace ProtoBufData.AOT
                 uint val = value.dwLocked;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -304,7 +302,7 @@ namespace ProtoBufData.AOT
                 {
                     // From field 16 on, the header no longer fits in one byte: (16 << 3) | 0 =
                     // 128, which needs a second varint byte.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -312,7 +310,7 @@ namespace ProtoBufData.AOT
                 uint val = value.dwGemAtkType;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -320,7 +318,7 @@ namespace ProtoBufData.AOT
                 uint val = value.dwAvailabeTime;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -328,7 +326,7 @@ namespace ProtoBufData.AOT
                 uint val = value.ucEudemonAttack1;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -336,7 +334,7 @@ namespace ProtoBufData.AOT
                 uint val = value.ucEudemonAttack2;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -344,7 +342,7 @@ namespace ProtoBufData.AOT
                 uint val = value.ucEudemonAttack3;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -352,7 +350,7 @@ namespace ProtoBufData.AOT
                 uint val = value.ucEudemonAttack4;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -360,7 +358,7 @@ namespace ProtoBufData.AOT
                 uint val = value.ucSpecialEffect;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -368,7 +366,7 @@ namespace ProtoBufData.AOT
                 uint val = value.ucFlag;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(24, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(24, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -376,7 +374,7 @@ namespace ProtoBufData.AOT
                 uint val = value.ucOperType;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(25, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(25, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -384,7 +382,7 @@ namespace ProtoBufData.AOT
                 uint val = value.ucGem3;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(26, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(26, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -392,7 +390,7 @@ namespace ProtoBufData.AOT
                 uint val = value.dwProgress;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(27, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(27, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -400,7 +398,7 @@ namespace ProtoBufData.AOT
                 uint val = value.nExtraAddi;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(28, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(28, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -408,7 +406,7 @@ namespace ProtoBufData.AOT
                 uint val = value.unActiveTime;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(29, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(29, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -416,7 +414,7 @@ namespace ProtoBufData.AOT
                 uint val = value.dwGemAttr;
                 if ((val != default(uint)))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(30, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(30, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -1083,5 +1081,4 @@ namespace ProtoBufData.AOT
             global::ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
         }
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006
