@@ -1,0 +1,286 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using CppInterface;
+using CppMsg;
+using NetMsg;
+using Network;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class CoreTests
+{
+    private static byte[] Serialize(object msg)
+    {
+        MemoryStream ms = new MemoryStream();
+        new AOTDataConfig().Serialize(ms, msg);
+        return ms.ToArray();
+    }
+
+    private static T Deserialize<T>(byte[] data)
+    {
+        return (T)new AOTDataConfig().Deserialize(new MemoryStream(data), null, typeof(T), data.Length);
+    }
+
+    private static List<NativeCoreStub.Call> TakeCalls(string name)
+    {
+        List<NativeCoreStub.Call> calls = new List<NativeCoreStub.Call>();
+        for (NativeCoreStub.Call call = NativeCoreStub.TakeCall(); call != null; call = NativeCoreStub.TakeCall())
+        {
+            if (call.Name == name)
+            {
+                calls.Add(call);
+            }
+        }
+        return calls;
+    }
+
+    [Fact]
+    public void CppMsgSenderHandsTheMessageToTheCore()
+    {
+        NativeCoreStub.Reset();
+        CppMsgStrInfo msg = new CppMsgStrInfo();
+        msg.infos.Add("account");
+        msg.infos.Add("密码");
+        MySingleton<CppMsgSender>.Instance.Send(msg, CppMsgId.GuiEvent);
+        MySingleton<CppMsgSender>.Instance.Send(null, CppMsgId.CheckState);
+
+        List<NativeCoreStub.Call> calls = TakeCalls("SendReqToCpp");
+        Assert.Equal(2, calls.Count);
+        Assert.Equal((short)CppMsgId.GuiEvent, calls[0].MsgType);
+        Assert.Equal(new[] { "account", "密码" }, Deserialize<CppMsgStrInfo>(calls[0].Data).infos);
+        Assert.Equal((short)CppMsgId.CheckState, calls[1].MsgType);
+        Assert.Empty(calls[1].Data);
+    }
+
+    [Fact]
+    public void CppMsgReceiverHandsQueuedPacketsToTheirHandlers()
+    {
+        NativeCoreStub.Reset();
+        List<string> got = new List<string>();
+        HandleMsgDelegate<CppMsgStrInfo> handler = m => got.Add(string.Join(",", m.infos));
+        MessageHandlerMgr mgr = MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr;
+        mgr.RegisterDelegate<CppMsgStrInfo>((int)CppMsgId.AppLoginResult, handler);
+        try
+        {
+            CppMsgStrInfo longer = new CppMsgStrInfo();
+            longer.infos.Add("a much longer first reply");
+            CppMsgStrInfo shorter = new CppMsgStrInfo();
+            shorter.infos.Add("ok");
+            NativeCoreStub.QueueToCs((short)CppMsgId.AppLoginResult, Serialize(longer));
+            NativeCoreStub.QueueToCs(999, new byte[] { 1, 2, 3, 4, 5 });
+            NativeCoreStub.QueueToCs((short)CppMsgId.AppLoginResult, Serialize(shorter));
+
+            MySingleton<CppMsgReceiver>.Instance.OnUpdate();
+
+            // The unknown id is skipped by its length, and the reused stream doesn't leak into the
+            // shorter packet.
+            Assert.Equal(new[] { "a much longer first reply", "ok" }, got);
+        }
+        finally
+        {
+            mgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.AppLoginResult, handler);
+        }
+    }
+
+    [Fact]
+    public void CppInfoGetterReadsTheCoresReply()
+    {
+        NativeCoreStub.Reset();
+        CppMsgStrInfo reply = new CppMsgStrInfo();
+        reply.infos.Add("box_account");
+        NativeCoreStub.QueueInfoReply(Serialize(reply));
+
+        Assert.Equal("box_account", CppInfoGetter.GetCurrBoxAccount());
+        Assert.Equal(new[] { "GetCurrBoxAccount" }, Deserialize<CppMsgStrInfo>(TakeCalls("GetInfoReq")[0].Data).infos);
+        // No reply: the caller's default.
+        Assert.Equal("", CppInfoGetter.GetCurrBoxAccount());
+    }
+
+    [Fact]
+    public void EncryptorsRoundTripAndFollowTheirCode()
+    {
+        NativeCoreStub.Reset();
+        int a = LogicCppInterface.CreateEncryptor(LogicCppInterface.GetEncryptorIndex(), 11, 22);
+        int b = LogicCppInterface.CreateEncryptor(LogicCppInterface.GetEncryptorIndex(), 11, 22);
+        byte[] plain = System.Text.Encoding.ASCII.GetBytes("hello encrypted world");
+
+        byte[] buf = (byte[])plain.Clone();
+        LogicCppInterface.Encrypt(a, buf, buf.Length);
+        Assert.NotEqual(plain, buf);
+        LogicCppInterface.Decrypt(b, buf, buf.Length);
+        Assert.Equal(plain, buf);
+
+        LogicCppInterface.ChangeEncryptorCode(a, 7);
+        buf = (byte[])plain.Clone();
+        LogicCppInterface.Encrypt(a, buf, buf.Length);
+        byte[] copy = (byte[])buf.Clone();
+        LogicCppInterface.Decrypt(b, copy, copy.Length);
+        Assert.NotEqual(plain, copy);
+
+        LogicCppInterface.ChangeEncryptorCode(b, 7);
+        LogicCppInterface.Decrypt(b, buf, buf.Length);
+        Assert.Equal(plain, buf);
+    }
+
+    /// <summary>
+    /// The server's side of the wire: packets framed as NetWorkLogic frames them, in the
+    /// encryptor stream of the client's keys.
+    /// </summary>
+    private class Server : IDisposable
+    {
+        private readonly TcpListener m_Listener = new TcpListener(IPAddress.Loopback, 0);
+        private Socket m_Client;
+        private readonly int m_Recv;
+        private readonly int m_Send;
+
+        public Server()
+        {
+            m_Listener.Start();
+            m_Recv = LogicCppInterface.CreateEncryptor(LogicCppInterface.GetEncryptorIndex(), NetWorkLogic.EncryptKey1, NetWorkLogic.EncryptKey2);
+            m_Send = LogicCppInterface.CreateEncryptor(LogicCppInterface.GetEncryptorIndex(), NetWorkLogic.EncryptKey1, NetWorkLogic.EncryptKey2);
+        }
+
+        public int Port
+        {
+            get { return ((IPEndPoint)m_Listener.LocalEndpoint).Port; }
+        }
+
+        public void Accept()
+        {
+            m_Client = m_Listener.AcceptSocket();
+            m_Client.ReceiveTimeout = 5000;
+        }
+
+        public void Send(short id, byte[] body)
+        {
+            byte[] packet = new byte[body.Length + 4];
+            BitConverter.GetBytes((short)packet.Length).CopyTo(packet, 0);
+            BitConverter.GetBytes(id).CopyTo(packet, 2);
+            body.CopyTo(packet, 4);
+            LogicCppInterface.Encrypt(m_Send, packet, packet.Length);
+            m_Client.Send(packet);
+        }
+
+        public KeyValuePair<short, byte[]> Receive()
+        {
+            byte[] header = ReadExactly(4);
+            byte[] body = ReadExactly(BitConverter.ToInt16(header, 0) - 4);
+            return new KeyValuePair<short, byte[]>(BitConverter.ToInt16(header, 2), body);
+        }
+
+        private byte[] ReadExactly(int n)
+        {
+            byte[] buf = new byte[n];
+            for (int got = 0; got < n;)
+            {
+                got += m_Client.Receive(buf, got, n - got, SocketFlags.None);
+            }
+            LogicCppInterface.Decrypt(m_Recv, buf, n);
+            return buf;
+        }
+
+        public void CloseClient()
+        {
+            m_Client.Close();
+        }
+
+        public void Dispose()
+        {
+            m_Client?.Close();
+            m_Listener.Stop();
+        }
+    }
+
+    private static void RunUntil(NetWorkLogic net, Func<bool> done)
+    {
+        DateTime end = DateTime.Now.AddSeconds(5);
+        bool bDone;
+        while (!(bDone = done()) && DateTime.Now < end)
+        {
+            net.Update();
+            System.Threading.Thread.Sleep(5);
+        }
+        Assert.True(bDone);
+    }
+
+    [Fact]
+    public void NetWorkLogicTalksToAServer()
+    {
+        NativeCoreStub.Reset();
+        NetWorkLogic net = new NetWorkLogic(true, true, true);
+        List<string> results = new List<string>();
+        List<int> lost = new List<int>();
+        Action<int, bool, string> onResult = (index, ok, text) => results.Add(index + ":" + ok);
+        Action<int> onLost = index => lost.Add(index);
+        MessageHelper.AddListener<int, bool, string>(MessageName.NetworkConnectServerResult, onResult);
+        MessageHelper.AddListener<int>(MessageName.NetworkConnectLose, onLost);
+        try
+        {
+            using (Server server = new Server())
+            {
+                // Sent before the connection: kept as backup, sent again once asked for.
+                MsgLockGameC2S early = new MsgLockGameC2S();
+                early.passportName = "early";
+                net.SendPacket(early, (int)MessageId._Msg_LockGameC2S);
+                net.Update();
+
+                net.ConnectToServer("127.0.0.1", server.Port, 500, 5);
+                server.Accept();
+                RunUntil(net, () => results.Count > 0);
+                Assert.Equal(net.CppNetWorkLogicIndex + ":True", results[0]);
+                Assert.True(net.IsConnected());
+
+                MsgQueryLockStatusC2S query = new MsgQueryLockStatusC2S();
+                query.passportName = "p1";
+                net.SendPacket(query, (int)MessageId._Msg_QueryLockStatusC2S);
+                net.Update();
+                KeyValuePair<short, byte[]> packet = server.Receive();
+                Assert.Equal((short)MessageId._Msg_QueryLockStatusC2S, packet.Key);
+                Assert.Equal("p1", Deserialize<MsgQueryLockStatusC2S>(packet.Value).passportName);
+
+                net.SendBackUp();
+                net.Update();
+                packet = server.Receive();
+                Assert.Equal("early", Deserialize<MsgLockGameC2S>(packet.Value).passportName);
+
+                List<MsgQueryLockStatusS2C> replies = new List<MsgQueryLockStatusS2C>();
+                net.msgHandlerMgr.RegisterDelegate<MsgQueryLockStatusS2C>((int)MessageId._Msg_QueryLockStatusS2C, replies.Add);
+                MsgQueryLockStatusS2C reply = new MsgQueryLockStatusS2C();
+                reply.passportName = "p1";
+                reply.status = MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode;
+                server.Send((short)MessageId._Msg_QueryLockStatusS2C, Serialize(reply));
+                server.Send((short)MessageId._MSG_TALK, new byte[] { 9, 8, 7 });
+                RunUntil(net, () => replies.Count > 0);
+                Assert.Equal(MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode, replies[0].status);
+
+                // The struct message went on to the core.
+                RunUntil(net, () => TakeCalls("HandleNetMsg").Exists(c => c.MsgType == (short)MessageId._MSG_TALK && c.Data.Length == 3));
+
+                server.CloseClient();
+                RunUntil(net, () => lost.Count > 0);
+                Assert.Equal(net.CppNetWorkLogicIndex, lost[0]);
+                Assert.False(net.IsConnected());
+            }
+
+            // Nobody listens on the port any more: the connect fails and says so.
+            int port;
+            using (Server closed = new Server())
+            {
+                port = closed.Port;
+            }
+            results.Clear();
+            net.ConnectToServer("127.0.0.1", port, 500, 5);
+            RunUntil(net, () => results.Count > 0);
+            Assert.Equal(net.CppNetWorkLogicIndex + ":False", results[0]);
+        }
+        finally
+        {
+            MessageHelper.RemoveListener<int, bool, string>(MessageName.NetworkConnectServerResult, onResult);
+            MessageHelper.RemoveListener<int>(MessageName.NetworkConnectLose, onLost);
+        }
+    }
+}
