@@ -1,5 +1,4 @@
 using UnityEngine;
-using DataCenter;
 using UnityEngine.UI;
 
 public class GUILoadingPanel : MonoBehaviour

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using GameConfig;
 using GameContent.Config;
 using ProtoBuf;
 using UnityEngine;

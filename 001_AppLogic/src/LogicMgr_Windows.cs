@@ -3,12 +3,8 @@ using UnityEngine;
 using System;
 using CppInterface;
 using CppMsg;
-using Common;
 using DataConfig;
-using GameLogic.UI;
-using Newbie = NewbieModule.Logic;
 
-using ResData;
 
 /// <summary>
 /// Windows平台登录逻辑管理器

@@ -3,8 +3,6 @@ using System;
 using CppInterface;
 using CppMsg;
 using DataConfig;
-using ResData;
-using Newbie = NewbieModule.Logic;
 
 /// <summary>
 /// 平台登录逻辑管理器

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using UdpLib;
 using CppMsg;
 using System.IO;
 using XMLParse;

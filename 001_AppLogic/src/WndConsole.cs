@@ -6,11 +6,7 @@ using System.IO;
 using System.Linq;
 using Base;
 using XMLParse;
-using ProtoTable;
-using DataTable;
-using ClientServiceTable;
 using System.Text;
-using CoroutineTasks;
 
 /**
 * 콘솔창

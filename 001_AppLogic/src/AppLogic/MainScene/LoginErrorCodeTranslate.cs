@@ -1,5 +1,3 @@
-using Module.Log;
-
 namespace AppLogic.MainScene
 {
     internal class LoginErrorCodeTranslate

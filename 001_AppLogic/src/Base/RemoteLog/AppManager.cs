@@ -1,24 +1,17 @@
 using UnityEngine;
 using ProtoBuf.Meta;
-using Protocol;
 using CppInterface;
 using CppMsg;
 using Network;
 using AppLogic;
-using ResData;
-using JaldeLio.Table;
 using AppLogic.MainScene.Passport;
-using AppLogic.BaseTableData;
 using AppLogic.MainScene.AppSafetyCheck;
 using AppLogic.MainScene.ConnectionLog;
 using AppLogic.MainScene.Integral;
-using JaldeLio;
 using Base.RemoteLog;
-using BattleData;
-using Network.GameData;
 using AppLogic.MainScene.Login;
 using AppLogic.MainScene.Common;
-using AppLogic.AppMainScene;
+using static AppLogic.AppMainScene;
 
 /// <summary>
 /// App单例

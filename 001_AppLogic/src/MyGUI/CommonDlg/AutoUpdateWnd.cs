@@ -1,6 +1,5 @@
 using AppLogic;
 using Base;
-using MyGUI.Common;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,9 +1,7 @@
 using Network;
 using UnityEngine;
 using System.Collections.Generic;
-using GameFramework;
 using AppLogic.MainScene.ScoreMall;
-using Common;
 using CppInterface;
 using MyGUI.CommonDlg;
 using GameContent.Config;

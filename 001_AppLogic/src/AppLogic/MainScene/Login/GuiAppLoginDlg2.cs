@@ -1,4 +1,4 @@
-using Common;
+using CommonDlg = MyGUI.CommonDlg;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

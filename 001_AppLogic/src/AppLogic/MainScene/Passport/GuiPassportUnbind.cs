@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
 using MyGUI.CommonDlg;
-using GameFramework;
+using CommonDlg = MyGUI.CommonDlg;
 using CppInterface;
 using AppLogic.MainScene.AppSafetyCheck;
 using System.Text.RegularExpressions;

@@ -2,21 +2,16 @@ using System;
 using System.Collections.Generic;
 using AppLogic.MainScene.AppSafetyCheck;
 using AppLogic.MainScene.Common;
-using AppLogic.MainScene.GuiContent;
 using AppLogic.MainScene.Passport;
 using Base;
-using Base.XML;
 using CppInterface;
 using CppMsg;
-using MAsset;
 using MyGUI.CommonDlg;
 using MyGUI.GUICtrl;
-using MyGUI.Template;
 using Network;
 using ProtoBuf;
 using UnityEngine;
 using UnityEngine.UI;
-using ZyGames;
 
 namespace AppLogic.MainScene.Passport
 {

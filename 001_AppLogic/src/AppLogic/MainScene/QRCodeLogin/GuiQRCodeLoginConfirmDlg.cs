@@ -1,15 +1,11 @@
 using MyGUI.CommonDlg;
 using MyGUI.GUICtrl;
 using Base;
-using ZyGames;
 using CppMsg;
 using MyGUI;
-using MyGUI.GUIManager;
 using UnityEngine.UI;
-using Base.Value;
 using CppInterface;
 using UnityEngine;
-using MyGUI.Template;
 using GameLogic.Login;
 using AppLogic.MainScene.Passport;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using AppLogic.MainScene.UserInfo;
 
 namespace AppLogic.MainScene.QRCodeLogin
 {

@@ -1,11 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
-using MyTools;
-using CommLogic;
 using CppMsg;
 using MyGUI;
 using MyGUI.GUICtrl;
-using Flash;
 
 
 namespace AppLogic.MainScene.SecretTool

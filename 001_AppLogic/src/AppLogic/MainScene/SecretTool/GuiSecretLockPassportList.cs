@@ -1,6 +1,4 @@
 using MyGUI;
-using AppLogic.AppInterface;
-using ResData;
 using ProtoBuf;
 using CppMsg;
 using NetMsg;

@@ -1,11 +1,7 @@
 using MyGUI;
-using AppLogic.AppInterface;
 using CppMsg;
-using ResData;
 using ProtoBuf;
 using UnityEngine;
-using ResNewClientDataLib;
-using ResServerDataLib;
 using NetMsg;
 using AppLogic.MainScene.Passport;
 using UnityEngine.UI;

@@ -2,11 +2,10 @@ using UnityEngine;
 using UnityEngine.UI;
 using NetMsg;
 using CppMsg;
-using EClient;
 
 namespace AppLogic.MainScene.SecretTool
 {
-    public class GuiSecretToolMainDlg : AppLogic.GUIBaseWindow // 密保工具主面板
+    public class GuiSecretToolMainDlg : GUIBaseWindow // 密保工具主面板
     {
         private MainScene.Common.GuiMainTopPanel m_GuiMainTopPanel;
         private MainScene.Common.GuiMainBottomPanel m_GuiMainBottomPanel;
