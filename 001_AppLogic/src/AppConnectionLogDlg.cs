@@ -179,7 +179,7 @@ public class AppConnectionLogDlg : GUIBaseWindow
             AppManager.Instance.loginRecordData.LoadFile(m_CurrOperPassportInfo.passportName);
             AppManager.Instance.loginRecordData.IsReceivingMessage = true;
             isNeedUpdate = true;
-            MsgLoginRecord.SendQuery(m_CurrOperPassportInfo.passportName, NetMsg.RecordType.RecordTypeConnection);
+            MsgLoginRecord.SendQuery(m_CurrOperPassportInfo.passportName, NetMsg.RecordType.LOGIN);
         }
     }
 
@@ -201,7 +201,7 @@ public class AppConnectionLogDlg : GUIBaseWindow
     {
         if (AppLogic.MainScene.Passport.PassportInfoMgr.Instance.GetCurrPassport() != null)
         {
-            MsgLoginRecord.SendQuery(AppLogic.MainScene.Passport.PassportInfoMgr.Instance.GetCurrPassport().passportName, NetMsg.RecordType.RecordTypeLogin);
+            MsgLoginRecord.SendQuery(AppLogic.MainScene.Passport.PassportInfoMgr.Instance.GetCurrPassport().passportName, NetMsg.RecordType.LOGIN);
         }
     }
 
@@ -269,7 +269,7 @@ public class AppConnectionLogDlg : GUIBaseWindow
                 isNeedUpdate = true;
                 AppManager.Instance.loginRecordData.IsReceivingMessage = true;
                 if (m_CurrOperPassportInfo != null)
-                    MsgLoginRecord.SendQuery(m_CurrOperPassportInfo.passportName, NetMsg.RecordType.RecordTypeConnection);
+                    MsgLoginRecord.SendQuery(m_CurrOperPassportInfo.passportName, NetMsg.RecordType.LOGIN);
             }
         }
         else
@@ -391,7 +391,7 @@ public class AppConnectionLogDlg : GUIBaseWindow
     }
     void DoReturn(GuiCommonDlg.EnumCommonDlgResult enumResult)
     {
-        if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Sel1)
+        if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
         {
             BtnReturnClick();
         }

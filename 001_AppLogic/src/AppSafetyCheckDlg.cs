@@ -11,6 +11,28 @@ public class AppSafetyCheckDlg : GUIBaseWindow
     const int textSiblingIndex = 1;
     const int itemSiblingIndex = 2;
 
+    // 检查项id(安全体检配置表的id, 按检查的顺序1-7)
+    public const uint itemSafetyLevel = 1;      // 密码强度
+    public const uint itemSuggestEmail = 2;     // 密保邮箱
+    public const uint itemSuggestQuestion = 3;  // 密保问题
+    public const uint itemSuggestSecretKey = 4; // 密保手机
+    public const uint itemIdCard = 5;           // 身份证
+    public const uint itemLoginLock = 6;        // 登录闸门
+    public const uint itemSecretKey = 7;        // 密保卡
+
+    // 说明界面InstructionsDlg的子面板序号
+    public enum InstructionsDlgPanelIndex
+    {
+        GetPasswordProtect = 0,
+        GetEmail = 1,
+        GetQuestion = 2,
+        GetPhone = 3,
+        GetValidation = 4,
+        CheckPassport = 5,
+        AddPassport = 6,        // 添加通行证时忘记密码
+        ValidatePassport = 7,   // 验证时更换手机号
+    }
+
     [SerializeField]
     public RectTransform progressPanel;
     public RectTransform progressingPanel;
@@ -292,7 +314,7 @@ public class AppSafetyCheckDlg : GUIBaseWindow
             // check is listed on top and earlier ones are pushed down.
             newItem.gameObject.transform.SetSiblingIndex(itemSiblingIndex);
 
-            newItem.Show(CheckDeltaTime);
+            newItem.Show(CheckDeltaTime, true);
 
             lastItem = newItem;
         }
@@ -354,11 +376,11 @@ public class AppSafetyCheckDlg : GUIBaseWindow
 
             float fTotalLevel = 1.0f;
 
-            if (currentPassportExamData.accountLevel == (int)AppLogic.MainScene.AppSafetyCheck.PassportExamDataManager.PasswordLevelEnum.Level_Low)
+            if (currentPassportExamData.accountLevel == (int)AppLogic.MainScene.AppSafetyCheck.AccountLevelType.Low)
             {
                 fTotalLevel = 0.33f;
             }
-            else if (currentPassportExamData.accountLevel == (int)AppLogic.MainScene.AppSafetyCheck.PassportExamDataManager.PasswordLevelEnum.Level_Middle)
+            else if (currentPassportExamData.accountLevel == (int)AppLogic.MainScene.AppSafetyCheck.AccountLevelType.Center)
             {
                 fTotalLevel = 0.67f;
             }
@@ -463,11 +485,11 @@ public class AppSafetyCheckDlg : GUIBaseWindow
         // Level caps on the gauge: Low 0.33, Middle 0.67. Any other level fills it completely.
         float fLevelToValue = 1.0f;
 
-        if (currentPassportExamData.accountLevel == (int)AppLogic.MainScene.AppSafetyCheck.PassportExamDataManager.PasswordLevelEnum.Level_Low)
+        if (currentPassportExamData.accountLevel == (int)AppLogic.MainScene.AppSafetyCheck.AccountLevelType.Low)
         {
             fLevelToValue = 0.33f;
         }
-        else if (currentPassportExamData.accountLevel == (int)AppLogic.MainScene.AppSafetyCheck.PassportExamDataManager.PasswordLevelEnum.Level_Middle)
+        else if (currentPassportExamData.accountLevel == (int)AppLogic.MainScene.AppSafetyCheck.AccountLevelType.Center)
         {
             fLevelToValue = 0.67f;
         }
@@ -527,9 +549,9 @@ public class AppSafetyCheckDlg : GUIBaseWindow
             return;
         }
 
-        levelResultImage0.gameObject.SetActive(currentPassportExamData.accountLevel == (int)AppLogic.MainScene.AppSafetyCheck.PassportExamDataManager.PasswordLevelEnum.Level_Low);
-        levelResultImage2.gameObject.SetActive(currentPassportExamData.accountLevel == (int)AppLogic.MainScene.AppSafetyCheck.PassportExamDataManager.PasswordLevelEnum.Level_High);
-        levelResultImage1.gameObject.SetActive(currentPassportExamData.accountLevel == (int)AppLogic.MainScene.AppSafetyCheck.PassportExamDataManager.PasswordLevelEnum.Level_Middle);
+        levelResultImage0.gameObject.SetActive(currentPassportExamData.accountLevel == (int)AppLogic.MainScene.AppSafetyCheck.AccountLevelType.Low);
+        levelResultImage2.gameObject.SetActive(currentPassportExamData.accountLevel == (int)AppLogic.MainScene.AppSafetyCheck.AccountLevelType.High);
+        levelResultImage1.gameObject.SetActive(currentPassportExamData.accountLevel == (int)AppLogic.MainScene.AppSafetyCheck.AccountLevelType.Center);
 
         // Moves the problem-count text into slot 1 above the items. Any item placed at slot 2
         // later goes below it.
@@ -814,7 +836,7 @@ public class AppSafetyCheckDlg : GUIBaseWindow
             //如果之前显示账号不存在
             //显示最近的账号信息
             if (m_CurrOperPassportInfo == null || 
-                m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.invalid)
+                m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.UNVALID)
             {
                 isNeedSwitch = false;
             
@@ -883,7 +905,7 @@ public class AppSafetyCheckDlg : GUIBaseWindow
 
     void DoReturn(MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult enumResult)
     {
-        if (enumResult == MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult.ok)
+        if (enumResult == MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult.Ok)
         {
             BtnReturnClick();
         }

@@ -31,6 +31,13 @@ public class AppSafetyCheckItem : MonoBehaviour {
 		set;
 	}
 
+	// 列表中的位置, 即ChangeBgState的背景序号(1是中间的条目, Show时设置)
+	public static class ListItemPositionType {
+		public const int Begin = 0;
+		public const int End = 2;
+		public const int OnlyOne = 3;
+	}
+
 	private static Sprite item0Sprite;
 	private static Sprite item1Sprite;
 	private static Sprite item2Sprite;

@@ -140,7 +140,7 @@ public class AppSettingsDlg : GUIBaseWindow {
     // 确认退出账号
     void LogoutSelectResult( MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult enumResult ){
         // Only Sel1 logs out; any other choice leaves the session and this dialog as they are.
-        if( enumResult == GuiCommonDlg.EnumCommonDlgResult.Sel1 ){
+        if( enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok ){
             CppInterface.CppGuiEventHandler.Instance.Handle( CppInterface.CrtlIdDef.AppMain_LogoutBtn, EnumGuiEventType.ClickDown);
             gameObject.SetActive(false);
         }

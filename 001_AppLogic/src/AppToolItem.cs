@@ -58,7 +58,7 @@ public class AppToolItem : MonoBehaviour {
 
     void OnUserSelect(GuiCommonDlg.EnumCommonDlgResult enumResult) {
         // Only Sel1 opens the add-passport dialog; cancelling does nothing.
-        if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Sel1) {
+        if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok) {
             AppLogic.AppMainScene.ShowDlg(AppLogic.AppMainScene.EnumSubDlg.AddPassportDlg, null, AppLogic.AppMainScene.EnumSubDlg.SecretToolMainDlg, false);
         }
     }

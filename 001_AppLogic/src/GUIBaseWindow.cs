@@ -65,7 +65,7 @@ public class GUIBaseWindow : MonoBehaviour
     }
 
     // 由的应用层来做，启动运行处理数据模型信息等初始化
-    public virtual void Init(CppMsg.CppMsgStrInfo initInfo, bool bIsReturn) { }
+    public virtual void Init(CppMsg.CppMsgStrInfo initInfo = null, bool bIsReturn = false) { }
     
     // 离开窗口
     public virtual void Leave() { }

@@ -277,7 +277,7 @@ public class GuiQRCodeLoginDlg : GUIBaseWindow
 
     void ScanQrCode()
     {
-        if (m_CurrSelectInfo == null || m_CurrSelectInfo.state != CppMsgPassportInfo.PassportState.PassportBinding)
+        if (m_CurrSelectInfo == null || m_CurrSelectInfo.state != CppMsgPassportInfo.PassportState.NORMAL)
         {
             return;
         }
@@ -946,7 +946,7 @@ public class GuiQRCodeLoginDlg : GUIBaseWindow
             m_CurrSelectInfo = listItems[m_NCurrSelectIndex].GetInfo();
             // An unbound account cannot approve logins, so the camera stops and a notice is shown;
             // any other state restarts the camera.
-            if (m_CurrSelectInfo.state == CppMsgPassportInfo.PassportState.PassportUnbind)
+            if (m_CurrSelectInfo.state == CppMsgPassportInfo.PassportState.UNVALID)
             {
                 ftUnValidPanel.gameObject.SetActive(true);
                 txtUnvalid.gameObject.SetActive(true);
@@ -1050,7 +1050,7 @@ public class GuiQRCodeLoginDlg : GUIBaseWindow
 
     private void DoReturn(MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult enumResult)
     {
-        if(enumResult == GuiCommonDlg.EnumCommonDlgResult.EDR_OK)
+        if(enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
         {
             this.BtnReturnClick();
         }

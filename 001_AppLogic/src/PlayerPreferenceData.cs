@@ -108,8 +108,8 @@ public class PlayerPreferenceData {
 	}
     public static void Register()
     {
-        CppMsgReceiver.Instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgKeyBytesPair>((ushort)CppMsgId.PullInfoFromCpp2, RecvSaveReq);
-        CppMsgReceiver.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((ushort)CppMsgId.GetInfo2, GetInfo);
+        CppMsgReceiver.Instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgKeyBytesPair>((ushort)CppMsgId.SaveInfoToPlayerPrefs, RecvSaveReq);
+        CppMsgReceiver.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((ushort)CppMsgId.GetInfoFromPlayerPrefs, GetInfo);
     }
     /// <summary>
     /// The native layer stores values as UTF-16 bytes; they are decoded with Encoding.Unicode, so

@@ -94,7 +94,7 @@ public class SafetyNoticeData
         // Passport info is requested whatever button was pressed; only OK opens the add-passport
         // dialog.
         Singleton<PassportInfoMgr>.Instance.ReqPassportInfo();
-        if ((int)enumResult == (int)MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult.ecdr_ok)
+        if ((int)enumResult == (int)MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult.Ok)
         {
             CppMsg.CppMsgStrInfo cppMsg = new CppMsg.CppMsgStrInfo();
             cppMsg.infos.Add(strPassportName);

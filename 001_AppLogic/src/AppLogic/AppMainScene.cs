@@ -209,19 +209,19 @@ namespace AppLogic
 
             // The path tables must exist before any handler can call ShowSubDlg.
             InitSubDlgConfig();
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((int)CppMsgId.OnStartCppCall, OnStartCppCall);
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((int)CppMsgId.OnLoginResult, OnAppLoginResult);
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((int)CppMsgId.OnAppLogout, OnAppLogout);
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((int)CppMsgId.OnSafetyNoticeLogRecvCpp, OnSafetyNoticeLogCall);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((int)CppMsgId.AppMainSceneStart, OnStartCppCall);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((int)CppMsgId.AppLoginResult, OnAppLoginResult);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((int)CppMsgId.AppLogout, OnAppLogout);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((int)CppMsgId.SafetyNoticeLogResult, OnSafetyNoticeLogCall);
             MessageHelper.AddListener(MessageName.IntegralChange, OnIntegralChange);
         }
 
         protected override void OnDestroy_SubClass()
         {
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.OnStartCppCall, OnStartCppCall);
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.OnLoginResult, OnAppLoginResult);
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.OnAppLogout, OnAppLogout);
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.OnSafetyNoticeLogRecvCpp, OnSafetyNoticeLogCall);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.AppMainSceneStart, OnStartCppCall);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.AppLoginResult, OnAppLoginResult);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.AppLogout, OnAppLogout);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.SafetyNoticeLogResult, OnSafetyNoticeLogCall);
         }
 
         /// <summary>
@@ -413,7 +413,7 @@ namespace AppLogic
                             if (subDlg == (EnumSubDlg)i)
                             {
                                 if (m_ArrSubDlgs[i] != null)
-                                    m_ArrSubDlgs[i].SetReturnToDlg(returnDlg);
+                                    m_ArrSubDlgs[i].SetReturnToDlg(returnDlg, EnumSubDlgAppCommon.MaxIndex);
                             }
                         }
                         if (subDlg == (EnumSubDlg)i)
@@ -600,8 +600,7 @@ namespace AppLogic
                 value.ToString(),
                 null,
                 ND.GET_STR(20033),
-                ND.GET_STR(20037),
-                GuiCommonDlg.eWindowsType.DLG_OK
+                ND.GET_STR(20037)
                 );
 
         }

@@ -60,7 +60,7 @@ namespace AppLogic
             GameObject.DontDestroyOnLoad(gameObject);
 			MessageHelper.AddListener<int, bool, string>(MessageName.NetworkConnectServerResult, OnConnectServerFinish);
 			MessageHelper.AddListener<int>(MessageName.NetworkConnectLose, OnConnectLost);
-			MySingleton<CppInterface.CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgStrInfo>((int)CppInterface.CppMsgId.LuaNetWorkState, OnConBoxServResult);
+			MySingleton<CppInterface.CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgStrInfo>((int)CppInterface.CppMsgId.ConBoxServResult, OnConBoxServResult);
 		}
 
 		void LoadBoxserverInfoFromFile()
@@ -208,7 +208,7 @@ namespace AppLogic
 
 		void DoWhenNetworkClose(GuiCommonDlg.EnumCommonDlgResult enumResult)
 		{
-			if (enumResult == GuiCommonDlg.EnumCommonDlgResult.OK)
+			if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
 			{
 				CppInterface.CppInfoGetter.OpenSystemSetDlg();
 			}
@@ -272,7 +272,7 @@ namespace AppLogic
 					GuiCommonDlg.Instance.dlgWait.Close(false);
 
 					// No error dialog is shown over the picture or second login screen.
-					if (AppMainScene.CurrShowDlg != AppMainScene.EnumSubDlg.PictureDlg
+					if (AppMainScene.CurrShowDlg != AppMainScene.EnumSubDlg.LoginDlg
 					&& AppMainScene.CurrShowDlg != AppMainScene.EnumSubDlg.LoginDlg2)
 					{
 						GuiCommonDlg.Instance.dlgOk.ShowMsg(string.Format(Singleton<GameContents>.Get().strDefConfig.GetStrById(10009), errinfo),
@@ -289,7 +289,7 @@ namespace AppLogic
 
 		void OnNeedUpdate(GuiCommonDlg.EnumCommonDlgResult enumResult)
 		{
-			if (enumResult == GuiCommonDlg.EnumCommonDlgResult.OK)
+			if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
 			{
 				PackageManager.Instance.CheckVersion();
 			}

@@ -17,20 +17,19 @@ namespace AppLogic
         {
             switch (msg.dlType)
             {
-                case NetMsg.MsgDialogBox.DialogType.dlSelectionBox:
+                case NetMsg.MsgDialogBox.DialogType.CONFIRM:
                     {
                         MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgWait.Close(false);
                         MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgOk.ShowMsg(msg.content, null);
                     }
                     break;
-                case NetMsg.MsgDialogBox.DialogType.dlPasswordBox:
-                case NetMsg.MsgDialogBox.DialogType.dlOKCancelBox:
+                case NetMsg.MsgDialogBox.DialogType.YES_NO:
+                case NetMsg.MsgDialogBox.DialogType.CONFIRM_CANCEL:
                     {
                         MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgWait.Close(false);
                         MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgOkCancel.ShowMsg(msg.content,null,"","","");
                     }
                     break;
-                case NetMsg.MsgDialogBox.DialogType.dlTextBox:
                 default:
                     {
                         MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgTip.ShowMsg(msg.content, 2);

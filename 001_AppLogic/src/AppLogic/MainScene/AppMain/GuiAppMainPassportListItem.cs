@@ -26,7 +26,7 @@ namespace AppLogic.MainScene.AppMain
         {
             txtPassportName.text = PassportInfoMgr.TransForShow(infoPassport.passportName);
 
-            bool bNormal = (infoPassport.state == CppMsg.CppMsgPassportInfo.PassportState.PSPS_NORMAL);
+            bool bNormal = (infoPassport.state == CppMsg.CppMsgPassportInfo.PassportState.NORMAL);
             
             txtUnValidTip.gameObject.SetActive(!bNormal);
 
@@ -49,7 +49,7 @@ namespace AppLogic.MainScene.AppMain
             }
 
             // Only PSPS_INVALID is refused; other non-normal states still request the change.
-            if (m_infoPassport.state == CppMsg.CppMsgPassportInfo.PassportState.PSPS_INVALID)
+            if (m_infoPassport.state == CppMsg.CppMsgPassportInfo.PassportState.UNVALID)
             {
                 GuiCommonDlg.Instance.dlgOk.ShowMsg(Singleton<GameContents>.Instance.strDefConfig.GetStrById(10083u), null, "", 0);
             }

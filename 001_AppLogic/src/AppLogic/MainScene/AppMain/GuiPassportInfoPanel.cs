@@ -71,7 +71,7 @@ namespace AppLogic.MainScene.AppMain
             // Resizes the name box to fit its text width while keeping the height.
             rtfPassportName.sizeDelta = new Vector2(txtPassportName.preferredWidth, rtfPassportName.sizeDelta.y);
 
-            bool bNormal = (passportInfo.state == CppMsg.CppMsgPassportInfo.PassportState.PSPS_NORMAL);
+            bool bNormal = (passportInfo.state == CppMsg.CppMsgPassportInfo.PassportState.NORMAL);
             
             txtUnValidTip.gameObject.SetActive(!bNormal);
             imgLocalIcno.gameObject.SetActive(bNormal);
@@ -95,7 +95,7 @@ namespace AppLogic.MainScene.AppMain
                 //更新最近登录信息：本机版本请求上次登录记录，否则使用本机的历史登录记录
                 if(!bInitByLocalInfo)
                 {
-                    MsgLoginRecord.SendQuery(passportInfo.passportName, NetMsg.RecordType.RECORD_TYPE_PASSPORTLOGIN);
+                    MsgLoginRecord.SendQuery(passportInfo.passportName, NetMsg.RecordType.LOGIN);
                 }
                 else
                 {
@@ -205,7 +205,7 @@ namespace AppLogic.MainScene.AppMain
                 return;
             }
 
-            if (msg.subType == NetMsg.RecordType.RECORD_TYPE_PASSPORTLOGIN)
+            if (msg.subType == NetMsg.RecordType.LOGIN)
             {
                 // Only the first record is shown; an empty list shows the placeholder and leaves
                 // the queried flag unchanged.

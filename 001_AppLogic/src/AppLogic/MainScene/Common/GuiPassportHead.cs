@@ -19,7 +19,7 @@ namespace AppLogic.MainScene.Common
                 && imgHeadBg != null && imgHeadBgUnvalid != null             
                 ) {
                 // Any state other than Valid counts as invalid and switches to the unvalid images.
-                bool bValid = info.state == CppMsgPassportInfo.PassportState.Valid;
+                bool bValid = info.state == CppMsgPassportInfo.PassportState.NORMAL;
 
                 imgCurr.gameObject.SetActive(bValid && info.bIsCurrPassport);
                 imgCurrUnvalid.gameObject.SetActive(!bValid && info.bIsCurrPassport);

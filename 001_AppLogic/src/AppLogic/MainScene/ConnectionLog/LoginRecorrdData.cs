@@ -269,7 +269,7 @@ namespace AppLogic.MainScene.ConnectionLog
 
         static void HandleStructMsg(NetMsg.MsgQueryLoginRecordS2C msg)
         {
-            if (msg.subType == NetMsg.RecordType.RecordType_Login)
+            if (msg.subType == NetMsg.RecordType.LOGIN)
             {
                 for (int i = 0; i < msg.records.Count; i++)
                 {

@@ -201,7 +201,7 @@ namespace AppLogic.MainScene.Integral
             // contacts unchanged.
             switch ((MsgAddIntegralConsigneeRealS2C.returnCode)msg.rtCode)
             {
-                case MsgAddIntegralConsigneeRealS2C.returnCode.EnumAddConsigneeRealReturnSucceed:
+                case MsgAddIntegralConsigneeRealS2C.returnCode.RT_OK:
                     {
                             IntegralConsigneeReal msgConsignee = msg.consigneddInfo;
 
@@ -221,7 +221,7 @@ namespace AppLogic.MainScene.Integral
         {
             switch ((MsgModifyIntegralConsigneeRealS2C.returnCode)msg.rtCode)
             {
-                case MsgModifyIntegralConsigneeRealS2C.returnCode.EnumModifyConsigneeRealReturnSucceed:
+                case MsgModifyIntegralConsigneeRealS2C.returnCode.RT_OK:
                     {
                             IntegralConsigneeReal msgConsignee = msg.consigneddInfo;
 
@@ -241,7 +241,7 @@ namespace AppLogic.MainScene.Integral
         {
             switch ((MsgAddIntegralConsigneeVirtualS2C.returnCode)msg.rtCode)
             {
-                case MsgAddIntegralConsigneeVirtualS2C.returnCode.EnumAddConsigneeVirtualReturnSucceed:
+                case MsgAddIntegralConsigneeVirtualS2C.returnCode.RT_OK:
                     {
                             IntegralConsigneeVirtual msgConsignee = msg.consigneddInfo;
 
@@ -260,7 +260,7 @@ namespace AppLogic.MainScene.Integral
         {
             switch ((MsgModifyIntegralConsigneeVirtualS2C.returnCode)msg.rtCode)
             {
-                case MsgModifyIntegralConsigneeVirtualS2C.returnCode.EnumModifyConsigneeVirtualReturnSucceed:
+                case MsgModifyIntegralConsigneeVirtualS2C.returnCode.RT_OK:
                     {
                             IntegralConsigneeVirtual msgConsignee = msg.consigneddInfo;
 
@@ -282,16 +282,12 @@ namespace AppLogic.MainScene.Integral
             // stale until it is queried again.
             switch ((MsgExchangeIntegralItemS2C.returnCode)msg.rtCode)
             {
-                case MsgExchangeIntegralItemS2C.returnCode.EnumExchangeIntegralItemReturnSucceed:    //兑换成功
+                case MsgExchangeIntegralItemS2C.returnCode.RT_OK:    //兑换成功
                     break;
-                case MsgExchangeIntegralItemS2C.returnCode.EnumExchangeIntegralItemReturnRemainCountIsFail:
+                case MsgExchangeIntegralItemS2C.returnCode.RT_NO_ENOUGH_REMAIN_COUNT:
 
                     break;
-                case MsgExchangeIntegralItemS2C.returnCode.EnumExchangeIntegralItemReturnTotalIntegralIsFail:
-
-                    break;
-                case MsgExchangeIntegralItemS2C.returnCode.EnumExchangeIntegralItemReturnPKG_IS_FULL:
-
+                case MsgExchangeIntegralItemS2C.returnCode.RT_NO_ENOUGH_INTEGRAL:
 
                     break;
             }

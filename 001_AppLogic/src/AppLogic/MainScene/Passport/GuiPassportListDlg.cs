@@ -220,12 +220,12 @@ namespace AppLogic.MainScene.Passport
             if (panelOperMenuParent != null && txtBtnSwitch != null && btnSwitch != null && btnRebind != null)
             {
                 // Other states leave the two buttons as the last menu had them.
-                if (passportInfo.state == CppMsgPassportInfo.PassportState.Creating)
+                if (passportInfo.state == CppMsgPassportInfo.PassportState.NORMAL)
                 {
                     this.btnSwitch.gameObject.SetActive(passportInfo.bIsCurrPassport == false);
                     this.btnRebind.gameObject.SetActive(false);
                 }
-                else if (passportInfo.state == CppMsgPassportInfo.PassportState.Unavailable)
+                else if (passportInfo.state == CppMsgPassportInfo.PassportState.UNVALID)
                 {
                     this.btnSwitch.gameObject.SetActive(false);
                     this.btnRebind.gameObject.SetActive(true);

@@ -52,11 +52,11 @@ namespace AppLogic.MainScene.Passport
             }
 
             // 设置状态
-            tfUnValidTip.gameObject.SetActive(m_PassportInfo.state == CppMsgPassportInfo.PassportState.Unavailable);
-            imgHeadNormal.gameObject.SetActive(m_PassportInfo.state == CppMsgPassportInfo.PassportState.Creating);
-            imgHeadUnvalid.gameObject.SetActive(m_PassportInfo.state == CppMsgPassportInfo.PassportState.Unavailable);
-            imgHeadBgNormal.gameObject.SetActive(m_PassportInfo.state == CppMsgPassportInfo.PassportState.Creating);
-            imgHeadBgUnvalid.gameObject.SetActive(m_PassportInfo.state == CppMsgPassportInfo.PassportState.Unavailable);
+            tfUnValidTip.gameObject.SetActive(m_PassportInfo.state == CppMsgPassportInfo.PassportState.UNVALID);
+            imgHeadNormal.gameObject.SetActive(m_PassportInfo.state == CppMsgPassportInfo.PassportState.NORMAL);
+            imgHeadUnvalid.gameObject.SetActive(m_PassportInfo.state == CppMsgPassportInfo.PassportState.UNVALID);
+            imgHeadBgNormal.gameObject.SetActive(m_PassportInfo.state == CppMsgPassportInfo.PassportState.NORMAL);
+            imgHeadBgUnvalid.gameObject.SetActive(m_PassportInfo.state == CppMsgPassportInfo.PassportState.UNVALID);
             txtCurrtTip.gameObject.SetActive(m_PassportInfo.bIsCurrPassport);
             imgHeadCurr.gameObject.SetActive(m_PassportInfo.bIsCurrPassport);
         }

@@ -70,7 +70,7 @@ namespace AppLogic.MainScene.Passport
         }
 
         // 向服务器请求行通行证信息，
-        public void ReqPassportInfo(bool bShowWaiting)
+        public void ReqPassportInfo(bool bShowWaiting = false)
         {
             // Requests within one second of the last one are throttled. The 0.001 check lets the
             // very first request through while m_FLastFlashTime is still zero.
@@ -120,7 +120,7 @@ namespace AppLogic.MainScene.Passport
                 for (int i = 0; i < infos.infos.Count; i++)
                 {
                     AddInfo(infos.infos[i]);
-                    if (infos.infos[i].state == CppMsgPassportInfo.PassportState.ACTIVE)
+                    if (infos.infos[i].state == CppMsgPassportInfo.PassportState.NORMAL)
                     {
                         // Every active passport is marked for a fresh safety check each time the
                         // list is refreshed.
@@ -192,11 +192,11 @@ namespace AppLogic.MainScene.Passport
         public CppMsgPassportInfo GetDefaultPassport()
         {
             CppMsgPassportInfo info = PassportInfoMgr.Instance.GetCurrPassport();
-            if (null == info || info.state == CppMsgPassportInfo.PassportState.ACTIVE)
+            if (null == info || info.state == CppMsgPassportInfo.PassportState.NORMAL)
             {
                 foreach (CppMsgPassportInfo _info in m_PassportInfos)
                 {
-                    if (_info.state == CppMsgPassportInfo.PassportState.UNACTIVE)
+                    if (_info.state == CppMsgPassportInfo.PassportState.UNVALID)
                     {
                         return _info;
                     }

@@ -15,7 +15,7 @@ namespace AppLogic.MainScene.SecretTool
         public void SetPassPortInfo(CppMsg.CppMsgPassportInfo infoPassport)
         {
             txtPassportName.text = AppLogic.MainScene.Passport.PassportInfoMgr.TransForShow(infoPassport.passportName);
-            txtUnValidTip.gameObject.SetActive(infoPassport.state != CppMsg.CppMsgPassportInfo.PassportState.Validate);
+            txtUnValidTip.gameObject.SetActive(infoPassport.state != CppMsg.CppMsgPassportInfo.PassportState.NORMAL);
             guiHead.SetPassportInfo(infoPassport);
             m_infoPassport = infoPassport;
         }
@@ -49,7 +49,7 @@ namespace AppLogic.MainScene.SecretTool
             {
                 return;
             }
-            if (m_infoPassport.state == CppMsg.CppMsgPassportInfo.PassportState.Invliad)
+            if (m_infoPassport.state == CppMsg.CppMsgPassportInfo.PassportState.UNVALID)
             {
                 return;
             }

@@ -20,7 +20,7 @@ namespace AppLogic.MainScene.SecretTool
         {
             txtPassportName.text = Passport.PassportInfoMgr.TransForShow(infoPassport.passportName);
             // The tip is shown for any state other than NOT_EXPIRED.
-            txtUnValidTip.gameObject.SetActive(infoPassport.state != CppMsg.CppMsgPassportInfo.PassportState.NOT_EXPIRED);
+            txtUnValidTip.gameObject.SetActive(infoPassport.state != CppMsg.CppMsgPassportInfo.PassportState.NORMAL);
 
             if (guiHead != null)
             {
@@ -61,7 +61,7 @@ namespace AppLogic.MainScene.SecretTool
                 return;
             }
 
-            if (m_infoPassport.state == CppMsg.CppMsgPassportInfo.PassportState.EXPIRED)
+            if (m_infoPassport.state == CppMsg.CppMsgPassportInfo.PassportState.UNVALID)
             {
                 return;
             }

@@ -41,7 +41,7 @@ namespace AppLogic.MainScene.SecretTool
         private CppMsgPassportInfo m_CurrOperPassportInfo;
         private string m_SSpecifyPassport;
 
-        private MsgQueryLockStatusS2C.LockStatus m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.Unknown;
+        private MsgQueryLockStatusS2C.LockStatus m_SCurrPassportGameLockState = (MsgQueryLockStatusS2C.LockStatus)(-1); // 未查询
 
         /// <summary>
         /// MaxValue means no status has arrived yet; the logon lock switches ignore it, so the
@@ -154,7 +154,7 @@ namespace AppLogic.MainScene.SecretTool
                 {
                     m_CurrOperPassportInfo = Singleton<PassportInfoMgr>.Instance.GetInfo(m_SSpecifyPassport);
 
-                    if (m_CurrOperPassportInfo != null && m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.STATE_VALID)
+                    if (m_CurrOperPassportInfo != null && m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.NORMAL)
                     {
                         TempleChangeCurrPassportInner(m_CurrOperPassportInfo);
                     }
@@ -174,7 +174,7 @@ namespace AppLogic.MainScene.SecretTool
 
                     // A passport that is missing or STATE_InValid is replaced by the default. A
                     // still-valid current passport keeps the view as it is, with no new query.
-                    if (m_CurrOperPassportInfo == null || m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.STATE_InValid)
+                    if (m_CurrOperPassportInfo == null || m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.UNVALID)
                     {
                         bFindEnablePassport = false;
                         m_CurrOperPassportInfo = Singleton<PassportInfoMgr>.Instance.GetDefaultPassport();
@@ -256,11 +256,11 @@ namespace AppLogic.MainScene.SecretTool
 
                 switch (m_SCurrPassportGameLockState)
                 {
-                    case MsgQueryLockStatusS2C.LockStatus.UnLocked:
+                    case MsgQueryLockStatusS2C.LockStatus.Unlock:
                         guiGameLockPanel.SetUnLockStatue();
                         break;
-                    case MsgQueryLockStatusS2C.LockStatus.Locked_With_Timer:
-                    case MsgQueryLockStatusS2C.LockStatus.Locked_with_None:
+                    case MsgQueryLockStatusS2C.LockStatus.LockedWithSafeCode:
+                    case MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode:
                         guiGameLockPanel.SetLockStatue(msg.RemainTime);
                         break;
                     default:
@@ -296,7 +296,7 @@ namespace AppLogic.MainScene.SecretTool
         {
             // A null passport passes this check; every switch branch except Locked_With_Timer
             // checks for null again.
-            if (m_CurrOperPassportInfo != null && m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.STATE_InValid)
+            if (m_CurrOperPassportInfo != null && m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.UNVALID)
             {
                 GuiCommonDlg.Instance.dlgOkCancel.ShowMsg(Singleton<GameContents>.Instance.strDefConfig.GetStrById((uint)EnumNotifyId.不存在或者帐号异常),
                         ShowpassportList, "",
@@ -306,7 +306,7 @@ namespace AppLogic.MainScene.SecretTool
 
             switch (m_SCurrPassportGameLockState)
             {
-                case MsgQueryLockStatusS2C.LockStatus.UnLocked:
+                case MsgQueryLockStatusS2C.LockStatus.Unlock:
                     if (m_CurrOperPassportInfo != null)
                     {
                         int nInteral = Singleton<GameContents>.Instance.commonConfig.GetNValue("GameLockOperInterval");
@@ -330,7 +330,7 @@ namespace AppLogic.MainScene.SecretTool
                         }
                     }
                     break;
-                case MsgQueryLockStatusS2C.LockStatus.Locked_with_None:
+                case MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode:
                     if (m_CurrOperPassportInfo != null)
                     {
                         guiGameLockPanel.SetWaitingStatus();
@@ -341,7 +341,7 @@ namespace AppLogic.MainScene.SecretTool
                     break;
                 // A timer lock needs the protection code, so the input panel opens instead of
                 // sending a request.
-                case MsgQueryLockStatusS2C.LockStatus.Locked_With_Timer:
+                case MsgQueryLockStatusS2C.LockStatus.LockedWithSafeCode:
                     tfSecretCodePanel.gameObject.SetActive(true);
                     txtErrorCodeTip.gameObject.SetActive(false);
                     edtSecretCode.text = "";
@@ -403,17 +403,17 @@ namespace AppLogic.MainScene.SecretTool
                 && m_CurrOperPassportInfo != null
                 && m_CurrOperPassportInfo.passportName == msg.passportName)
             {
-                if (msg.rtCode == MsgLockGameS2C.ReturnCode.RC_OK)
+                if (msg.rtCode == MsgLockGameS2C.ReturnCode.LockOk)
                 {
                     // The presence of a safe code decides which lock kind is recorded, and so
                     // whether a later unlock asks for the code.
                     if (msg.HasSafeCode)
                     {
-                        m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.Locked_With_Timer;
+                        m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.LockedWithSafeCode;
                     }
                     else
                     {
-                        m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.Locked_with_None;
+                        m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode;
                     }
 
                     guiGameLockPanel.SetLockStatue(msg.RemainTime);
@@ -448,9 +448,9 @@ namespace AppLogic.MainScene.SecretTool
                 && m_CurrOperPassportInfo != null
                 && m_CurrOperPassportInfo.passportName == msg.passportName)
             {
-                if (msg.rtCode == MsgUnlockGameS2C.ReturnCode.RC_OK)
+                if (msg.rtCode == MsgUnlockGameS2C.ReturnCode.unlockOk)
                 {
-                    m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.UnLocked;
+                    m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.Unlock;
                     guiGameLockPanel.SetUnLockStatue();
                     SafetyNotice safetyNotice = new SafetyNotice();
                     safetyNotice.State = 0;
@@ -460,7 +460,7 @@ namespace AppLogic.MainScene.SecretTool
                     safetyNotice.Param = "";
                     Singleton<AppManager>.Instance.safetyNoticeData.AddData(safetyNotice);
                 }
-                else if (msg.rtCode == MsgUnlockGameS2C.ReturnCode.RC_INCORRECT_SAFECODE)
+                else if (msg.rtCode == MsgUnlockGameS2C.ReturnCode.SafeCodeError)
                 {
                     tfSecretCodePanel.gameObject.SetActive(true);
                     txtErrorCodeTip.gameObject.SetActive(true);
@@ -492,7 +492,7 @@ namespace AppLogic.MainScene.SecretTool
                 return;
             }
 
-            if (m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.STATE_InValid)
+            if (m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.UNVALID)
             {
                 GuiCommonDlg.Instance.dlgOkCancel.ShowMsg(Singleton<GameContents>.Instance.strDefConfig.GetStrById((uint)EnumNotifyId.不存在或者帐号异常),
                        ShowpassportList, "",
@@ -534,7 +534,7 @@ namespace AppLogic.MainScene.SecretTool
 
         void OnUserSelectCloseLogonLock(GuiCommonDlg.EnumCommonDlgResult enumResult)
         {
-            if (enumResult == GuiCommonDlg.EnumCommonDlgResult.OK && m_CurrOperPassportInfo != null)
+            if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok && m_CurrOperPassportInfo != null)
             {
                 guiLogonLockPanel.SetWaitingStatus();
                 MsgClearLogonLockC2S c2s = new MsgClearLogonLockC2S();
@@ -605,7 +605,7 @@ namespace AppLogic.MainScene.SecretTool
 
         void DoReturn(GuiCommonDlg.EnumCommonDlgResult enumResult)
         {
-            if (enumResult == GuiCommonDlg.EnumCommonDlgResult.OK)
+            if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
             {
                 BtnReturnClick();
             }
@@ -613,7 +613,7 @@ namespace AppLogic.MainScene.SecretTool
 
         void ShowpassportList(GuiCommonDlg.EnumCommonDlgResult enumResult)
         {
-            if (enumResult == GuiCommonDlg.EnumCommonDlgResult.OK)
+            if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
             {
                 AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.PassportListDlg, null, AppMainScene.EnumSubDlg.SecretLockDlg);
             }

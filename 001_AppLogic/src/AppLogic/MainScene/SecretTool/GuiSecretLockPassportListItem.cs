@@ -23,7 +23,7 @@ namespace AppLogic.MainScene.SecretTool
         public void SetPassPortInfo(CppMsgPassportInfo infoPassport)
         {
             txtPassportName.text = PassportInfoMgr.TransForShow(infoPassport.passportName);
-            txtUnValidTip.gameObject.SetActive(!(infoPassport.state == CppMsgPassportInfo.PassportState.STATE_VALID));
+            txtUnValidTip.gameObject.SetActive(!(infoPassport.state == CppMsgPassportInfo.PassportState.NORMAL));
             if (guiHead != null)
             {
                 guiHead.SetPassportInfo(infoPassport);
@@ -67,7 +67,7 @@ namespace AppLogic.MainScene.SecretTool
                 return;
             }
 
-            if (m_infoPassport.state == CppMsgPassportInfo.PassportState.STATE_InValid)
+            if (m_infoPassport.state == CppMsgPassportInfo.PassportState.UNVALID)
             {
                 return;
             }

@@ -9,19 +9,19 @@ namespace AppLogic.MainScene.SecretTool
 		{
 			switch (nErrorCode)
 			{
-				case MsgLockGameS2C.ReturnCode.RE_LOCK_SUCCESS:
+				case MsgLockGameS2C.ReturnCode.LockOk:
 					return Singleton<GameContents>.Instance.strDefConfig.GetStrById(10141);
 
-				case MsgLockGameS2C.ReturnCode.RE_LOCK_ALREADY:
+				case MsgLockGameS2C.ReturnCode.LockedAlready:
 					return Singleton<GameContents>.Instance.strDefConfig.GetStrById(10142);
 
-				case MsgLockGameS2C.ReturnCode.RE_LOCK_FAIL:
+				case MsgLockGameS2C.ReturnCode.LockFail:
 					return Singleton<GameContents>.Instance.strDefConfig.GetStrById(10143);
 
-				case MsgLockGameS2C.ReturnCode.RE_LOCK_TIMEOUT:
+				case MsgLockGameS2C.ReturnCode.frequently:
 					return Singleton<GameContents>.Instance.strDefConfig.GetStrById(10144);
 
-				case MsgLockGameS2C.ReturnCode.RE_LOCK_NOTBINED:
+				case MsgLockGameS2C.ReturnCode.NoExist:
 					return Singleton<GameContents>.Instance.strDefConfig.GetStrById(10145);
 			}
 			LogModule.Error("TranslateLockGameErrorCode:{0}", nErrorCode);
@@ -32,16 +32,16 @@ namespace AppLogic.MainScene.SecretTool
 		{
 			switch (nErrorCode)
 			{
-				case MsgUnlockGameS2C.ReturnCode.RE_SUCCESS:
+				case MsgUnlockGameS2C.ReturnCode.unlockOk:
 					return Singleton<GameContents>.Instance.strDefConfig.GetStrById(10151);
 
-				case MsgUnlockGameS2C.ReturnCode.RE_NOT_LOCKED:
+				case MsgUnlockGameS2C.ReturnCode.NoLocked:
 					return Singleton<GameContents>.Instance.strDefConfig.GetStrById(10152);
 
-				case MsgUnlockGameS2C.ReturnCode.RE_FAILED:
+				case MsgUnlockGameS2C.ReturnCode.unlockFail:
 					return Singleton<GameContents>.Instance.strDefConfig.GetStrById(10153);
 
-				case MsgUnlockGameS2C.ReturnCode.RE_SELFLOCK_NOFINISH:
+				case MsgUnlockGameS2C.ReturnCode.unverify:
 					return Singleton<GameContents>.Instance.strDefConfig.GetStrById(10139);
 
 			}
