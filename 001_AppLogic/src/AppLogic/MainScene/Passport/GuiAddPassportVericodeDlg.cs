@@ -62,14 +62,14 @@ namespace AppLogic.MainScene.Passport
         {
             // Handlers are registered for the whole lifetime of the object, not only while it is
             // shown, so OnDestroy must remove both with the same message codes.
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>( (int)CppMsgCodeDef.CPP_MSG_PassportVeriCode_Check_Return, OnVericodeCheck);
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>( (int)CppMsgCodeDef.CPP_MSG_PassportVeriCode_Req_Return, OnReqVeriCode);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>( (int)CppMsgId.PassportVericodeResult, OnVericodeCheck);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>( (int)CppMsgId.PassportReqVericodeResult, OnReqVeriCode);
         }
 
         void OnDestroy()
         {
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgCodeDef.CPP_MSG_PassportVeriCode_Check_Return, OnVericodeCheck);
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgCodeDef.CPP_MSG_PassportVeriCode_Req_Return, OnReqVeriCode);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.PassportVericodeResult, OnVericodeCheck);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.PassportReqVericodeResult, OnReqVeriCode);
         }
 
         /// <summary>

@@ -58,15 +58,15 @@ namespace AppLogic.MainScene.Passport
         void Awake()
         {
             MessageHelper.AddListener(MessageName.PassportInfoHadReflash, ReflashPassportInfo);
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>( (int)CppMsgCodeDef.CPP_MSG_PassportUnBind_Return, OnUnBindPassport);
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>( (int)CppMsgCodeDef.CPP_MSG_PassportUnBindVeriCode_Req_Return, OnReqUnBindVeriCode);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>( (int)CppMsgId.PassportUnbindResult, OnUnBindPassport);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>( (int)CppMsgId.PassportUnBindReqVericodeResult, OnReqUnBindVeriCode);
         }
 
         void OnDestroy()
         {
             MessageHelper.RemoveListener(MessageName.PassportInfoHadReflash, ReflashPassportInfo);
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgCodeDef.CPP_MSG_PassportUnBind_Return, OnUnBindPassport);
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgCodeDef.CPP_MSG_PassportUnBindVeriCode_Req_Return, OnReqUnBindVeriCode);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.PassportUnbindResult, OnUnBindPassport);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.PassportUnBindReqVericodeResult, OnReqUnBindVeriCode);
         }
 
         public override void Init(CppMsgStrInfo initInfo, bool bIsReturn)

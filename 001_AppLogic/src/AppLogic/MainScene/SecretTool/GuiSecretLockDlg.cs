@@ -62,20 +62,20 @@ namespace AppLogic.MainScene.SecretTool
             // destroyed dialog never gets server replies.
             MessageHelper.AddListener(MessageName.PassportInfoHadReflash, ReflashPassportInfo);
 
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgQueryLockStatusS2C>((ushort)MsgS2CID.ID_S2C_QueryLockStatus, ReflashGameLockStatus);
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgSetLogonLockS2C>((ushort)MsgS2CID.ID_S2C_SetLogonLock, HandleLockLoginResult);
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgClearLogonLockS2C>((ushort)MsgS2CID.ID_S2C_ClearLogonLock, HandleClearLockLoginResult);
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgLockGameS2C>((ushort)MsgS2CID.ID_S2C_LockGame, HandlerLockResult);
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgUnlockGameS2C>((ushort)MsgS2CID.ID_S2C_UnlockGame, HandlerUnLockResult);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgQueryLockStatusS2C>((ushort)Network.MessageId._Msg_QueryLockStatusS2C, ReflashGameLockStatus);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgSetLogonLockS2C>((ushort)Network.MessageId._Msg_SetLogonLockS2C, HandleLockLoginResult);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgClearLogonLockS2C>((ushort)Network.MessageId._Msg_ClearLogonLockS2C, HandleClearLockLoginResult);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgLockGameS2C>((ushort)Network.MessageId._Msg_LockGameS2C, HandlerLockResult);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgUnlockGameS2C>((ushort)Network.MessageId._Msg_UnlockGameS2C, HandlerUnLockResult);
         }
 
         void OnDestroy()
         {
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RemoveDelegate<MsgQueryLockStatusS2C>((ushort)MsgS2CID.ID_S2C_QueryLockStatus, ReflashGameLockStatus);
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RemoveDelegate<MsgSetLogonLockS2C>((ushort)MsgS2CID.ID_S2C_SetLogonLock, HandleLockLoginResult);
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RemoveDelegate<MsgClearLogonLockS2C>((ushort)MsgS2CID.ID_S2C_ClearLogonLock, HandleClearLockLoginResult);
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RemoveDelegate<MsgLockGameS2C>((ushort)MsgS2CID.ID_S2C_LockGame, HandlerLockResult);
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RemoveDelegate<MsgUnlockGameS2C>((ushort)MsgS2CID.ID_S2C_UnlockGame, HandlerUnLockResult);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RemoveDelegate<MsgQueryLockStatusS2C>((ushort)Network.MessageId._Msg_QueryLockStatusS2C, ReflashGameLockStatus);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RemoveDelegate<MsgSetLogonLockS2C>((ushort)Network.MessageId._Msg_SetLogonLockS2C, HandleLockLoginResult);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RemoveDelegate<MsgClearLogonLockS2C>((ushort)Network.MessageId._Msg_ClearLogonLockS2C, HandleClearLockLoginResult);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RemoveDelegate<MsgLockGameS2C>((ushort)Network.MessageId._Msg_LockGameS2C, HandlerLockResult);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RemoveDelegate<MsgUnlockGameS2C>((ushort)Network.MessageId._Msg_UnlockGameS2C, HandlerUnLockResult);
             MessageHelper.RemoveListener(MessageName.PassportInfoHadReflash, ReflashPassportInfo);
         }
 
@@ -235,7 +235,7 @@ namespace AppLogic.MainScene.SecretTool
                 c2s.passportName = m_CurrOperPassportInfo.passportName;
                 // The panels go to the querying state only after sending. Replies for another
                 // passport are dropped in ReflashGameLockStatus.
-                Singleton<AppManager>.Instance.appNetwork.SendPacket(c2s, (ushort)MsgC2SID.ID_C2S_QueryLockStatus);
+                Singleton<AppManager>.Instance.appNetwork.SendPacket(c2s, (ushort)Network.MessageId._Msg_QueryLockStatusC2S);
                 guiGameLockPanel.SetQueryingStatus();
                 guiLogonLockPanel.SetQueryingStatus();
             }
@@ -326,7 +326,7 @@ namespace AppLogic.MainScene.SecretTool
                             guiGameLockPanel.SetWaitingStatus();
                             MsgLockGameC2S c2s = new MsgLockGameC2S();
                             c2s.passportName = m_CurrOperPassportInfo.passportName;
-                            Singleton<AppManager>.Instance.appNetwork.SendPacket(c2s, (ushort)MsgC2SID.ID_C2S_LockGame);
+                            Singleton<AppManager>.Instance.appNetwork.SendPacket(c2s, (ushort)Network.MessageId._Msg_LockGameC2S);
                         }
                     }
                     break;
@@ -336,7 +336,7 @@ namespace AppLogic.MainScene.SecretTool
                         guiGameLockPanel.SetWaitingStatus();
                         MsgUnlockGameC2S c2s = new MsgUnlockGameC2S();
                         c2s.passportName = m_CurrOperPassportInfo.passportName;
-                        Singleton<AppManager>.Instance.appNetwork.SendPacket(c2s, (ushort)MsgC2SID.ID_C2S_UnlockGame);
+                        Singleton<AppManager>.Instance.appNetwork.SendPacket(c2s, (ushort)Network.MessageId._Msg_UnlockGameC2S);
                     }
                     break;
                 // A timer lock needs the protection code, so the input panel opens instead of
@@ -365,7 +365,7 @@ namespace AppLogic.MainScene.SecretTool
                 MsgUnlockGameC2S c2s = new MsgUnlockGameC2S();
                 c2s.passportName = m_CurrOperPassportInfo.passportName;
                 c2s.safeCode = edtSecretCode.text;
-                Singleton<AppManager>.Instance.appNetwork.SendPacket(c2s, (ushort)MsgC2SID.ID_C2S_UnlockGame);
+                Singleton<AppManager>.Instance.appNetwork.SendPacket(c2s, (ushort)Network.MessageId._Msg_UnlockGameC2S);
             }
             else
             {
@@ -426,7 +426,7 @@ namespace AppLogic.MainScene.SecretTool
                     m_FLastLockGametime = Time.realtimeSinceStartup;
                     SafetyNotice safetyNotice = new SafetyNotice();
                     safetyNotice.State = 0;
-                    safetyNotice.NotifyType = (int)NotifyType.NotifyType_GameLockAccount;
+                    safetyNotice.NotifyType = (int)SafetyNoticeType.NotifyType_lockGame;
                     safetyNotice.Passport = msg.passportName;
                     safetyNotice.TimeStamp = msg.timeStamp.ToString();
                     safetyNotice.Param = "";
@@ -454,7 +454,7 @@ namespace AppLogic.MainScene.SecretTool
                     guiGameLockPanel.SetUnLockStatue();
                     SafetyNotice safetyNotice = new SafetyNotice();
                     safetyNotice.State = 0;
-                    safetyNotice.NotifyType = (int)NotifyType.NotifyType_GameUnlockAccount;
+                    safetyNotice.NotifyType = (int)SafetyNoticeType.NotifyType_UnlockGame;
                     safetyNotice.Passport = msg.passportName;
                     safetyNotice.TimeStamp = msg.timeStamp.ToString();
                     safetyNotice.Param = "";
@@ -517,7 +517,7 @@ namespace AppLogic.MainScene.SecretTool
                         guiLogonLockPanel.SetWaitingStatus();
                         MsgSetLogonLockC2S c2s = new MsgSetLogonLockC2S();
                         c2s.passport = m_CurrOperPassportInfo.passportName;
-                        Singleton<AppManager>.Instance.appNetwork.SendPacket(c2s, (ushort)MsgC2SID.ID_C2S_SetLogonLock);
+                        Singleton<AppManager>.Instance.appNetwork.SendPacket(c2s, (ushort)Network.MessageId._Msg_SetLogonLockC2S);
                     }
 
                     break;
@@ -539,7 +539,7 @@ namespace AppLogic.MainScene.SecretTool
                 guiLogonLockPanel.SetWaitingStatus();
                 MsgClearLogonLockC2S c2s = new MsgClearLogonLockC2S();
                 c2s.passport = m_CurrOperPassportInfo.passportName;
-                Singleton<AppManager>.Instance.appNetwork.SendPacket(c2s, (ushort)MsgC2SID.ID_C2S_ClearLogonLock);
+                Singleton<AppManager>.Instance.appNetwork.SendPacket(c2s, (ushort)Network.MessageId._Msg_ClearLogonLockC2S);
             }
         }
 
@@ -559,7 +559,7 @@ namespace AppLogic.MainScene.SecretTool
                     m_FLastLockLogonTime = Time.realtimeSinceStartup;
                     SafetyNotice safetyNotice = new SafetyNotice();
                     safetyNotice.State = 0;
-                    safetyNotice.NotifyType = (int)NotifyType.NotifyType_LogonLockAccount;
+                    safetyNotice.NotifyType = (int)SafetyNoticeType.NotifyType_lockLogin;
                     safetyNotice.Passport = msg.passport;
                     safetyNotice.TimeStamp = msg.timestamp.ToString();
                     safetyNotice.Param = "";
@@ -587,7 +587,7 @@ namespace AppLogic.MainScene.SecretTool
                     guiLogonLockPanel.SetUnLockStatue();
                     SafetyNotice safetyNotice = new SafetyNotice();
                     safetyNotice.State = 0;
-                    safetyNotice.NotifyType = (int)NotifyType.NotifyType_LogonUnlockAccount;
+                    safetyNotice.NotifyType = (int)SafetyNoticeType.NotifyType_UnlockLogin;
                     safetyNotice.Passport = msg.passport;
                     safetyNotice.TimeStamp = msg.timestamp.ToString();
                     safetyNotice.Param = "";
