@@ -1,0 +1,59 @@
+// Stand-in for the Unity engine's event system (UnityEngine.EventSystems): the handler interfaces,
+// the pointer event data and UIBehaviour; no input is raycast, a test or the player calls the
+// handlers.
+namespace UnityEngine.EventSystems
+{
+    public interface IEventSystemHandler
+    {
+    }
+
+    public interface IPointerClickHandler : IEventSystemHandler
+    {
+        void OnPointerClick(PointerEventData eventData);
+    }
+
+    public interface IPointerDownHandler : IEventSystemHandler
+    {
+        void OnPointerDown(PointerEventData eventData);
+    }
+
+    public interface IPointerUpHandler : IEventSystemHandler
+    {
+        void OnPointerUp(PointerEventData eventData);
+    }
+
+    public interface IBeginDragHandler : IEventSystemHandler
+    {
+        void OnBeginDrag(PointerEventData eventData);
+    }
+
+    public interface IDragHandler : IEventSystemHandler
+    {
+        void OnDrag(PointerEventData eventData);
+    }
+
+    public interface IEndDragHandler : IEventSystemHandler
+    {
+        void OnEndDrag(PointerEventData eventData);
+    }
+
+    public class BaseEventData
+    {
+    }
+
+    public class PointerEventData : BaseEventData
+    {
+        public Vector2 position { get; set; }
+
+        public Vector2 delta { get; set; }
+    }
+
+    public class UIBehaviour : MonoBehaviour
+    {
+    }
+
+    public class EventSystem : UIBehaviour
+    {
+        public int pixelDragThreshold = 5;
+    }
+}
