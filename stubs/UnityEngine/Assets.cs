@@ -32,7 +32,7 @@ namespace UnityEngine
 
         public byte[] bytes { get { return m_Bytes; } }
 
-        public string text { get { return Encoding.UTF8.GetString(m_Bytes); } }
+        public string text { get { return WWW.Decode(m_Bytes); } }
     }
 
     public class AssetBundleManifest : Object
@@ -293,7 +293,16 @@ namespace UnityEngine
 
         public byte[] bytes { get { return m_Done ? m_Bytes ?? new byte[0] : new byte[0]; } }
 
-        public string text { get { return Encoding.UTF8.GetString(bytes); } }
+        public string text { get { return Decode(bytes); } }
+
+        // UTF-8, or the encoding its byte order mark names.
+        internal static string Decode(byte[] bytes)
+        {
+            using (StreamReader reader = new StreamReader(new MemoryStream(bytes), Encoding.UTF8, true))
+            {
+                return reader.ReadToEnd();
+            }
+        }
 
         public Texture2D texture
         {

@@ -100,7 +100,6 @@ namespace UnityEngine
         internal void Attach(Component c)
         {
             c.m_GameObject = this;
-            c.name = name;
             m_Components.Add(c);
             if (c is MonoBehaviour mb)
             {
@@ -231,6 +230,13 @@ namespace UnityEngine
         internal GameObject m_GameObject;
 
         public GameObject gameObject { get { return m_GameObject; } }
+
+        // A component's name is its object's name.
+        public override string name
+        {
+            get { return m_GameObject?.name; }
+            set { if (m_GameObject != null) m_GameObject.name = value; }
+        }
 
         public Transform transform { get { return m_GameObject?.transform; } }
 

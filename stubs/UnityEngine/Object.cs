@@ -14,7 +14,9 @@ namespace UnityEngine
         private bool m_Destroyed;
         internal static readonly List<Object> s_PendingDestroy = new List<Object>();
 
-        public string name { get; set; }
+        private string m_Name;
+
+        public virtual string name { get { return m_Name; } set { m_Name = value; } }
 
         internal bool destroyed { get { return m_Destroyed; } }
 

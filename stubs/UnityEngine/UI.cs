@@ -200,7 +200,6 @@ namespace UnityEngine.UI
 
         [SerializeField] private bool m_IsOn;
         public ToggleEvent onValueChanged = new ToggleEvent();
-        [SerializeField] private ToggleGroup m_Group;
 
         public bool isOn
         {
@@ -212,29 +211,13 @@ namespace UnityEngine.UI
                     return;
                 }
                 m_IsOn = value;
-                if (value && m_Group != null)
-                {
-                    m_Group.NotifyToggleOn(this);
-                }
                 onValueChanged.Invoke(value);
             }
         }
-
-        public ToggleGroup group { get { return m_Group; } set { m_Group = value; } }
     }
 
     public class ToggleGroup : UIBehaviour
     {
-        internal void NotifyToggleOn(Toggle toggle)
-        {
-            foreach (Toggle t in FindObjectsOfType(typeof(Toggle)))
-            {
-                if (t != toggle && t.group == this)
-                {
-                    t.isOn = false;
-                }
-            }
-        }
     }
 
     public class Slider : Selectable
@@ -246,11 +229,13 @@ namespace UnityEngine.UI
         [SerializeField] private float m_Value;
         public SliderEvent onValueChanged = new SliderEvent();
 
+        // Kept within the default range 0..1.
         public float value
         {
             get { return m_Value; }
             set
             {
+                value = Mathf.Clamp(value, 0f, 1f);
                 if (m_Value == value)
                 {
                     return;
