@@ -11,7 +11,7 @@ namespace UnityEngine
 
         public static string streamingAssetsPath { get; set; } = "";
 
-        public static string dataPath { get; set; } = "";
+        public static string dataPath { get; set; } = System.AppContext.BaseDirectory.Replace('\\', '/').TrimEnd('/') + "/Data";
 
         public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
 

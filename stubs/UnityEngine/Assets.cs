@@ -241,7 +241,6 @@ namespace UnityEngine
 
         public WWW(string url)
         {
-            this.url = url;
             if (url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
             {
                 Task.Run(() => Fetch(url));
@@ -282,8 +281,6 @@ namespace UnityEngine
             }
             m_Done = true;
         }
-
-        public string url { get; }
 
         public bool isDone { get { return m_Done; } }
 

@@ -13,10 +13,6 @@ namespace UnityEngine
         internal bool m_DontDestroyOnLoad;
         private readonly Transform m_Transform;
 
-        public GameObject() : this("New Game Object")
-        {
-        }
-
         public GameObject(string name)
         {
             this.name = name;
@@ -243,11 +239,6 @@ namespace UnityEngine
         public T GetComponent<T>()
         {
             return m_GameObject.GetComponent<T>();
-        }
-
-        public Component GetComponent(Type type)
-        {
-            return m_GameObject.GetComponent(type);
         }
 
         public T GetComponentInChildren<T>()

@@ -18,7 +18,7 @@ namespace UnityEngine
 
         public static Vector2 down { get { return new Vector2(0f, -1f); } }
 
-        public static Vector2 Scale(Vector2 a, Vector2 b)
+        internal static Vector2 Scale(Vector2 a, Vector2 b)
         {
             return new Vector2(a.x * b.x, a.y * b.y);
         }
@@ -52,10 +52,6 @@ namespace UnityEngine
             this.z = z;
         }
 
-        public Vector3(float x, float y) : this(x, y, 0f)
-        {
-        }
-
         public static Vector3 zero { get { return new Vector3(0f, 0f, 0f); } }
 
         public static Vector3 one { get { return new Vector3(1f, 1f, 1f); } }
@@ -64,9 +60,9 @@ namespace UnityEngine
 
         public static Vector3 forward { get { return new Vector3(0f, 0f, 1f); } }
 
-        public static Vector3 right { get { return new Vector3(1f, 0f, 0f); } }
+        internal static Vector3 right { get { return new Vector3(1f, 0f, 0f); } }
 
-        public static Vector3 Scale(Vector3 a, Vector3 b)
+        internal static Vector3 Scale(Vector3 a, Vector3 b)
         {
             return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z);
         }
@@ -76,8 +72,6 @@ namespace UnityEngine
         public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
 
         public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
-
-        public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.x / d, a.y / d, a.z / d); }
 
         public override string ToString()
         {
@@ -116,14 +110,9 @@ namespace UnityEngine
             return AngleAxis(euler.y, Vector3Up) * AngleAxis(euler.x, Vector3.right) * AngleAxis(euler.z, Vector3.forward);
         }
 
-        public static Quaternion Euler(float x, float y, float z)
-        {
-            return Euler(new Vector3(x, y, z));
-        }
-
         private static readonly Vector3 Vector3Up = new Vector3(0f, 1f, 0f);
 
-        public static Quaternion Inverse(Quaternion q)
+        internal static Quaternion Inverse(Quaternion q)
         {
             float n = q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w;
             return n == 0f ? identity : new Quaternion(-q.x / n, -q.y / n, -q.z / n, q.w / n);
@@ -171,16 +160,6 @@ namespace UnityEngine
 
         public static Color green { get { return new Color(0f, 1f, 0f, 1f); } }
 
-        public static bool operator ==(Color a, Color b) { return a.r == b.r && a.g == b.g && a.b == b.b && a.a == b.a; }
-
-        public static bool operator !=(Color a, Color b) { return !(a == b); }
-
-        public override bool Equals(object other) { return other is Color c && this == c; }
-
-        public override int GetHashCode() { return r.GetHashCode() ^ g.GetHashCode() << 2 ^ b.GetHashCode() >> 2 ^ a.GetHashCode() >> 1; }
-
-        public static implicit operator Color(Color32 c) { return new Color(c.r / 255f, c.g / 255f, c.b / 255f, c.a / 255f); }
-
         public override string ToString()
         {
             return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a);
@@ -221,15 +200,11 @@ namespace UnityEngine
 
     public static class Mathf
     {
-        public const float Deg2Rad = (float)(Math.PI / 180.0);
+        internal const float Deg2Rad = (float)(Math.PI / 180.0);
 
         public static float Abs(float f) { return Math.Abs(f); }
 
-        public static int Abs(int i) { return Math.Abs(i); }
-
         public static float Min(float a, float b) { return a < b ? a : b; }
-
-        public static int Min(int a, int b) { return a < b ? a : b; }
 
         public static float Max(float a, float b) { return a > b ? a : b; }
 
@@ -242,8 +217,6 @@ namespace UnityEngine
         public static int FloorToInt(float f) { return (int)Math.Floor(f); }
 
         public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
-
-        public static int Clamp(int value, int min, int max) { return value < min ? min : (value > max ? max : value); }
 
         public static float Clamp(float value, float min, float max) { return value < min ? min : (value > max ? max : value); }
 

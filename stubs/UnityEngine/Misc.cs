@@ -134,7 +134,7 @@ namespace UnityEngine
 
     public class RectOffset
     {
-        public int left, right, top, bottom;
+        public int left, right;
     }
 
     public class Material : Object
@@ -272,13 +272,11 @@ namespace UnityEngine
 
     public class Sprite : Object
     {
-        public Texture2D texture { get; private set; }
-
         public Rect rect { get; private set; }
 
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
         {
-            return new Sprite { texture = texture, rect = rect };
+            return new Sprite { rect = rect };
         }
     }
 
@@ -375,7 +373,7 @@ namespace UnityEngine
                             if (p.Length == 3)
                             {
                                 string v = Unescape(p[2]);
-                                s_Values[Unescape(p[0])] = p[1] == "i" ? int.Parse(v) : p[1] == "f" ? float.Parse(v, System.Globalization.CultureInfo.InvariantCulture) : (object)v;
+                                s_Values[Unescape(p[0])] = p[1] == "i" ? int.Parse(v) : (object)v;
                             }
                         }
                     }
@@ -417,9 +415,8 @@ namespace UnityEngine
             StringBuilder sb = new StringBuilder();
             foreach (KeyValuePair<string, object> pair in values)
             {
-                string type = pair.Value is int ? "i" : pair.Value is float ? "f" : "s";
-                string v = pair.Value is float f ? f.ToString("R", System.Globalization.CultureInfo.InvariantCulture) : pair.Value.ToString();
-                sb.Append(Escape(pair.Key)).Append('\t').Append(type).Append('\t').Append(Escape(v)).Append('\n');
+                string type = pair.Value is int ? "i" : "s";
+                sb.Append(Escape(pair.Key)).Append('\t').Append(type).Append('\t').Append(Escape(pair.Value.ToString())).Append('\n');
             }
             Directory.CreateDirectory(Path.GetDirectoryName(s_Path));
             File.WriteAllText(s_Path, sb.ToString(), Encoding.UTF8);

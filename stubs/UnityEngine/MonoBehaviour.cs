@@ -38,7 +38,7 @@ namespace UnityEngine
             }
         }
 
-        public bool isActiveAndEnabled { get { return m_Enabled && gameObject != null && gameObject.activeInHierarchy; } }
+        internal bool isActiveAndEnabled { get { return m_Enabled && gameObject != null && gameObject.activeInHierarchy; } }
     }
 
     public class MonoBehaviour : Behaviour
@@ -326,9 +326,7 @@ namespace UnityEngine
 
         public static float realtimeSinceStartup { get; internal set; }
 
-        public static float timeScale { get; set; } = 1f;
-
-        public static float fixedDeltaTime { get; set; } = 0.02f;
+        public static float fixedDeltaTime { get; internal set; } = 0.02f;
     }
 
     public static class EngineLoop
@@ -338,7 +336,7 @@ namespace UnityEngine
         public static void RunFrame(float deltaTime)
         {
             Time.frameCount++;
-            Time.deltaTime = deltaTime * Time.timeScale;
+            Time.deltaTime = deltaTime;
             Time.time += Time.deltaTime;
             Time.realtimeSinceStartup += deltaTime;
             SceneManagement.SceneManager.RunPending();

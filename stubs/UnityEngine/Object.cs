@@ -72,12 +72,7 @@ namespace UnityEngine
             return found.Length > 0 ? found[0] : null;
         }
 
-        public static T FindObjectOfType<T>() where T : Object
-        {
-            return (T)FindObjectOfType(typeof(T));
-        }
-
-        public static Object[] FindObjectsOfType(Type type)
+        internal static Object[] FindObjectsOfType(Type type)
         {
             List<Object> result = new List<Object>();
             foreach (GameObject go in GameObject.s_All)
@@ -103,22 +98,17 @@ namespace UnityEngine
 
         public static Object Instantiate(Object original)
         {
-            return Clone(original, null);
+            return Clone(original);
         }
 
         public static T Instantiate<T>(T original) where T : Object
         {
-            return (T)Clone(original, null);
-        }
-
-        public static Object Instantiate(Object original, Transform parent)
-        {
-            return Clone(original, parent);
+            return (T)Clone(original);
         }
 
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
-            Object clone = Clone(original, null);
+            Object clone = Clone(original);
             Transform t = (clone as GameObject)?.transform ?? (clone as Component)?.transform;
             if (t != null)
             {
@@ -128,7 +118,7 @@ namespace UnityEngine
             return clone;
         }
 
-        private static Object Clone(Object original, Transform parent)
+        private static Object Clone(Object original)
         {
             GameObject source = original as GameObject ?? (original as Component)?.gameObject;
             if (source == null)
@@ -144,10 +134,6 @@ namespace UnityEngine
                 {
                     CopyFields(from, (Component)pair.Value, map);
                 }
-            }
-            if (parent != null)
-            {
-                root.transform.SetParent(parent, false);
             }
             root.Activate();
             return map[original];

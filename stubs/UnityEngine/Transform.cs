@@ -2,7 +2,6 @@
 // sibling order, Find by path) and local/world position, rotation and scale; a RectTransform keeps
 // its anchors and size, its rect follows them and the parent's rect, and its anchoredPosition is the
 // x and y of the local position.
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -13,7 +12,7 @@ namespace UnityEngine
         Self
     }
 
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         internal Transform m_Parent;
         internal readonly List<Transform> m_Children = new List<Transform>();
@@ -61,10 +60,6 @@ namespace UnityEngine
             set { m_LocalRotation = m_Parent == null ? value : Quaternion.Inverse(m_Parent.rotation) * value; }
         }
 
-        public Vector3 right { get { return rotation * Vector3.right; } }
-
-        public Vector3 forward { get { return rotation * Vector3.forward; } }
-
         public Vector3 TransformVector(Vector3 vector)
         {
             return rotation * Vector3.Scale(lossyScale, vector);
@@ -98,18 +93,13 @@ namespace UnityEngine
             set { SetParent(value); }
         }
 
-        public Transform root { get { return m_Parent == null ? this : m_Parent.root; } }
+        internal Transform root { get { return m_Parent == null ? this : m_Parent.root; } }
 
         public int childCount { get { return m_Children.Count; } }
 
         public Transform GetChild(int index)
         {
             return m_Children[index];
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return m_Children.ToArray().GetEnumerator();
         }
 
         public void SetParent(Transform parent)
@@ -161,7 +151,7 @@ namespace UnityEngine
             }
             List<Transform> siblings = m_Parent.m_Children;
             siblings.Remove(this);
-            siblings.Insert(Mathf.Clamp(index, 0, siblings.Count), this);
+            siblings.Insert(System.Math.Max(0, System.Math.Min(index, siblings.Count)), this);
         }
 
         // A path of child names separated by '/', looked up among all children, active or not.
@@ -194,7 +184,7 @@ namespace UnityEngine
         public Vector2 anchorMin = new Vector2(0.5f, 0.5f);
         public Vector2 anchorMax = new Vector2(0.5f, 0.5f);
         public Vector2 sizeDelta;
-        public Vector2 pivot = new Vector2(0.5f, 0.5f);
+        internal Vector2 pivot = new Vector2(0.5f, 0.5f);
 
         internal override void CopyValues(Transform from)
         {
@@ -217,7 +207,13 @@ namespace UnityEngine
             get
             {
                 Vector2 size = sizeDelta;
-                if (m_Parent is RectTransform p)
+                Canvas canvas = GetComponent<Canvas>();
+                if (m_Parent == null && canvas != null)
+                {
+                    // A root canvas covers the screen.
+                    size = new Vector2(Screen.width, Screen.height) / canvas.scaleFactor;
+                }
+                else if (m_Parent is RectTransform p)
                 {
                     Rect pr = p.rect;
                     size += Vector2.Scale(anchorMax - anchorMin, pr.size);

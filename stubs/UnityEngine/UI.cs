@@ -189,7 +189,7 @@ namespace UnityEngine.UI
 
         [SerializeField] private ButtonClickedEvent m_OnClick = new ButtonClickedEvent();
 
-        public ButtonClickedEvent onClick { get { return m_OnClick; } set { m_OnClick = value; } }
+        public ButtonClickedEvent onClick { get { return m_OnClick; } }
     }
 
     public class Toggle : Selectable
@@ -290,9 +290,9 @@ namespace UnityEngine.UI
             }
         }
 
-        public OnChangeEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
+        public OnChangeEvent onValueChanged { get { return m_OnValueChanged; } }
 
-        public SubmitEvent onEndEdit { get { return m_OnEndEdit; } set { m_OnEndEdit = value; } }
+        public SubmitEvent onEndEdit { get { return m_OnEndEdit; } }
     }
 
     public class ScrollRect : UIBehaviour
@@ -312,8 +312,22 @@ namespace UnityEngine.UI
         public RectTransform viewport;
         public bool vertical = true;
         public MovementType movementType = MovementType.Elastic;
-        public float verticalNormalizedPosition;
         public ScrollRectEvent onValueChanged = new ScrollRectEvent();
+        [SerializeField] private float m_VerticalNormalizedPosition = 1f;
+
+        // Nothing scrolls by itself; setting the position reports it as a scroll would.
+        public float verticalNormalizedPosition
+        {
+            get { return m_VerticalNormalizedPosition; }
+            set
+            {
+                if (m_VerticalNormalizedPosition != value)
+                {
+                    m_VerticalNormalizedPosition = value;
+                    onValueChanged.Invoke(new Vector2(0f, value));
+                }
+            }
+        }
     }
 
     public class Mask : UIBehaviour
