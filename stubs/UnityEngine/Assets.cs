@@ -331,7 +331,7 @@ namespace UnityEngine.SceneManagement
     // LoadScene takes effect at the start of the next frame, as in Unity.
     public static class SceneManager
     {
-        private static readonly List<AsyncOperation> s_Pending = new List<AsyncOperation>();
+        internal static readonly List<AsyncOperation> s_Pending = new List<AsyncOperation>();
 
         // Stand-in extra: the name of the scene last loaded.
         public static string activeSceneName { get; private set; } = "";

@@ -105,16 +105,11 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : Component
         {
-            return (T)AddComponent(typeof(T));
-        }
-
-        public Component AddComponent(Type componentType)
-        {
-            if (typeof(Transform).IsAssignableFrom(componentType))
+            if (typeof(Transform).IsAssignableFrom(typeof(T)))
             {
-                return m_Transform;
+                return (T)(Component)m_Transform;
             }
-            Component c = (Component)Activator.CreateInstance(componentType, true);
+            T c = (T)Activator.CreateInstance(typeof(T), true);
             Attach(c);
             if (c is MonoBehaviour mb && activeInHierarchy)
             {
@@ -125,19 +120,14 @@ namespace UnityEngine
 
         public T GetComponent<T>()
         {
-            return (T)(object)GetComponent(typeof(T));
-        }
-
-        public Component GetComponent(Type type)
-        {
             foreach (Component c in m_Components)
             {
-                if (type.IsInstanceOfType(c) && !c.destroyed)
+                if (c is T t && !c.destroyed)
                 {
-                    return c;
+                    return t;
                 }
             }
-            return null;
+            return default(T);
         }
 
         public T GetComponentInChildren<T>()
@@ -146,29 +136,30 @@ namespace UnityEngine
             return found.Length > 0 ? found[0] : default(T);
         }
 
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false)
+        // Among this object and its children, the active ones only.
+        public T[] GetComponentsInChildren<T>()
         {
             List<T> result = new List<T>();
-            Collect(this, typeof(T), includeInactive, result);
+            Collect(this, result);
             return result.ToArray();
         }
 
-        private static void Collect<T>(GameObject go, Type type, bool includeInactive, List<T> result)
+        private static void Collect<T>(GameObject go, List<T> result)
         {
-            if (!includeInactive && !go.activeInHierarchy)
+            if (!go.activeInHierarchy)
             {
                 return;
             }
             foreach (Component c in go.m_Components)
             {
-                if (type.IsInstanceOfType(c) && !c.destroyed)
+                if (c is T t && !c.destroyed)
                 {
-                    result.Add((T)(object)c);
+                    result.Add(t);
                 }
             }
             foreach (Transform child in go.m_Transform.m_Children)
             {
-                Collect(child.gameObject, type, includeInactive, result);
+                Collect(child.gameObject, result);
             }
         }
 
@@ -246,9 +237,9 @@ namespace UnityEngine
             return m_GameObject.GetComponentInChildren<T>();
         }
 
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false)
+        public T[] GetComponentsInChildren<T>()
         {
-            return m_GameObject.GetComponentsInChildren<T>(includeInactive);
+            return m_GameObject.GetComponentsInChildren<T>();
         }
 
         internal override void OnDestroyed()

@@ -72,11 +72,8 @@ namespace UnityEngine
 
     public enum TouchPhase
     {
-        Began,
-        Moved,
-        Stationary,
-        Ended,
-        Canceled
+        Began = 0,
+        Ended = 3
     }
 
     public struct Touch

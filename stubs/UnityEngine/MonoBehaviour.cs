@@ -23,8 +23,7 @@ namespace UnityEngine
                     return;
                 }
                 m_Enabled = value;
-                MonoBehaviour mb = this as MonoBehaviour;
-                if (mb != null && gameObject.activeInHierarchy)
+                if (this is MonoBehaviour mb && gameObject.activeInHierarchy)
                 {
                     if (value)
                     {
@@ -50,7 +49,7 @@ namespace UnityEngine
         internal bool m_Awoken, m_OnEnableCalled, m_Started;
         internal readonly List<Coroutine> m_Coroutines = new List<Coroutine>();
 
-        internal bool Call(string method)
+        internal void Call(string method)
         {
             Type type = GetType();
             if (!s_Methods.TryGetValue(type, out Dictionary<string, MethodInfo> methods))
@@ -72,7 +71,7 @@ namespace UnityEngine
             }
             if (!methods.TryGetValue(method, out MethodInfo mi))
             {
-                return false;
+                return;
             }
             object result;
             try
@@ -82,13 +81,12 @@ namespace UnityEngine
             catch (TargetInvocationException e)
             {
                 Debug.LogError(e.InnerException);
-                return true;
+                return;
             }
             if (result is IEnumerator routine)
             {
                 StartCoroutine(routine);
             }
-            return true;
         }
 
         internal void AwakeAndEnable()
@@ -242,9 +240,17 @@ namespace UnityEngine
             {
                 return false;
             }
+            if (endOfFrame)
+            {
+                return true;
+            }
+            if (Time.frameCount <= m_WaitFrame)
+            {
+                return false;
+            }
             switch (m_Wait)
             {
-                case Coroutine child:
+                case Coroutine _:
                     return false;
                 case WaitForSeconds _:
                     return Time.time >= m_WaitUntil;
@@ -253,7 +259,7 @@ namespace UnityEngine
                 case WWW www:
                     return www.isDone;
                 default:
-                    return endOfFrame || Time.frameCount > m_WaitFrame;
+                    return true;
             }
         }
 
@@ -354,6 +360,7 @@ namespace UnityEngine
                 }
             }
             Object.s_PendingDestroy.Clear();
+            SceneManagement.SceneManager.s_Pending.Clear();
         }
     }
 }

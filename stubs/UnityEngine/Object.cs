@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine's UnityEngine.Object: a named object that compares equal to null
 // once destroyed; Destroy takes effect at the end of the frame (DestroyImmediate at once);
-// Instantiate clones a hierarchy, copying the fields Unity would serialize and remapping references
-// into the clone; FindObjectOfType looks among the components of active objects.
+// Instantiate clones a hierarchy, copying the fields Unity would serialize (public or [SerializeField],
+// of serializable types; lists and arrays copied, other objects shared) and remapping references into
+// the clone; FindObjectOfType looks among the components of active objects.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -60,21 +61,18 @@ namespace UnityEngine
         public static void DontDestroyOnLoad(Object target)
         {
             GameObject go = target as GameObject ?? (target as Component)?.gameObject;
-            if (go != null)
+            if (go != null && go.transform.parent != null)
             {
-                go.transform.root.gameObject.m_DontDestroyOnLoad = true;
+                Debug.LogWarning("DontDestroyOnLoad only works for root GameObjects or components on root GameObjects.");
+            }
+            else if (go != null)
+            {
+                go.m_DontDestroyOnLoad = true;
             }
         }
 
         public static Object FindObjectOfType(Type type)
         {
-            Object[] found = FindObjectsOfType(type);
-            return found.Length > 0 ? found[0] : null;
-        }
-
-        internal static Object[] FindObjectsOfType(Type type)
-        {
-            List<Object> result = new List<Object>();
             foreach (GameObject go in GameObject.s_All)
             {
                 if (!go.activeInHierarchy)
@@ -83,42 +81,40 @@ namespace UnityEngine
                 }
                 if (type.IsInstanceOfType(go))
                 {
-                    result.Add(go);
+                    return go;
                 }
                 foreach (Component c in go.m_Components)
                 {
                     if (type.IsInstanceOfType(c))
                     {
-                        result.Add(c);
+                        return c;
                     }
                 }
             }
-            return result.ToArray();
+            return null;
         }
 
         public static Object Instantiate(Object original)
         {
-            return Clone(original);
+            return Clone(original, out GameObject root);
         }
 
         public static T Instantiate<T>(T original) where T : Object
         {
-            return (T)Clone(original);
+            return (T)Clone(original, out GameObject root);
         }
 
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
-            Object clone = Clone(original);
-            Transform t = (clone as GameObject)?.transform ?? (clone as Component)?.transform;
-            if (t != null)
-            {
-                t.position = position;
-                t.rotation = rotation;
-            }
+            Object clone = Clone(original, out GameObject root, false);
+            root.transform.position = position;
+            root.transform.rotation = rotation;
+            root.Activate();
             return clone;
         }
 
-        private static Object Clone(Object original)
+        // The clone is placed and then activated (Awake, OnEnable) by the caller or on return.
+        private static Object Clone(Object original, out GameObject root, bool activate = true)
         {
             GameObject source = original as GameObject ?? (original as Component)?.gameObject;
             if (source == null)
@@ -126,7 +122,7 @@ namespace UnityEngine
                 throw new ArgumentException("The Object you want to instantiate is null.");
             }
             Dictionary<Object, Object> map = new Dictionary<Object, Object>();
-            GameObject root = CopyTree(source, map);
+            root = CopyTree(source, map);
             root.name = source.name + "(Clone)";
             foreach (KeyValuePair<Object, Object> pair in map)
             {
@@ -135,7 +131,10 @@ namespace UnityEngine
                     CopyFields(from, (Component)pair.Value, map);
                 }
             }
-            root.Activate();
+            if (activate)
+            {
+                root.Activate();
+            }
             return map[original];
         }
 
@@ -177,7 +176,7 @@ namespace UnityEngine
                     foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
                         bool serialized = (f.IsPublic && !f.IsNotSerialized) || f.IsDefined(typeof(SerializeField), true);
-                        if (serialized && !f.IsInitOnly)
+                        if (serialized && !f.IsInitOnly && Serializable(f.FieldType))
                         {
                             list.Add(f);
                         }
@@ -187,6 +186,24 @@ namespace UnityEngine
                 s_SerializedFields[type] = fields;
             }
             return fields;
+        }
+
+        // The kinds of values Unity serializes; fields of other types keep what the constructor gave them.
+        private static bool Serializable(Type t)
+        {
+            if (t.IsArray)
+            {
+                return t.GetArrayRank() == 1 && Serializable(t.GetElementType());
+            }
+            if (t.IsGenericType)
+            {
+                return t.GetGenericTypeDefinition() == typeof(List<>) && Serializable(t.GetGenericArguments()[0]);
+            }
+            if (typeof(Delegate).IsAssignableFrom(t))
+            {
+                return false;
+            }
+            return t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(Object).IsAssignableFrom(t) || t.Assembly == typeof(Object).Assembly || t.IsDefined(typeof(SerializableAttribute), false);
         }
 
         private static void CopyFields(Component from, Component to, Dictionary<Object, Object> map)

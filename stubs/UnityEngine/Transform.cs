@@ -93,8 +93,6 @@ namespace UnityEngine
             set { SetParent(value); }
         }
 
-        internal Transform root { get { return m_Parent == null ? this : m_Parent.root; } }
-
         public int childCount { get { return m_Children.Count; } }
 
         public Transform GetChild(int index)

@@ -103,7 +103,7 @@ namespace UnityEngine.UI
             get
             {
                 float max = 0f;
-                foreach (string line in m_Text.Split('\n'))
+                foreach (string line in text.Split('\n'))
                 {
                     max = Mathf.Max(max, LineWidth(line));
                 }
@@ -117,7 +117,7 @@ namespace UnityEngine.UI
             {
                 float width = rectTransform.rect.width;
                 int lines = 0;
-                foreach (string line in m_Text.Split('\n'))
+                foreach (string line in text.Split('\n'))
                 {
                     lines += width > 0f ? Mathf.Max(1, Mathf.CeilToInt(LineWidth(line) / width)) : 1;
                 }
@@ -138,14 +138,6 @@ namespace UnityEngine.UI
 
     public class Image : MaskableGraphic
     {
-        public enum Type
-        {
-            Simple,
-            Sliced,
-            Tiled,
-            Filled
-        }
-
         [SerializeField] private Sprite m_Sprite;
         [SerializeField] private float m_FillAmount = 1f;
 
@@ -173,12 +165,10 @@ namespace UnityEngine.UI
     {
         [SerializeField] private bool m_Interactable = true;
 
-        [SerializeField] private Image m_Image;
-
         public bool interactable { get { return m_Interactable; } set { m_Interactable = value; } }
 
-        // The target graphic; as the editor sets it, the Image on the same object unless another was given.
-        public Image image { get { return m_Image ?? GetComponent<Image>(); } set { m_Image = value; } }
+        // The target graphic: the Image on the same object, as the editor sets it.
+        public Image image { get { return GetComponent<Image>(); } }
     }
 
     public class Button : Selectable
@@ -258,16 +248,8 @@ namespace UnityEngine.UI
 
         public enum ContentType
         {
-            Standard,
-            Autocorrected,
-            IntegerNumber,
-            DecimalNumber,
-            Alphanumeric,
-            Name,
-            EmailAddress,
-            Password,
-            Pin,
-            Custom
+            Standard = 0,
+            Password = 7
         }
 
         public ContentType contentType = ContentType.Standard;
@@ -304,8 +286,7 @@ namespace UnityEngine.UI
         public enum MovementType
         {
             Unrestricted,
-            Elastic,
-            Clamped
+            Elastic
         }
 
         public RectTransform content;
