@@ -78,7 +78,7 @@ namespace UnityEngine
 
     public struct Touch
     {
-        public TouchPhase phase { get; set; }
+        public TouchPhase phase { get; }
     }
 
     // No touch, key or button is down; the pointer position is set by whoever drives the stand-in.
@@ -102,6 +102,7 @@ namespace UnityEngine
         public static bool GetKeyUp(KeyCode key) { return false; }
     }
 
+    // The player may set the screen size (the default is a 1080x1920 phone).
     public static class Screen
     {
         public static int width { get; set; } = 1080;
@@ -111,9 +112,9 @@ namespace UnityEngine
 
     public static class SystemInfo
     {
-        public static string deviceModel { get; set; } = "Stand-in Device";
+        public static string deviceModel { get; } = "Stand-in Device";
 
-        public static string operatingSystem { get; set; } = Environment.OSVersion.ToString();
+        public static string operatingSystem { get; } = Environment.OSVersion.ToString();
     }
 
     public class Camera : Behaviour
@@ -126,6 +127,7 @@ namespace UnityEngine
 
     public class Canvas : Behaviour
     {
+        [field: SerializeField]
         public float scaleFactor { get; set; } = 1f;
     }
 
@@ -147,11 +149,8 @@ namespace UnityEngine
     {
         private Material m_Material;
 
-        public Material material
-        {
-            get { return m_Material ?? (m_Material = new Material()); }
-            set { m_Material = value; }
-        }
+        // Each renderer has its own material.
+        public Material material { get { return m_Material ?? (m_Material = new Material()); } }
     }
 
     public static class GL

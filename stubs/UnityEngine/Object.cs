@@ -151,6 +151,10 @@ namespace UnityEngine
                 if (!(c is Transform))
                 {
                     Component cc = (Component)Activator.CreateInstance(c.GetType(), true);
+                    if (c is Behaviour b)
+                    {
+                        ((Behaviour)cc).m_Enabled = b.m_Enabled;
+                    }
                     copy.Attach(cc);
                     map[c] = cc;
                 }
