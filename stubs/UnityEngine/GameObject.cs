@@ -163,27 +163,14 @@ namespace UnityEngine
             }
         }
 
-        // By name among active objects; a path "a/b" is looked up from a root object.
+        // By name among active objects.
         public static GameObject Find(string name)
         {
-            int slash = name.IndexOf('/');
             foreach (GameObject go in s_All)
             {
-                if (!go.activeInHierarchy)
-                {
-                    continue;
-                }
-                if (slash < 0 && go.name == name)
+                if (go.activeInHierarchy && go.name == name)
                 {
                     return go;
-                }
-                if (slash >= 0 && go.transform.parent == null && go.name == name.Substring(0, slash))
-                {
-                    Transform t = go.transform.Find(name.Substring(slash + 1));
-                    if (t != null && t.gameObject.activeInHierarchy)
-                    {
-                        return t.gameObject;
-                    }
                 }
             }
             return null;

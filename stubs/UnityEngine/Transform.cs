@@ -8,8 +8,7 @@ namespace UnityEngine
 {
     public enum Space
     {
-        World,
-        Self
+        Self = 1
     }
 
     public class Transform : Component
@@ -75,16 +74,10 @@ namespace UnityEngine
             m_LocalRotation = m_LocalRotation * Quaternion.Euler(eulers);
         }
 
+        // About an axis of its own (Space.Self).
         public void Rotate(Vector3 axis, float angle, Space relativeTo)
         {
-            if (relativeTo == Space.Self)
-            {
-                m_LocalRotation = m_LocalRotation * Quaternion.AngleAxis(angle, axis);
-            }
-            else
-            {
-                rotation = Quaternion.AngleAxis(angle, axis) * rotation;
-            }
+            m_LocalRotation = m_LocalRotation * Quaternion.AngleAxis(angle, axis);
         }
 
         public Transform parent
