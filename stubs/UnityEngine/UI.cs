@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine's UI components (UnityEngine.UI) and UnityEngine.Events: the
 // components keep their values and fire their events; nothing is drawn or laid out.
-using System;
 using System.Collections.Generic;
 using UnityEngine.EventSystems;
 
