@@ -72,16 +72,13 @@ namespace UnityEngine
 
     public enum TouchPhase
     {
-        Began,
-        Moved,
-        Stationary,
-        Ended,
-        Canceled
+        Began = 0,
+        Ended = 3
     }
 
     public struct Touch
     {
-        public TouchPhase phase { get; set; }
+        public TouchPhase phase { get; }
     }
 
     // No touch, key or button is down; the pointer position is set by whoever drives the stand-in.
@@ -105,6 +102,7 @@ namespace UnityEngine
         public static bool GetKeyUp(KeyCode key) { return false; }
     }
 
+    // The player may set the screen size (the default is a 1080x1920 phone).
     public static class Screen
     {
         public static int width { get; set; } = 1080;
@@ -114,9 +112,9 @@ namespace UnityEngine
 
     public static class SystemInfo
     {
-        public static string deviceModel { get; set; } = "Stand-in Device";
+        public static string deviceModel { get; } = "Stand-in Device";
 
-        public static string operatingSystem { get; set; } = Environment.OSVersion.ToString();
+        public static string operatingSystem { get; } = Environment.OSVersion.ToString();
     }
 
     public class Camera : Behaviour
@@ -129,6 +127,7 @@ namespace UnityEngine
 
     public class Canvas : Behaviour
     {
+        [field: SerializeField]
         public float scaleFactor { get; set; } = 1f;
     }
 
@@ -150,11 +149,8 @@ namespace UnityEngine
     {
         private Material m_Material;
 
-        public Material material
-        {
-            get { return m_Material ?? (m_Material = new Material()); }
-            set { m_Material = value; }
-        }
+        // Each renderer has its own material.
+        public Material material { get { return m_Material ?? (m_Material = new Material()); } }
     }
 
     public static class GL

@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine's UI components (UnityEngine.UI) and UnityEngine.Events: the
 // components keep their values and fire their events; nothing is drawn or laid out.
-using System;
 using System.Collections.Generic;
 using UnityEngine.EventSystems;
 
@@ -103,7 +102,7 @@ namespace UnityEngine.UI
             get
             {
                 float max = 0f;
-                foreach (string line in m_Text.Split('\n'))
+                foreach (string line in text.Split('\n'))
                 {
                     max = Mathf.Max(max, LineWidth(line));
                 }
@@ -117,7 +116,7 @@ namespace UnityEngine.UI
             {
                 float width = rectTransform.rect.width;
                 int lines = 0;
-                foreach (string line in m_Text.Split('\n'))
+                foreach (string line in text.Split('\n'))
                 {
                     lines += width > 0f ? Mathf.Max(1, Mathf.CeilToInt(LineWidth(line) / width)) : 1;
                 }
@@ -138,14 +137,6 @@ namespace UnityEngine.UI
 
     public class Image : MaskableGraphic
     {
-        public enum Type
-        {
-            Simple,
-            Sliced,
-            Tiled,
-            Filled
-        }
-
         [SerializeField] private Sprite m_Sprite;
         [SerializeField] private float m_FillAmount = 1f;
 
@@ -173,12 +164,10 @@ namespace UnityEngine.UI
     {
         [SerializeField] private bool m_Interactable = true;
 
-        [SerializeField] private Image m_Image;
-
         public bool interactable { get { return m_Interactable; } set { m_Interactable = value; } }
 
-        // The target graphic; as the editor sets it, the Image on the same object unless another was given.
-        public Image image { get { return m_Image ?? GetComponent<Image>(); } set { m_Image = value; } }
+        // The target graphic: the Image on the same object, as the editor sets it.
+        public Image image { get { return GetComponent<Image>(); } }
     }
 
     public class Button : Selectable
@@ -258,16 +247,8 @@ namespace UnityEngine.UI
 
         public enum ContentType
         {
-            Standard,
-            Autocorrected,
-            IntegerNumber,
-            DecimalNumber,
-            Alphanumeric,
-            Name,
-            EmailAddress,
-            Password,
-            Pin,
-            Custom
+            Standard = 0,
+            Password = 7
         }
 
         public ContentType contentType = ContentType.Standard;
@@ -304,8 +285,7 @@ namespace UnityEngine.UI
         public enum MovementType
         {
             Unrestricted,
-            Elastic,
-            Clamped
+            Elastic
         }
 
         public RectTransform content;
