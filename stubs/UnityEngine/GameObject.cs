@@ -139,14 +139,19 @@ namespace UnityEngine
         // Among this object and its children, the active ones only.
         public T[] GetComponentsInChildren<T>()
         {
+            return GetComponentsInChildren<T>(false);
+        }
+
+        public T[] GetComponentsInChildren<T>(bool includeInactive)
+        {
             List<T> result = new List<T>();
-            Collect(this, result);
+            Collect(this, result, includeInactive);
             return result.ToArray();
         }
 
-        private static void Collect<T>(GameObject go, List<T> result)
+        private static void Collect<T>(GameObject go, List<T> result, bool includeInactive)
         {
-            if (!go.activeInHierarchy)
+            if (!includeInactive && !go.activeInHierarchy)
             {
                 return;
             }
@@ -159,7 +164,7 @@ namespace UnityEngine
             }
             foreach (Transform child in go.m_Transform.m_Children)
             {
-                Collect(child.gameObject, result);
+                Collect(child.gameObject, result, includeInactive);
             }
         }
 

@@ -205,6 +205,7 @@ namespace UnityEngine
         public static float Abs(float f) { return Math.Abs(f); }
 
         public static float Min(float a, float b) { return a < b ? a : b; }
+        public static float Min(params float[] values) { float min = values.Length > 0 ? values[0] : 0f; foreach (float v in values) { if (v < min) min = v; } return min; }
 
         public static float Max(float a, float b) { return a > b ? a : b; }
 
