@@ -135,7 +135,7 @@ public class BackPackage : GUIBaseWindow
             }
             else
             {
-                MsgItem.CreateForUseItem(m_pCurrentItem.m_id, 0, 4);
+                MsgItem.CreateForUseItem(m_pCurrentItem.m_id, 0, 4, 0, 0);
             }            
         }     
     }

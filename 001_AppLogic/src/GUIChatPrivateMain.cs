@@ -104,7 +104,7 @@ public class GUIChatPrivateMain : GUIBaseWindow
 
         MsgTalk.SendMsgError tRetValue = MsgTalk.SendMsg(2001, GameManager.Instance.heroDataPool.HeroName,
                                                          m_PlayerName, szText);
-        if (tRetValue == MsgTalk.SendMsgError.Success)
+        if (tRetValue == MsgTalk.SendMsgError.Sucess)
         {
             ChatHistoryItem chatItem = new ChatHistoryItem();
             chatItem.AccountPlayerName = GameManager.Instance.heroDataPool.HeroName;

@@ -3,13 +3,11 @@ using ResData;
 using DataConfig;
 using GameLogic;
 using GameLogic.GameMain;
-using GameLogic.GuildSys;
 using UnityEngine;
 using AppLogic;
 using CppMsg;
 using CppInterface;
 using Network;
-using Newbie 					=	NewbieModule.Logic;
 using Network.StructMsg;
 using GameLogic.LogicObj;
 using Data;
@@ -290,10 +288,10 @@ public class GameManager : Singleton<GameManager>
             GUIBaseWindow gameMainDlg = AppMainScene.GetDlg(AppMainScene.EnumSubDlg.GameMainDlg);
             if (gameMainDlg != null)
             {
-				gameMainDlg.Init();
+				gameMainDlg.Init(null, false);
             }
         }
-        else if (AppMainScene.CurrShowDlg != AppMainScene.EnumSubDlg.MaxIndex && AppMainScene.CurrShowDlg > AppMainScene.EnumSubDlg.AcrossServerLogDlg)
+        else if (AppMainScene.CurrShowDlg != AppMainScene.EnumSubDlg.MaxIndex && AppMainScene.CurrShowDlg > AppMainScene.EnumSubDlg.GameDlgBegin)
         {
             AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.GameMainDlg, null, AppMainScene.EnumSubDlg.MaxIndex, false);
         }

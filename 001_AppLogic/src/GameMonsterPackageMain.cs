@@ -1,7 +1,6 @@
 using Network;
 using UnityEngine;
 using UnityEngine.UI;
-using Snake.Unity.Coroutine;
 using CppMsg;
 
 

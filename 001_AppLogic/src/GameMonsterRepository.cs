@@ -1,7 +1,6 @@
 using Network;
 using Network.StructMsg;
 using System.Collections.Generic;
-using Snake.Unity.Coroutine;
 using MyGUI.CommonDlg;
 using UnityEngine.UI;
 using UnityEngine;

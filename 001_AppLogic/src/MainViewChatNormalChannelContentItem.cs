@@ -2,9 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using System;
 using System.Collections.Generic;
-using GameProtocol;
 using Network;
-using Module.Log;
 
 public class MainViewChatNormalChannelContentItem : ChatNormalChannelContentItem
 {

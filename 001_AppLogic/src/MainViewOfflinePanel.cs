@@ -1,6 +1,5 @@
 using Data;
 using UnityEngine;
-using DataCenter;
 using UnityEngine.UI;
 using EnhancedUI;
 using AppLogic;

@@ -251,7 +251,7 @@ public class MonsterBackpack : GUIBaseWindow
 		{
 			return;
 		}
-		if (noticeInfo.nType == GameMonsterPackageMain.FlushType.FLUSH_PACKAGE)
+		if (noticeInfo.nType == GameMonsterPackageMain.FlushType.Flush_PetPackage)
 		{
 			this.FlushInfo();
 			this.FlushPackage();

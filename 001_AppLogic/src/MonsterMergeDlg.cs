@@ -3,14 +3,8 @@ using UnityEngine.UI;
 using System;
 using System.Collections.Generic;
 using Network;
-using Network.PacketAnalyzer;
-using Network.ServerPacket;
-using CSProtocol;
-using CFG;
-using Network.NetEventFactory;
 using MyGUI.CommonDlg;
 using GameLogic.LogicObj;
-using DataCenter;
 
 
 public class MonsterMergeDlg : GUIBaseWindow

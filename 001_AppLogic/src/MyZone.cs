@@ -1,4 +1,3 @@
-using GUI;
 using UnityEngine;
 using UnityEngine.EventSystems;
 

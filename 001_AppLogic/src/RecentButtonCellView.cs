@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using EnhancedUI.EnhancedScroller;
 using UnityEngine.UI;
-using AppLogic.GUIDefine;
-using Protocol;
 using GameLogic;
 using MenuPrefabs.ServerDlg;
 

@@ -1,9 +1,6 @@
 using UnityEngine;
 using System.Collections;
-using AppLogic.GUIDefine;
-using Protocol;
 using System.Collections.Generic;
-using Common;
 using MyGUI;
 using GameLogic;
 using CppMsg;

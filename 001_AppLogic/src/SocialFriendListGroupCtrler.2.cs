@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-public class SocialFriendListGroupCtrler : SocialListGroupCtrlerBase
+public partial class SocialFriendListGroupCtrler : SocialListGroupCtrlerBase
 {
     private List<GameLogic.LogicObj.Friend> data = new List<GameLogic.LogicObj.Friend>();
 

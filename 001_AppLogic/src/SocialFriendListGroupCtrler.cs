@@ -6,7 +6,7 @@ using GameLogic.LogicObj;
 /// <summary>
 /// Holds friend buttons keyed by name, one button per name.
 /// </summary>
-public class SocialFriendListGroupCtrler: MonoBehaviour 
+public partial class SocialFriendListGroupCtrler
 {
     public SocialFriendButton buttonPrefab;
     Dictionary<string, SocialFriendButton> friends = new Dictionary<string, SocialFriendButton>();
@@ -22,79 +22,6 @@ public class SocialFriendListGroupCtrler: MonoBehaviour
     {
 	    
 	}
-
-    public void Add(Friend data)
-    {
-        if (data == null)
-            return;
-        // A name already present updates its button's data instead of adding a new one.
-        if(friends.ContainsKey(data.szName) == true)
-        {
-            friends[data.szName].SetData(data);
-            return;
-        }
-        SocialFriendButton button = GameObject.Instantiate(buttonPrefab) as SocialFriendButton;
-        button.SetData(data);
-        button.transform.SetParent(this.transform);
-        // New buttons start hidden, and Show(true) reveals them together with the group.
-        button.gameObject.SetActive(false);
-        
-        // The local transform is reset after parenting so the button keeps the prefab's size and
-        // position under its parent.
-        button.transform.localPosition = Vector3.zero;
-        button.transform.localScale = Vector3.one;
-        button.transform.localRotation = Quaternion.identity;
-        friends.Add(data.szName, button);
-    }
-
-    public void Show(bool flag)
-    {
-        this.gameObject.SetActive(flag);
-        foreach (var friend in friends.Values)
-        {
-            friend.gameObject.SetActive(flag);
-        }
-        if (flag == true)
-            CalcOnlineFriends();
-    }
-
-    public int GetTotalNum()
-    {
-        return friends.Count;
-    }
-
-    public int GetOnlineNum()
-    {
-        int outcome = 0;
-        foreach (var item in friends)
-        {
-            // Counts the isOnline field on the stored data, not ucOnlineFlag.
-            if (item.Value.SocialData.isOnline > 0)
-                outcome++;
-        }
-        return outcome;
-    }
-
-    public void ClearOldData()
-    {
-        foreach (var groupMemButton in friends)
-        {
-            // This check keeps the prefab object itself from being destroyed.
-            if (buttonPrefab.gameObject != groupMemButton.Value.gameObject)
-                GameObject.Destroy(groupMemButton.Value.gameObject);
-        }
-        // The dictionary is cleared after the loop, because it cannot be modified while being
-        // enumerated.
-        friends.Clear();
-    }
-
-    public void SetOnlineState(Friend data)
-    {
-        if (data.ucOnlineFlag > 0)
-            SetOnline(data.szName);
-        else
-            SetOffline(data.szName);
-    }
 
     public void SetOnline(string name)
     {

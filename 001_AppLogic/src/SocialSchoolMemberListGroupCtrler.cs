@@ -1,11 +1,9 @@
-using GameFramework;
 using UnityEngine;
 using System;
 using System.Collections.Generic;
 using GameLogic;
 using GameLogic.LogicObj;
 using UnityEngine.UI;
-using Common;
 
 public class SocialSchoolMemberListGroupCtrler : SocialListGroupCtrlerBase
 {

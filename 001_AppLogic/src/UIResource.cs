@@ -1,4 +1,4 @@
-using ChatLogic;
+using static ChatLogic;
 using UnityEngine;
 using Object = UnityEngine.Object;
 

@@ -826,7 +826,7 @@ public class WndEquipTip : MonoBehaviour, IPointerClickHandler
 
         // The expiry line is hidden for items with no deadline, which also sets the smaller
         // padding used in FlushSize.
-        if( eItemDeadLineStatus._ITEM_DEADLINE_NONE == pItem.GetDeadLineStatus())
+        if( ITEM_DEADLINE_STATUS.DEADLINE_STATUS_NONE == pItem.GetDeadLineStatus())
         {
             m_Time.gameObject.SetActive(false);
         }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Base;
 using UnityEngine;
 using System.IO;
-using GameUI;
 using XMLParse;
 using AppLogic.MainScene.Passport;
 using CppInterface;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using EnhancedUI.EnhancedScroller;
 using UnityEngine.UI;
-using AppLogic.GUIDefine;
 
 namespace MenuPrefabs.ServerDlg
 {

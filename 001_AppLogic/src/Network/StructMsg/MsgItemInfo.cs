@@ -1,10 +1,9 @@
 using System;
 using GameLogic;
 using GameLogic.LogicObj;
-using Network.CppMsg;
+using CppMsg;
 using UnityEngine;
 using CppInterface;
-using Logic.StructMsg;
 
 namespace Network.StructMsg
 {
@@ -152,7 +151,7 @@ namespace Network.StructMsg
                 // Applied to every package type, pets included.
                 itemAdd.SetReqGod(msg.dwType);
 
-                if (itemAdd.GetPackageType() == ItemContainer.Type.PACKAGE_GOODS && monsterName != "")
+                if (itemAdd.GetPackageType() == ItemContainer.Type.PACKAGE_BAG && monsterName != "")
                 {
                     itemAdd.m_strForgeName = monsterName;
                     itemAdd.Data = msg.nData;
@@ -191,7 +190,7 @@ namespace Network.StructMsg
                     }
                 }
 
-                if (itemAdd.GetPackageType() == ItemContainer.Type.PACKAGE_GOODS)
+                if (itemAdd.GetPackageType() == ItemContainer.Type.PACKAGE_BAG)
                 {
                     // Assigned after the item is placed, so goods always end with Data equal to
                     // nData, with or without a forge name.
@@ -205,7 +204,7 @@ namespace Network.StructMsg
                     MsgItem.ExpBallUseTime(itemAdd.m_id);
                 }
 
-                if (itemAdd.GetPackageType() == ItemContainer.Type.PACKAGE_GOODS)
+                if (itemAdd.GetPackageType() == ItemContainer.Type.PACKAGE_BAG)
                 {
                     MessageHelper.Broadcast((int)MessageName.BGPACKAGEEx, 0);
                 }
@@ -305,7 +304,7 @@ namespace Network.StructMsg
 
                 // Goods only get a new forge name and Data when a name arrived. Unlike an add,
                 // there is no later unconditional Data assignment.
-                if (itemUpdate.GetPackageType() == ItemContainer.Type.PACKAGE_GOODS && monsterName != "")
+                if (itemUpdate.GetPackageType() == ItemContainer.Type.PACKAGE_BAG && monsterName != "")
                 {
                     if (monsterName != "")
                     {
@@ -337,7 +336,7 @@ namespace Network.StructMsg
                     MessageHelper.Broadcast(MessageName.MonsterPackage, noticeInfo);
                 }
 
-                if (itemUpdate.GetPackageType() == ItemContainer.Type.PACKAGE_GOODS)
+                if (itemUpdate.GetPackageType() == ItemContainer.Type.PACKAGE_BAG)
                 {
                     MessageHelper.Broadcast((int)MessageName.BGPACKAGEEx, 0);
                 }
@@ -413,13 +412,13 @@ namespace Network.StructMsg
 
                 itemAdd.SetReqGod(msg.dwType);
 
-                if (itemAdd.GetPackageType() == ItemContainer.Type.PACKAGE_GOODS && monsterName != "")
+                if (itemAdd.GetPackageType() == ItemContainer.Type.PACKAGE_BAG && monsterName != "")
                 {
                     itemAdd.m_strForgeName = monsterName;
                     itemAdd.Data = msg.nData;
                 }
 
-                if (itemAdd.GetPackageType() == ItemContainer.Type.PACKAGE_GOODS)
+                if (itemAdd.GetPackageType() == ItemContainer.Type.PACKAGE_BAG)
                 {
                     itemAdd.Data = msg.nData;
                 }

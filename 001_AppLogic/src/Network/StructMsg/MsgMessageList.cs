@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using Role_State;
 using System;
-using Newbie_State;
 
 
 using CppInterface;

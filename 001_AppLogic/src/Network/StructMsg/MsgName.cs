@@ -1,10 +1,9 @@
 using System;
 using GameLogic;
 using GameLogic.LogicObj;
-using Network.CppMsg;
+using CppMsg;
 using CppInterface;
 using System.Text.RegularExpressions;
-using Logic.StructMsg;
 using Base.RemoteLog;
 using UnityEngine;
 

@@ -1,9 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using Role_State;
 using CppInterface;
 using GameLogic;
-using LogicObj;
 
 
 

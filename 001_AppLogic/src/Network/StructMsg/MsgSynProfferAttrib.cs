@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using Role_State;
 using CppInterface;
 using GameLogic;
 

@@ -1,11 +1,8 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using Role_State;
 using System;
 using CppInterface;
 using GameLogic;
-using Familiar_State;
-using GCGame.Ctrl;
 
 namespace Network.StructMsg
 {

@@ -1,0 +1,7 @@
+/// <summary>
+/// Prefab paths of the dialogs DialogManager keeps.
+/// </summary>
+public static class DialogConst
+{
+    public const string PATH_FRIENDCHATVIEW = "Prefab/GUI/SocialView/FriendChatView.prefab";
+}

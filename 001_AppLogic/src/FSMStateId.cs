@@ -1,0 +1,7 @@
+/// <summary>
+/// Id of an FSMState; None (the field's default) means the state was not configured.
+/// </summary>
+public enum FSMStateId
+{
+    None = 0,
+}

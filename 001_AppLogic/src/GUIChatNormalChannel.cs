@@ -1,0 +1,14 @@
+using UnityEngine;
+
+/// <summary>
+/// Normal-channel child view of the chat panel, with its input panel.
+/// </summary>
+public class GUIChatNormalChannel : MonoBehaviour
+{
+    public GameObject inputPanel;
+
+    public void ShowInputPanel(bool show)
+    {
+        inputPanel.SetActive(show);
+    }
+}
