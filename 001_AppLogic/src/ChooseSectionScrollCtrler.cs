@@ -8,7 +8,7 @@ using EnhancedUI.EnhancedScroller;
 /// Drives two region scrollers. The first uses this class as its data source and the second uses
 /// the nested SecondScrollCtrler.
 /// </summary>
-public class ChooseSectionScrollCtrler : BaseCellView, IEnhancedScrollerDelegate
+public class ChooseSectionScrollCtrler : EnhancedScrollerCellView, IEnhancedScrollerDelegate
 {
     public delegate void GotoServerViewDelegate();
     public GotoServerViewDelegate gotoServerView = null;

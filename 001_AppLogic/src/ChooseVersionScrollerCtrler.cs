@@ -7,7 +7,7 @@ using EnhancedUI.EnhancedScroller;
 /// <summary>
 /// Lists the game versions in a scroller and serves as that scroller's data source.
 /// </summary>
-public class ChooseVersionScrollerCtrler : BaseCellView, IEnhancedScrollerDelegate
+public class ChooseVersionScrollerCtrler : EnhancedScrollerCellView, IEnhancedScrollerDelegate
 {
     public delegate void GotoSectionViewDelegate();
     public GotoSectionViewDelegate gotoSectionView = null;
