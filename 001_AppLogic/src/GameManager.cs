@@ -1,5 +1,4 @@
 using System;
-using ResData;
 using DataConfig;
 using GameLogic;
 using GameLogic.GameMain;

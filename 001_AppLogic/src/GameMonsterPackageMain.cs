@@ -51,7 +51,7 @@ public class GameMonsterPackageMain : GUIBaseWindow
     {
         // Both panels receive every MonsterPackage notice through this one listener. Each panel
         // decides for itself whether it is active enough to react.
-        MessageHelper.AddListener<NoticeInfo>(MessageName.MonsterPackage, new MessageHandler<NoticeInfo>(FlushNetwork));
+        MessageHelper.AddListener<NoticeInfo>(MessageName.MonsterPackage, new System.Action<NoticeInfo>(FlushNetwork));
 
     }
     // Use this for initialization
@@ -71,7 +71,7 @@ public class GameMonsterPackageMain : GUIBaseWindow
     {
         // Removing with a fresh delegate works because C# delegates compare by target and method.
         // Without this removal, a destroyed window would keep receiving notices.
-        MessageHelper.RemoveListener<NoticeInfo>(MessageName.MonsterPackage, new MessageHandler<NoticeInfo>(FlushNetwork));
+        MessageHelper.RemoveListener<NoticeInfo>(MessageName.MonsterPackage, new System.Action<NoticeInfo>(FlushNetwork));
     }
 
     // Update is called once per frame

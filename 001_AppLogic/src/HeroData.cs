@@ -401,7 +401,7 @@ public class HeroData
 	{
 		if ( m_oEudBroodPack.GetItemAmount() <=0 )
 		{
-			Network.StructMsg.MsgEudPackage.SendQueryList((uint)Singleton<GameManager>.Instance.heroDataPool.HeroUserId , (uint)Constant.NPC_TYPE.NPC_TYPE_BROODPACKAGE);
+			Network.StructMsg.MsgEudPackage.SendQueryList((uint)Singleton<GameManager>.Instance.heroDataPool.HeroUserId , (uint)Network.StructMsg.MsgEudPackage.type.MSGPACKAGE_TYPE_EUD_BROOD_PACKAGE);
 		}
 	}
 	

@@ -998,7 +998,7 @@ public class MonsterMergeDlg : GUIBaseWindow
 
     void OnInputSub(GuiCommonDlg.EnumCommonDlgResult enumResult)
     {
-        if (GuiCommonDlg.EnumCommonDlgResult.CDR_OK == enumResult)
+        if (GuiCommonDlg.EnumCommonDlgResult.Ok == enumResult)
         {
             if (m_SubPet.QualityLev >= 1000 && !m_SubPet.IsMonsterCommonType())
             {
@@ -1021,7 +1021,7 @@ public class MonsterMergeDlg : GUIBaseWindow
 
     void OnInputSubEx(GuiCommonDlg.EnumCommonDlgResult enumResult)
     {
-        if (GuiCommonDlg.EnumCommonDlgResult.CDR_OK == enumResult)
+        if (GuiCommonDlg.EnumCommonDlgResult.Ok == enumResult)
         {
             FlushSubInfo();
         }
@@ -1033,7 +1033,7 @@ public class MonsterMergeDlg : GUIBaseWindow
 
     void OnFeed(GuiCommonDlg.EnumCommonDlgResult enumResult)
     {
-        if (GuiCommonDlg.EnumCommonDlgResult.CDR_OK == enumResult)
+        if (GuiCommonDlg.EnumCommonDlgResult.Ok == enumResult)
         {
             if (m_FeedType == FeedType.FEED_EMONEY)
             {
@@ -1147,7 +1147,7 @@ public class MonsterMergeDlg : GUIBaseWindow
 
     void OnDisillusionEudemon(GuiCommonDlg.EnumCommonDlgResult enumResult)
 	{
-		if (GuiCommonDlg.EnumCommonDlgResult.CDR_OK == enumResult)
+		if (GuiCommonDlg.EnumCommonDlgResult.Ok == enumResult)
 		{
 			Singleton<GameManager>.Instance.heroDataPool.GetItemContainer(ItemContainer.Type.PACKAGE_PET);
 			// The normal and god modes send a merge request with the god flag and the luck state.

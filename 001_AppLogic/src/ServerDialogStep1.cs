@@ -1,5 +1,4 @@
 using UnityEngine;
-using ResData;
 
 // Root的确认窗体
 [System.Obsolete]

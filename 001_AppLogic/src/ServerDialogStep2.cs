@@ -53,7 +53,7 @@ public class ServerDialogStep2 : GUIBaseWindow,IEnhancedScrollerDelegate  {
 				data.comment = initInfo.infos[2];
 				SetData(data);
 			}catch(Exception ex){
-				CSUtility.Support.LogModule.Warn("Show GameServer SectionView Excepe:{0}" ,ex.Message);
+				LogModule.Warn("Show GameServer SectionView Excepe:{0}" ,ex.Message);
 			}
 		}
 	}

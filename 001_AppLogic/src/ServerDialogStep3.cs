@@ -53,7 +53,7 @@ public class ServerDialogStep3 : GUIBaseWindow,IEnhancedScrollerDelegate  {
 				data.versionId = int.Parse(initInfo.infos[4]);
 				SetData(data);
 			}catch(Exception ex){
-				CSUtility.Support.LogModule.Warn("Show GameServer SectionView Excepe:{0}" ,ex.Message);
+				LogModule.Warn("Show GameServer SectionView Excepe:{0}" ,ex.Message);
 			}
 		}
 	}

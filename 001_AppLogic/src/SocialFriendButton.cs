@@ -74,7 +74,7 @@ public class SocialFriendButton : MonoBehaviour
     {
         // The look face is looked up by the friend's name, plus 10000. The value stored by
         // SetLookface is not read here.
-        uint dwLookFace = GameMain.LookFaceData.GetValueByName(this.friendData.szName) + 10000;
+        uint dwLookFace = GameLogic.GameMain.LookFaceData.GetValueByName(this.friendData.szName) + 10000;
         avatarImage.SetData(dwLookFace);
         yield return null;
     }

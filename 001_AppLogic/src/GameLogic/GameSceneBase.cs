@@ -1,5 +1,4 @@
 using UnityEngine;
-using ResData;
 using AppLogic;
 
 namespace GameLogic

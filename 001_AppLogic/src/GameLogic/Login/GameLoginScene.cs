@@ -5,7 +5,6 @@ using AppLogic;
 using DataConfig;
 using CppMsg;
 using CppInterface;
-using ResData;
 using GameLogic;
 using Data;
 

@@ -5,10 +5,8 @@ using AppLogic;
 using DataConfig;
 using CppMsg;
 using CppInterface;
-using ResData;
 using GameLogic;
 using GameLogic.GameMain;
-using GameLogic.UI;
 using Data;
 
 namespace GameLogic.Login

@@ -206,7 +206,7 @@ namespace Network.StructMsg
 
                 if (itemAdd.GetPackageType() == ItemContainer.Type.PACKAGE_BAG)
                 {
-                    MessageHelper.Broadcast((int)MessageName.BGPACKAGEEx, 0);
+                    MessageHelper.Broadcast(MessageName.BGPACKAGEEx, 0);
                 }
 
                 if (itemAdd.GetPackageType() == ItemContainer.Type.PACKAGE_PET)
@@ -338,7 +338,7 @@ namespace Network.StructMsg
 
                 if (itemUpdate.GetPackageType() == ItemContainer.Type.PACKAGE_BAG)
                 {
-                    MessageHelper.Broadcast((int)MessageName.BGPACKAGEEx, 0);
+                    MessageHelper.Broadcast(MessageName.BGPACKAGEEx, 0);
                 }
 
             }

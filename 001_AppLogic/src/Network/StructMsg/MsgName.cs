@@ -156,7 +156,7 @@ namespace Network.StructMsg
                     ChatLogic.Instance.LastTalkTarget, ChatLogic.Instance.LasttTalkMsg);
                 
 
-                MessageHelper.Broadcast((int)MessageName.UI_RecvTargetOffLine, "对方不在线转成留言");
+                MessageHelper.Broadcast(MessageName.UI_RecvTargetOffLine, "对方不在线转成留言");
             }
             if (msg.usType == (uint)enNameAct.NAMEACT_CONTACTPERSON_LIST)
             {

@@ -230,7 +230,7 @@ namespace Network.StructMsg
                             item.SetItemSpecialEffect(msg.setItemInfo[i].ucSpecialEffect);
 
                             string forgeName = "";
-                            if (item.GetPackageType() == ItemLogicInfo.ItemPackageType.STORAGE && forgeName != "")
+                            if (item.GetPackageType() == ItemContainer.Type.PACKAGE_STORAGE && forgeName != "")
                             {
                                 if (forgeName != "")
                                 {
@@ -307,7 +307,7 @@ namespace Network.StructMsg
                                 item.SetItemSpecialEffect(msg.setItemInfo[0].ucSpecialEffect);
 
                                 string forgeName = "";
-                                if (item.GetPackageType() == ItemLogicInfo.ItemPackageType.STORAGE && forgeName != "")
+                                if (item.GetPackageType() == ItemContainer.Type.PACKAGE_STORAGE && forgeName != "")
                                 {
                                     if (forgeName != "")
                                     {
@@ -393,7 +393,7 @@ namespace Network.StructMsg
                             item.SetItemSpecialEffect(msg.setItemInfo[i].ucSpecialEffect);
 
                             string forgeName = "";
-                            if (item.GetPackageType() == ItemLogicInfo.ItemPackageType.STORAGE && forgeName != "")
+                            if (item.GetPackageType() == ItemContainer.Type.PACKAGE_STORAGE && forgeName != "")
                             {
 							    if (forgeName != "" )
 							    {

@@ -75,7 +75,7 @@ namespace Network.StructMsg
                                 if(gm.heroDataPool.HeroUserId == (long)msg.idUser)
                                 {
                                     // Sets how many slots are open in the pet bag container.
-                                    Singleton<GameManager>.Instance.heroDataPool.SetOpenPackageSize(msg.aUserAttrib[i].dwData, ItemProtocol.ItemContainer.Type.PACKAGE_PET);
+                                    Singleton<GameManager>.Instance.heroDataPool.SetOpenPackageSize(msg.aUserAttrib[i].dwData, ItemContainer.Type.PACKAGE_PET);
                                 }                                  
                                 break;
                             }
