@@ -41,7 +41,7 @@ namespace AppLogic.MainScene.SecretTool
         private CppMsgPassportInfo m_CurrOperPassportInfo;
         private string m_SSpecifyPassport;
 
-        private MsgQueryLockStatusS2C.LockStatus m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.Unknown;
+        private MsgQueryLockStatusS2C.LockStatus m_SCurrPassportGameLockState = (MsgQueryLockStatusS2C.LockStatus)(-1); // 未查询
 
         /// <summary>
         /// MaxValue means no status has arrived yet; the logon lock switches ignore it, so the
@@ -62,20 +62,20 @@ namespace AppLogic.MainScene.SecretTool
             // destroyed dialog never gets server replies.
             MessageHelper.AddListener(MessageName.PassportInfoHadReflash, ReflashPassportInfo);
 
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgQueryLockStatusS2C>((ushort)MsgS2CID.ID_S2C_QueryLockStatus, ReflashGameLockStatus);
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgSetLogonLockS2C>((ushort)MsgS2CID.ID_S2C_SetLogonLock, HandleLockLoginResult);
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgClearLogonLockS2C>((ushort)MsgS2CID.ID_S2C_ClearLogonLock, HandleClearLockLoginResult);
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgLockGameS2C>((ushort)MsgS2CID.ID_S2C_LockGame, HandlerLockResult);
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgUnlockGameS2C>((ushort)MsgS2CID.ID_S2C_UnlockGame, HandlerUnLockResult);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgQueryLockStatusS2C>((ushort)Network.MessageId._Msg_QueryLockStatusS2C, ReflashGameLockStatus);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgSetLogonLockS2C>((ushort)Network.MessageId._Msg_SetLogonLockS2C, HandleLockLoginResult);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgClearLogonLockS2C>((ushort)Network.MessageId._Msg_ClearLogonLockS2C, HandleClearLockLoginResult);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgLockGameS2C>((ushort)Network.MessageId._Msg_LockGameS2C, HandlerLockResult);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgUnlockGameS2C>((ushort)Network.MessageId._Msg_UnlockGameS2C, HandlerUnLockResult);
         }
 
         void OnDestroy()
         {
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RemoveDelegate<MsgQueryLockStatusS2C>((ushort)MsgS2CID.ID_S2C_QueryLockStatus, ReflashGameLockStatus);
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RemoveDelegate<MsgSetLogonLockS2C>((ushort)MsgS2CID.ID_S2C_SetLogonLock, HandleLockLoginResult);
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RemoveDelegate<MsgClearLogonLockS2C>((ushort)MsgS2CID.ID_S2C_ClearLogonLock, HandleClearLockLoginResult);
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RemoveDelegate<MsgLockGameS2C>((ushort)MsgS2CID.ID_S2C_LockGame, HandlerLockResult);
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RemoveDelegate<MsgUnlockGameS2C>((ushort)MsgS2CID.ID_S2C_UnlockGame, HandlerUnLockResult);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RemoveDelegate<MsgQueryLockStatusS2C>((ushort)Network.MessageId._Msg_QueryLockStatusS2C, ReflashGameLockStatus);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RemoveDelegate<MsgSetLogonLockS2C>((ushort)Network.MessageId._Msg_SetLogonLockS2C, HandleLockLoginResult);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RemoveDelegate<MsgClearLogonLockS2C>((ushort)Network.MessageId._Msg_ClearLogonLockS2C, HandleClearLockLoginResult);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RemoveDelegate<MsgLockGameS2C>((ushort)Network.MessageId._Msg_LockGameS2C, HandlerLockResult);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RemoveDelegate<MsgUnlockGameS2C>((ushort)Network.MessageId._Msg_UnlockGameS2C, HandlerUnLockResult);
             MessageHelper.RemoveListener(MessageName.PassportInfoHadReflash, ReflashPassportInfo);
         }
 
@@ -154,7 +154,7 @@ namespace AppLogic.MainScene.SecretTool
                 {
                     m_CurrOperPassportInfo = Singleton<PassportInfoMgr>.Instance.GetInfo(m_SSpecifyPassport);
 
-                    if (m_CurrOperPassportInfo != null && m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.STATE_VALID)
+                    if (m_CurrOperPassportInfo != null && m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.NORMAL)
                     {
                         TempleChangeCurrPassportInner(m_CurrOperPassportInfo);
                     }
@@ -174,7 +174,7 @@ namespace AppLogic.MainScene.SecretTool
 
                     // A passport that is missing or STATE_InValid is replaced by the default. A
                     // still-valid current passport keeps the view as it is, with no new query.
-                    if (m_CurrOperPassportInfo == null || m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.STATE_InValid)
+                    if (m_CurrOperPassportInfo == null || m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.UNVALID)
                     {
                         bFindEnablePassport = false;
                         m_CurrOperPassportInfo = Singleton<PassportInfoMgr>.Instance.GetDefaultPassport();
@@ -235,7 +235,7 @@ namespace AppLogic.MainScene.SecretTool
                 c2s.passportName = m_CurrOperPassportInfo.passportName;
                 // The panels go to the querying state only after sending. Replies for another
                 // passport are dropped in ReflashGameLockStatus.
-                Singleton<AppManager>.Instance.appNetwork.SendPacket(c2s, (ushort)MsgC2SID.ID_C2S_QueryLockStatus);
+                Singleton<AppManager>.Instance.appNetwork.SendPacket(c2s, (ushort)Network.MessageId._Msg_QueryLockStatusC2S);
                 guiGameLockPanel.SetQueryingStatus();
                 guiLogonLockPanel.SetQueryingStatus();
             }
@@ -256,11 +256,11 @@ namespace AppLogic.MainScene.SecretTool
 
                 switch (m_SCurrPassportGameLockState)
                 {
-                    case MsgQueryLockStatusS2C.LockStatus.UnLocked:
+                    case MsgQueryLockStatusS2C.LockStatus.Unlock:
                         guiGameLockPanel.SetUnLockStatue();
                         break;
-                    case MsgQueryLockStatusS2C.LockStatus.Locked_With_Timer:
-                    case MsgQueryLockStatusS2C.LockStatus.Locked_with_None:
+                    case MsgQueryLockStatusS2C.LockStatus.LockedWithSafeCode:
+                    case MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode:
                         guiGameLockPanel.SetLockStatue(msg.RemainTime);
                         break;
                     default:
@@ -296,7 +296,7 @@ namespace AppLogic.MainScene.SecretTool
         {
             // A null passport passes this check; every switch branch except Locked_With_Timer
             // checks for null again.
-            if (m_CurrOperPassportInfo != null && m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.STATE_InValid)
+            if (m_CurrOperPassportInfo != null && m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.UNVALID)
             {
                 GuiCommonDlg.Instance.dlgOkCancel.ShowMsg(Singleton<GameContents>.Instance.strDefConfig.GetStrById((uint)EnumNotifyId.不存在或者帐号异常),
                         ShowpassportList, "",
@@ -306,7 +306,7 @@ namespace AppLogic.MainScene.SecretTool
 
             switch (m_SCurrPassportGameLockState)
             {
-                case MsgQueryLockStatusS2C.LockStatus.UnLocked:
+                case MsgQueryLockStatusS2C.LockStatus.Unlock:
                     if (m_CurrOperPassportInfo != null)
                     {
                         int nInteral = Singleton<GameContents>.Instance.commonConfig.GetNValue("GameLockOperInterval");
@@ -326,22 +326,22 @@ namespace AppLogic.MainScene.SecretTool
                             guiGameLockPanel.SetWaitingStatus();
                             MsgLockGameC2S c2s = new MsgLockGameC2S();
                             c2s.passportName = m_CurrOperPassportInfo.passportName;
-                            Singleton<AppManager>.Instance.appNetwork.SendPacket(c2s, (ushort)MsgC2SID.ID_C2S_LockGame);
+                            Singleton<AppManager>.Instance.appNetwork.SendPacket(c2s, (ushort)Network.MessageId._Msg_LockGameC2S);
                         }
                     }
                     break;
-                case MsgQueryLockStatusS2C.LockStatus.Locked_with_None:
+                case MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode:
                     if (m_CurrOperPassportInfo != null)
                     {
                         guiGameLockPanel.SetWaitingStatus();
                         MsgUnlockGameC2S c2s = new MsgUnlockGameC2S();
                         c2s.passportName = m_CurrOperPassportInfo.passportName;
-                        Singleton<AppManager>.Instance.appNetwork.SendPacket(c2s, (ushort)MsgC2SID.ID_C2S_UnlockGame);
+                        Singleton<AppManager>.Instance.appNetwork.SendPacket(c2s, (ushort)Network.MessageId._Msg_UnlockGameC2S);
                     }
                     break;
                 // A timer lock needs the protection code, so the input panel opens instead of
                 // sending a request.
-                case MsgQueryLockStatusS2C.LockStatus.Locked_With_Timer:
+                case MsgQueryLockStatusS2C.LockStatus.LockedWithSafeCode:
                     tfSecretCodePanel.gameObject.SetActive(true);
                     txtErrorCodeTip.gameObject.SetActive(false);
                     edtSecretCode.text = "";
@@ -365,7 +365,7 @@ namespace AppLogic.MainScene.SecretTool
                 MsgUnlockGameC2S c2s = new MsgUnlockGameC2S();
                 c2s.passportName = m_CurrOperPassportInfo.passportName;
                 c2s.safeCode = edtSecretCode.text;
-                Singleton<AppManager>.Instance.appNetwork.SendPacket(c2s, (ushort)MsgC2SID.ID_C2S_UnlockGame);
+                Singleton<AppManager>.Instance.appNetwork.SendPacket(c2s, (ushort)Network.MessageId._Msg_UnlockGameC2S);
             }
             else
             {
@@ -403,17 +403,17 @@ namespace AppLogic.MainScene.SecretTool
                 && m_CurrOperPassportInfo != null
                 && m_CurrOperPassportInfo.passportName == msg.passportName)
             {
-                if (msg.rtCode == MsgLockGameS2C.ReturnCode.RC_OK)
+                if (msg.rtCode == MsgLockGameS2C.ReturnCode.LockOk)
                 {
                     // The presence of a safe code decides which lock kind is recorded, and so
                     // whether a later unlock asks for the code.
                     if (msg.HasSafeCode)
                     {
-                        m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.Locked_With_Timer;
+                        m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.LockedWithSafeCode;
                     }
                     else
                     {
-                        m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.Locked_with_None;
+                        m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode;
                     }
 
                     guiGameLockPanel.SetLockStatue(msg.RemainTime);
@@ -426,7 +426,7 @@ namespace AppLogic.MainScene.SecretTool
                     m_FLastLockGametime = Time.realtimeSinceStartup;
                     SafetyNotice safetyNotice = new SafetyNotice();
                     safetyNotice.State = 0;
-                    safetyNotice.NotifyType = (int)NotifyType.NotifyType_GameLockAccount;
+                    safetyNotice.NotifyType = (int)SafetyNoticeType.NotifyType_lockGame;
                     safetyNotice.Passport = msg.passportName;
                     safetyNotice.TimeStamp = msg.timeStamp.ToString();
                     safetyNotice.Param = "";
@@ -448,19 +448,19 @@ namespace AppLogic.MainScene.SecretTool
                 && m_CurrOperPassportInfo != null
                 && m_CurrOperPassportInfo.passportName == msg.passportName)
             {
-                if (msg.rtCode == MsgUnlockGameS2C.ReturnCode.RC_OK)
+                if (msg.rtCode == MsgUnlockGameS2C.ReturnCode.unlockOk)
                 {
-                    m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.UnLocked;
+                    m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.Unlock;
                     guiGameLockPanel.SetUnLockStatue();
                     SafetyNotice safetyNotice = new SafetyNotice();
                     safetyNotice.State = 0;
-                    safetyNotice.NotifyType = (int)NotifyType.NotifyType_GameUnlockAccount;
+                    safetyNotice.NotifyType = (int)SafetyNoticeType.NotifyType_UnlockGame;
                     safetyNotice.Passport = msg.passportName;
                     safetyNotice.TimeStamp = msg.timeStamp.ToString();
                     safetyNotice.Param = "";
                     Singleton<AppManager>.Instance.safetyNoticeData.AddData(safetyNotice);
                 }
-                else if (msg.rtCode == MsgUnlockGameS2C.ReturnCode.RC_INCORRECT_SAFECODE)
+                else if (msg.rtCode == MsgUnlockGameS2C.ReturnCode.SafeCodeError)
                 {
                     tfSecretCodePanel.gameObject.SetActive(true);
                     txtErrorCodeTip.gameObject.SetActive(true);
@@ -492,7 +492,7 @@ namespace AppLogic.MainScene.SecretTool
                 return;
             }
 
-            if (m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.STATE_InValid)
+            if (m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.UNVALID)
             {
                 GuiCommonDlg.Instance.dlgOkCancel.ShowMsg(Singleton<GameContents>.Instance.strDefConfig.GetStrById((uint)EnumNotifyId.不存在或者帐号异常),
                        ShowpassportList, "",
@@ -517,7 +517,7 @@ namespace AppLogic.MainScene.SecretTool
                         guiLogonLockPanel.SetWaitingStatus();
                         MsgSetLogonLockC2S c2s = new MsgSetLogonLockC2S();
                         c2s.passport = m_CurrOperPassportInfo.passportName;
-                        Singleton<AppManager>.Instance.appNetwork.SendPacket(c2s, (ushort)MsgC2SID.ID_C2S_SetLogonLock);
+                        Singleton<AppManager>.Instance.appNetwork.SendPacket(c2s, (ushort)Network.MessageId._Msg_SetLogonLockC2S);
                     }
 
                     break;
@@ -534,12 +534,12 @@ namespace AppLogic.MainScene.SecretTool
 
         void OnUserSelectCloseLogonLock(GuiCommonDlg.EnumCommonDlgResult enumResult)
         {
-            if (enumResult == GuiCommonDlg.EnumCommonDlgResult.OK && m_CurrOperPassportInfo != null)
+            if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok && m_CurrOperPassportInfo != null)
             {
                 guiLogonLockPanel.SetWaitingStatus();
                 MsgClearLogonLockC2S c2s = new MsgClearLogonLockC2S();
                 c2s.passport = m_CurrOperPassportInfo.passportName;
-                Singleton<AppManager>.Instance.appNetwork.SendPacket(c2s, (ushort)MsgC2SID.ID_C2S_ClearLogonLock);
+                Singleton<AppManager>.Instance.appNetwork.SendPacket(c2s, (ushort)Network.MessageId._Msg_ClearLogonLockC2S);
             }
         }
 
@@ -559,7 +559,7 @@ namespace AppLogic.MainScene.SecretTool
                     m_FLastLockLogonTime = Time.realtimeSinceStartup;
                     SafetyNotice safetyNotice = new SafetyNotice();
                     safetyNotice.State = 0;
-                    safetyNotice.NotifyType = (int)NotifyType.NotifyType_LogonLockAccount;
+                    safetyNotice.NotifyType = (int)SafetyNoticeType.NotifyType_lockLogin;
                     safetyNotice.Passport = msg.passport;
                     safetyNotice.TimeStamp = msg.timestamp.ToString();
                     safetyNotice.Param = "";
@@ -587,7 +587,7 @@ namespace AppLogic.MainScene.SecretTool
                     guiLogonLockPanel.SetUnLockStatue();
                     SafetyNotice safetyNotice = new SafetyNotice();
                     safetyNotice.State = 0;
-                    safetyNotice.NotifyType = (int)NotifyType.NotifyType_LogonUnlockAccount;
+                    safetyNotice.NotifyType = (int)SafetyNoticeType.NotifyType_UnlockLogin;
                     safetyNotice.Passport = msg.passport;
                     safetyNotice.TimeStamp = msg.timestamp.ToString();
                     safetyNotice.Param = "";
@@ -605,7 +605,7 @@ namespace AppLogic.MainScene.SecretTool
 
         void DoReturn(GuiCommonDlg.EnumCommonDlgResult enumResult)
         {
-            if (enumResult == GuiCommonDlg.EnumCommonDlgResult.OK)
+            if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
             {
                 BtnReturnClick();
             }
@@ -613,7 +613,7 @@ namespace AppLogic.MainScene.SecretTool
 
         void ShowpassportList(GuiCommonDlg.EnumCommonDlgResult enumResult)
         {
-            if (enumResult == GuiCommonDlg.EnumCommonDlgResult.OK)
+            if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
             {
                 AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.PassportListDlg, null, AppMainScene.EnumSubDlg.SecretLockDlg);
             }
