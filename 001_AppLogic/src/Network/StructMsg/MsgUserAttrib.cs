@@ -1,11 +1,8 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using Role_State;
 using System;
 using CppInterface;
 using GameLogic;
-using Familiar_State;
-using GCGame.Ctrl;
 
 namespace Network.StructMsg
 {
@@ -78,7 +75,7 @@ namespace Network.StructMsg
                                 if(gm.heroDataPool.HeroUserId == (long)msg.idUser)
                                 {
                                     // Sets how many slots are open in the pet bag container.
-                                    Singleton<GameManager>.Instance.heroDataPool.SetOpenPackageSize(msg.aUserAttrib[i].dwData, ItemProtocol.ItemContainer.Type.PACKAGE_PET);
+                                    Singleton<GameManager>.Instance.heroDataPool.SetOpenPackageSize(msg.aUserAttrib[i].dwData, ItemContainer.Type.PACKAGE_PET);
                                 }                                  
                                 break;
                             }
