@@ -13,18 +13,6 @@ using Xunit;
 
 public class CoreTests
 {
-    private static byte[] Serialize(object msg)
-    {
-        MemoryStream ms = new MemoryStream();
-        new AOTDataConfig().Serialize(ms, msg);
-        return ms.ToArray();
-    }
-
-    private static T Deserialize<T>(byte[] data)
-    {
-        return (T)new AOTDataConfig().Deserialize(new MemoryStream(data), null, typeof(T), data.Length);
-    }
-
     private static List<NativeCoreStub.Call> TakeCalls(string name)
     {
         List<NativeCoreStub.Call> calls = new List<NativeCoreStub.Call>();
@@ -41,7 +29,7 @@ public class CoreTests
     [Fact]
     public void CppMsgSenderHandsTheMessageToTheCore()
     {
-        NativeCoreStub.Reset();
+        TestApp.TakeCalls();
         CppMsgStrInfo msg = new CppMsgStrInfo();
         msg.infos.Add("account");
         msg.infos.Add("密码");
@@ -51,7 +39,7 @@ public class CoreTests
         List<NativeCoreStub.Call> calls = TakeCalls("SendReqToCpp");
         Assert.Equal(2, calls.Count);
         Assert.Equal((short)CppMsgId.GuiEvent, calls[0].MsgType);
-        Assert.Equal(new[] { "account", "密码" }, Deserialize<CppMsgStrInfo>(calls[0].Data).infos);
+        Assert.Equal(new[] { "account", "密码" }, TestApp.Deserialize<CppMsgStrInfo>(calls[0].Data).infos);
         Assert.Equal((short)CppMsgId.CheckState, calls[1].MsgType);
         Assert.Empty(calls[1].Data);
     }
@@ -59,20 +47,20 @@ public class CoreTests
     [Fact]
     public void CppMsgReceiverHandsQueuedPacketsToTheirHandlers()
     {
-        NativeCoreStub.Reset();
+        TestApp.TakeCalls();
         List<string> got = new List<string>();
         HandleMsgDelegate<CppMsgStrInfo> handler = m => got.Add(string.Join(",", m.infos));
         MessageHandlerMgr mgr = MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr;
-        mgr.RegisterDelegate<CppMsgStrInfo>((int)CppMsgId.AppLoginResult, handler);
+        mgr.RegisterDelegate<CppMsgStrInfo>((int)CppMsgId.CheckState, handler);
         try
         {
             CppMsgStrInfo longer = new CppMsgStrInfo();
             longer.infos.Add("a much longer first reply");
             CppMsgStrInfo shorter = new CppMsgStrInfo();
             shorter.infos.Add("ok");
-            NativeCoreStub.QueueToCs((short)CppMsgId.AppLoginResult, Serialize(longer));
+            NativeCoreStub.QueueToCs((short)CppMsgId.CheckState, TestApp.Serialize(longer));
             NativeCoreStub.QueueToCs(999, new byte[] { 1, 2, 3, 4, 5 });
-            NativeCoreStub.QueueToCs((short)CppMsgId.AppLoginResult, Serialize(shorter));
+            NativeCoreStub.QueueToCs((short)CppMsgId.CheckState, TestApp.Serialize(shorter));
 
             MySingleton<CppMsgReceiver>.Instance.OnUpdate();
 
@@ -82,20 +70,20 @@ public class CoreTests
         }
         finally
         {
-            mgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.AppLoginResult, handler);
+            mgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.CheckState, handler);
         }
     }
 
     [Fact]
     public void CppInfoGetterReadsTheCoresReply()
     {
-        NativeCoreStub.Reset();
+        TestApp.TakeCalls();
         CppMsgStrInfo reply = new CppMsgStrInfo();
         reply.infos.Add("box_account");
-        NativeCoreStub.QueueInfoReply(Serialize(reply));
+        NativeCoreStub.QueueInfoReply(TestApp.Serialize(reply));
 
         Assert.Equal("box_account", CppInfoGetter.GetCurrBoxAccount());
-        Assert.Equal(new[] { "GetCurrBoxAccount" }, Deserialize<CppMsgStrInfo>(TakeCalls("GetInfoReq")[0].Data).infos);
+        Assert.Equal(new[] { "GetCurrBoxAccount" }, TestApp.Deserialize<CppMsgStrInfo>(TakeCalls("GetInfoReq")[0].Data).infos);
         // No reply: the caller's default.
         Assert.Equal("", CppInfoGetter.GetCurrBoxAccount());
     }
@@ -103,7 +91,7 @@ public class CoreTests
     [Fact]
     public void EncryptorsRoundTripAndFollowTheirCode()
     {
-        NativeCoreStub.Reset();
+        TestApp.TakeCalls();
         int a = LogicCppInterface.CreateEncryptor(LogicCppInterface.GetEncryptorIndex(), 11, 22);
         int b = LogicCppInterface.CreateEncryptor(LogicCppInterface.GetEncryptorIndex(), 11, 22);
         byte[] plain = System.Text.Encoding.ASCII.GetBytes("hello encrypted world");
@@ -210,7 +198,7 @@ public class CoreTests
     [Fact]
     public void NetWorkLogicTalksToAServer()
     {
-        NativeCoreStub.Reset();
+        TestApp.TakeCalls();
         NetWorkLogic net = new NetWorkLogic(true, true, true);
         List<string> results = new List<string>();
         List<int> lost = new List<int>();
@@ -240,19 +228,19 @@ public class CoreTests
                 net.Update();
                 KeyValuePair<short, byte[]> packet = server.Receive();
                 Assert.Equal((short)MessageId._Msg_QueryLockStatusC2S, packet.Key);
-                Assert.Equal("p1", Deserialize<MsgQueryLockStatusC2S>(packet.Value).passportName);
+                Assert.Equal("p1", TestApp.Deserialize<MsgQueryLockStatusC2S>(packet.Value).passportName);
 
                 net.SendBackUp();
                 net.Update();
                 packet = server.Receive();
-                Assert.Equal("early", Deserialize<MsgLockGameC2S>(packet.Value).passportName);
+                Assert.Equal("early", TestApp.Deserialize<MsgLockGameC2S>(packet.Value).passportName);
 
                 List<MsgQueryLockStatusS2C> replies = new List<MsgQueryLockStatusS2C>();
                 net.msgHandlerMgr.RegisterDelegate<MsgQueryLockStatusS2C>((int)MessageId._Msg_QueryLockStatusS2C, replies.Add);
                 MsgQueryLockStatusS2C reply = new MsgQueryLockStatusS2C();
                 reply.passportName = "p1";
                 reply.status = MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode;
-                server.Send((short)MessageId._Msg_QueryLockStatusS2C, Serialize(reply));
+                server.Send((short)MessageId._Msg_QueryLockStatusS2C, TestApp.Serialize(reply));
                 server.Send((short)MessageId._MSG_TALK, new byte[] { 9, 8, 7 });
                 RunUntil(net, () => replies.Count > 0);
                 Assert.Equal(MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode, replies[0].status);

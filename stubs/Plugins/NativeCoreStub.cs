@@ -29,9 +29,6 @@ public static class NativeCoreStub
     [DllImport("__Internal")]
     private static extern void Stub_SetDecoder(DecodeFunc fn);
 
-    [DllImport("__Internal")]
-    private static extern void Stub_Reset();
-
     private static DecodeFunc s_Decoder;
 
     /// <summary>The oldest call not taken yet, or null.</summary>
@@ -72,10 +69,5 @@ public static class NativeCoreStub
     {
         s_Decoder = decoder;
         Stub_SetDecoder(decoder);
-    }
-
-    public static void Reset()
-    {
-        Stub_Reset();
     }
 }

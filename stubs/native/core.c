@@ -82,12 +82,6 @@ static void buf_take(Buf* b, unsigned char* out)
     b->len -= n;
 }
 
-static void buf_free(Buf* b)
-{
-    free(b->data);
-    memset(b, 0, sizeof *b);
-}
-
 /* ---- record queues: the call log (what C# sent, oldest first) and the info replies ---- */
 
 typedef struct Rec {
@@ -134,11 +128,6 @@ static Rec* q_pop(Queue* q) /* call with the lock held */
     return r;
 }
 
-static void q_clear(Queue* q) /* call with the lock held */
-{
-    for (Rec* r; (r = q_pop(q)); ) free(r);
-}
-
 static void log_bytes(const char* name, int net, short type, const unsigned char* buf, int len)
 {
     q_push(&calls, rec_new(name, net, type, buf, buf ? len : 0));
@@ -178,31 +167,13 @@ int Stub_TakeCall(char* name, int nameCap, int* netIndex, short* msgType, unsign
 
 /* ---- app life cycle ---- */
 
-static int frames;
-static double elapsed;
-
 void AppStart(void) { log_bytes("AppStart", NO_NET, 0, NULL, 0); }
 void AppStart2(void) { log_bytes("AppStart2", NO_NET, 0, NULL, 0); }
 void OnConnectToAppServer(void) { log_bytes("OnConnectToAppServer", NO_NET, 0, NULL, 0); }
 void AppPause(void) { log_bytes("AppPause", NO_NET, 0, NULL, 0); }
 void AppDestory(void) { log_bytes("AppDestory", NO_NET, 0, NULL, 0); }
 
-void Update(float fDeltaTime)
-{
-    pthread_mutex_lock(&lock);
-    frames++;
-    elapsed += fDeltaTime;
-    pthread_mutex_unlock(&lock);
-}
-
-int Stub_GetFrameCount(double* elapsedSeconds)
-{
-    pthread_mutex_lock(&lock);
-    int n = frames;
-    if (elapsedSeconds) *elapsedSeconds = elapsed;
-    pthread_mutex_unlock(&lock);
-    return n;
-}
+void Update(float fDeltaTime) { (void)fDeltaTime; }
 
 /* ---- requests from C#, packets to C# ---- */
 
@@ -485,25 +456,4 @@ int Decode(int nWidth, int nHeight, unsigned char* imgData, int nLen, unsigned c
     pthread_mutex_unlock(&lock);
     /* called outside the lock: a decoder may take long or call back into the stand-in */
     return fn ? fn(nWidth, nHeight, imgData, nLen, resultBuf) : 0;
-}
-
-/* ---- reset for tests (the registered decoder stays) ---- */
-
-void Stub_Reset(void)
-{
-    pthread_mutex_lock(&lock);
-    q_clear(&calls);
-    q_clear(&replies);
-    replyAnnounced = 0;
-    buf_free(&toCs);
-    memset(enc, 0, sizeof enc);
-    for (int i = 0; i < MAX_NETS; i++) {
-        buf_free(&nets[i].send);
-        buf_free(&nets[i].conn);
-        buf_free(&nets[i].backup);
-        memset(&nets[i], 0, sizeof nets[i]);
-    }
-    frames = 0;
-    elapsed = 0;
-    pthread_mutex_unlock(&lock);
 }

@@ -4,7 +4,7 @@
 #ifndef NATIVE_CORE_STUB_H
 #define NATIVE_CORE_STUB_H
 
-/* LogicCppInterface: app life cycle (logged, except Update which only counts frames). */
+/* LogicCppInterface: app life cycle (logged, except Update, called every frame). */
 void AppStart(void);
 void AppStart2(void);
 void OnConnectToAppServer(void);
@@ -57,7 +57,5 @@ int Stub_TakeCall(char* name, int nameCap, int* netIndex, short* msgType, unsign
 void Stub_QueueToCs(short msgType, const unsigned char* body, int len);
 void Stub_QueueInfoReply(const unsigned char* buf, int len);
 void Stub_SetDecoder(StubDecoder fn);
-int Stub_GetFrameCount(double* elapsedSeconds);
-void Stub_Reset(void);
 
 #endif

@@ -1,0 +1,75 @@
+using System.Collections.Generic;
+using System.IO;
+using AppLogic.MainScene.Passport;
+using CppMsg;
+using MyGUI.CommonDlg;
+using Xunit;
+
+public class AppBaseTests
+{
+    [Fact]
+    public void ConfigTablesComeFromThePackage()
+    {
+        TestApp.Start();
+        GameContents contents = Singleton<GameContents>.Instance;
+
+        Assert.Equal("连接服务器失败，请稍后重试", contents.strDefConfig.GetStrById(10010));
+        Assert.Equal(600, contents.commonConfig.GetNValue("GameLockOperInterval"));
+        Assert.Equal(0, contents.commonConfig.GetNValue("NoSuchKey"));
+    }
+
+    private static CppMsgPassportInfo Passport(string name, CppMsgPassportInfo.PassportState state)
+    {
+        CppMsgPassportInfo info = new CppMsgPassportInfo();
+        info.passportName = name;
+        info.state = state;
+        return info;
+    }
+
+    [Fact]
+    public void PassportsAreKeptPerBoxAccountInTheirXmlFile()
+    {
+        TestApp.Start();
+        PassportInfoMgr mgr = PassportInfoMgr.Instance;
+        CppMsgPassportInfoList list = new CppMsgPassportInfoList();
+        // Names with markup characters, and one whose packet has an odd length.
+        list.infos.Add(Passport("a<b>&\"c\"", CppMsgPassportInfo.PassportState.UNVALID));
+        list.infos.Add(Passport("passport2", CppMsgPassportInfo.PassportState.UNVALID));
+
+        TestApp.InfoReply("boxA");
+        mgr.SetInfos(list);
+        TestApp.InfoReply("boxB");
+        mgr.LoadInfoFromFile();
+        Assert.Null(mgr.GetInfo(0));
+
+        TestApp.InfoReply("boxA");
+        mgr.LoadInfoFromFile();
+        Assert.Equal("a<b>&\"c\"", mgr.GetInfo(0).passportName);
+        Assert.Equal("passport2", mgr.GetInfo(1).passportName);
+
+        // A damaged file gives no passports rather than an error.
+        Directory.CreateDirectory(Path.Combine(TestApp.PersistentPath, "boxC"));
+        File.WriteAllText(Path.Combine(TestApp.PersistentPath, "boxC", "PassportInfo.xml"), "<PassportInfo><Count>1</Count><0><Size>4");
+        TestApp.InfoReply("boxC");
+        mgr.LoadInfoFromFile();
+        Assert.Null(mgr.GetInfo(0));
+    }
+
+    [Fact]
+    public void ACommonDialogCallsBackWithTheButtonPressed()
+    {
+        TestApp.Start();
+        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
+        List<GuiCommonDlg.EnumCommonDlgResult> results = new List<GuiCommonDlg.EnumCommonDlgResult>();
+
+        GuiCommonDlg_Ok dlg = GuiCommonDlg.Instance.dlgOk;
+        dlg.ShowMsg("注意", r => results.Add(r));
+        Assert.True(dlg.gameObject.activeInHierarchy);
+        Assert.Equal("注意", dlg.txtMsg.text);
+        Assert.Equal("确定", dlg.txtOkBtn.text);
+
+        dlg.OnBtnOkClick();
+        Assert.Equal(new[] { GuiCommonDlg.EnumCommonDlgResult.Ok }, results);
+        Assert.False(dlg.gameObject.activeInHierarchy);
+    }
+}
