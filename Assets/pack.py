@@ -9,7 +9,7 @@ A bundle is the engine stand-in's plain form: a zip of the bundle's assets by as
 under Package/AB is one asset in its own bundle, named as ResManager.PathToAssetBundleName names it;
 a table Package/AB/DataConfigs/<Name>.tsv becomes the protobuf asset DataConfigs/<Name>.bytes (its
 first line names each column "<field number>:<int|uint|bool|string>:<name>", every later line is a
-row of the table's `items`, field 1). Package/prefabs.txt lists prefab asset paths: prefabs are
+row of the table's `items`, field 1); <Name>.<part>.tsv files add their rows to the same table. Package/prefabs.txt lists prefab asset paths: prefabs are
 engine data, so each gets a bundle with a blank entry, and tests register the prefab itself.
 Usage: python3 Assets/pack.py  (run by the Player build)."""
 import hashlib, io, json, lzma, os, shutil, zipfile
@@ -60,18 +60,19 @@ def zipped(entries):
 
 
 def main():
-    assets = []  # (asset path under AB, bytes)
+    assets = {}  # asset path under AB -> bytes
     for folder, _, files in os.walk(os.path.join(SRC, "AB")):
         for name in sorted(files):
             path = os.path.join(folder, name)
             rel = os.path.relpath(path, SRC).replace(os.sep, "/")
             if name.endswith(".tsv"):
-                assets.append((rel[:-4] + ".bytes", table(path)))
+                asset = os.path.dirname(rel) + "/" + name.split(".")[0] + ".bytes"
+                assets[asset] = assets.get(asset, b"") + table(path)
             else:
                 with open(path, "rb") as f:
-                    assets.append((rel, f.read()))
+                    assets[rel] = f.read()
     with open(os.path.join(SRC, "prefabs.txt"), encoding="utf-8") as f:
-        assets += [("AB/" + l.strip(), b"") for l in f if l.strip()]
+        assets.update(("AB/" + l.strip(), b"") for l in f if l.strip())
 
     with open(os.path.join(SRC, "VersionInfo.txt"), encoding="utf-8") as f:
         bin_version, res_version = f.read().strip().split("\t")
@@ -84,7 +85,7 @@ def main():
         f.write(bin_version + "\t" + res_version)
 
     infos, bundles = [], []
-    for rel, data in assets:
+    for rel, data in sorted(assets.items()):
         bundle = rel.lower() + ".assetbundle"
         packed = lzma.compress(zipped([("Assets/" + rel, data)]), format=lzma.FORMAT_ALONE)
         target = os.path.join(out, bundle + ".z")

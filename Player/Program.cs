@@ -25,6 +25,12 @@ namespace Player
             int frames = args.Length > 0 ? int.Parse(args[0]) : int.MaxValue;
             string persistent = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Game");
             SetUp(FindRoot(), persistent);
+            // The box server's address is a setting (debug builds read BoxServer.ini): this machine.
+            string boxServerIni = Path.Combine(persistent, "BoxServer.ini");
+            if (!File.Exists(boxServerIni))
+            {
+                File.WriteAllText(boxServerIni, "127.0.0.1\r\n8800\r\n");
+            }
             LoadFirstScene();
             for (int i = 0; i < frames && !Application.isQuitRequested; i++)
             {

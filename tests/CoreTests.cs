@@ -114,75 +114,6 @@ public class CoreTests
         Assert.Equal(plain, buf);
     }
 
-    /// <summary>
-    /// The server's side of the wire: packets framed as NetWorkLogic frames them, in the
-    /// encryptor stream of the client's keys.
-    /// </summary>
-    private class Server : IDisposable
-    {
-        private readonly TcpListener m_Listener = new TcpListener(IPAddress.Loopback, 0);
-        private Socket m_Client;
-        private readonly int m_Recv;
-        private readonly int m_Send;
-
-        public Server()
-        {
-            m_Listener.Start();
-            m_Recv = LogicCppInterface.CreateEncryptor(LogicCppInterface.GetEncryptorIndex(), NetWorkLogic.EncryptKey1, NetWorkLogic.EncryptKey2);
-            m_Send = LogicCppInterface.CreateEncryptor(LogicCppInterface.GetEncryptorIndex(), NetWorkLogic.EncryptKey1, NetWorkLogic.EncryptKey2);
-        }
-
-        public int Port
-        {
-            get { return ((IPEndPoint)m_Listener.LocalEndpoint).Port; }
-        }
-
-        public void Accept()
-        {
-            m_Client = m_Listener.AcceptSocket();
-            m_Client.ReceiveTimeout = 5000;
-        }
-
-        public void Send(short id, byte[] body)
-        {
-            byte[] packet = new byte[body.Length + 4];
-            BitConverter.GetBytes((short)packet.Length).CopyTo(packet, 0);
-            BitConverter.GetBytes(id).CopyTo(packet, 2);
-            body.CopyTo(packet, 4);
-            LogicCppInterface.Encrypt(m_Send, packet, packet.Length);
-            m_Client.Send(packet);
-        }
-
-        public KeyValuePair<short, byte[]> Receive()
-        {
-            byte[] header = ReadExactly(4);
-            byte[] body = ReadExactly(BitConverter.ToInt16(header, 0) - 4);
-            return new KeyValuePair<short, byte[]>(BitConverter.ToInt16(header, 2), body);
-        }
-
-        private byte[] ReadExactly(int n)
-        {
-            byte[] buf = new byte[n];
-            for (int got = 0; got < n;)
-            {
-                got += m_Client.Receive(buf, got, n - got, SocketFlags.None);
-            }
-            LogicCppInterface.Decrypt(m_Recv, buf, n);
-            return buf;
-        }
-
-        public void CloseClient()
-        {
-            m_Client.Close();
-        }
-
-        public void Dispose()
-        {
-            m_Client?.Close();
-            m_Listener.Stop();
-        }
-    }
-
     private static void RunUntil(NetWorkLogic net, Func<bool> done)
     {
         DateTime end = DateTime.Now.AddSeconds(5);
@@ -208,7 +139,7 @@ public class CoreTests
         MessageHelper.AddListener<int>(MessageName.NetworkConnectLose, onLost);
         try
         {
-            using (Server server = new Server())
+            using (TestServer server = new TestServer())
             {
                 // Sent before the connection: kept as backup, sent again once asked for.
                 MsgLockGameC2S early = new MsgLockGameC2S();
@@ -256,7 +187,7 @@ public class CoreTests
 
             // Nobody listens on the port any more: the connect fails and says so.
             int port;
-            using (Server closed = new Server())
+            using (TestServer closed = new TestServer())
             {
                 port = closed.Port;
             }

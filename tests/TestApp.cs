@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using CppInterface;
 using CppMsg;
+using Network;
 using UnityEngine;
 
 /// <summary>
@@ -20,6 +21,9 @@ public static class TestApp
 
     public static string PersistentPath { get; private set; }
 
+    /// <summary>The box server, on 127.0.0.1; BoxServer.ini points the app at it.</summary>
+    public static TestServer BoxServer { get; private set; }
+
     public static void Start()
     {
         lock (s_Lock)
@@ -31,10 +35,50 @@ public static class TestApp
             s_Started = true;
             PersistentPath = Path.Combine(Path.GetTempPath(), "GameTests-" + Guid.NewGuid().ToString("N"));
             Player.Program.SetUp(Player.Program.FindRoot(), PersistentPath);
+            BoxServer = new TestServer();
+            File.WriteAllText(Path.Combine(PersistentPath, "BoxServer.ini"), "127.0.0.1\r\n" + BoxServer.Port + "\r\n");
             Player.Program.LoadFirstScene();
             Frames(2);
             StartCalls = TakeCalls();
         }
+    }
+
+    /// <summary>
+    /// Connects the app to the box server as GUIConnectServer does, and has the native core
+    /// accept the connection; the server's side is BoxServer.
+    /// </summary>
+    public static TestServer ConnectBoxServer()
+    {
+        Start();
+        NetWorkLogic network = Singleton<AppManager>.Instance.appNetwork;
+        if (!network.IsConnected())
+        {
+            AppLogic.GUIConnectServer.Instance.DoConnect();
+            BoxServer.Accept();
+            for (int i = 0; i < 500 && !network.IsConnected(); i++)
+            {
+                Frames();
+                System.Threading.Thread.Sleep(2);
+            }
+            FromCore(CppMsgId.ConBoxServResult, StrInfo("success"));
+            Frames();
+        }
+        return BoxServer;
+    }
+
+    /// <summary>Runs frames until the condition holds (at most about five seconds).</summary>
+    public static bool FramesUntil(Func<bool> done)
+    {
+        for (int i = 0; i < 1000; i++)
+        {
+            if (done())
+            {
+                return true;
+            }
+            Frames();
+            System.Threading.Thread.Sleep(5);
+        }
+        return done();
     }
 
     public static void Frames(int count = 1)
