@@ -116,4 +116,171 @@ public class PassportTests
         Assert.Equal(new[] { "al***01*", "b*b" }, ShownRows(dlg));
         AssertEvent(GuiEvents().Last(), CrtlIdDef.AppMain_PassportListDlg, "ReqPassportInfo");
     }
+
+    [Fact]
+    public void APassportIsAddedWithItsPasswordAndAVerificationCode()
+    {
+        CommonDialogs();
+        ShowList();
+        TestApp.Prefab<GuiAddPassportDlg>("Prefab/GUI/AppMainScene/Passport/AddPassportDlg.prefab");
+        TestApp.Prefab<GuiAddPassportVericodeDlg>("Prefab/GUI/AppMainScene/Passport/AddPassportVeriCodeDlg.prefab");
+        using (AccountService service = new AccountService())
+        {
+            // The add row opens the dialog, which signs in to the account service first.
+            TestApp.Shown<GuiPassportListDlg>().GetComponentInChildren<GuiPassportAddItem>().BtnAddClick();
+            GuiAddPassportDlg dlg = TestApp.Shown<GuiAddPassportDlg>();
+            Assert.True(TestApp.FramesUntil(() => service.Requests.Count == 1 && !GuiCommonDlg.Instance.dlgWait.gameObject.activeSelf));
+
+            // An empty name is refused.
+            Assert.False(dlg.btnNext.interactable);
+            dlg.BtnNextClick();
+            Assert.Equal("请输入通行证账号", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
+
+            dlg.edtPassportName.text = " carol88 ";
+            dlg.edtPassWord.text = "pw123";
+            dlg.EdtPasswordChange();
+            Assert.True(dlg.btnNext.interactable);
+            TestApp.InfoReply("false");
+            GuiEvents();
+            dlg.BtnNextClick();
+            Assert.True(TestApp.FramesUntil(() => GuiEvents().Any(e => e.nCtrlId == (int)CrtlIdDef.AppMain_AddPassportDlg_NextBtn &&
+                e.infos.SequenceEqual(new[] { "carol88", "token:carol88" }))));
+            Assert.Equal("carol88", service.SignedInName);
+            Assert.Equal(Acount99ReqHelper.MD5ForPassword("pw123"), service.SignedInPassword);
+
+            // The core binds it and has a code sent to the phone: the code dialog opens.
+            TestApp.FromCore(CppMsgId.PassportLoginResult, TestApp.StrInfo("success"));
+            TestApp.FromCore(CppMsgId.PassportReqVericodeResult, TestApp.StrInfo("success", "138****0000"));
+            TestApp.Frames();
+            GuiAddPassportVericodeDlg code = TestApp.Shown<GuiAddPassportVericodeDlg>();
+            Assert.NotNull(code);
+            Assert.Equal("138****0000", code.edtSecretPhone.text);
+
+            // A code in the wrong form is refused; a right one goes to the core.
+            code.edtVeriCode.text = "12ab";
+            code.BtnOkClick();
+            Assert.Equal("验证码格式不对", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
+            code.edtVeriCode.text = "246810";
+            code.BtnOkClick();
+            AssertEvent(GuiEvents().Single(), CrtlIdDef.AppMain_AddPassportVericodeDlg_OkBtn, "carol88", "246810");
+
+            // A wrong code shows its reason; the right one returns to the list.
+            TestApp.FromCore(CppMsgId.PassportVericodeResult, TestApp.StrInfo("11", ""));
+            TestApp.Frames();
+            Assert.Equal("验证失败：验证码错误", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
+            TestApp.FromCore(CppMsgId.PassportVericodeResult, TestApp.StrInfo("success"));
+            TestApp.Frames();
+            Assert.Equal("验证成功", GuiCommonDlg.Instance.dlgTip2.txtMsg.text);
+            // Back in the list, the refreshed list marks the new passport.
+            ReportPassports("boxAdd", Passport("carol88", CppMsgPassportInfo.PassportState.NORMAL, true));
+            GuiPassportListItem row = TestApp.Shown<GuiPassportListDlg>().GetComponentsInChildren<GuiPassportListItem>().First(i => i.gameObject.activeInHierarchy);
+            Assert.Equal("ca***88*", ShownRows(TestApp.Shown<GuiPassportListDlg>()).Single());
+            Assert.Equal(new Color(0f, 1f, 0f, 1f), row.txtPassPortName.color);
+        }
+    }
+}
+
+/// <summary>
+/// The 99 account service on 127.0.0.1, answering HTTP posts as the service's binary protocol
+/// does: the sign-in setup hands a session and a DES key, a sign-in answers with a token.
+/// </summary>
+internal sealed class AccountService : IDisposable
+{
+    private const string Key = "k3y4test";
+    private readonly TcpListener m_Listener = new TcpListener(IPAddress.Loopback, 0);
+    private readonly Dictionary<string, string> m_OldUrls = new Dictionary<string, string>();
+    public readonly List<byte[]> Requests = new List<byte[]>();
+    public string SignedInName, SignedInPassword;
+
+    public AccountService()
+    {
+        m_Listener.Start();
+        foreach (string key in new[] { "99PasportUrl", "Debug_99PasportUrl" })
+        {
+            DataConfig.CommonConfig row = Singleton<GameContents>.Instance.commonConfig.commonConfigInfo[key];
+            m_OldUrls[key] = row.strValue;
+            row.strValue = "http://127.0.0.1:" + ((IPEndPoint)m_Listener.LocalEndpoint).Port + "/";
+        }
+        new Thread(Serve) { IsBackground = true }.Start();
+    }
+
+    private void Serve()
+    {
+        try
+        {
+            while (true)
+            {
+                using (TcpClient client = m_Listener.AcceptTcpClient())
+                {
+                    NetworkStream s = client.GetStream();
+                    string head = "";
+                    while (!head.EndsWith("\r\n\r\n"))
+                    {
+                        head += (char)s.ReadByte();
+                    }
+                    if (head.IndexOf("100-continue", StringComparison.OrdinalIgnoreCase) >= 0)
+                    {
+                        s.Write(Encoding.ASCII.GetBytes("HTTP/1.1 100 Continue\r\n\r\n"));
+                    }
+                    int length = int.Parse(head.Split("\r\n").First(l => l.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase)).Substring(15));
+                    byte[] body = new byte[length];
+                    for (int got = 0; got < length;)
+                    {
+                        got += s.Read(body, got, length - got);
+                    }
+                    byte[] reply = Answer(body);
+                    s.Write(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: application/octet-stream\r\nContent-Length: " + reply.Length + "\r\nConnection: close\r\n\r\n"));
+                    s.Write(reply);
+                    lock (Requests)
+                    {
+                        Requests.Add(body);
+                    }
+                }
+            }
+        }
+        catch (Exception)
+        {
+            // stopped
+        }
+    }
+
+    private byte[] Answer(byte[] req)
+    {
+        MemoryStream ms = new MemoryStream();
+        BinaryWriter w = new BinaryWriter(ms);
+        ushort code = BitConverter.ToUInt16(req, 0);
+        if (code == (ushort)RuntimeCodeEnum.RcLoginApp)
+        {
+            byte[] key = Encoding.UTF8.GetBytes(PDesc.Encrypt(Key, "CHANGEME"));
+            w.Write((ushort)RuntimeCodeEnum.RcLoginAppCB); w.Write(0u); w.Write((ushort)ResultCodeEnum.ReLoginAppCB);
+            w.Write(Encoding.ASCII.GetBytes("SESSION1")); w.Write((ushort)key.Length); w.Write(key); w.Write((ushort)0);
+        }
+        else
+        {
+            // code, time, session, site, type, business code, then name and password by length.
+            int at = 2 + 4 + 8 + 2 + 1 + 2;
+            SignedInName = PDesc.Decrypt(Field(req, ref at), Key);
+            SignedInPassword = PDesc.Decrypt(Field(req, ref at), Key);
+            byte[] token = Encoding.UTF8.GetBytes(PDesc.Encrypt("token:" + SignedInName, Key));
+            w.Write((ushort)RuntimeCodeEnum.RcLoginCB); w.Write(0u); w.Write((ushort)ResultCodeEnum.ReLoginCB);
+            w.Write(Encoding.ASCII.GetBytes("SESSION2")); w.Write((ushort)token.Length); w.Write(token);
+        }
+        return ms.ToArray();
+    }
+
+    private static string Field(byte[] req, ref int at)
+    {
+        int n = BitConverter.ToUInt16(req, at);
+        at += 2 + n;
+        return Encoding.UTF8.GetString(req, at - n, n);
+    }
+
+    public void Dispose()
+    {
+        m_Listener.Stop();
+        foreach (KeyValuePair<string, string> url in m_OldUrls)
+        {
+            Singleton<GameContents>.Instance.commonConfig.commonConfigInfo[url.Key].strValue = url.Value;
+        }
+    }
 }
