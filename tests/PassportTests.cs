@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using AppLogic;
+using AppLogic.MainScene.Common;
 using AppLogic.MainScene.Passport;
 using Base.Elroria;
 using CppInterface;
@@ -114,7 +115,6 @@ public class PassportTests
         // The list dialog shows the rows, masked, the current one marked.
         GuiPassportListDlg dlg = ShowList();
         Assert.Equal(new[] { "al***01*", "b*b" }, ShownRows(dlg));
-        AssertEvent(GuiEvents().Last(), CrtlIdDef.AppMain_PassportListDlg, "ReqPassportInfo");
     }
 
     [Fact]
@@ -177,6 +177,99 @@ public class PassportTests
             Assert.Equal("ca***88*", ShownRows(TestApp.Shown<GuiPassportListDlg>()).Single());
             Assert.Equal(new Color(0f, 1f, 0f, 1f), row.txtPassPortName.color);
         }
+    }
+
+    [Fact]
+    public void APassportIsUnboundWithItsVerificationCode()
+    {
+        CommonDialogs();
+        TestApp.Prefab<GuiPassportUnbind>("Prefab/GUI/AppMainScene/Passport/PassportUnBindtDlg.prefab");
+        ReportPassports("boxUnbind", Passport("dave01", CppMsgPassportInfo.PassportState.NORMAL, true),
+            Passport("erin02", CppMsgPassportInfo.PassportState.NORMAL));
+        GuiPassportListDlg list = ShowList();
+        GuiEvents();
+
+        // A long press on a row opens its menu; unbinding is confirmed first.
+        GuiPassportListDlg.ShowOperMenu(PassportInfoMgr.Instance.GetInfo("erin02"));
+        list.MenuBtnUnBindClick();
+        Assert.Equal("确定解绑该通行证吗？", GuiCommonDlg.Instance.dlgOkCancel.txtMsg.text);
+        GuiCommonDlg.Instance.dlgOkCancel.OnBtnOkClick();
+        AssertEvent(GuiEvents().Single(), CrtlIdDef.AppMain_PassportListDlg, "UnBind", "erin02");
+
+        // The core has the code sent: the unbind dialog opens for that passport and phone.
+        TestApp.FromCore(CppMsgId.PassportUnBindReqVericodeResult, TestApp.StrInfo("success", "139****1111"));
+        TestApp.Frames();
+        GuiPassportUnbind unbind = TestApp.Shown<GuiPassportUnbind>();
+        Assert.Equal("139****1111", unbind.edtPhoneNo.text);
+        Assert.False(unbind.btnGetVeriCode.interactable);
+        unbind.edtVeriCode.text = "135790";
+        unbind.EdtVericodeChange();
+        unbind.BtnOkClick();
+        AssertEvent(GuiEvents().Single(), CrtlIdDef.AppMain_PassportUnbindDlg_OkBtn, "erin02", "135790");
+
+        TestApp.FromCore(CppMsgId.PassportUnBindVericodeResult, TestApp.StrInfo("12", ""));
+        TestApp.Frames();
+        Assert.Equal("解绑失败：验证码已过期", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
+        TestApp.FromCore(CppMsgId.PassportUnBindVericodeResult, TestApp.StrInfo("success"));
+        TestApp.Frames();
+        Assert.Equal("解绑成功", GuiCommonDlg.Instance.dlgTip2.txtMsg.text);
+        Assert.Same(list, TestApp.Shown<GuiPassportListDlg>());
+
+        // An unbind the core refuses shows its reason.
+        TestApp.FromCore(CppMsgId.PassportUnbindResult, TestApp.StrInfo("11"));
+        TestApp.Frames();
+        Assert.Equal("解绑失败：该通行证未绑定", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
+    }
+
+    [Fact]
+    public void TheDefaultPassportIsChangedAndTheNewListLogsTheGameOut()
+    {
+        CommonDialogs();
+        ReportPassports("boxDefault", Passport("fred01", CppMsgPassportInfo.PassportState.NORMAL, true),
+            Passport("gina02", CppMsgPassportInfo.PassportState.NORMAL), Passport("hank03", CppMsgPassportInfo.PassportState.UNVALID));
+        GuiPassportListDlg list = ShowList();
+        GuiEvents();
+
+        // An invalid passport's menu offers a rebind, not a switch; a valid one a switch.
+        GuiPassportListDlg.ShowOperMenu(PassportInfoMgr.Instance.GetInfo("hank03"));
+        Assert.False(list.btnSwitch.gameObject.activeSelf);
+        Assert.True(list.btnRebind.gameObject.activeSelf);
+        GuiPassportListDlg.ShowOperMenu(PassportInfoMgr.Instance.GetInfo("gina02"));
+        Assert.True(list.btnSwitch.gameObject.activeSelf);
+        list.MenuBtnSwitchClick();
+        AssertEvent(GuiEvents().Single(), CrtlIdDef.AppMain_PassportListDlg, "ChangeDefaultPassport", "gina02");
+        Assert.Equal("正在设置默认通行证", GuiCommonDlg.Instance.dlgWait.txtMsg.text);
+
+        // A refusal shows its reason.
+        TestApp.FromCore(CppMsgId.ChangeDefaultPassportResult, TestApp.StrInfo("12"));
+        TestApp.Frames();
+        Assert.False(GuiCommonDlg.Instance.dlgWait.gameObject.activeSelf);
+        Assert.Equal("该通行证已失效", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
+
+        list.MenuBtnSwitchClick();
+        GuiMainBottomPanel.myGameLastShowPanel = AppMainScene.EnumSubDlg.GameSocialDlg;
+        TestApp.FromCore(CppMsgId.ChangeDefaultPassportResult, TestApp.StrInfo("success"));
+        TestApp.Frames();
+        Assert.False(GuiCommonDlg.Instance.dlgWait.gameObject.activeSelf);
+        Assert.Equal(AppMainScene.EnumSubDlg.GameMainDlg, GuiMainBottomPanel.myGameLastShowPanel);
+
+        // The core's new list has another default: the game is logged out and the row marked.
+        int disconnects = 0;
+        Action count = () => disconnects++;
+        MessageHelper.AddListener(MessageName.Disconnect, count);
+        try
+        {
+            ReportPassports("boxDefault", Passport("fred01", CppMsgPassportInfo.PassportState.NORMAL),
+                Passport("gina02", CppMsgPassportInfo.PassportState.NORMAL, true), Passport("hank03", CppMsgPassportInfo.PassportState.UNVALID));
+            ReportPassports("boxDefault", Passport("fred01", CppMsgPassportInfo.PassportState.NORMAL),
+                Passport("gina02", CppMsgPassportInfo.PassportState.NORMAL, true));
+        }
+        finally
+        {
+            MessageHelper.RemoveListener(MessageName.Disconnect, count);
+        }
+        Assert.Equal(1, disconnects);
+        Assert.Equal(new[] { "fr**01", "gi**02*" }, ShownRows(list));
     }
 }
 

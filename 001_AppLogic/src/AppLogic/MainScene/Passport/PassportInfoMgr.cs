@@ -474,6 +474,10 @@ namespace AppLogic.MainScene.Passport
             {
                 GuiMainBottomPanel.myGameLastShowPanel = AppMainScene.EnumSubDlg.GameMainDlg;
             }
+            else if (msg.infos.Count >= 1)
+            {
+                GuiCommonDlg.Instance.dlgOk.ShowMsg(PassportErrorCodeTranslate.TranslateChangeDefaultPassportErrCode(msg.infos[0]));
+            }
         }
     }
 }
