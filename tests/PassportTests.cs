@@ -115,6 +115,24 @@ public class PassportTests
         // The list dialog shows the rows, masked, the current one marked.
         GuiPassportListDlg dlg = ShowList();
         Assert.Equal(new[] { "al***01*", "b*b" }, ShownRows(dlg));
+
+        // A second request within a second is not sent: the list is announced again instead.
+        TestApp.Frames((int)(1 / Player.Program.FrameTime) + 1);
+        GuiEvents();
+        raised = 0;
+        MessageHelper.AddListener(MessageName.PassportInfoHadReflash, count);
+        try
+        {
+            PassportInfoMgr.Instance.ReqPassportInfo();
+            PassportInfoMgr.Instance.ReqPassportInfo();
+            TestApp.Frames();
+        }
+        finally
+        {
+            MessageHelper.RemoveListener(MessageName.PassportInfoHadReflash, count);
+        }
+        AssertEvent(GuiEvents().Single(), CrtlIdDef.AppMain_PassportListDlg, "ReqPassportInfo");
+        Assert.Equal(1, raised);
     }
 
     [Fact]
@@ -176,6 +194,52 @@ public class PassportTests
             GuiPassportListItem row = TestApp.Shown<GuiPassportListDlg>().GetComponentsInChildren<GuiPassportListItem>().First(i => i.gameObject.activeInHierarchy);
             Assert.Equal("ca***88*", ShownRows(TestApp.Shown<GuiPassportListDlg>()).Single());
             Assert.Equal(new Color(0f, 1f, 0f, 1f), row.txtPassPortName.color);
+        }
+    }
+
+    [Fact]
+    public void AddingIsRefusedAtTheLimitAndEachRefusalShowsItsReason()
+    {
+        CommonDialogs();
+        TestApp.Prefab<GuiAddPassportDlg>("Prefab/GUI/AppMainScene/Passport/AddPassportDlg.prefab");
+        ReportPassports("boxRefuse", Enumerable.Range(1, 5).Select(i => Passport("full0" + i, CppMsgPassportInfo.PassportState.UNVALID)).ToArray());
+        GuiPassportListDlg list = ShowList();
+        list.GetComponentInChildren<GuiPassportAddItem>().BtnAddClick();
+        Assert.Equal("绑定的通行证已达上限", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
+        Assert.Null(TestApp.Shown<GuiAddPassportDlg>());
+
+        ReportPassports("boxRefuse", Passport("full01", CppMsgPassportInfo.PassportState.UNVALID));
+        using (AccountService service = new AccountService())
+        {
+            list.GetComponentInChildren<GuiPassportAddItem>().BtnAddClick();
+            GuiAddPassportDlg dlg = TestApp.Shown<GuiAddPassportDlg>();
+            Assert.True(TestApp.FramesUntil(() => service.Requests.Count == 1 && !GuiCommonDlg.Instance.dlgWait.gameObject.activeSelf));
+            dlg.edtPassportName.text = "nick05";
+            dlg.edtPassWord.text = "wrong";
+
+            // The account service does not know the name.
+            service.SignInResult = ResultCodeEnum.ReLogin_User_Not_Exist;
+            TestApp.InfoReply("false");
+            dlg.BtnNextClick();
+            Assert.True(TestApp.FramesUntil(() => service.Requests.Count == 2 && !GuiCommonDlg.Instance.dlgWait.gameObject.activeSelf));
+            Assert.Equal("通行证登录失败：通行证账号不存在", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
+
+            // Signed in, the core refuses the bind with a code, then finds it bound elsewhere.
+            service.SignInResult = ResultCodeEnum.ReLoginCB;
+            TestApp.InfoReply("false");
+            dlg.BtnNextClick();
+            Assert.True(TestApp.FramesUntil(() => GuiEvents().Any(e => e.nCtrlId == (int)CrtlIdDef.AppMain_AddPassportDlg_NextBtn)));
+            TestApp.FromCore(CppMsgId.PassportLoginResult, TestApp.StrInfo("12", ""));
+            TestApp.Frames();
+            Assert.Equal("绑定通行证失败：绑定的通行证已达上限", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
+            TestApp.FromCore(CppMsgId.PassportLoginResult, TestApp.StrInfo("alreadybinding", "box9"));
+            TestApp.Frames();
+            Assert.Equal("nick05已绑定在box9，是否重新绑定到本账号？", GuiCommonDlg.Instance.dlgOkCancel.txtMsg.text);
+            GuiCommonDlg.Instance.dlgOkCancel.OnBtnOkClick();
+            AssertEvent(GuiEvents().Single(), CrtlIdDef.AppMain_AddPassportDlg, "rebind", "nick05");
+            Assert.Equal("正在重新绑定", GuiCommonDlg.Instance.dlgWait.txtMsg.text);
+            GuiCommonDlg.Instance.dlgWait.Close(false);
+            dlg.BtnReturnClick();
         }
     }
 
@@ -284,6 +348,7 @@ internal sealed class AccountService : IDisposable
     private readonly Dictionary<string, string> m_OldUrls = new Dictionary<string, string>();
     public readonly List<byte[]> Requests = new List<byte[]>();
     public string SignedInName, SignedInPassword;
+    public ResultCodeEnum SignInResult = ResultCodeEnum.ReLoginCB;
 
     public AccountService()
     {
@@ -355,8 +420,8 @@ internal sealed class AccountService : IDisposable
             SignedInName = PDesc.Decrypt(Field(req, ref at), Key);
             SignedInPassword = PDesc.Decrypt(Field(req, ref at), Key);
             byte[] token = Encoding.UTF8.GetBytes(PDesc.Encrypt("token:" + SignedInName, Key));
-            w.Write((ushort)RuntimeCodeEnum.RcLoginCB); w.Write(0u); w.Write((ushort)ResultCodeEnum.ReLoginCB);
-            w.Write(Encoding.ASCII.GetBytes("SESSION2")); w.Write((ushort)token.Length); w.Write(token);
+            w.Write((ushort)RuntimeCodeEnum.RcLoginCB); w.Write(0u); w.Write((ushort)SignInResult);
+            w.Write(Encoding.ASCII.GetBytes("SESSION2")); w.Write((ushort)token.Length); w.Write(token); w.Write((ushort)0);
         }
         return ms.ToArray();
     }
