@@ -18,7 +18,6 @@ using Xunit;
 
 public class PassportTests
 {
-
     /// <summary>The common dialogs the passport and QR dialogs show.</summary>
     internal static void CommonDialogs()
     {
@@ -96,33 +95,25 @@ public class PassportTests
         {
             ReportPassports("boxList", Passport("alice01", CppMsgPassportInfo.PassportState.NORMAL, true),
                 Passport("bob", CppMsgPassportInfo.PassportState.UNVALID));
-        }
-        finally
-        {
-            MessageHelper.RemoveListener(MessageName.PassportInfoHadReflash, count);
-        }
-        Assert.Equal(1, raised);
-        Assert.Equal(2, PassportInfoMgr.Instance.GetBingPassportCount());
-        Assert.Equal("alice01", PassportInfoMgr.Instance.GetCurrPassport().passportName);
-        Assert.True(File.Exists(Path.Combine(TestApp.PersistentPath, "boxList", "PassportInfo.xml")));
+            Assert.Equal(1, raised);
+            Assert.Equal(2, PassportInfoMgr.Instance.GetBingPassportCount());
+            Assert.Equal("alice01", PassportInfoMgr.Instance.GetCurrPassport().passportName);
+            Assert.True(File.Exists(Path.Combine(TestApp.PersistentPath, "boxList", "PassportInfo.xml")));
 
-        PassportInfoMgr reread = new PassportInfoMgr();
-        TestApp.InfoReply("boxList");
-        reread.LoadInfoFromFile();
-        Assert.Equal(CppMsgPassportInfo.PassportState.UNVALID, reread.GetInfo("bob").state);
-        Assert.True(reread.GetInfo("alice01").bIsCurrPassport);
+            PassportInfoMgr reread = new PassportInfoMgr();
+            TestApp.InfoReply("boxList");
+            reread.LoadInfoFromFile();
+            Assert.Equal(CppMsgPassportInfo.PassportState.UNVALID, reread.GetInfo("bob").state);
+            Assert.True(reread.GetInfo("alice01").bIsCurrPassport);
 
-        // The list dialog shows the rows, masked, the current one marked.
-        GuiPassportListDlg dlg = ShowList();
-        Assert.Equal(new[] { "al***01*", "b*b" }, ShownRows(dlg));
+            // The list dialog shows the rows, masked, the current one marked.
+            GuiPassportListDlg dlg = ShowList();
+            Assert.Equal(new[] { "al***01*", "b*b" }, ShownRows(dlg));
 
-        // A second request within a second is not sent: the list is announced again instead.
-        TestApp.Frames((int)(1 / Player.Program.FrameTime) + 1);
-        GuiEvents();
-        raised = 0;
-        MessageHelper.AddListener(MessageName.PassportInfoHadReflash, count);
-        try
-        {
+            // A second request within a second is not sent: the list is announced again instead.
+            TestApp.Frames((int)(1 / Player.Program.FrameTime) + 1);
+            GuiEvents();
+            raised = 0;
             PassportInfoMgr.Instance.ReqPassportInfo();
             PassportInfoMgr.Instance.ReqPassportInfo();
             TestApp.Frames();
@@ -344,7 +335,7 @@ public class PassportTests
 internal sealed class AccountService : IDisposable
 {
     private const string Key = "k3y4test";
-    private readonly TcpListener m_Listener = new TcpListener(IPAddress.Loopback, 0);
+    private readonly HttpListener m_Listener = new HttpListener();
     private readonly Dictionary<string, string> m_OldUrls = new Dictionary<string, string>();
     public readonly List<byte[]> Requests = new List<byte[]>();
     public string SignedInName, SignedInPassword;
@@ -352,12 +343,17 @@ internal sealed class AccountService : IDisposable
 
     public AccountService()
     {
+        TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+        free.Start();
+        string url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+        free.Stop();
+        m_Listener.Prefixes.Add(url);
         m_Listener.Start();
         foreach (string key in new[] { "99PasportUrl", "Debug_99PasportUrl" })
         {
             DataConfig.CommonConfig row = Singleton<GameContents>.Instance.commonConfig.commonConfigInfo[key];
             m_OldUrls[key] = row.strValue;
-            row.strValue = "http://127.0.0.1:" + ((IPEndPoint)m_Listener.LocalEndpoint).Port + "/";
+            row.strValue = url;
         }
         new Thread(Serve) { IsBackground = true }.Start();
     }
@@ -368,31 +364,16 @@ internal sealed class AccountService : IDisposable
         {
             while (true)
             {
-                using (TcpClient client = m_Listener.AcceptTcpClient())
+                HttpListenerContext context = m_Listener.GetContext();
+                MemoryStream body = new MemoryStream();
+                context.Request.InputStream.CopyTo(body);
+                byte[] reply = Answer(body.ToArray());
+                context.Response.ContentLength64 = reply.Length;
+                context.Response.OutputStream.Write(reply);
+                context.Response.Close();
+                lock (Requests)
                 {
-                    NetworkStream s = client.GetStream();
-                    string head = "";
-                    while (!head.EndsWith("\r\n\r\n"))
-                    {
-                        head += (char)s.ReadByte();
-                    }
-                    if (head.IndexOf("100-continue", StringComparison.OrdinalIgnoreCase) >= 0)
-                    {
-                        s.Write(Encoding.ASCII.GetBytes("HTTP/1.1 100 Continue\r\n\r\n"));
-                    }
-                    int length = int.Parse(head.Split("\r\n").First(l => l.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase)).Substring(15));
-                    byte[] body = new byte[length];
-                    for (int got = 0; got < length;)
-                    {
-                        got += s.Read(body, got, length - got);
-                    }
-                    byte[] reply = Answer(body);
-                    s.Write(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: application/octet-stream\r\nContent-Length: " + reply.Length + "\r\nConnection: close\r\n\r\n"));
-                    s.Write(reply);
-                    lock (Requests)
-                    {
-                        Requests.Add(body);
-                    }
+                    Requests.Add(body.ToArray());
                 }
             }
         }
