@@ -1,0 +1,294 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using AppLogic;
+using AppLogic.MainScene.Passport;
+using CppInterface;
+using CppMsg;
+using DrabeNex;
+using MyGUI.CommonDlg;
+using NetMsg;
+using Network;
+using UnityEngine;
+using Xunit;
+
+public class NoticeTests
+{
+    private static SafetyNoticeData Notices
+    {
+        get { return Singleton<AppManager>.Instance.safetyNoticeData; }
+    }
+
+    private static long Now
+    {
+        get { return long.Parse(Base.TimeStamp.GetNowTimeStamp()); }
+    }
+
+    /// <summary>The native core reports this box account; the notice store loads its file as login has it do.</summary>
+    private static string Account(string account)
+    {
+        TestApp.InfoReply(account);
+        TestApp.InfoReply(account);
+        Notices.LoadData();
+        return account;
+    }
+
+    private static string NewAccount()
+    {
+        return Account("139" + Guid.NewGuid().ToString("N").Substring(0, 8));
+    }
+
+    private static string NoticeFile(string account)
+    {
+        return Path.Combine(TestApp.PersistentPath, account + ".ini");
+    }
+
+    private static void NoticePrefabs()
+    {
+        GameObject list = TestApp.Prefab<SafetyNoticeDlg>("Prefab/GUI/SafetyNoticeDlg/SafetyNoticeDlg.prefab");
+        // The list's pool has one entry, as the prefab holds it; Awake loads the item prefab into it.
+        PoolInfo pool = new PoolInfo();
+        pool.poolName = "SafetyNoticeItem";
+        list.GetComponent<SafetyNoticeDlg>().loopVerticalScrollRect.prefabPool.poolInfo = new PoolInfo[] { pool };
+        TestApp.Prefab<SafetyNoticeItem>("Prefab/GUI/SafetyNoticeDlg/SafetyNoticeItem.prefab");
+        // The detail's text panel carries its layout element on the prefab.
+        TestApp.Prefab<NoticeInfoDlg>("Prefab/GUI/SafetyNoticeDlg/NoticeInfoDlg.prefab").GetComponent<NoticeInfoDlg>().panelInfo.AddComponent<UnityEngine.UI.LayoutElement>();
+    }
+
+    private static List<SafetyNoticeItem> Cells(SafetyNoticeDlg dlg)
+    {
+        List<SafetyNoticeItem> cells = new List<SafetyNoticeItem>();
+        for (int i = 0; i < dlg.loopVerticalScrollRect.content.childCount; i++)
+        {
+            cells.Add(dlg.loopVerticalScrollRect.content.GetChild(i).GetComponent<SafetyNoticeItem>());
+        }
+        return cells;
+    }
+
+    private static SecureNotifyInfo Info(SafetyNoticeType type, string passport, long timeStamp, string param)
+    {
+        SecureNotifyInfo info = new SecureNotifyInfo();
+        info.type = (int)type;
+        info.passport = passport;
+        info.timeStamp = (uint)timeStamp;
+        info.param = param;
+        return info;
+    }
+
+    [Fact]
+    public void NoticesFromTheBoxServerAreKeptShownAndMarkedRead()
+    {
+        TestServer server = TestApp.ConnectBoxServer();
+        NoticePrefabs();
+        string account = NewAccount();
+        long now = Now;
+
+        MsgSecureNotifyS2C msg = new MsgSecureNotifyS2C();
+        msg.info.Add(Info(SafetyNoticeType.NotifyType_lockGame, "13812345678", now - 2 * 86400, ""));
+        msg.info.Add(Info(SafetyNoticeType.NotifyType_Offline, "13812345678", now, "北京"));
+        TestApp.InfoReply(account);
+        server.Send(MessageId._MsgSecureNotifyS2C, msg);
+        Assert.True(TestApp.FramesUntil(() => Notices.SafetyNoticeList.Count == 2));
+
+        // Newest first, each day under its own header.
+        Assert.Equal(now.ToString(), Notices.SafetyNoticeList[0].TimeStamp);
+        Assert.Equal(new[] { 1, 0, 1, 0 }, Notices.TimeAndDataList.ConvertAll(t => t.state));
+        Assert.Equal(new[] { 0, 1 }, new[] { Notices.TimeAndDataList[1].timeStamp, Notices.TimeAndDataList[3].timeStamp });
+
+        // Kept in the account's file: another account sees none, this one reads them back.
+        Account("13900000000");
+        Assert.Empty(Notices.SafetyNoticeList);
+        Account(account);
+        Assert.Equal(2, Notices.SafetyNoticeList.Count);
+        Assert.Equal("北京", Notices.SafetyNoticeList[0].Param);
+        Assert.True(Notices.GetNoticeState());
+
+        AppMainScene.ShowAppCommonDlg(AppMainScene.EnumSubDlgAppCommon.SafetyNoticeDlg, null);
+        SafetyNoticeDlg dlg = TestApp.Shown<SafetyNoticeDlg>();
+        List<SafetyNoticeItem> cells = Cells(dlg);
+        Assert.Equal(4, cells.Count);
+        Assert.False(dlg.panelNone.activeSelf);
+        Assert.Equal("今天", cells[0].TimeSplite_UnRead.text);
+        Assert.Equal("[未读]下线通知", cells[1].mTitle_UnRead.text);
+        Assert.Equal("您的账号已在北京登录，本机已下线", cells[1].mText_UnRead.text);
+        Assert.True(cells[1].tfUnReadPanel.gameObject.activeSelf);
+        Assert.Equal(DateTime.Now.Date.AddDays(-2).ToString("yyyy/M/d "), cells[2].TimeSplite_UnRead.text);
+        Assert.Equal("通行证13*******78的游戏已锁定", cells[3].mText_UnRead.text);
+
+        // Opening a notice marks it read, in the file too, and shows its detail.
+        cells[1].OnPointerClick(null);
+        Assert.True(cells[1].tfReadPanel.gameObject.activeSelf);
+        Assert.Equal("下线通知", cells[1].mTitle.text);
+        NoticeInfoDlg info = TestApp.Shown<NoticeInfoDlg>();
+        Assert.Equal("下线通知", info.TxtTitle.text);
+        Assert.Equal("尊敬的用户：您的账号已在北京登录，本机已下线", info.TxtInfo.text);
+        Assert.True(info.ImgPhoneIco.gameObject.activeSelf);
+        Account("13900000000");
+        Account(account);
+        Assert.Equal(new[] { 1, 0 }, Notices.SafetyNoticeList.ConvertAll(n => n.State));
+    }
+
+    [Fact]
+    public void ANoticeLogFromTheNativeCoreIsKeptWithItsAccountsMasked()
+    {
+        TestApp.Start();
+        string account = NewAccount();
+        long now = Now;
+        TestApp.FromCore(CppMsgId.SafetyNoticeLogResult, TestApp.StrInfo("0", "13812345678", now.ToString(), "上海"));
+        TestApp.FromCore(CppMsgId.SafetyNoticeLogResult, TestApp.StrInfo("1", "passport1", (now - 60).ToString(), "13987654321"));
+        TestApp.FromCore(CppMsgId.SafetyNoticeLogResult, TestApp.StrInfo("2", "passport1", (now - 120).ToString()));
+        TestApp.Frames();
+
+        Account("13900000000");
+        Account(account);
+        List<SafetyNotice> list = Notices.SafetyNoticeList;
+        Assert.Equal(2, list.Count);
+        Assert.Equal((int)SafetyNoticeType.NotifyType_Offline, list[0].NotifyType);
+        Assert.Equal("138******78", list[0].Passport);
+        Assert.Equal("上海", list[0].Param);
+        Assert.Equal((int)SafetyNoticeType.NotifyType_Bind, list[1].NotifyType);
+        Assert.Equal("passport1", list[1].Passport);
+        Assert.Equal((now - 60).ToString(), list[1].TimeStamp);
+        Assert.Equal("139******21", list[1].Param);
+    }
+
+    [Fact]
+    public void AServerDialogBoxShowsItsTextAndTheAnswerClosesIt()
+    {
+        TestServer server = TestApp.ConnectBoxServer();
+        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
+        TestApp.Prefab<GuiCommonDlg_OkCancel>("Prefab/GUI/CommonDlg/MsgBox_OK_Cancel.prefab");
+        TestApp.Prefab<GuiCommonDlg_Wait>("Prefab/GUI/CommonDlg/Waiting.prefab");
+        GuiCommonDlg dlgs = GuiCommonDlg.Instance;
+        dlgs.dlgWait.ShowMsg("请稍候");
+
+        MsgDialogBox box = new MsgDialogBox();
+        box.content = "是否继续？";
+        box.dlType = MsgDialogBox.DialogType.CONFIRM_CANCEL;
+        box.opt = MsgDialogBox.OptType.NONE;
+        server.Send(MessageId.MsgDialogBox, box);
+        Assert.True(TestApp.FramesUntil(() => dlgs.dlgOkCancel.gameObject.activeSelf));
+        Assert.Equal("是否继续？", dlgs.dlgOkCancel.txtMsg.text);
+        Assert.False(dlgs.dlgWait.gameObject.activeSelf);
+        dlgs.dlgOkCancel.OnBtnCancelClick();
+        Assert.False(dlgs.dlgOkCancel.gameObject.activeSelf);
+
+        box.content = "操作完成";
+        box.dlType = MsgDialogBox.DialogType.CONFIRM;
+        server.Send(MessageId.MsgDialogBox, box);
+        Assert.True(TestApp.FramesUntil(() => dlgs.dlgOk.gameObject.activeSelf));
+        Assert.Equal("操作完成", dlgs.dlgOk.txtMsg.text);
+        dlgs.dlgOk.OnBtnOkClick();
+    }
+
+    [Fact]
+    public void TheInfoDialogLoadsEachPageInItsOwnWebView()
+    {
+        TestApp.Start();
+        TestApp.Prefab<AppLogic.MainScene.Info.GuiInfoDlg>("Prefab/GUI/AppMainScene/Info/InfoDlg.prefab");
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.InfoDlg);
+        AppLogic.MainScene.Info.GuiInfoDlg dlg = TestApp.Shown<AppLogic.MainScene.Info.GuiInfoDlg>();
+        UniWebView gw = dlg.webviewGw.GetComponent<UniWebView>();
+        Assert.Equal("http://127.0.0.1/gw/", gw.CurrentUrl);
+        Assert.True(gw.Visible);
+
+        dlg.BtnLtClick();
+        UniWebView lt = dlg.webviewLt.GetComponent<UniWebView>();
+        Assert.Equal("http://127.0.0.1/lt/", lt.CurrentUrl);
+        Assert.True(lt.Visible);
+        Assert.False(gw.Visible);
+    }
+
+    [Fact]
+    public void SettingsShowTheAccountOpenHelpAndLogOut()
+    {
+        TestApp.Start();
+        TestApp.Prefab<AppSettingsDlg>("Prefab/GUI/AppMainScene/AppSettings/SettingsDlg.prefab");
+        TestApp.Prefab<GuiWebView>("Prefab/GUI/WebViewDlg.prefab");
+        TestApp.Prefab<GuiCommonDlg_OkCancel>("Prefab/GUI/CommonDlg/MsgBox_OK_Cancel.prefab");
+        GameObject top = new GameObject("MainTopPanel");
+        TestApp.InfoReply("13812345678");
+        top.AddComponent<AppLogic.MainScene.Common.GuiMainTopPanel>().BtnShowSettingsDlg();
+        UnityEngine.Object.Destroy(top);
+        AppSettingsDlg dlg = TestApp.Shown<AppSettingsDlg>();
+        Assert.Equal("138******78", dlg.accountText.text);
+
+        dlg.BtnHelpClikc();
+        GuiWebView web = TestApp.Shown<GuiWebView>();
+        Assert.Equal("帮助", web.txtTitle.text);
+        Assert.Equal("http://127.0.0.1/help/", web.GetComponent<UniWebView>().CurrentUrl);
+        web.BtnReturnClick();
+        Assert.Same(dlg, TestApp.Shown<AppSettingsDlg>());
+
+        TestApp.TakeCalls();
+        dlg.BtnLogoutClick();
+        GuiCommonDlg.Instance.dlgOkCancel.OnBtnOkClick();
+        Assert.False(dlg.gameObject.activeSelf);
+        NativeCoreStub.Call call = TestApp.TakeCalls().Find(c => c.Name == "SendReqToCpp" && c.MsgType == (short)CppMsgId.GuiEvent);
+        Assert.Equal((int)CrtlIdDef.AppMain_LogoutBtn, (int)TestApp.Deserialize<CppMsgGuiEvent>(call.Data).nCtrlId);
+    }
+
+    [Fact]
+    public void TheInstructionsShowThePageAsked()
+    {
+        TestApp.Start();
+        GameObject prefab = TestApp.Prefab<InstructionsDlg>("Prefab/GUI/AppMainScene/InstructionsDlg/InstructionsDlg.prefab");
+        List<GameObject> pages = new List<GameObject>();
+        for (int i = 0; i < 8; i++)
+        {
+            GameObject page = new GameObject("Page" + i);
+            page.transform.SetParent(prefab.transform);
+            page.SetActive(false);
+            pages.Add(page);
+        }
+        prefab.GetComponent<InstructionsDlg>().panels = pages;
+
+        AppMainScene.ShowAppCommonDlg(AppMainScene.EnumSubDlgAppCommon.InstructionsDlg, TestApp.StrInfo("3"));
+        InstructionsDlg dlg = TestApp.Shown<InstructionsDlg>();
+        Assert.True(dlg.panels[3].activeSelf);
+        AppMainScene.ShowAppCommonDlg(AppMainScene.EnumSubDlgAppCommon.InstructionsDlg, TestApp.StrInfo("0"));
+        Assert.True(dlg.panels[0].activeSelf);
+        Assert.False(dlg.panels[3].activeSelf);
+    }
+
+    [Fact]
+    public void TheSecretTokenWindowHandsTheTokenToItsCaller()
+    {
+        TestApp.Start();
+        GameObject prefab = TestApp.Prefab<GameLogic.Login.GuiSecretTokenWnd>("Prefab/GUI/AppMainScene/SecretTokenWnd.prefab");
+        GameObject[] dots = new GameObject[6];
+        for (int i = 0; i < dots.Length; i++)
+        {
+            dots[i] = new GameObject("Dot" + i);
+            dots[i].transform.SetParent(prefab.transform);
+        }
+        prefab.GetComponent<GameLogic.Login.GuiSecretTokenWnd>().dots = dots;
+        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
+        List<string> tokens = new List<string>();
+
+        GameLogic.Login.GuiSecretTokenWnd.ShowDlg(t => tokens.Add(t));
+        GameLogic.Login.GuiSecretTokenWnd wnd = TestApp.Shown<GameLogic.Login.GuiSecretTokenWnd>();
+        Assert.Equal("确定", wnd.txtSecretTokenOk.text);
+        // An empty token is refused with its message.
+        wnd.BtnSecretTokenOkClick();
+        Assert.Empty(tokens);
+        Assert.Equal("请输入私密码", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
+        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+
+        foreach (int n in new[] { 1, 2, 3, 4, 5, 6, 7 })
+        {
+            wnd.OnNumberPress(n);
+        }
+        wnd.OnDelPress();
+        Assert.Equal(new[] { true, true, true, true, true, false }, Array.ConvertAll(wnd.dots, d => d.activeSelf));
+        wnd.BtnSecretTokenOkClick();
+        Assert.Equal(new[] { "12345" }, tokens);
+        Assert.False(wnd.gameObject.activeSelf);
+
+        // Shown again it starts empty; going back tells the caller with an empty token.
+        GameLogic.Login.GuiSecretTokenWnd.ShowDlg(t => tokens.Add("back:" + t));
+        Assert.False(wnd.dots[0].activeSelf);
+        wnd.BtnReturnClick();
+        Assert.Equal("back:", tokens[1]);
+    }
+}
