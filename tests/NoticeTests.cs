@@ -291,4 +291,138 @@ public class NoticeTests
         wnd.BtnReturnClick();
         Assert.Equal("back:", tokens[1]);
     }
+
+    private static string Payload(int umengType, long timeStamp, string text)
+    {
+        return "{\"Text\":\"" + text + "\",\"SecureNotifyType\":\"" + umengType + "\",\"timeStamp\":\"" + timeStamp + "\",\"passport\":\"13812345678\",\"param\":\"\"}";
+    }
+
+    [Fact]
+    public void APushedNoticeOpensItsDetailOnceOnlineAndItsAlertByType()
+    {
+        TestServer server = TestApp.ConnectBoxServer();
+        NoticePrefabs();
+        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
+        TestApp.Prefab<GuiCommonDlg_OkCancel>("Prefab/GUI/CommonDlg/MsgBox_OK_Cancel.prefab");
+        string account = NewAccount();
+        long now = Now;
+        MsgSecureNotifyS2C msg = new MsgSecureNotifyS2C();
+        msg.info.Add(Info(SafetyNoticeType.NotifyType_Replay, "13812345678", now, "passport2"));
+        TestApp.InfoReply(account);
+        server.Send(MessageId._MsgSecureNotifyS2C, msg);
+        Assert.True(TestApp.FramesUntil(() => Notices.SafetyNoticeList.Count == 1));
+
+        // Tapped before login: only marked; the next flush (here a notice push) opens it, once.
+        Notices.IsOnLine = false;
+        AppMainScene.ShowAppCommonDlg(AppMainScene.EnumSubDlgAppCommon.SafetyNoticeDlg, null);
+        Notices.JumpNoticeInfoDlg(Payload(2, now, "通行证已重新绑定"));
+        Assert.Equal(AppMainScene.EnumSubDlgAppCommon.SafetyNoticeDlg, AppMainScene.CurrShowDlgAppCommon);
+        TestApp.InfoReply(account);
+        server.Send(MessageId._MsgSecureNotifyS2C, new MsgSecureNotifyS2C());
+        Assert.True(TestApp.FramesUntil(() => AppMainScene.CurrShowDlgAppCommon == AppMainScene.EnumSubDlgAppCommon.NoticeInfoDlg));
+        Assert.Equal("绑定通知", TestApp.Shown<NoticeInfoDlg>().TxtTitle.text);
+        Assert.Equal(1, Notices.SafetyNoticeList[0].State);
+        AppMainScene.ShowAppCommonDlg(AppMainScene.EnumSubDlgAppCommon.SafetyNoticeDlg, null);
+        Notices.FlushJumpAction();
+        Assert.Equal(AppMainScene.EnumSubDlgAppCommon.SafetyNoticeDlg, AppMainScene.CurrShowDlgAppCommon);
+
+        // The alert shown for a push: rebinding types ask, others tell, a replay shows nothing.
+        GuiCommonDlg dlgs = GuiCommonDlg.Instance;
+        Notices.OpenDialg(Payload(9, now, "游戏密码已修改"));
+        Assert.True(dlgs.dlgOkCancel.gameObject.activeSelf);
+        Assert.Equal("游戏密码已修改", dlgs.dlgOkCancel.txtMsg.text);
+        Assert.Equal("重新绑定", dlgs.dlgOkCancel.txtOkCancelbtnOkText.text);
+        dlgs.dlgOkCancel.OnBtnCancelClick();
+        Notices.OpenDialg(Payload(2, now, "重复"));
+        Assert.False(dlgs.dlgOk.gameObject.activeSelf);
+        Notices.OpenDialg(Payload(3, now, "已设置密保邮箱"));
+        Assert.Equal("已设置密保邮箱", dlgs.dlgOk.txtMsg.text);
+        Assert.Equal("知道了", dlgs.dlgOk.txtOkBtn.text);
+        dlgs.dlgOk.OnBtnOkClick();
+    }
+
+    [Fact]
+    public void LeavingTheNoticeListMarksEveryNoticeRead()
+    {
+        TestApp.Start();
+        NoticePrefabs();
+        string account = NewAccount();
+        long now = Now;
+        TestApp.FromCore(CppMsgId.SafetyNoticeLogResult, TestApp.StrInfo("0", "13812345678", now.ToString(), "上海"));
+        TestApp.FromCore(CppMsgId.SafetyNoticeLogResult, TestApp.StrInfo("0", "13812345678", (now - 86400).ToString(), "广州"));
+        TestApp.Frames();
+        Assert.True(Notices.GetNoticeState());
+
+        AppMainScene.ShowAppCommonDlg(AppMainScene.EnumSubDlgAppCommon.SafetyNoticeDlg, null);
+        SafetyNoticeDlg dlg = TestApp.Shown<SafetyNoticeDlg>();
+        Assert.Equal("昨天", Cells(dlg)[2].TimeSplite_UnRead.text);
+        dlg.BtnReturnClick();
+        Assert.False(dlg.gameObject.activeSelf);
+        Account("13900000000");
+        Account(account);
+        Assert.Equal(new[] { 1, 1 }, Notices.SafetyNoticeList.ConvertAll(n => n.State));
+        Assert.False(Notices.GetNoticeState());
+    }
+
+    [Fact]
+    public void TheInfoWebViewsHideUnderAnotherDialog()
+    {
+        TestApp.Start();
+        TestApp.Prefab<AppLogic.MainScene.Info.GuiInfoDlg>("Prefab/GUI/AppMainScene/Info/InfoDlg.prefab");
+        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
+        GUIBaseWindow common = AppMainScene.GetAppCommonDlg(AppMainScene.CurrShowDlgAppCommon);
+        if (common != null)
+        {
+            common.gameObject.SetActive(false);
+        }
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.InfoDlg);
+        AppLogic.MainScene.Info.GuiInfoDlg dlg = TestApp.Shown<AppLogic.MainScene.Info.GuiInfoDlg>();
+        dlg.BtnGwClick();
+        TestApp.Frames();
+        UniWebView gw = dlg.webviewGw.GetComponent<UniWebView>();
+        Assert.True(gw.Visible);
+
+        GuiCommonDlg.Instance.dlgOk.ShowMsg("提示");
+        TestApp.Frames();
+        Assert.False(gw.Visible);
+        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+        TestApp.Frames();
+        Assert.True(gw.Visible);
+
+        // A page followed inside the view can be gone back from.
+        gw.Navigate("http://127.0.0.1/gw/news");
+        TestApp.Frames();
+        Assert.True(dlg.btnPre.gameObject.activeSelf);
+        dlg.BtnPreClick();
+        Assert.Equal("http://127.0.0.1/gw/", gw.CurrentUrl);
+    }
+
+    [Fact]
+    public void TheWebViewGoesBackThroughItsPagesBeforeItCloses()
+    {
+        TestApp.Start();
+        TestApp.Prefab<GuiWebView>("Prefab/GUI/WebViewDlg.prefab");
+        TestApp.Frames();
+        ND.ShowWeb("http://127.0.0.1/page1", "标题");
+        GuiWebView dlg = TestApp.Shown<GuiWebView>();
+        UniWebView web = dlg.GetComponent<UniWebView>();
+        Assert.Equal("http://127.0.0.1/page1", web.CurrentUrl);
+        Assert.True(web.Visible);
+
+        web.Navigate("http://127.0.0.1/page2");
+        dlg.BtnReturnClick();
+        Assert.Equal("http://127.0.0.1/page1", web.CurrentUrl);
+        Assert.True(dlg.gameObject.activeSelf);
+        Assert.True(dlg.btnClose.gameObject.activeSelf);
+
+        // The page asks to close: the window leaves with it.
+        Assert.True(web.RequestClose());
+        Assert.False(dlg.gameObject.activeSelf);
+        Assert.False(web.Visible);
+        TestApp.Frames();
+        ND.ShowWeb("http://127.0.0.1/page3", "标题");
+        Assert.Equal("http://127.0.0.1/page3", dlg.GetComponent<UniWebView>().CurrentUrl);
+        Assert.True(dlg.GetComponent<UniWebView>().Visible);
+        dlg.BtnCloseClick();
+    }
 }

@@ -135,10 +135,19 @@ public class UniWebView : MonoBehaviour
         }
     }
 
-    /// <summary>The user closes the page (the back key on the device); returns the handler's answer.</summary>
+    /// <summary>
+    /// The user closes the page (the back key on the device); returns the handler's answer. On
+    /// true the view closes and destroys itself, as the plugin does.
+    /// </summary>
     public bool RequestClose()
     {
-        return OnWebViewShouldClose != null && OnWebViewShouldClose(this);
+        bool close = OnWebViewShouldClose != null && OnWebViewShouldClose(this);
+        if (close)
+        {
+            Hide();
+            Destroy(this);
+        }
+        return close;
     }
 
     public void ChangeOrientation(UniWebViewOrientation orientation)
