@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using AppLogic;
-using AppLogic.MainScene.Passport;
 using CppInterface;
 using CppMsg;
 using DrabeNex;
@@ -38,11 +36,6 @@ public class NoticeTests
         return Account("139" + Guid.NewGuid().ToString("N").Substring(0, 8));
     }
 
-    private static string NoticeFile(string account)
-    {
-        return Path.Combine(TestApp.PersistentPath, account + ".ini");
-    }
-
     private static void NoticePrefabs()
     {
         GameObject list = TestApp.Prefab<SafetyNoticeDlg>("Prefab/GUI/SafetyNoticeDlg/SafetyNoticeDlg.prefab");
@@ -63,6 +56,19 @@ public class NoticeTests
             cells.Add(dlg.loopVerticalScrollRect.content.GetChild(i).GetComponent<SafetyNoticeItem>());
         }
         return cells;
+    }
+
+    /// <summary>Blank inactive children of a prefab, as its pages or dots.</summary>
+    private static GameObject[] Children(GameObject prefab, int count)
+    {
+        GameObject[] children = new GameObject[count];
+        for (int i = 0; i < count; i++)
+        {
+            children[i] = new GameObject("Child" + i);
+            children[i].transform.SetParent(prefab.transform);
+            children[i].SetActive(false);
+        }
+        return children;
     }
 
     private static SecureNotifyInfo Info(SafetyNoticeType type, string passport, long timeStamp, string param)
@@ -90,22 +96,16 @@ public class NoticeTests
         server.Send(MessageId._MsgSecureNotifyS2C, msg);
         Assert.True(TestApp.FramesUntil(() => Notices.SafetyNoticeList.Count == 2));
 
-        // Newest first, each day under its own header.
-        Assert.Equal(now.ToString(), Notices.SafetyNoticeList[0].TimeStamp);
-        Assert.Equal(new[] { 1, 0, 1, 0 }, Notices.TimeAndDataList.ConvertAll(t => t.state));
-        Assert.Equal(new[] { 0, 1 }, new[] { Notices.TimeAndDataList[1].timeStamp, Notices.TimeAndDataList[3].timeStamp });
-
         // Kept in the account's file: another account sees none, this one reads them back.
         Account("13900000000");
         Assert.Empty(Notices.SafetyNoticeList);
         Account(account);
-        Assert.Equal(2, Notices.SafetyNoticeList.Count);
-        Assert.Equal("北京", Notices.SafetyNoticeList[0].Param);
         Assert.True(Notices.GetNoticeState());
 
         AppMainScene.ShowAppCommonDlg(AppMainScene.EnumSubDlgAppCommon.SafetyNoticeDlg, null);
         SafetyNoticeDlg dlg = TestApp.Shown<SafetyNoticeDlg>();
         List<SafetyNoticeItem> cells = Cells(dlg);
+        // Newest first, each day under its own header.
         Assert.Equal(4, cells.Count);
         Assert.False(dlg.panelNone.activeSelf);
         Assert.Equal("今天", cells[0].TimeSplite_UnRead.text);
@@ -142,14 +142,10 @@ public class NoticeTests
         Account("13900000000");
         Account(account);
         List<SafetyNotice> list = Notices.SafetyNoticeList;
-        Assert.Equal(2, list.Count);
-        Assert.Equal((int)SafetyNoticeType.NotifyType_Offline, list[0].NotifyType);
-        Assert.Equal("138******78", list[0].Passport);
-        Assert.Equal("上海", list[0].Param);
-        Assert.Equal((int)SafetyNoticeType.NotifyType_Bind, list[1].NotifyType);
-        Assert.Equal("passport1", list[1].Passport);
+        Assert.Equal(new[] { (int)SafetyNoticeType.NotifyType_Offline, (int)SafetyNoticeType.NotifyType_Bind }, list.ConvertAll(n => n.NotifyType));
+        Assert.Equal(new[] { "138******78", "passport1" }, list.ConvertAll(n => n.Passport));
+        Assert.Equal(new[] { "上海", "139******21" }, list.ConvertAll(n => n.Param));
         Assert.Equal((now - 60).ToString(), list[1].TimeStamp);
-        Assert.Equal("139******21", list[1].Param);
     }
 
     [Fact]
@@ -182,12 +178,21 @@ public class NoticeTests
     }
 
     [Fact]
-    public void TheInfoDialogLoadsEachPageInItsOwnWebView()
+    public void TheInfoDialogShowsEachPageInItsWebViewExceptUnderAnotherDialog()
     {
         TestApp.Start();
         TestApp.Prefab<AppLogic.MainScene.Info.GuiInfoDlg>("Prefab/GUI/AppMainScene/Info/InfoDlg.prefab");
+        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
+        // No common dialog is left open over the main screen.
+        GUIBaseWindow common = AppMainScene.GetAppCommonDlg(AppMainScene.CurrShowDlgAppCommon);
+        if (common != null)
+        {
+            common.gameObject.SetActive(false);
+        }
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.InfoDlg);
         AppLogic.MainScene.Info.GuiInfoDlg dlg = TestApp.Shown<AppLogic.MainScene.Info.GuiInfoDlg>();
+        dlg.BtnGwClick();
+        TestApp.Frames();
         UniWebView gw = dlg.webviewGw.GetComponent<UniWebView>();
         Assert.Equal("http://127.0.0.1/gw/", gw.CurrentUrl);
         Assert.True(gw.Visible);
@@ -197,6 +202,21 @@ public class NoticeTests
         Assert.Equal("http://127.0.0.1/lt/", lt.CurrentUrl);
         Assert.True(lt.Visible);
         Assert.False(gw.Visible);
+
+        // Hidden while a common dialog is up, shown again after it.
+        GuiCommonDlg.Instance.dlgOk.ShowMsg("提示");
+        TestApp.Frames();
+        Assert.False(lt.Visible);
+        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+        TestApp.Frames();
+        Assert.True(lt.Visible);
+
+        // A page followed inside the view can be gone back from.
+        lt.Navigate("http://127.0.0.1/lt/news");
+        TestApp.Frames();
+        Assert.True(dlg.btnPre.gameObject.activeSelf);
+        dlg.BtnPreClick();
+        Assert.Equal("http://127.0.0.1/lt/", lt.CurrentUrl);
     }
 
     [Fact]
@@ -206,6 +226,7 @@ public class NoticeTests
         TestApp.Prefab<AppSettingsDlg>("Prefab/GUI/AppMainScene/AppSettings/SettingsDlg.prefab");
         TestApp.Prefab<GuiWebView>("Prefab/GUI/WebViewDlg.prefab");
         TestApp.Prefab<GuiCommonDlg_OkCancel>("Prefab/GUI/CommonDlg/MsgBox_OK_Cancel.prefab");
+        TestApp.Frames();
         GameObject top = new GameObject("MainTopPanel");
         TestApp.InfoReply("13812345678");
         top.AddComponent<AppLogic.MainScene.Common.GuiMainTopPanel>().BtnShowSettingsDlg();
@@ -213,19 +234,36 @@ public class NoticeTests
         AppSettingsDlg dlg = TestApp.Shown<AppSettingsDlg>();
         Assert.Equal("138******78", dlg.accountText.text);
 
+        // Help opens in the web view; return goes back through its pages first.
         dlg.BtnHelpClikc();
         GuiWebView web = TestApp.Shown<GuiWebView>();
+        UniWebView view = web.GetComponent<UniWebView>();
         Assert.Equal("帮助", web.txtTitle.text);
-        Assert.Equal("http://127.0.0.1/help/", web.GetComponent<UniWebView>().CurrentUrl);
+        Assert.Equal("http://127.0.0.1/help/", view.CurrentUrl);
+        Assert.True(view.Visible);
+        view.Navigate("http://127.0.0.1/help/2");
+        web.BtnReturnClick();
+        Assert.Equal("http://127.0.0.1/help/", view.CurrentUrl);
+        Assert.True(web.btnClose.gameObject.activeSelf);
         web.BtnReturnClick();
         Assert.Same(dlg, TestApp.Shown<AppSettingsDlg>());
+        Assert.False(view.Visible);
+
+        // Opened again, the page may close itself: back to settings.
+        TestApp.Frames();
+        dlg.BtnHelpClikc();
+        view = web.GetComponent<UniWebView>();
+        Assert.True(view.Visible);
+        Assert.True(view.RequestClose());
+        Assert.Same(dlg, TestApp.Shown<AppSettingsDlg>());
+        Assert.False(view.Visible);
 
         TestApp.TakeCalls();
         dlg.BtnLogoutClick();
         GuiCommonDlg.Instance.dlgOkCancel.OnBtnOkClick();
         Assert.False(dlg.gameObject.activeSelf);
         NativeCoreStub.Call call = TestApp.TakeCalls().Find(c => c.Name == "SendReqToCpp" && c.MsgType == (short)CppMsgId.GuiEvent);
-        Assert.Equal((int)CrtlIdDef.AppMain_LogoutBtn, (int)TestApp.Deserialize<CppMsgGuiEvent>(call.Data).nCtrlId);
+        Assert.Equal((int)CrtlIdDef.AppMain_LogoutBtn, TestApp.Deserialize<CppMsgGuiEvent>(call.Data).nCtrlId);
     }
 
     [Fact]
@@ -233,15 +271,7 @@ public class NoticeTests
     {
         TestApp.Start();
         GameObject prefab = TestApp.Prefab<InstructionsDlg>("Prefab/GUI/AppMainScene/InstructionsDlg/InstructionsDlg.prefab");
-        List<GameObject> pages = new List<GameObject>();
-        for (int i = 0; i < 8; i++)
-        {
-            GameObject page = new GameObject("Page" + i);
-            page.transform.SetParent(prefab.transform);
-            page.SetActive(false);
-            pages.Add(page);
-        }
-        prefab.GetComponent<InstructionsDlg>().panels = pages;
+        prefab.GetComponent<InstructionsDlg>().panels = new List<GameObject>(Children(prefab, 8));
 
         AppMainScene.ShowAppCommonDlg(AppMainScene.EnumSubDlgAppCommon.InstructionsDlg, TestApp.StrInfo("3"));
         InstructionsDlg dlg = TestApp.Shown<InstructionsDlg>();
@@ -256,13 +286,7 @@ public class NoticeTests
     {
         TestApp.Start();
         GameObject prefab = TestApp.Prefab<GameLogic.Login.GuiSecretTokenWnd>("Prefab/GUI/AppMainScene/SecretTokenWnd.prefab");
-        GameObject[] dots = new GameObject[6];
-        for (int i = 0; i < dots.Length; i++)
-        {
-            dots[i] = new GameObject("Dot" + i);
-            dots[i].transform.SetParent(prefab.transform);
-        }
-        prefab.GetComponent<GameLogic.Login.GuiSecretTokenWnd>().dots = dots;
+        prefab.GetComponent<GameLogic.Login.GuiSecretTokenWnd>().dots = Children(prefab, 6);
         TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
         List<string> tokens = new List<string>();
 
@@ -364,65 +388,4 @@ public class NoticeTests
         Assert.False(Notices.GetNoticeState());
     }
 
-    [Fact]
-    public void TheInfoWebViewsHideUnderAnotherDialog()
-    {
-        TestApp.Start();
-        TestApp.Prefab<AppLogic.MainScene.Info.GuiInfoDlg>("Prefab/GUI/AppMainScene/Info/InfoDlg.prefab");
-        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
-        GUIBaseWindow common = AppMainScene.GetAppCommonDlg(AppMainScene.CurrShowDlgAppCommon);
-        if (common != null)
-        {
-            common.gameObject.SetActive(false);
-        }
-        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.InfoDlg);
-        AppLogic.MainScene.Info.GuiInfoDlg dlg = TestApp.Shown<AppLogic.MainScene.Info.GuiInfoDlg>();
-        dlg.BtnGwClick();
-        TestApp.Frames();
-        UniWebView gw = dlg.webviewGw.GetComponent<UniWebView>();
-        Assert.True(gw.Visible);
-
-        GuiCommonDlg.Instance.dlgOk.ShowMsg("提示");
-        TestApp.Frames();
-        Assert.False(gw.Visible);
-        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
-        TestApp.Frames();
-        Assert.True(gw.Visible);
-
-        // A page followed inside the view can be gone back from.
-        gw.Navigate("http://127.0.0.1/gw/news");
-        TestApp.Frames();
-        Assert.True(dlg.btnPre.gameObject.activeSelf);
-        dlg.BtnPreClick();
-        Assert.Equal("http://127.0.0.1/gw/", gw.CurrentUrl);
-    }
-
-    [Fact]
-    public void TheWebViewGoesBackThroughItsPagesBeforeItCloses()
-    {
-        TestApp.Start();
-        TestApp.Prefab<GuiWebView>("Prefab/GUI/WebViewDlg.prefab");
-        TestApp.Frames();
-        ND.ShowWeb("http://127.0.0.1/page1", "标题");
-        GuiWebView dlg = TestApp.Shown<GuiWebView>();
-        UniWebView web = dlg.GetComponent<UniWebView>();
-        Assert.Equal("http://127.0.0.1/page1", web.CurrentUrl);
-        Assert.True(web.Visible);
-
-        web.Navigate("http://127.0.0.1/page2");
-        dlg.BtnReturnClick();
-        Assert.Equal("http://127.0.0.1/page1", web.CurrentUrl);
-        Assert.True(dlg.gameObject.activeSelf);
-        Assert.True(dlg.btnClose.gameObject.activeSelf);
-
-        // The page asks to close: the window leaves with it.
-        Assert.True(web.RequestClose());
-        Assert.False(dlg.gameObject.activeSelf);
-        Assert.False(web.Visible);
-        TestApp.Frames();
-        ND.ShowWeb("http://127.0.0.1/page3", "标题");
-        Assert.Equal("http://127.0.0.1/page3", dlg.GetComponent<UniWebView>().CurrentUrl);
-        Assert.True(dlg.GetComponent<UniWebView>().Visible);
-        dlg.BtnCloseClick();
-    }
 }
