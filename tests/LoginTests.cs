@@ -1,0 +1,349 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using AppLogic;
+using AppLogic.MainScene.AppMain;
+using AppLogic.MainScene.Login;
+using AppLogic.MainScene.Passport;
+using CppInterface;
+using CppMsg;
+using MyGUI.CommonDlg;
+using Network;
+using UnityEngine;
+using Xunit;
+using Dlg = AppLogic.AppMainScene.EnumSubDlg;
+
+public class LoginTests
+{
+    private static bool s_Prefabs;
+
+    /// <summary>
+    /// The app with its dialogs' prefabs. LoginDlg.prefab and AppMainDlg.prefab hold components the
+    /// first commit lacks, so they are plain windows here.
+    /// </summary>
+    private static void Start()
+    {
+        TestApp.Start();
+        if (!s_Prefabs)
+        {
+            s_Prefabs = true;
+            TestApp.Prefab<GuiAppLoginDlg2>("Prefab/GUI/AppMainScene/LoginDlg2.prefab");
+            TestApp.Prefab<GUIBaseWindow>("Prefab/GUI/AppMainScene/LoginDlg.prefab");
+            TestApp.Prefab<GUIBaseWindow>("Prefab/GUI/AppMainScene/AppMainDlg.prefab");
+            TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
+            TestApp.Prefab<GuiCommonDlg_OkCancel>("Prefab/GUI/CommonDlg/MsgBox_OK_Cancel.prefab");
+            TestApp.Prefab<GuiCommonDlg_Tip>("Prefab/GUI/CommonDlg/TipBox.prefab");
+            TestApp.Prefab<GuiCommonDlg_Wait>("Prefab/GUI/CommonDlg/Waiting.prefab");
+        }
+        GuiCommonDlg.Instance.CloseAll();
+        TestApp.Frames();
+        TestApp.TakeCalls();
+    }
+
+    private static string Str(uint id)
+    {
+        string text = Singleton<GameContents>.Instance.strDefConfig.GetStrById(id);
+        Assert.DoesNotContain("undef", text);
+        return text;
+    }
+
+    private static bool IsShown(Dlg dlg)
+    {
+        GUIBaseWindow window = AppMainScene.GetDlg(dlg);
+        return AppMainScene.CurrShowDlg == dlg && window != null && window.gameObject.activeInHierarchy;
+    }
+
+    private static void Core(CppMsgId id, params string[] infos)
+    {
+        TestApp.FromCore(id, TestApp.StrInfo(infos));
+        TestApp.Frames();
+    }
+
+    private static List<CppMsgKeyValuePair> Pushed(List<NativeCoreStub.Call> calls)
+    {
+        return calls.Where(c => c.Name == "SendReqToCpp" && c.MsgType == (short)CppMsgId.PushInfoToCpp)
+            .Select(c => TestApp.Deserialize<CppMsgKeyValuePair>(c.Data)).ToList();
+    }
+
+    private static CppMsgPassportInfo Passport(string name, CppMsgPassportInfo.PassportState state, bool curr)
+    {
+        CppMsgPassportInfo info = new CppMsgPassportInfo();
+        info.passportName = name;
+        info.state = state;
+        info.bIsCurrPassport = curr;
+        return info;
+    }
+
+    [Fact]
+    public void TheStartMessageShowsTheDialogItNames()
+    {
+        Start();
+        AppMainScene.ShowDlg(Dlg.LoginDlg);
+
+        Core(CppMsgId.AppMainSceneStart, "HaveLogined");
+        Assert.True(IsShown(Dlg.AppMainDlg));
+        Assert.False(AppMainScene.GetDlg(Dlg.LoginDlg).gameObject.activeInHierarchy);
+
+        // Other values and an empty message leave the screen as it is.
+        Core(CppMsgId.AppMainSceneStart, "Unknown");
+        Core(CppMsgId.AppMainSceneStart);
+        Assert.True(IsShown(Dlg.AppMainDlg));
+
+        Core(CppMsgId.AppMainSceneStart, "LoginDlg");
+        Assert.True(IsShown(Dlg.LoginDlg2));
+        Assert.False(AppMainScene.GetDlg(Dlg.AppMainDlg).gameObject.activeInHierarchy);
+    }
+
+    [Fact]
+    public void ALoginLandsOnTheMainDialogAndPushesTheDeviceToken()
+    {
+        Start();
+        AppManager app = Singleton<AppManager>.Instance;
+        AppMainScene.ShowDlg(Dlg.LoginDlg2);
+        TestApp.Shown<GuiAppLoginDlg2>().OnBtnLoginClick();
+        Assert.True(IsShown(Dlg.LoginDlg));
+
+        app.DeviceToken = "token-1";
+        GuiCommonDlg.Instance.dlgWait.ShowMsg("wait");
+        Core(CppMsgId.AppLoginResult, "success");
+        app.DeviceToken = "";
+
+        Assert.True(IsShown(Dlg.AppMainDlg));
+        Assert.False(GuiCommonDlg.Instance.dlgWait.gameObject.activeInHierarchy);
+        CppMsgKeyValuePair token = Assert.Single(Pushed(TestApp.TakeCalls()));
+        Assert.Equal("DeviceToken", token.strKey);
+        Assert.Equal("token-1", token.strValue);
+        Assert.True(app.safetyNoticeData.IsOnLine);
+    }
+
+    [Fact]
+    public void AFailedLoginShowsItsTranslatedReason()
+    {
+        Start();
+        GuiCommonDlg_Ok dlgOk = GuiCommonDlg.Instance.dlgOk;
+        AppMainScene.ShowDlg(Dlg.AppMainDlg);
+
+        Core(CppMsgId.AppLoginResult, "11");
+        Assert.True(dlgOk.gameObject.activeInHierarchy);
+        Assert.Equal(string.Format(Str(10009), Str(10031)), dlgOk.txtMsg.text);
+        Assert.Empty(Pushed(TestApp.TakeCalls()));
+        // OK leads back to the login dialog.
+        dlgOk.OnBtnOkClick();
+        Assert.True(IsShown(Dlg.LoginDlg));
+
+        // The server's own text wins over the code; an unknown code is shown with the code.
+        Core(CppMsgId.AppLoginResult, "13", "账号已冻结");
+        Assert.Equal(string.Format(Str(10009), "账号已冻结"), dlgOk.txtMsg.text);
+        Core(CppMsgId.AppLoginResult, "77");
+        Assert.Equal(string.Format(Str(10009), Str(10013) + "77"), dlgOk.txtMsg.text);
+        dlgOk.OnBtnOkClick();
+
+        // Code 12 shows nothing while a login dialog is up, elsewhere it is shown.
+        Core(CppMsgId.AppLoginResult, "12");
+        Assert.False(dlgOk.gameObject.activeInHierarchy);
+        AppMainScene.ShowDlg(Dlg.AppMainDlg);
+        Core(CppMsgId.AppLoginResult, "12");
+        Assert.Equal(string.Format(Str(10009), Str(10032)), dlgOk.txtMsg.text);
+        dlgOk.OnBtnOkClick();
+    }
+
+    [Fact]
+    public void LogoutReturnsToTheLoginDialogWithTheAppStateCleared()
+    {
+        Start();
+        TestApp.ConnectBoxServer();
+        AppManager app = Singleton<AppManager>.Instance;
+        AppMainScene.ShowDlg(Dlg.AppMainDlg);
+        PassportInfoMgr.Instance.AddInfo(Passport("passport1", CppMsgPassportInfo.PassportState.NORMAL, true));
+        AppLogic.MainScene.Common.GuiMainBottomPanel.myGameLastShowPanel = Dlg.GameChooseServer;
+
+        Core(CppMsgId.AppLogout);
+
+        Assert.True(IsShown(Dlg.LoginDlg));
+        Assert.Equal(0, PassportInfoMgr.Instance.GetBingPassportCount());
+        Assert.Equal(Dlg.GameMainDlg, AppLogic.MainScene.Common.GuiMainBottomPanel.myGameLastShowPanel);
+        Assert.False(app.appNetwork.IsConnected());
+        TestApp.ConnectBoxServer();
+    }
+
+    [Fact]
+    public void TheAppConnectsToTheBoxServerAndActsOnTheCoresVerdict()
+    {
+        Start();
+        AppManager app = Singleton<AppManager>.Instance;
+        app.appNetwork.DisconnectServer();
+        // A request made while offline is kept back until the core accepts the connection.
+        PassportInfoMgrQuery("passport1");
+
+        GUIConnectServer.Instance.DoConnect();
+        TestServer server = TestApp.BoxServer;
+        server.Accept();
+        Assert.True(TestApp.FramesUntil(() => app.appNetwork.IsConnected()));
+        Assert.Contains(TestApp.TakeCalls(), c => c.Name == "OnConnectToAppServer");
+        Assert.True(GUIConnectServer.Instance.IsLogining);
+
+        app.DeviceToken = "token-2";
+        Core(CppMsgId.ConBoxServResult, "success", "AutoLogin");
+        app.DeviceToken = "";
+        Assert.False(GUIConnectServer.Instance.IsLogining);
+        Assert.Equal("token-2", Assert.Single(Pushed(TestApp.TakeCalls())).strValue);
+        TestApp.Frames();
+        Assert.Equal("passport1", server.Receive<NetMsg.MsgQueryLoginRecordC2S>(MessageId.MsgQueryLoginRecordC2S).passportName);
+
+        // The box server asks for the device; the app answers on the same connection.
+        server.Send(MessageId.MsgSynDeviceInfo, new NetMsg.MsgSynDeviceInfo());
+        TestApp.Frames(2);
+        NetMsg.MsgSynDeviceInfo device = server.Receive<NetMsg.MsgSynDeviceInfo>(MessageId.MsgSynDeviceInfo);
+        Assert.Equal(SystemInfo.deviceModel, device.deviceModel);
+        Assert.Equal(SystemInfo.operatingSystem, device.deviceOS);
+    }
+
+    private static void PassportInfoMgrQuery(string name)
+    {
+        AppLogic.MainScene.ConnectionLog.MsgLoginRecord.SendQuery(name, NetMsg.RecordType.LOGIN);
+        TestApp.Frames();
+    }
+
+    [Fact]
+    public void TheCoresRefusalOfTheBoxServerIsShown()
+    {
+        Start();
+        GuiCommonDlg common = GuiCommonDlg.Instance;
+        AppMainScene.ShowDlg(Dlg.AppMainDlg);
+
+        // needupdate: the update prompt, no error box; a plain "success" pushes no token.
+        Core(CppMsgId.ConBoxServResult, "needupdate");
+        Assert.True(common.dlgOkCancel.gameObject.activeInHierarchy);
+        Assert.Equal(Str(10305), common.dlgOkCancel.txtMsg.text);
+        Assert.False(common.dlgOk.gameObject.activeInHierarchy);
+        common.CloseAll();
+
+        // An error: its text, and OK restarts the scene; none over a login dialog.
+        Core(CppMsgId.ConBoxServResult, "11");
+        Assert.Equal(string.Format(Str(10009), Str(10031)), common.dlgOk.txtMsg.text);
+        common.dlgOk.OnBtnOkClick();
+        Assert.Equal(Dlg.MaxIndex, AppMainScene.CurrShowDlg);
+        Assert.Contains(TestApp.TakeCalls(), c => c.Name == "SendReqToCpp" && c.MsgType == (short)CppMsgId.GuiEvent
+            && TestApp.Deserialize<CppMsgGuiEvent>(c.Data).nCtrlId == (int)CrtlIdDef.AppMainScene);
+        AppMainScene.ShowDlg(Dlg.LoginDlg);
+        Core(CppMsgId.ConBoxServResult, "11", "维护中");
+        Assert.False(common.dlgOk.gameObject.activeInHierarchy);
+
+        Core(CppMsgId.ConBoxServResult, "success");
+        Assert.Empty(Pushed(TestApp.TakeCalls()));
+    }
+
+    [Fact]
+    public void ARefusedConnectShowsTheTipOrTheNetworkSettingsOffer()
+    {
+        Start();
+        AppManager app = Singleton<AppManager>.Instance;
+        GUIConnectServer connect = GUIConnectServer.Instance;
+        TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
+        closed.Start();
+        int port = ((IPEndPoint)closed.LocalEndpoint).Port;
+        closed.Stop();
+        try
+        {
+            connect.MyBoxServerPort = port;
+            connect.DoConnect();
+            Assert.True(TestApp.FramesUntil(() => !connect.IsLogining));
+            Assert.False(app.appNetwork.IsConnected());
+            Assert.True(GuiCommonDlg.Instance.dlgTip.gameObject.activeInHierarchy);
+            Assert.Equal(Str(10010), GuiCommonDlg.Instance.dlgTip.txtMsg.text);
+            Assert.DoesNotContain(TestApp.TakeCalls(), c => c.Name == "OnConnectToAppServer");
+
+            // Without a network the user is offered the system's network settings.
+            Application.internetReachability = NetworkReachability.NotReachable;
+            connect.DoConnect();
+            Assert.True(TestApp.FramesUntil(() => !connect.IsLogining));
+            GuiCommonDlg_OkCancel offer = GuiCommonDlg.Instance.dlgOkCancel;
+            Assert.Equal(Str(10259), offer.txtMsg.text);
+            TestApp.InfoReply("true");
+            offer.OnBtnOkClick();
+            Assert.Contains(TestApp.TakeCalls(), c => c.Name == "GetInfoReq"
+                && TestApp.Deserialize<CppMsgStrInfo>(c.Data).infos.Contains("OpenSystemSetDlg"));
+        }
+        finally
+        {
+            Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+            connect.MyBoxServerPort = TestApp.BoxServer.Port;
+            GuiCommonDlg.Instance.CloseAll();
+        }
+        TestApp.ConnectBoxServer();
+    }
+
+    [Fact]
+    public void TheMainDialogShowsTheCurrentPassportAndItsLastLogin()
+    {
+        Start();
+        TestServer server = TestApp.ConnectBoxServer();
+        PassportInfoMgr mgr = PassportInfoMgr.Instance;
+        mgr.ClearInfo();
+        mgr.AddInfo(Passport("first@mail.com", CppMsgPassportInfo.PassportState.NORMAL, false));
+        mgr.AddInfo(Passport("second@mail.com", CppMsgPassportInfo.PassportState.NORMAL, true));
+
+        GuiPassportInfoPanel panel = Object.Instantiate(TestApp.Prefab<GuiPassportInfoPanel>("Test/PassportInfoPanel.prefab")).GetComponent<GuiPassportInfoPanel>();
+        try
+        {
+            panel.SetInfo(mgr.GetCurrPassport(), false);
+            Assert.Equal("se***********om", panel.txtPassportName.text);
+            Assert.False(panel.txtUnValidTip.gameObject.activeSelf);
+
+            // The last login comes from the box server.
+            TestApp.Frames();
+            NetMsg.MsgQueryLoginRecordC2S query = server.Receive<NetMsg.MsgQueryLoginRecordC2S>(MessageId.MsgQueryLoginRecordC2S);
+            Assert.Equal("second@mail.com", query.passportName);
+            NetMsg.MsgQueryLoginRecordS2C reply = new NetMsg.MsgQueryLoginRecordS2C();
+            reply.passportName = query.passportName;
+            reply.subType = NetMsg.RecordType.LOGIN;
+            NetMsg.LoginRecord record = new NetMsg.LoginRecord();
+            record.LoginTime = 1700000000;
+            record.LoginIp = "127.0.0.1";
+            reply.records.Add(record);
+            server.Send(MessageId.MsgQueryLoginRecordS2C, reply);
+            Assert.True(TestApp.FramesUntil(() => panel.txtLastLoginInfo.text.Length > 0));
+            Assert.Equal(string.Format(Str(10018), DateTimeEx.ConvertServerTime(1700000000)), panel.txtLastLoginInfo.text);
+
+            // An unvalid passport shows its tip and no login line.
+            panel.SetInfo(Passport("third@mail.com", CppMsgPassportInfo.PassportState.UNVALID, false), true);
+            Assert.True(panel.txtUnValidTip.gameObject.activeSelf);
+            Assert.False(panel.txtLastLoginInfo.gameObject.activeSelf);
+        }
+        finally
+        {
+            mgr.ClearInfo();
+            Object.Destroy(panel.gameObject);
+            TestApp.Frames();
+        }
+    }
+
+    [Fact]
+    public void OnlyAValidPassportCanBeMadeTheCurrentOne()
+    {
+        Start();
+        GuiAppMainPassportListItem item = Object.Instantiate(TestApp.Prefab<GuiAppMainPassportListItem>("Test/AppMainPassportItem.prefab")).GetComponent<GuiAppMainPassportListItem>();
+        try
+        {
+            item.SetPassPortInfo(Passport("bad@mail.com", CppMsgPassportInfo.PassportState.UNVALID, false));
+            item.ItemClick();
+            Assert.Equal(Str(10083), GuiCommonDlg.Instance.dlgOk.txtMsg.text);
+            Assert.Empty(TestApp.TakeCalls());
+            GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+
+            item.SetPassPortInfo(Passport("good@mail.com", CppMsgPassportInfo.PassportState.NORMAL, false));
+            item.ItemClick();
+            CppMsgGuiEvent evt = TestApp.Deserialize<CppMsgGuiEvent>(Assert.Single(TestApp.TakeCalls(), c => c.MsgType == (short)CppMsgId.GuiEvent).Data);
+            Assert.Equal((int)CrtlIdDef.AppMain_PassportListDlg, evt.nCtrlId);
+            Assert.Equal(new[] { "ChangeDefaultPassport", "good@mail.com" }, evt.infos);
+            Assert.True(GuiCommonDlg.Instance.dlgWait.gameObject.activeInHierarchy);
+        }
+        finally
+        {
+            GuiCommonDlg.Instance.CloseAll();
+            Object.Destroy(item.gameObject);
+            TestApp.Frames();
+        }
+    }
+}
