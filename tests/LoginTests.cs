@@ -4,6 +4,8 @@ using System.Net;
 using System.Net.Sockets;
 using AppLogic;
 using AppLogic.MainScene.AppMain;
+using AppLogic.MainScene.Common;
+using AppLogic.MainScene.ConnectionLog;
 using AppLogic.MainScene.Login;
 using AppLogic.MainScene.Passport;
 using CppInterface;
@@ -76,6 +78,29 @@ public class LoginTests
     }
 
     [Fact]
+    public void TheStartScreenFollowsThePackageReleaseToTheEnd()
+    {
+        Start();
+        Assert.Equal(ResManager.UpdateStep.Finish, ResManager.Instance.CurUpdateStep);
+        GUIStartPanel panel = Object.Instantiate(TestApp.Prefab<GUIStartPanel>("Test/StartPanel.prefab")).GetComponent<GUIStartPanel>();
+        try
+        {
+            Assert.True(panel.loadingGo.activeSelf);
+            Assert.Equal(0f, panel.progressSlider.value);
+            // The bar climbs a step a frame, and the loading label goes once it is full.
+            TestApp.Frames(10);
+            Assert.InRange(panel.progressSlider.value, 0.2f, 0.9f);
+            Assert.True(TestApp.FramesUntil(() => !panel.loadingGo.activeSelf));
+            Assert.Equal(1f, panel.progressSlider.value);
+        }
+        finally
+        {
+            Object.Destroy(panel.gameObject);
+            TestApp.Frames();
+        }
+    }
+
+    [Fact]
     public void TheStartMessageShowsTheDialogItNames()
     {
         Start();
@@ -104,6 +129,7 @@ public class LoginTests
         TestApp.Shown<GuiAppLoginDlg2>().OnBtnLoginClick();
         Assert.True(IsShown(Dlg.LoginDlg));
 
+        bool online = app.safetyNoticeData.IsOnLine;
         app.DeviceToken = "token-1";
         GuiCommonDlg.Instance.dlgWait.ShowMsg("wait");
         Core(CppMsgId.AppLoginResult, "success");
@@ -115,6 +141,7 @@ public class LoginTests
         Assert.Equal("DeviceToken", token.strKey);
         Assert.Equal("token-1", token.strValue);
         Assert.True(app.safetyNoticeData.IsOnLine);
+        app.safetyNoticeData.IsOnLine = online;
     }
 
     [Fact]
@@ -156,15 +183,22 @@ public class LoginTests
         AppManager app = Singleton<AppManager>.Instance;
         AppMainScene.ShowDlg(Dlg.AppMainDlg);
         PassportInfoMgr.Instance.AddInfo(Passport("passport1", CppMsgPassportInfo.PassportState.NORMAL, true));
-        AppLogic.MainScene.Common.GuiMainBottomPanel.myGameLastShowPanel = Dlg.GameChooseServer;
+        GuiMainBottomPanel.myGameLastShowPanel = Dlg.GameChooseServer;
 
-        Core(CppMsgId.AppLogout);
+        try
+        {
+            Core(CppMsgId.AppLogout);
 
-        Assert.True(IsShown(Dlg.LoginDlg));
-        Assert.Equal(0, PassportInfoMgr.Instance.GetBingPassportCount());
-        Assert.Equal(Dlg.GameMainDlg, AppLogic.MainScene.Common.GuiMainBottomPanel.myGameLastShowPanel);
-        Assert.False(app.appNetwork.IsConnected());
-        TestApp.ConnectBoxServer();
+            Assert.True(IsShown(Dlg.LoginDlg));
+            Assert.Equal(0, PassportInfoMgr.Instance.GetBingPassportCount());
+            Assert.Equal(Dlg.GameMainDlg, GuiMainBottomPanel.myGameLastShowPanel);
+            Assert.False(app.appNetwork.IsConnected());
+        }
+        finally
+        {
+            PassportInfoMgr.Instance.ClearInfo();
+            TestApp.ConnectBoxServer();
+        }
     }
 
     [Fact]
@@ -174,14 +208,19 @@ public class LoginTests
         AppManager app = Singleton<AppManager>.Instance;
         app.appNetwork.DisconnectServer();
         // A request made while offline is kept back until the core accepts the connection.
-        PassportInfoMgrQuery("passport1");
+        MsgLoginRecord.SendQuery("passport1", NetMsg.RecordType.LOGIN);
+        TestApp.Frames();
 
         GUIConnectServer.Instance.DoConnect();
         TestServer server = TestApp.BoxServer;
         server.Accept();
         Assert.True(TestApp.FramesUntil(() => app.appNetwork.IsConnected()));
         Assert.Contains(TestApp.TakeCalls(), c => c.Name == "OnConnectToAppServer");
+        // Until the core's verdict a second connect is refused, so the connection stands.
         Assert.True(GUIConnectServer.Instance.IsLogining);
+        GUIConnectServer.Instance.DoConnect();
+        TestApp.Frames();
+        Assert.True(app.appNetwork.IsConnected());
 
         app.DeviceToken = "token-2";
         Core(CppMsgId.ConBoxServResult, "success", "AutoLogin");
@@ -197,12 +236,6 @@ public class LoginTests
         NetMsg.MsgSynDeviceInfo device = server.Receive<NetMsg.MsgSynDeviceInfo>(MessageId.MsgSynDeviceInfo);
         Assert.Equal(SystemInfo.deviceModel, device.deviceModel);
         Assert.Equal(SystemInfo.operatingSystem, device.deviceOS);
-    }
-
-    private static void PassportInfoMgrQuery(string name)
-    {
-        AppLogic.MainScene.ConnectionLog.MsgLoginRecord.SendQuery(name, NetMsg.RecordType.LOGIN);
-        TestApp.Frames();
     }
 
     [Fact]
