@@ -125,7 +125,10 @@ public class LoginTests
     {
         Start();
         AppManager app = Singleton<AppManager>.Instance;
+        AppMainScene.ShowDlg(Dlg.AppMainDlg);
+        GuiCommonDlg.Instance.dlgOk.ShowMsg("left open");
         AppMainScene.ShowDlg(Dlg.LoginDlg2);
+        Assert.False(GuiCommonDlg.Instance.dlgOk.gameObject.activeInHierarchy);
         TestApp.Shown<GuiAppLoginDlg2>().OnBtnLoginClick();
         Assert.True(IsShown(Dlg.LoginDlg));
 
@@ -338,6 +341,17 @@ public class LoginTests
             server.Send(MessageId.MsgQueryLoginRecordS2C, reply);
             Assert.True(TestApp.FramesUntil(() => panel.txtLastLoginInfo.text.Length > 0));
             Assert.Equal(string.Format(Str(10018), DateTimeEx.ConvertServerTime(1700000000)), panel.txtLastLoginInfo.text);
+
+            // Of the two passports' heads, only the current one's carries the mark.
+            GameObject headPrefab = TestApp.Prefab<GuiPassportHead>("Test/PassportHead.prefab");
+            for (int i = 0; i < 2; i++)
+            {
+                GuiPassportHead head = Object.Instantiate(headPrefab).GetComponent<GuiPassportHead>();
+                head.SetPassportInfo(mgr.GetInfo(i));
+                Assert.Equal(i == 1, head.imgCurr.gameObject.activeSelf);
+                Assert.True(head.imgHead.gameObject.activeSelf);
+                Object.Destroy(head.gameObject);
+            }
 
             // An unvalid passport shows its tip and no login line.
             panel.SetInfo(Passport("third@mail.com", CppMsgPassportInfo.PassportState.UNVALID, false), true);
