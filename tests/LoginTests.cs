@@ -70,11 +70,7 @@ public class LoginTests
 
     private static CppMsgPassportInfo Passport(string name, CppMsgPassportInfo.PassportState state, bool curr)
     {
-        CppMsgPassportInfo info = new CppMsgPassportInfo();
-        info.passportName = name;
-        info.state = state;
-        info.bIsCurrPassport = curr;
-        return info;
+        return new CppMsgPassportInfo { passportName = name, state = state, bIsCurrPassport = curr };
     }
 
     [Fact]
@@ -331,13 +327,8 @@ public class LoginTests
             TestApp.Frames();
             NetMsg.MsgQueryLoginRecordC2S query = server.Receive<NetMsg.MsgQueryLoginRecordC2S>(MessageId.MsgQueryLoginRecordC2S);
             Assert.Equal("second@mail.com", query.passportName);
-            NetMsg.MsgQueryLoginRecordS2C reply = new NetMsg.MsgQueryLoginRecordS2C();
-            reply.passportName = query.passportName;
-            reply.subType = NetMsg.RecordType.LOGIN;
-            NetMsg.LoginRecord record = new NetMsg.LoginRecord();
-            record.LoginTime = 1700000000;
-            record.LoginIp = "127.0.0.1";
-            reply.records.Add(record);
+            NetMsg.MsgQueryLoginRecordS2C reply = new NetMsg.MsgQueryLoginRecordS2C { passportName = query.passportName, subType = NetMsg.RecordType.LOGIN };
+            reply.records.Add(new NetMsg.LoginRecord { LoginTime = 1700000000, LoginIp = "127.0.0.1" });
             server.Send(MessageId.MsgQueryLoginRecordS2C, reply);
             Assert.True(TestApp.FramesUntil(() => panel.txtLastLoginInfo.text.Length > 0));
             Assert.Equal(string.Format(Str(10018), DateTimeEx.ConvertServerTime(1700000000)), panel.txtLastLoginInfo.text);
