@@ -21,8 +21,8 @@ public class LoginTests
     private static bool s_Prefabs;
 
     /// <summary>
-    /// The app with its dialogs' prefabs. LoginDlg.prefab and AppMainDlg.prefab hold components the
-    /// first commit lacks, so they are plain windows here.
+    /// The app with its dialogs' prefabs. AppMainDlg.prefab holds a component the
+    /// first commit lacks, so it is a plain window here.
     /// </summary>
     private static void Start()
     {
@@ -31,7 +31,7 @@ public class LoginTests
         {
             s_Prefabs = true;
             TestApp.Prefab<GuiAppLoginDlg2>("Prefab/GUI/AppMainScene/LoginDlg2.prefab");
-            TestApp.Prefab<GUIBaseWindow>("Prefab/GUI/AppMainScene/LoginDlg.prefab");
+            TestApp.Prefab<GuiAppLoginDlg>("Prefab/GUI/AppMainScene/LoginDlg.prefab");
             TestApp.Prefab<GUIBaseWindow>("Prefab/GUI/AppMainScene/AppMainDlg.prefab");
             TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
             TestApp.Prefab<GuiCommonDlg_OkCancel>("Prefab/GUI/CommonDlg/MsgBox_OK_Cancel.prefab");
@@ -128,9 +128,19 @@ public class LoginTests
         TestApp.Shown<GuiAppLoginDlg2>().OnBtnLoginClick();
         Assert.True(IsShown(Dlg.LoginDlg));
 
+        GuiAppLoginDlg login = TestApp.Shown<GuiAppLoginDlg>();
+        login.inputAccount.text = "box_user";
+        login.inputVeriCode.text = "123456";
+        TestApp.TakeCalls();
+        login.OnBtnOkClick();
+        NativeCoreStub.Call click = TestApp.TakeCalls().Find(c => c.Name == "SendReqToCpp" && c.MsgType == (short)CppMsgId.GuiEvent);
+        CppMsgGuiEvent guiEvent = TestApp.Deserialize<CppMsgGuiEvent>(click.Data);
+        Assert.Equal((int)CrtlIdDef.AppMain_Login_OkBtn, guiEvent.nCtrlId);
+        Assert.Equal(new[] { "box_user", "123456" }, guiEvent.infos);
+        Assert.True(GuiCommonDlg.Instance.dlgWait.gameObject.activeInHierarchy);
+
         bool online = app.safetyNoticeData.IsOnLine;
         app.DeviceToken = "token-1";
-        GuiCommonDlg.Instance.dlgWait.ShowMsg("wait");
         Core(CppMsgId.AppLoginResult, "success");
         app.DeviceToken = "";
 
