@@ -11,6 +11,7 @@ a table Package/AB/DataConfigs/<Name>.tsv becomes the protobuf asset DataConfigs
 first line names each column "<field number>:<int|uint|bool|string>:<name>", every later line is a
 row of the table's `items`, field 1); <Name>.<part>.tsv files add their rows to the same table. Package/prefabs.txt lists prefab asset paths: prefabs are
 engine data, so each gets a bundle with a blank entry, and tests register the prefab itself.
+Files under Package/StreamingAssets (the debug server lists, read by path) are copied as they are.
 Usage: python3 Assets/pack.py  (run by the Player build)."""
 import hashlib, io, json, lzma, os, shutil, zipfile
 
@@ -77,6 +78,7 @@ def main():
     with open(os.path.join(SRC, "VersionInfo.txt"), encoding="utf-8") as f:
         bin_version, res_version = f.read().strip().split("\t")
     shutil.rmtree(OUT, ignore_errors=True)
+    shutil.copytree(os.path.join(SRC, "StreamingAssets"), OUT)
     out = os.path.join(OUT, "AssetBundle", PLATFORM)
     os.makedirs(out)
     version_dir = os.path.join(OUT, "VersionConfig", PLATFORM)

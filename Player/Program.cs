@@ -88,6 +88,7 @@ namespace Player
             new GameObject("GuiCommonDlg").AddComponent<GuiCommonDlg>();
             new GameObject("GUIConnectServer").AddComponent<GUIConnectServer>();
             new GameObject("SceneMgr").AddComponent<SceneMgr>();
+            new GameObject("GameCtrler").AddComponent<GameCtrler>();
             new GameObject("AppMainScene").AddComponent<AppMainScene>();
             new GameObject("GameStart").AddComponent<GameStart>();
         }

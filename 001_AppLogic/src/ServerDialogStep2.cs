@@ -102,9 +102,9 @@ public class ServerDialogStep2 : GUIBaseWindow,IEnhancedScrollerDelegate  {
 		// Scroll back to the top after every reload, since 1 is the top in Unity's normalized
 		// vertical position.
 		myScroller.ScrollRect.verticalNormalizedPosition = 1f;
-		// The second scroller is rebound and reloaded only when the version has sections and more
-		// than one of them.
-		if (sections != null && sections.Count != 1) {
+		// The second scroller is reloaded every time, so a version with one section (or none)
+		// leaves the right column empty instead of showing the previous version's sections.
+		{
 			// ctrl2 shares this list instance, so clearing or filling _data2 shows up in the right
 			// column on its next reload.
 			ctrl2._data2 = _data2;

@@ -970,7 +970,6 @@ namespace Data
             }
             else
             {
-                // A new entry gets no sectionID, so it is saved as 0.
                 RecentList.Add(
                     new RecentLoginServerXmlData
                     {
@@ -979,6 +978,7 @@ namespace Data
                         showname = servershowname,
                         playername = playername,
                         versionID = ver,
+                        sectionID = section,
                         timestamp = Convert.ToInt64(timestamp)
                     }
                 );

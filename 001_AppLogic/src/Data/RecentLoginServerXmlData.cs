@@ -37,7 +37,7 @@ namespace Data
         public int versionID;
 
         /// <summary>
-        /// Zone id; entries added through AddLoginRecord keep 0 here.
+        /// Zone id.
         /// </summary>
         public int sectionID;
         #endregion

@@ -11,7 +11,7 @@ namespace GameLogic
     /// Drives one game-server login at a time: stage 0 tries the second port, stage 1 the primary,
     /// and callbacks for any other connection are ignored.
     /// </summary>
-    class GameCtrler : MonoBehaviour
+    public class GameCtrler : MonoBehaviour
     {
         string m_StrGameServerIp = string.Empty;
         string m_StrGameServerName = string.Empty;

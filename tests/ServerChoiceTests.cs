@@ -1,0 +1,302 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using AppLogic;
+using AppLogic.MainScene.Passport;
+using CppInterface;
+using CppMsg;
+using Data;
+using EnhancedUI.EnhancedScroller;
+using GameLogic.Login;
+using MyGUI.CommonDlg;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class ServerChoiceTests
+{
+    private static bool s_PrefabsReady;
+
+    private static void Prefabs()
+    {
+        TestApp.Start();
+        if (s_PrefabsReady)
+        {
+            return;
+        }
+        s_PrefabsReady = true;
+        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
+        TestApp.Prefab<GuiCommonDlg_Wait>("Prefab/GUI/CommonDlg/Waiting.prefab");
+        // The game main dialog loads the social view beside it; logging in registers its listeners.
+        TestApp.Prefab<SocialViewCtrler>("Prefab/GUI/SocialView/SocialView.prefab");
+        GameObject versions = TestApp.Prefab<ServerDialogStep1b>("Prefab/GUI/ServerDialog/ChooseVersionView.prefab");
+        versions.GetComponent<ServerDialogStep1b>().buttonList = new[] { VersionButton(versions), VersionButton(versions) };
+        TestApp.Prefab<ServerDialogStep2>("Prefab/GUI/ServerDialog/ChooseSectionView.prefab");
+        TestApp.Prefab<ServerDialogStep3>("Prefab/GUI/ServerDialog/ChooseServerView.prefab");
+        TestApp.Prefab<ChooseSectionButtonCellView>("Prefab/GUI/ServerDialog/ChooseSectionButton.prefab");
+        TestApp.Prefab<ChooseServerButtonCellView>("Prefab/GUI/ServerDialog/ChooseServerButton.prefab");
+        TestApp.Prefab<RecentButtonCellView>("Prefab/GUI/ServerDialog/RecentServerButton.prefab");
+        GameObject token = TestApp.Prefab<GuiSecretTokenWnd>("Prefab/GUI/AppMainScene/SecretTokenWnd.prefab");
+        token.GetComponent<GuiSecretTokenWnd>().dots = Enumerable.Range(0, 6).Select(i => Child(token, "dot" + i)).ToArray();
+    }
+
+    private static GameObject Child(GameObject parent, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.SetParent(parent.transform);
+        return go;
+    }
+
+    private static ChooseVersionButton VersionButton(GameObject parent)
+    {
+        GameObject go = Child(parent, "VersionButton");
+        ChooseVersionButton button = go.AddComponent<ChooseVersionButton>();
+        button.nameText = go.AddComponent<Text>();
+        return button;
+    }
+
+    private static List<T> Cells<T>(EnhancedScroller scroller) where T : Component
+    {
+        return scroller.ScrollRect.content.gameObject.GetComponentsInChildren<T>().ToList();
+    }
+
+    private static List<string> Names<T>(EnhancedScroller scroller, System.Func<T, Text> text) where T : Component
+    {
+        return Cells<T>(scroller).Select(c => text(c).text).ToList();
+    }
+
+    /// <summary>The version dialog, shown as the game page's button shows it, once its lists are loaded.</summary>
+    private static ServerDialogStep1b Versions()
+    {
+        Prefabs();
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.GameChooseServerVersion, null, AppMainScene.EnumSubDlg.GameMainDlg, false);
+        ServerDialogStep1b dlg = TestApp.Shown<ServerDialogStep1b>();
+        Assert.True(TestApp.FramesUntil(() => Singleton<GameManager>.Instance.serverConfigXML.IsDataLoaded && dlg.buttonList[1].nameText.text != ""));
+        return dlg;
+    }
+
+    /// <summary>Version, then a section (left column's first), as the user clicks them.</summary>
+    private static ServerDialogStep3 Servers(int version)
+    {
+        Versions().buttonList[version].OnClicked();
+        Cells<ChooseSectionButtonCellView>(TestApp.Shown<ServerDialogStep2>().myScroller)[0].OnClicked();
+        return TestApp.Shown<ServerDialogStep3>();
+    }
+
+    private static void PickServer(string name)
+    {
+        ServerDialogStep3 servers = Servers(0);
+        GuiCommonDlg.Instance.dlgOk.Close();
+        TestApp.TakeCalls();
+        Cells<ChooseServerButtonCellView>(servers.myScroller).First(c => c.nameText.text == name).OnClicked();
+        TestApp.Frames();
+    }
+
+    private static List<CppMsgGuiEvent> GuiEvents()
+    {
+        return TestApp.TakeCalls().Where(c => c.Name == "SendReqToCpp" && c.MsgType == (short)CppMsgId.GuiEvent)
+            .Select(c => TestApp.Deserialize<CppMsgGuiEvent>(c.Data)).ToList();
+    }
+
+    /// <summary>A port on 127.0.0.1 that refuses connections.</summary>
+    private static int RefusedPort()
+    {
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        return port;
+    }
+
+    /// <summary>The native core's answer to LoginGame: the server's address from the list, the ports, the keys.</summary>
+    private static void LoginResult(int port, int port2)
+    {
+        string ip = Singleton<GameManager>.Instance.serverListData.GetServerByKey(101).ip;
+        TestApp.FromCore(CppMsgId.GameLoginResult, TestApp.StrInfo("success", ip, port.ToString(), port2.ToString(), "1234", "77", "5678"));
+        TestApp.Frames();
+    }
+
+    private static string OkText()
+    {
+        GuiCommonDlg_Ok dlg = GuiCommonDlg.Instance.dlgOk;
+        return dlg.gameObject.activeInHierarchy ? dlg.txtMsg.text : null;
+    }
+
+    [Fact]
+    public void TheServerListsGiveTheVersionsSectionsAndServersTheDialogsList()
+    {
+        ServerDialogStep1b versions = Versions();
+        Assert.Equal(new[] { "官方正式版", "超神之路" }, versions.buttonList.Select(b => b.nameText.text));
+
+        // Sections of version 1 split over two columns; servers of the clicked section.
+        versions.buttonList[0].OnClicked();
+        ServerDialogStep2 sections = TestApp.Shown<ServerDialogStep2>();
+        Assert.Equal("官方正式版", sections.label.text);
+        Assert.Equal(new[] { "电信一区" }, Names<ChooseSectionButtonCellView>(sections.myScroller, c => c.nameText));
+        Assert.Equal(new[] { "双线二区" }, Names<ChooseSectionButtonCellView>(sections.myScroller2, c => c.nameText));
+        Cells<ChooseSectionButtonCellView>(sections.myScroller)[0].OnClicked();
+        ServerDialogStep3 servers = TestApp.Shown<ServerDialogStep3>();
+        Assert.Equal("官方正式版", servers.versionText.text);
+        Assert.Equal("电信一区", servers.label.text);
+        Assert.Equal(new[] { "青龙", "白虎" }, Names<ChooseServerButtonCellView>(servers.myScroller, c => c.nameText));
+
+        // Version 3 comes from the second list: one section, so the right column is empty.
+        Versions().buttonList[1].OnClicked();
+        Assert.Equal(new[] { "超神一区" }, Names<ChooseSectionButtonCellView>(sections.myScroller, c => c.nameText));
+        Assert.Empty(Cells<ChooseSectionButtonCellView>(sections.myScroller2));
+        Cells<ChooseSectionButtonCellView>(sections.myScroller)[0].OnClicked();
+        servers = TestApp.Shown<ServerDialogStep3>();
+        Assert.Equal("超神一区", servers.label.text);
+        Assert.Equal(new[] { "玄武" }, Names<ChooseServerButtonCellView>(servers.myScroller, c => c.nameText));
+    }
+
+    [Fact]
+    public void APickedServerIsConnectedAndLoggedIn()
+    {
+        GameManager game = Singleton<GameManager>.Instance;
+        PickServer("青龙");
+        CppMsgGuiEvent login = GuiEvents().Single();
+        Assert.Equal((int)CrtlIdDef.Game_GameLoginScene, login.nCtrlId);
+        Assert.Equal(new[] { "LoginGame", "青龙" }, login.infos);
+
+        // The second port refuses; the first is taken next.
+        using (TestServer server = new TestServer())
+        {
+            LoginResult(server.Port, RefusedPort());
+            Assert.True(TestApp.FramesUntil(() => game.gameNetwork.IsConnected()));
+            Assert.Equal("127.0.0.1", game.gameNetwork.GetIp());
+            Assert.Equal(server.Port, game.gameNetwork.GetPort());
+            server.Accept();
+            NativeCoreStub.Call connect = TestApp.TakeCalls().Single(c => c.MsgType == (short)CppMsgId._CppMsg_GameServer_CONNECT);
+            CppMsgConnect msg = TestApp.Deserialize<CppMsgConnect>(connect.Data);
+            Assert.Equal(77u, msg.idAccount);
+            Assert.Equal(1234u, msg.dwData);
+
+            // The server's USERINFO goes to the core, which hands C# the hero.
+            server.Send(1006, new byte[] { 1, 2, 3 });
+            List<NativeCoreStub.Call> calls = new List<NativeCoreStub.Call>();
+            Assert.True(TestApp.FramesUntil(() => { calls.AddRange(TestApp.TakeCalls()); return calls.Any(c => c.Name == "HandleNetMsg" && c.MsgType == 1006); }));
+            CppMsgUserInfo hero = new CppMsgUserInfo { id = 9001, dwLookFace = 3 };
+            hero.szBufss.Add(Encoding.GetEncoding("GB2312").GetBytes("英雄"));
+            TestApp.FromCore((CppMsgId)1006, hero);
+            TestApp.Frames();
+            Assert.Equal(AppMainScene.EnumSubDlg.GameMainDlg, AppMainScene.CurrShowDlg);
+            Assert.True(game.OnLineState);
+            Assert.Equal("英雄", game.heroDataPool.HeroName);
+
+            MessageHelper.Broadcast(MessageName.Disconnect);
+            Assert.False(game.gameNetwork.IsConnected());
+        }
+    }
+
+    [Fact]
+    public void AFailedLoginShowsItsTranslatedReason()
+    {
+        PickServer("青龙");
+        TestApp.FromCore(CppMsgId.GameLoginResult, TestApp.StrInfo("17"));
+        TestApp.Frames();
+        Assert.Equal("登录游戏失败：服务器列表中没有该服务器", OkText());
+        TestApp.FromCore(CppMsgId.GameLoginResult, TestApp.StrInfo("10020"));
+        TestApp.Frames();
+        Assert.Equal("登录游戏失败：该角色已经在线(10020)", OkText());
+        TestApp.FromCore(CppMsgId.GameLoginResult, TestApp.StrInfo("99"));
+        TestApp.Frames();
+        Assert.Equal("登录游戏失败：错误码：99", OkText());
+        TestApp.FromCore(CppMsgId.GameLoginResult, TestApp.StrInfo("pconline", "PC-01", "10:00"));
+        TestApp.Frames();
+        Assert.Equal("该账号正在电脑上游戏(PC-01 10:00)，请先退出游戏", OkText());
+        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+    }
+
+    [Fact]
+    public void AServerThatWantsTheSecretTokenGetsItFromTheTokenWindow()
+    {
+        PickServer("白虎");
+        Assert.Equal(new[] { "LoginGame", "白虎" }, GuiEvents().Single().infos);
+        TestApp.FromCore(CppMsgId.GameLoginResult, TestApp.StrInfo("needsectoken"));
+        TestApp.Frames();
+        GuiSecretTokenWnd wnd = TestApp.Shown<GuiSecretTokenWnd>();
+        Assert.NotNull(wnd);
+        foreach (int digit in new[] { 1, 2, 3, 4, 5, 6 })
+        {
+            wnd.OnNumberPress(digit);
+        }
+        wnd.BtnSecretTokenOkClick();
+        Assert.Equal(new[] { "LoginGame", "白虎", "123456" }, GuiEvents().Single().infos);
+        Assert.False(wnd.gameObject.activeInHierarchy);
+
+        // A wrong token: its text, and the window again after OK.
+        TestApp.FromCore(CppMsgId.GameLoginResult, TestApp.StrInfo("10063"));
+        TestApp.Frames();
+        Assert.Equal("令牌密码错误，请重新输入", OkText());
+        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+        Assert.True(wnd.gameObject.activeInHierarchy);
+        wnd.BtnReturnClick();
+        Assert.Empty(GuiEvents());
+    }
+
+    [Fact]
+    public void AGameServerThatRefusesBothPortsShowsTheConnectFailure()
+    {
+        PickServer("青龙");
+        LoginResult(RefusedPort(), RefusedPort());
+        Assert.True(TestApp.FramesUntil(() => OkText() != null));
+        Assert.Equal("连接游戏服务器失败，请稍后重试", OkText());
+        Assert.False(Singleton<GameManager>.Instance.gameNetwork.IsConnected());
+        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+    }
+
+    [Fact]
+    public void TheRecentLoginListIsSavedAtLoginAndReadBack()
+    {
+        Prefabs();
+        CppMsgPassportInfoList passports = new CppMsgPassportInfoList();
+        passports.infos.Add(new CppMsgPassportInfo { passportName = "recent1", bIsCurrPassport = true, state = CppMsgPassportInfo.PassportState.UNVALID });
+        PassportInfoMgr.Instance.SetInfos(passports);
+        PickServer("白虎");
+        CppMsgUserInfo hero = new CppMsgUserInfo { id = 9002, dwLookFace = 3 };
+        hero.szBufss.Add(Encoding.GetEncoding("GB2312").GetBytes("英雄"));
+        TestApp.InfoReply("boxRecent");
+        TestApp.FromCore((CppMsgId)1006, hero);
+        TestApp.Frames();
+
+        // Read back from the account's and passport's file.
+        MyXmlData list = Singleton<GameManager>.Instance.serverListData;
+        list.RecentList.Clear();
+        TestApp.InfoReply("boxRecent");
+        list.LoadRecentListState();
+        Assert.True(list.IsRecentListLoadComplete);
+        Assert.False(list.CheckFirstRunByCurrentPassportName());
+        RecentLoginServerXmlData entry = list.RecentList.Single();
+        Assert.Equal(new object[] { "白虎", "英雄", 1, 1, 3u }, new object[] { entry.name, entry.playername, entry.versionID, entry.sectionID, entry.dwLookFace });
+
+        // The main view's recent list shows it; a click logs in to that server again.
+        GameObject view = Object.Instantiate(TestApp.Prefab<MainViewRecentListManager>("Prefab/Test/RecentList.prefab"));
+        view.GetComponent<MainViewRecentListManager>().Refresh2();
+        RecentButtonCellView cell = Cells<RecentButtonCellView>(view.GetComponent<MainViewRecentListManager>().myScroller).Single();
+        Assert.Equal(new[] { "白虎", "英雄" }, new[] { cell.nameText.text, cell.lastUserText.text });
+        TestApp.TakeCalls();
+        cell.OnClicked();
+        Assert.Equal(new[] { "LoginGame", "白虎" }, GuiEvents().Single().infos);
+        Assert.Equal(1, Singleton<GameManager>.Instance.lastServerScrollerData.sectionID);
+
+        Object.Destroy(view);
+        GuiCommonDlg.Instance.dlgWait.Close();
+        PassportInfoMgr.Instance.SetInfos(new CppMsgPassportInfoList());
+    }
+
+    [Fact]
+    public void TheCoreNamesScenesByTheirIdInTheSceneTable()
+    {
+        TestApp.Start();
+        // Scenes are engine data and ship no bundle, so the load stops after the table lookup.
+        TestApp.FromCore(CppMsgId.LoadScene, new CppMsgLoadScene { nSceneId = (int)GameLogic.SceneMgr.SceneDefine.AppConnectServer });
+        TestApp.Frames();
+        Assert.Equal(8u, Singleton<AppManager>.Instance.RunningScene);
+        TestApp.FromCore(CppMsgId.LoadScene, new CppMsgLoadScene { nSceneId = 5 });
+        TestApp.Frames();
+        Assert.Equal(8u, Singleton<AppManager>.Instance.RunningScene);
+    }
+}
