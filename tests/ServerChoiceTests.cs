@@ -238,6 +238,41 @@ public class ServerChoiceTests
     }
 
     [Fact]
+    public void AGameServerWithOnePortIsConnectedWithoutATimeLimit()
+    {
+        PickServer("青龙");
+        using (TestServer server = new TestServer())
+        {
+            LoginResult(server.Port, 0);
+            Assert.True(TestApp.FramesUntil(() => Singleton<GameManager>.Instance.gameNetwork.IsConnected()));
+            Assert.Equal(server.Port, Singleton<GameManager>.Instance.gameNetwork.GetPort());
+            Singleton<GameManager>.Instance.gameNetwork.DisconnectServer();
+        }
+    }
+
+    [Fact]
+    public void ALostGameConnectionIsShownWhicheverPortItUsed()
+    {
+        GameManager game = Singleton<GameManager>.Instance;
+        PickServer("青龙");
+        using (TestServer server = new TestServer())
+        {
+            LoginResult(RefusedPort(), server.Port);
+            Assert.True(TestApp.FramesUntil(() => game.gameNetwork.IsConnected()));
+            server.Accept();
+            TestApp.FromCore((CppMsgId)1006, new CppMsgUserInfo { id = 9003 });
+            TestApp.Frames();
+            Assert.True(game.OnLineState);
+
+            server.CloseClient();
+            Assert.True(TestApp.FramesUntil(() => OkText() != null));
+            Assert.Equal("与游戏服务器的连接已断开", OkText());
+            Assert.False(game.OnLineState);
+            GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+        }
+    }
+
+    [Fact]
     public void AGameServerThatRefusesBothPortsShowsTheConnectFailure()
     {
         PickServer("青龙");

@@ -398,7 +398,7 @@ namespace GameLogic
             //比较逻辑连接Id
             if ((Singleton<GameManager>.Instance.gameNetwork.CppNetWorkLogicIndex != nNetworkIndex) ||
                 (Singleton<GameManager>.Instance.gameNetwork.GetIp() != m_StrGameServerIp) ||
-                (Singleton<GameManager>.Instance.gameNetwork.GetPort() != m_GameServerPort))
+                (Singleton<GameManager>.Instance.gameNetwork.GetPort() != m_GameServerPort && Singleton<GameManager>.Instance.gameNetwork.GetPort() != m_GameServerPort2))
             {
                 return;
             }

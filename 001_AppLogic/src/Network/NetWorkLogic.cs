@@ -85,7 +85,7 @@ namespace Network
         /// <summary>
         /// 结果在之后的 Update 中以 MessageName.NetworkConnectServerResult(网络索引, 是否成功, 原因) 广播
         /// </summary>
-        /// <param name="nTimeOut">超时秒数</param>
+        /// <param name="nTimeOut">超时秒数, 0为不限时(等连接线程的结果)</param>
         public void ConnectToServer(string strIp, int nPort, int nSleepTime, int nTimeOut)
         {
             DisconnectServer();
@@ -175,7 +175,7 @@ namespace Network
 
             if (!bFinished)
             {
-                if (m_ConnectWatch.Elapsed.TotalSeconds < m_NConnectTimeOut)
+                if (m_NConnectTimeOut <= 0 || m_ConnectWatch.Elapsed.TotalSeconds < m_NConnectTimeOut)
                 {
                     return;
                 }
