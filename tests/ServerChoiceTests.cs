@@ -319,6 +319,7 @@ public class ServerChoiceTests
 
         Object.Destroy(view);
         GuiCommonDlg.Instance.dlgWait.Close();
+        MessageHelper.Broadcast(MessageName.Disconnect);
         PassportInfoMgr.Instance.SetInfos(new CppMsgPassportInfoList());
     }
 
