@@ -273,13 +273,20 @@ public class ServerChoiceTests
     }
 
     [Fact]
-    public void AGameServerThatRefusesBothPortsShowsTheConnectFailure()
+    public void AGameServerThatRefusesItsPortsShowsTheConnectFailure()
     {
         PickServer("青龙");
         LoginResult(RefusedPort(), RefusedPort());
         Assert.True(TestApp.FramesUntil(() => OkText() != null));
         Assert.Equal("连接游戏服务器失败，请稍后重试", OkText());
         Assert.False(Singleton<GameManager>.Instance.gameNetwork.IsConnected());
+        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+
+        // Only the second port, and it refuses.
+        PickServer("青龙");
+        LoginResult(0, RefusedPort());
+        Assert.True(TestApp.FramesUntil(() => OkText() != null));
+        Assert.Equal("连接游戏服务器失败，请稍后重试", OkText());
         GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
     }
 

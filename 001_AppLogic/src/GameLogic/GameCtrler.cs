@@ -273,9 +273,10 @@ namespace GameLogic
             }
 
             // The port must match the current stage's port, so a late result from stage 0 is
-            // ignored once stage 1 has begun.
+            // ignored once stage 1 has begun; a stage-1 port of 0 is the failure ConnectGameServer
+            // reports itself.
             if ((m_NConnectStage == 0 && Singleton<GameManager>.Instance.gameNetwork.GetPort() != m_GameServerPort2) ||
-                (m_NConnectStage == 1 && Singleton<GameManager>.Instance.gameNetwork.GetPort() != m_GameServerPort))
+                (m_NConnectStage == 1 && m_GameServerPort != 0 && Singleton<GameManager>.Instance.gameNetwork.GetPort() != m_GameServerPort))
                 return;
 
 
