@@ -30,6 +30,7 @@ namespace MyGUI.CommonDlg
             m_strFileName = strFileName;
             m_nProcessText.text = "";
             m_nSlider.value = 0f;
+            mCount = 0;
             Thread thread = new Thread(new ParameterizedThreadStart(this.DownAsset));
             thread.Start(m_strFileName);
         }

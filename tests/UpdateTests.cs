@@ -1,0 +1,284 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
+using CppMsg;
+using LitJson;
+using MyGUI.CommonDlg;
+using SharpCompress.Compressors.LZMA;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class UpdateTests
+{
+    /// <summary>The update server on 127.0.0.1: files by path (the query is left out), else 404.</summary>
+    private class UpdateServer : IDisposable
+    {
+        private readonly TcpListener m_Listener = new TcpListener(IPAddress.Loopback, 0);
+        public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
+
+        public UpdateServer()
+        {
+            m_Listener.Start();
+            new Thread(Serve) { IsBackground = true }.Start();
+        }
+
+        public string Url
+        {
+            get { return "http://127.0.0.1:" + ((IPEndPoint)m_Listener.LocalEndpoint).Port + "/"; }
+        }
+
+        public void Put(string path, string text)
+        {
+            Files[path] = Encoding.UTF8.GetBytes(text);
+        }
+
+        private void Serve()
+        {
+            try
+            {
+                while (true)
+                {
+                    using (TcpClient client = m_Listener.AcceptTcpClient())
+                    {
+                        NetworkStream stream = client.GetStream();
+                        StreamReader reader = new StreamReader(stream, Encoding.ASCII);
+                        string path = reader.ReadLine().Split(' ')[1].Split('?')[0].TrimStart('/');
+                        while (reader.ReadLine().Length > 0)
+                        {
+                        }
+                        byte[] body;
+                        bool found;
+                        lock (Files)
+                        {
+                            found = Files.TryGetValue(Uri.UnescapeDataString(path), out body);
+                        }
+                        body = body ?? new byte[0];
+                        string head = (found ? "HTTP/1.1 200 OK" : "HTTP/1.1 404 Not Found") + "\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n";
+                        stream.Write(Encoding.ASCII.GetBytes(head));
+                        stream.Write(body);
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                // The listener was stopped.
+            }
+        }
+
+        public void Dispose()
+        {
+            m_Listener.Stop();
+        }
+    }
+
+    private const string VersionPath = "VersionConfig/Android/VersionInfo.txt";
+    private const string BundlePath = "AssetBundle/Android/";
+
+    private static string CachePath(string path)
+    {
+        TestApp.Start();
+        return Path.Combine(TestApp.PersistentPath, path);
+    }
+
+    /// <summary>The cached "bin\tres" versions, as ResManager left them.</summary>
+    private static string[] CachedVersion()
+    {
+        return File.ReadAllText(CachePath(VersionPath.Replace("Android/", ""))).Split('\t');
+    }
+
+    /// <summary>
+    /// Points the download URL setting at the server and starts the app's ResManager afresh, as
+    /// the start does; it checks the versions and downloads what changed.
+    /// </summary>
+    private static ResManager Restart(UpdateServer server)
+    {
+        TestApp.Start();
+        Resources.Register("Debug_ABConfig", new TextAsset("{\"downloadUrls\": {\"Android\": \"" + server.Url + "\"}}"));
+        UnityEngine.Object.Destroy(ResManager.Instance.gameObject);
+        TestApp.Frames();
+        ResManager.Init();
+        Assert.True(TestApp.FramesUntil(() => ResManager.Instance.CurUpdateStep == ResManager.UpdateStep.Finish));
+        TestApp.Frames(2);
+        return ResManager.Instance;
+    }
+
+    /// <summary>A bundle in the engine stand-in's form, packed as pack.py packs it (.z, lzma alone).</summary>
+    private static byte[] PackedBundle(string assetPath, string text)
+    {
+        MemoryStream zip = new MemoryStream();
+        using (ZipArchive archive = new ZipArchive(zip, ZipArchiveMode.Create, true))
+        {
+            using (Stream entry = archive.CreateEntry(assetPath).Open())
+            {
+                entry.Write(Encoding.UTF8.GetBytes(text));
+            }
+        }
+        byte[] data = zip.ToArray();
+        MemoryStream body = new MemoryStream();
+        LzmaStream encoder = new LzmaStream(new LzmaEncoderProperties(), false, body);
+        encoder.Write(data, 0, data.Length);
+        encoder.Close();
+        return encoder.Properties.Concat(BitConverter.GetBytes((long)data.Length)).Concat(body.ToArray()).ToArray();
+    }
+
+    private static string Md5(byte[] data)
+    {
+        return string.Concat(MD5.HashData(data).Select(b => b.ToString("x2")));
+    }
+
+    [Fact]
+    public void ANewerAppVersionShowsTheUpdateWindowAndThePackageDownloadsToItsEnd()
+    {
+        using (UpdateServer server = new UpdateServer())
+        {
+            string[] cached = CachedVersion();
+            server.Put(VersionPath, "9.9.9\t" + cached[1]);
+            server.Put(BundlePath + "PackageInfo.txt", "ForceUpdate=0\r\nShowResDocument=0\r\nPackDocument=" + server.Url + "pack.txt\r\nResDocument=" + server.Url + "res.txt\r\nPackageDown=" + server.Url + "game.apk\r\n");
+            server.Put("pack.txt", "新版本：修复若干问题");
+            byte[] apk = new byte[5000];
+            new System.Random(1).NextBytes(apk);
+            server.Files["game.apk"] = apk;
+            TestApp.Prefab<AutoUpdateWnd>("Prefab/GUI/CommonDlg/AutoUpdateWnd.prefab");
+            TestApp.Prefab<AutoUpdateProcessWnd>("Prefab/GUI/CommonDlg/AutoUpdateProcess.prefab");
+
+            ResManager res = Restart(server);
+            Assert.True(res.IsAppVersionNeedUpdate());
+            Assert.True(PackageManager.Instance.IsAppVersionNeedUpdate());
+
+            // The settings' update button checks again and shows the update window with its notes.
+            PackageManager.Instance.CheckVersion();
+            AutoUpdateWnd wnd = GuiCommonDlg.Instance.dlgAudoUpdate;
+            Assert.True(TestApp.FramesUntil(() => wnd.gameObject.activeInHierarchy && wnd.TxtDocument.text.Length > 0));
+            Assert.Equal("新版本：修复若干问题", wnd.TxtDocument.text);
+            Assert.Equal("9.9.9", PackageManager.Instance.m_BinVersionNumberRemote);
+            Assert.Equal(server.Url + "game.apk", PackageManager.Instance.m_strPackageDownUrl);
+
+            // The package downloads into the persistent folder; at its end the installer gets it.
+            string file = CachePath("game.apk");
+            File.Delete(file);
+            TestApp.TakeCalls();
+            AutoUpdateProcessWnd process = GuiCommonDlg.Instance.dlgAutoUpdateProcess;
+            process.StartDownPackage(file);
+            Assert.True(TestApp.FramesUntil(() => process.m_nSlider.value == 1f));
+            TestApp.Frames();
+            Assert.False(process.gameObject.activeInHierarchy);
+            Assert.Equal(apk, File.ReadAllBytes(file));
+            Assert.Contains(TestApp.TakeCalls(), c => c.Name == "_installApk" && Encoding.UTF8.GetString(c.Data).TrimEnd('\0') == file);
+            wnd.Close();
+        }
+    }
+
+    [Fact]
+    public void NewerResourcesDownloadOnlyTheChangedBundleWhichThenLoads()
+    {
+        using (UpdateServer server = new UpdateServer())
+        {
+            string[] cached = CachedVersion();
+            int newRes = int.Parse(cached[1]) + 1;
+            VersionUpdateInfo info = JsonMapper.ToObject<VersionUpdateInfo>(File.ReadAllText(CachePath(BundlePath.Replace("Android/", "") + "UpdateInfo.txt")));
+            byte[] packed = PackedBundle("Assets/AB/Update/Notes.txt", "更新说明 " + newRes);
+            BundleUpdateInfo changed = new BundleUpdateInfo();
+            changed.bundleName = "ab/update/notes.txt.assetbundle";
+            changed.hash = Md5(packed);
+            changed.size = packed.Length;
+            info.bundleUpdateInfo.RemoveAll(b => b.bundleName == changed.bundleName);
+            info.bundleUpdateInfo.Add(changed);
+            info.binVesion = cached[0];
+            info.resVersion = newRes.ToString();
+            server.Put(VersionPath, cached[0] + "\t" + newRes);
+            server.Put(BundlePath + "UpdateInfo.txt", JsonMapper.ToJson(info));
+            server.Files[BundlePath + changed.bundleName + ".z"] = packed;
+            server.Files[BundlePath + "Android"] = File.ReadAllBytes(CachePath("AssetBundle/Android"));
+
+            ResManager res = Restart(server);
+            Assert.Equal(ResManager.UpdateResult.Success, res.CurUpdateResult);
+            Assert.False(res.IsAppVersionNeedUpdate());
+            Assert.Equal(res.totalSize, res.totalSizeUpdated);
+            Assert.Equal(packed.Length, res.totalSize);
+            Assert.Equal(cached[0] + "\t" + newRes, string.Join("\t", CachedVersion()));
+            Assert.Equal("更新说明 " + newRes, ResManager.LoadAsset<TextAsset>("Update/Notes.txt").text);
+        }
+    }
+
+    [Fact]
+    public void TheSameVersionUpdatesNothing()
+    {
+        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
+        using (UpdateServer server = new UpdateServer())
+        {
+            string[] cached = CachedVersion();
+            server.Put(VersionPath, cached[0] + "\t" + cached[1]);
+            ResManager res = Restart(server);
+            Assert.Equal(ResManager.UpdateResult.Success, res.CurUpdateResult);
+            Assert.False(res.IsAppVersionNeedUpdate());
+            Assert.Equal(0, res.totalSize);
+
+            PackageManager.Instance.CheckVersion();
+            Assert.True(TestApp.FramesUntil(() => GuiCommonDlg.Instance.dlgOk.gameObject.activeInHierarchy));
+            Assert.Equal("暂无可用的更新", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
+            Assert.False(PackageManager.Instance.IsAppVersionNeedUpdate());
+            Assert.True(GuiCommonDlg.Instance.dlgAudoUpdate == null || !GuiCommonDlg.Instance.dlgAudoUpdate.gameObject.activeInHierarchy);
+            GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+        }
+    }
+
+    [Fact]
+    public void FailedDownloadsTakeTheirErrorPaths()
+    {
+        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
+        TestApp.Prefab<AutoUpdateProcessWnd>("Prefab/GUI/CommonDlg/AutoUpdateProcess.prefab");
+        using (UpdateServer server = new UpdateServer())
+        {
+            // No version file: the start goes on with the cached resources.
+            string[] cached = CachedVersion();
+            ResManager res = Restart(server);
+            Assert.Equal(ResManager.UpdateResult.Success, res.CurUpdateResult);
+            Assert.False(res.IsAppVersionNeedUpdate());
+            PackageManager.Instance.CheckVersion();
+            Assert.True(TestApp.FramesUntil(() => GuiCommonDlg.Instance.dlgOk.gameObject.activeInHierarchy));
+            GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+
+            // The package download answered 404: the status says so and nothing is installed.
+            PackageManager.Instance.m_strPackageDownUrl = server.Url + "none.apk";
+            TestApp.TakeCalls();
+            AutoUpdateProcessWnd process = GuiCommonDlg.Instance.dlgAutoUpdateProcess;
+            process.StartDownPackage(CachePath("none.apk"));
+            Assert.True(TestApp.FramesUntil(() => PackageManager.Instance.Status != WebExceptionStatus.Success));
+            Assert.Equal(WebExceptionStatus.ProtocolError, PackageManager.Instance.Status);
+            TestApp.Frames(2);
+            Assert.NotEqual(1f, process.m_nSlider.value);
+            Assert.DoesNotContain(TestApp.TakeCalls(), c => c.Name == "_installApk");
+            process.gameObject.SetActive(false);
+
+            // A changed bundle that can't be fetched: the update fails and the cache keeps its version.
+            int newRes = int.Parse(cached[1]) + 1;
+            VersionUpdateInfo info = new VersionUpdateInfo();
+            info.binVesion = cached[0];
+            info.resVersion = newRes.ToString();
+            BundleUpdateInfo missing = new BundleUpdateInfo();
+            missing.bundleName = "ab/update/missing.txt.assetbundle";
+            missing.hash = "0";
+            missing.size = 10;
+            info.bundleUpdateInfo.Add(missing);
+            server.Put(VersionPath, cached[0] + "\t" + newRes);
+            server.Put(BundlePath + "UpdateInfo.txt", JsonMapper.ToJson(info));
+            res = Restart(server);
+            Assert.Equal(ResManager.UpdateResult.DownloadFail, res.CurUpdateResult);
+            Assert.Equal(cached, CachedVersion());
+            Assert.False(File.Exists(CachePath("AssetBundle/" + missing.bundleName)));
+
+            // Without its manifest the app can't load assets: start it again at the cached version.
+            server.Put(VersionPath, cached[0] + "\t" + cached[1]);
+            Assert.Equal(ResManager.UpdateResult.Success, Restart(server).CurUpdateResult);
+
+        }
+    }
+}
