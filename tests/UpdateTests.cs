@@ -8,9 +8,11 @@ using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
+using CppInterface;
 using CppMsg;
 using LitJson;
 using MyGUI.CommonDlg;
+using Network;
 using SharpCompress.Compressors.LZMA;
 using UnityEngine;
 using UnityEngine.UI;
@@ -280,5 +282,77 @@ public class UpdateTests
             Assert.Equal(ResManager.UpdateResult.Success, Restart(server).CurUpdateResult);
 
         }
+    }
+
+    private static T Part<T>(Component owner, string name) where T : Component
+    {
+        return owner.transform.Find(name).GetComponent<T>();
+    }
+
+    [Fact]
+    public void TheConsoleRunsCommandsFromItsHistoryAndLogsThem()
+    {
+        TestApp.Prefab<WndConsole>("Prefab/GUI/CommonDlg/WndConsole.prefab");
+        string xml = CachePath("pmcommand.xml");
+        File.WriteAllText(xml, "<pmcmds><command name=\"additem\"><param>1001</param><param>5</param></command><command name=\"gm\"><param>level</param></command></pmcmds>");
+        WndConsole.s_listLog.Clear();
+        // Commands go out as the hero's chat lines; the hero's user info gives its name.
+        HeroData hero = Singleton<GameManager>.Instance.heroDataPool;
+        string heroName = hero.HeroName;
+        hero.HeroName = "英雄";
+        WndConsole console = GuiCommonDlg.Instance.wndConsole;
+        console.gameObject.SetActive(true);
+        TestApp.Frames();
+        Text log = Part<Text>(console, "m_txtLog");
+        InputField input = Part<InputField>(console, "m_inputFieldCommand");
+
+        // The saved commands come back newest first; the oldest stays at the start.
+        console.OnBtnPre();
+        Assert.Equal("gm level", input.text);
+        console.OnBtnPre();
+        Assert.Equal("additem 1001 5", input.text);
+        console.OnBtnPre();
+        Assert.Equal("additem 1001 5", input.text);
+        console.OnBtnNext();
+        Assert.Equal("gm level", input.text);
+
+        // Running one sends it as a chat line and logs it; it moves to the end of the history.
+        console.OnBtnPre();
+        TestApp.TakeCalls();
+        console.OnBtnSender();
+        NativeCoreStub.Call call = TestApp.TakeCalls().Single(c => c.Name == "SendReqToCpp" && c.MsgType == (short)CppMsgId._CppMsg_GameServer_TALK);
+        CppMsgTalk talk = TestApp.Deserialize<CppMsgTalk>(call.Data);
+        Assert.Equal("additem 1001 5", StringEncodingConvert.GetUniStr(talk.szBufs[3]));
+        Assert.Equal("", input.text);
+        Assert.Equal("additem 1001 5\n", log.text);
+
+        // New lines are shown above the older ones; the history keeps the last five commands.
+        for (int i = 1; i <= 5; i++)
+        {
+            input.text = "cmd" + i;
+            console.OnBtnSender();
+        }
+        Assert.StartsWith("cmd5\ncmd4\n", log.text);
+        Assert.EndsWith("cmd1\nadditem 1001 5\n", log.text);
+        WndConsole reloaded = UnityEngine.Object.Instantiate(console.gameObject).GetComponent<WndConsole>();
+        TestApp.Frames();
+        InputField reloadedInput = Part<InputField>(reloaded, "m_inputFieldCommand");
+        List<string> history = new List<string>();
+        for (int i = 0; i < 6; i++)
+        {
+            reloaded.OnBtnPre();
+            history.Add(reloadedInput.text);
+        }
+        Assert.Equal(new[] { "cmd5", "cmd4", "cmd3", "cmd2", "cmd1", "cmd1" }, history);
+        UnityEngine.Object.Destroy(reloaded.gameObject);
+
+        // The log is cleared on request; an empty command does nothing.
+        console.OnBtnClean();
+        Assert.Equal("", log.text);
+        TestApp.TakeCalls();
+        console.OnBtnSender();
+        Assert.Empty(TestApp.TakeCalls());
+        console.OnClose();
+        hero.HeroName = heroName;
     }
 }
