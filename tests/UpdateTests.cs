@@ -149,6 +149,7 @@ public class UpdateTests
             new System.Random(1).NextBytes(apk);
             server.Files["game.apk"] = apk;
             TestApp.Prefab<AutoUpdateWnd>("Prefab/GUI/CommonDlg/AutoUpdateWnd.prefab");
+            TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
             TestApp.Prefab<AutoUpdateProcessWnd>("Prefab/GUI/CommonDlg/AutoUpdateProcess.prefab");
 
             ResManager res = Restart(server);
@@ -175,6 +176,14 @@ public class UpdateTests
             Assert.Equal(apk, File.ReadAllBytes(file));
             Assert.Contains(TestApp.TakeCalls(), c => c.Name == "_installApk" && Encoding.UTF8.GetString(c.Data).TrimEnd('\0') == file);
             wnd.Close();
+
+            // The server back at this version, so that no other test sees an update.
+            server.Put(VersionPath, cached[0] + "\t" + cached[1]);
+            Restart(server);
+            PackageManager.Instance.CheckVersion();
+            Assert.True(TestApp.FramesUntil(() => GuiCommonDlg.Instance.dlgOk.gameObject.activeInHierarchy));
+            GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+            Assert.False(PackageManager.Instance.IsAppVersionNeedUpdate());
         }
     }
 
