@@ -154,7 +154,6 @@ public class UpdateTests
 
             ResManager res = Restart(server);
             Assert.True(res.IsAppVersionNeedUpdate());
-            Assert.True(PackageManager.Instance.IsAppVersionNeedUpdate());
 
             // The settings' update button checks again and shows the update window with its notes.
             PackageManager.Instance.CheckVersion();
@@ -162,6 +161,7 @@ public class UpdateTests
             Assert.True(TestApp.FramesUntil(() => wnd.gameObject.activeInHierarchy && wnd.TxtDocument.text.Length > 0));
             Assert.Equal("新版本：修复若干问题", wnd.TxtDocument.text);
             Assert.Equal("9.9.9", PackageManager.Instance.m_BinVersionNumberRemote);
+            Assert.True(PackageManager.Instance.IsAppVersionNeedUpdate());
             Assert.Equal(server.Url + "game.apk", PackageManager.Instance.m_strPackageDownUrl);
 
             // The package downloads into the persistent folder; at its end the installer gets it.
@@ -184,6 +184,65 @@ public class UpdateTests
             Assert.True(TestApp.FramesUntil(() => GuiCommonDlg.Instance.dlgOk.gameObject.activeInHierarchy));
             GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
             Assert.False(PackageManager.Instance.IsAppVersionNeedUpdate());
+        }
+    }
+
+    private static void PutPackageInfo(UpdateServer server, int force)
+    {
+        server.Put(BundlePath + "PackageInfo.txt", "ForceUpdate=" + force + "\nShowResDocument=0\nPackDocument=" + server.Url + "pack.txt\nResDocument=" + server.Url + "res.txt\nPackageDown=" + server.Url + "game.apk\n");
+    }
+
+    [Fact]
+    public void AnAppUpdateCanBeIgnoredUntilANewerOneUnlessItIsForced()
+    {
+        TestApp.Prefab<AutoUpdateWnd>("Prefab/GUI/CommonDlg/AutoUpdateWnd.prefab");
+        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
+        TestApp.Prefab<GuiCommonDlg_Tip>("Prefab/GUI/CommonDlg/TipBox2.prefab");
+        using (UpdateServer server = new UpdateServer())
+        {
+            string[] cached = CachedVersion();
+            server.Put(VersionPath, "9.9.9\t" + cached[1]);
+            server.Put("pack.txt", "必须更新");
+            PutPackageInfo(server, 1);
+            Restart(server);
+            PackageManager.Instance.CheckVersion();
+            AutoUpdateWnd wnd = GuiCommonDlg.Instance.dlgAudoUpdate;
+            Assert.True(TestApp.FramesUntil(() => wnd.gameObject.activeInHierarchy && wnd.TxtDocument.text.Length > 0));
+            Assert.True(PackageManager.Instance.m_bForceUpdate);
+
+            // A forced update stays on screen and tells why.
+            wnd.BtnIgnore();
+            wnd.BtnClose();
+            Assert.True(wnd.gameObject.activeInHierarchy);
+            Assert.Equal("此版本必须更新后才能使用", GuiCommonDlg.Instance.dlgTip2.txtMsg.text);
+
+            // Not forced: ignoring closes it, and the version is no longer offered at the start.
+            wnd.Close();
+            PutPackageInfo(server, 0);
+            PackageManager.Instance.CheckVersion();
+            Assert.True(TestApp.FramesUntil(() => wnd.gameObject.activeInHierarchy && wnd.TxtDocument.text.Length > 0));
+            Assert.False(PackageManager.Instance.m_bForceUpdate);
+            wnd.BtnIgnore();
+            Assert.False(wnd.gameObject.activeInHierarchy);
+            Assert.Equal("9.9.9", File.ReadAllText(CachePath("BinIgnore.txt")).Trim());
+            Assert.False(PackageManager.Instance.IsAppVersionNeedUpdate(true));
+            Assert.True(PackageManager.Instance.IsAppVersionNeedUpdate(false));
+            PackageManager.Instance.StartCoroutine(PackageManager.Instance.StartCheckVersion(true));
+            TestApp.Frames(5);
+            Assert.False(wnd.gameObject.activeInHierarchy);
+
+            // A newer version is offered again.
+            server.Put(VersionPath, "9.9.10\t" + cached[1]);
+            Restart(server);
+            PackageManager.Instance.StartCoroutine(PackageManager.Instance.StartCheckVersion(true));
+            Assert.True(TestApp.FramesUntil(() => wnd.gameObject.activeInHierarchy));
+            wnd.Close();
+
+            server.Put(VersionPath, cached[0] + "\t" + cached[1]);
+            Restart(server);
+            PackageManager.Instance.CheckVersion();
+            Assert.True(TestApp.FramesUntil(() => GuiCommonDlg.Instance.dlgOk.gameObject.activeInHierarchy));
+            GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
         }
     }
 
