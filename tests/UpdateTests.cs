@@ -112,6 +112,20 @@ public class UpdateTests
         return ResManager.Instance;
     }
 
+    /// <summary>
+    /// The server back at the cached version and checked again, so that no other test sees an
+    /// update: the check ends in the "no update" message.
+    /// </summary>
+    private static void Settle(UpdateServer server, string[] cached)
+    {
+        server.Put(VersionPath, cached[0] + "\t" + cached[1]);
+        Restart(server);
+        PackageManager.Instance.CheckVersion();
+        Assert.True(TestApp.FramesUntil(() => GuiCommonDlg.Instance.dlgOk.gameObject.activeInHierarchy));
+        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+        Assert.False(PackageManager.Instance.IsAppVersionNeedUpdate());
+    }
+
     /// <summary>A bundle in the engine stand-in's form, packed as pack.py packs it (.z, lzma alone).</summary>
     private static byte[] PackedBundle(string assetPath, string text)
     {
@@ -143,7 +157,7 @@ public class UpdateTests
         {
             string[] cached = CachedVersion();
             server.Put(VersionPath, "9.9.9\t" + cached[1]);
-            server.Put(BundlePath + "PackageInfo.txt", "ForceUpdate=0\r\nShowResDocument=0\r\nPackDocument=" + server.Url + "pack.txt\r\nResDocument=" + server.Url + "res.txt\r\nPackageDown=" + server.Url + "game.apk\r\n");
+            PutPackageInfo(server, 0);
             server.Put("pack.txt", "新版本：修复若干问题");
             byte[] apk = new byte[5000];
             new System.Random(1).NextBytes(apk);
@@ -177,13 +191,7 @@ public class UpdateTests
             Assert.Contains(TestApp.TakeCalls(), c => c.Name == "_installApk" && Encoding.UTF8.GetString(c.Data).TrimEnd('\0') == file);
             wnd.Close();
 
-            // The server back at this version, so that no other test sees an update.
-            server.Put(VersionPath, cached[0] + "\t" + cached[1]);
-            Restart(server);
-            PackageManager.Instance.CheckVersion();
-            Assert.True(TestApp.FramesUntil(() => GuiCommonDlg.Instance.dlgOk.gameObject.activeInHierarchy));
-            GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
-            Assert.False(PackageManager.Instance.IsAppVersionNeedUpdate());
+            Settle(server, cached);
         }
     }
 
@@ -238,11 +246,7 @@ public class UpdateTests
             Assert.True(TestApp.FramesUntil(() => wnd.gameObject.activeInHierarchy));
             wnd.Close();
 
-            server.Put(VersionPath, cached[0] + "\t" + cached[1]);
-            Restart(server);
-            PackageManager.Instance.CheckVersion();
-            Assert.True(TestApp.FramesUntil(() => GuiCommonDlg.Instance.dlgOk.gameObject.activeInHierarchy));
-            GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+            Settle(server, cached);
         }
     }
 
