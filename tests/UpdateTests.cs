@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
+using AppLogic;
 using CppInterface;
 using CppMsg;
 using LitJson;
@@ -169,9 +170,13 @@ public class UpdateTests
             ResManager res = Restart(server);
             Assert.True(res.IsAppVersionNeedUpdate());
 
-            // The settings' update button checks again and shows the update window with its notes.
-            PackageManager.Instance.CheckVersion();
+            // The main scene's start offers the update; the settings' update button checks again
+            // and shows the update window with its notes.
+            AppMainScene.Reflash();
             AutoUpdateWnd wnd = GuiCommonDlg.Instance.dlgAudoUpdate;
+            Assert.True(TestApp.FramesUntil(() => wnd.gameObject.activeInHierarchy && wnd.TxtDocument.text.Length > 0));
+            wnd.Close();
+            PackageManager.Instance.CheckVersion();
             Assert.True(TestApp.FramesUntil(() => wnd.gameObject.activeInHierarchy && wnd.TxtDocument.text.Length > 0));
             Assert.Equal("新版本：修复若干问题", wnd.TxtDocument.text);
             Assert.Equal("9.9.9", PackageManager.Instance.m_BinVersionNumberRemote);
@@ -235,14 +240,14 @@ public class UpdateTests
             Assert.Equal("9.9.9", File.ReadAllText(CachePath("BinIgnore.txt")).Trim());
             Assert.False(PackageManager.Instance.IsAppVersionNeedUpdate(true));
             Assert.True(PackageManager.Instance.IsAppVersionNeedUpdate(false));
-            PackageManager.Instance.StartCoroutine(PackageManager.Instance.StartCheckVersion(true));
+            AppMainScene.Reflash();
             TestApp.Frames(5);
             Assert.False(wnd.gameObject.activeInHierarchy);
 
             // A newer version is offered again.
             server.Put(VersionPath, "9.9.10\t" + cached[1]);
             Restart(server);
-            PackageManager.Instance.StartCoroutine(PackageManager.Instance.StartCheckVersion(true));
+            AppMainScene.Reflash();
             Assert.True(TestApp.FramesUntil(() => wnd.gameObject.activeInHierarchy));
             wnd.Close();
 
