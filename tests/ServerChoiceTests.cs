@@ -203,7 +203,7 @@ public class ServerChoiceTests
         Assert.Equal("登录游戏失败：该角色已经在线(10020)", OkText());
         TestApp.FromCore(CppMsgId.GameLoginResult, TestApp.StrInfo("99"));
         TestApp.Frames();
-        Assert.Equal("登录游戏失败：错误码：99", OkText());
+        Assert.Equal("登录游戏失败：" + Singleton<GameContents>.Instance.strDefConfig.GetStrById(10013) + "99", OkText());
         TestApp.FromCore(CppMsgId.GameLoginResult, TestApp.StrInfo("pconline", "PC-01", "10:00"));
         TestApp.Frames();
         Assert.Equal("该账号正在电脑上游戏(PC-01 10:00)，请先退出游戏", OkText());
