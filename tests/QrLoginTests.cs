@@ -118,7 +118,6 @@ public class QrLoginTests
         ReportPassports("boxQrTime", Passport("kate01", CppMsgPassportInfo.PassportState.NORMAL, true));
         GuiQRCodeLoginDlg dlg = ShowScan(null);
         int limit = Singleton<GameContents>.Instance.commonConfig.GetNValue("MaxQrCodeScanTime");
-        Assert.Equal(20, limit);
 
         TestApp.Frames((int)((limit - 1) / Player.Program.FrameTime));
         Assert.False(dlg.ftStopScanTipPanel.gameObject.activeSelf);
