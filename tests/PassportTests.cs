@@ -16,12 +16,13 @@ using MyGUI.CommonDlg;
 using UnityEngine;
 using Xunit;
 
-public class PassportTests
+public class PassportTests : IDisposable
 {
-    /// <summary>The common dialogs the passport and QR dialogs show.</summary>
+    /// <summary>The common dialogs the passport and QR dialogs show, none of them open.</summary>
     internal static void CommonDialogs()
     {
         TestApp.Start();
+        GuiCommonDlg.Instance.CloseAll();
         TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
         TestApp.Prefab<GuiCommonDlg_OkCancel>("Prefab/GUI/CommonDlg/MsgBox_OK_Cancel.prefab");
         TestApp.Prefab<GuiCommonDlg_Tip>("Prefab/GUI/CommonDlg/TipBox.prefab");
@@ -65,6 +66,11 @@ public class PassportTests
     {
         Assert.Equal((int)id, e.nCtrlId);
         Assert.Equal(infos, e.infos.ToArray());
+    }
+
+    public void Dispose()
+    {
+        GuiCommonDlg.Instance.CloseAll();
     }
 
     private static GuiPassportListDlg ShowList()
@@ -229,7 +235,6 @@ public class PassportTests
             GuiCommonDlg.Instance.dlgOkCancel.OnBtnOkClick();
             AssertEvent(GuiEvents().Single(), CrtlIdDef.AppMain_AddPassportDlg, "rebind", "nick05");
             Assert.Equal("正在重新绑定", GuiCommonDlg.Instance.dlgWait.txtMsg.text);
-            GuiCommonDlg.Instance.dlgWait.Close(false);
             dlg.BtnReturnClick();
         }
     }

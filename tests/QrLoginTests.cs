@@ -11,7 +11,7 @@ using ZXing;
 using ZXing.Common;
 using static PassportTests;
 
-public class QrLoginTests
+public class QrLoginTests : System.IDisposable
 {
     private const int FrameSize = 320;
 
@@ -56,6 +56,13 @@ public class QrLoginTests
         return TestApp.Shown<GuiQRCodeLoginDlg>();
     }
 
+    /// <summary>Leaves the scan dialog (its camera stops) and closes what it left open.</summary>
+    public void Dispose()
+    {
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.AppMainDlg);
+        GuiCommonDlg.Instance.CloseAll();
+    }
+
     [Fact]
     public void AScannedCodeLogsTheGameInWithThePickedPassportOnceConfirmed()
     {
@@ -68,7 +75,7 @@ public class QrLoginTests
         // The camera sees the game's QR code; the decoder reads it and the login goes to the core.
         ShowScan("https://127.0.0.1/qrlogin?code=QR7788");
         List<CppMsgGuiEvent> events = new List<CppMsgGuiEvent>();
-        Assert.True(TestApp.FramesUntil(() => { events.AddRange(GuiEvents()); return events.Count > 0; }));
+        Assert.True(TestApp.FramesUntil(() => { events.AddRange(GuiEvents().Where(e => e.nCtrlId == (int)CrtlIdDef.AppMain_QRCodeLoginDlg)); return events.Count > 0; }));
         AssertEvent(events.Single(), CrtlIdDef.AppMain_QRCodeLoginDlg, "login", "ivan01", "https://127.0.0.1/qrlogin?code=QR7788");
         Assert.Equal("正在登录", GuiCommonDlg.Instance.dlgWait.txtMsg.text);
 
@@ -101,7 +108,7 @@ public class QrLoginTests
         for (int i = 0; i < frames; i++)
         {
             TestApp.Frames();
-            events.AddRange(GuiEvents());
+            events.AddRange(GuiEvents().Where(e => e.nCtrlId == (int)CrtlIdDef.AppMain_QRCodeLoginDlg));
         }
         return events;
     }
@@ -131,8 +138,6 @@ public class QrLoginTests
         dlg.OnTouchStopScanTipPanel();
         Assert.False(dlg.ftStopScanTipPanel.gameObject.activeSelf);
         AssertEvent(ScanFrames(30).Single(), CrtlIdDef.AppMain_QRCodeLoginDlg, "login", "kate01", "QR-AFTER-TIP");
-        GuiCommonDlg.Instance.dlgWait.Close(false);
-        dlg.BtnReturnClick();
     }
 
     [Fact]
@@ -164,7 +169,5 @@ public class QrLoginTests
         GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
         WebCamTexture.SetFrame(FrameSize, FrameSize, Frame("QR-AGAIN"));
         AssertEvent(ScanFrames(30).Single(), CrtlIdDef.AppMain_QRCodeLoginDlg, "login", "liam01", "QR-AGAIN");
-        GuiCommonDlg.Instance.dlgWait.Close(false);
-        dlg.BtnReturnClick();
     }
 }
