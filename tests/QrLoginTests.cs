@@ -49,8 +49,8 @@ public class QrLoginTests : System.IDisposable
         prefab.rtScanArea.localPosition = new Vector3(Screen.width / 2f, Screen.height / 2f, 0);
         prefab.rtScanArea.sizeDelta = new Vector2(280, 280);
         WebCamTexture.SetFrame(FrameSize, FrameSize, Frame(frameText));
-        TestApp.InfoReply(((int)AVAuthorizationStatus.AVAuthorizationStatusAuthorized).ToString());
-        TestApp.InfoReply(((int)AVAuthorizationStatus.AVAuthorizationStatusAuthorized).ToString());
+        CameraAllowed();
+        CameraAllowed();
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.QRCodeLoginDlg, null, AppMainScene.EnumSubDlg.AppMainDlg);
         TestApp.Frames();
         return TestApp.Shown<GuiQRCodeLoginDlg>();
