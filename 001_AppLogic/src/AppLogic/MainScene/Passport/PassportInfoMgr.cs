@@ -185,18 +185,17 @@ namespace AppLogic.MainScene.Passport
         }
 
         /// <summary>
-        /// If the current passport is missing or ACTIVE, this returns the first UNACTIVE one. If
-        /// the current passport is in any other state, it is returned as is. It returns null if
-        /// nothing matches.
+        /// If the current passport is missing or UNVALID, this returns the first NORMAL one. A
+        /// NORMAL current passport is returned as is. It returns null if nothing matches.
         /// </summary>
         public CppMsgPassportInfo GetDefaultPassport()
         {
             CppMsgPassportInfo info = PassportInfoMgr.Instance.GetCurrPassport();
-            if (null == info || info.state == CppMsgPassportInfo.PassportState.NORMAL)
+            if (null == info || info.state == CppMsgPassportInfo.PassportState.UNVALID)
             {
                 foreach (CppMsgPassportInfo _info in m_PassportInfos)
                 {
-                    if (_info.state == CppMsgPassportInfo.PassportState.UNVALID)
+                    if (_info.state == CppMsgPassportInfo.PassportState.NORMAL)
                     {
                         return _info;
                     }

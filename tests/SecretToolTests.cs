@@ -1,0 +1,276 @@
+using System.Collections.Generic;
+using AppLogic;
+using AppLogic.MainScene.SecretTool;
+using CppInterface;
+using CppMsg;
+using MyGUI.CommonDlg;
+using MyGUI.GUICtrl;
+using NetMsg;
+using Network;
+using Xunit;
+
+public class SecretToolTests
+{
+    private static bool s_Prefabs;
+
+    private static void Prefabs()
+    {
+        if (s_Prefabs)
+        {
+            return;
+        }
+        s_Prefabs = true;
+        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
+        TestApp.Prefab<GuiCommonDlg_OkCancel>("Prefab/GUI/CommonDlg/MsgBox_OK_Cancel.prefab");
+        TestApp.Prefab<GuiSecretLockDlg>("Prefab/GUI/AppMainScene/SecretTools/SecureLockDlg.prefab");
+        TestApp.Prefab<GuiSecretToolMainDlg>("Prefab/GUI/AppMainScene/SecretTools/SecretToolMainDlg.prefab");
+    }
+
+    /// <summary>The passport list as the native core hands it over (no current passport).</summary>
+    internal static CppMsgPassportInfoList Passports(params string[] names)
+    {
+        CppMsgPassportInfoList list = new CppMsgPassportInfoList();
+        foreach (string name in names)
+        {
+            CppMsgPassportInfo info = new CppMsgPassportInfo();
+            info.passportName = name;
+            info.state = name.StartsWith("bad") ? CppMsgPassportInfo.PassportState.UNVALID : CppMsgPassportInfo.PassportState.NORMAL;
+            list.infos.Add(info);
+        }
+        return list;
+    }
+
+    /// <summary>Opens the lock dialog (for the passport given, as the safety check opens it) and answers its passport request.</summary>
+    private static GuiSecretLockDlg Open(TestServer server, string passport, params string[] passports)
+    {
+        Prefabs();
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
+        // Past PassportInfoMgr's one-second throttle, so the request goes out and its reply is the only refresh.
+        TestApp.Frames(31);
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretLockDlg, TestApp.StrInfo(passport), AppMainScene.EnumSubDlg.SecretToolMainDlg);
+        TestApp.FromCore(CppMsgId.ReflashPassportInfo, Passports(passports));
+        TestApp.Frames(2);
+        return TestApp.Shown<GuiSecretLockDlg>();
+    }
+
+    /// <summary>What the app sent the box server (it sends on its next frame).</summary>
+    internal static T Sent<T>(TestServer server, MessageId id)
+    {
+        TestApp.Frames();
+        return server.Receive<T>(id);
+    }
+
+    private static void LockStatus(TestServer server, string passport, MsgQueryLockStatusS2C.LockStatus status, int remain, int logonLock)
+    {
+        Assert.Equal(passport, Sent<MsgQueryLockStatusC2S>(server, MessageId._Msg_QueryLockStatusC2S).passportName);
+        MsgQueryLockStatusS2C s2c = new MsgQueryLockStatusS2C();
+        s2c.passportName = passport;
+        s2c.status = status;
+        s2c.RemainTime = remain;
+        s2c.logonLock = logonLock;
+        server.Send(MessageId._Msg_QueryLockStatusS2C, s2c);
+    }
+
+    private static string Str(uint id, params object[] args)
+    {
+        return string.Format(Singleton<GameContents>.Instance.strDefConfig.GetStrById(id), args);
+    }
+
+    private static GuiCommonDlg_Ok OkDlg()
+    {
+        return GuiCommonDlg.Instance.dlgOk;
+    }
+
+    [Fact]
+    public void TheMainDialogOpensTheLockDialogWhichShowsTheLocksOfTheDefaultPassport()
+    {
+        TestServer server = TestApp.ConnectBoxServer();
+        Prefabs();
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
+        TestApp.Frames(31);
+        TestApp.TakeCalls();
+        TestApp.Shown<GuiSecretToolMainDlg>().SecretLockItemClick();
+        Assert.Contains(TestApp.TakeCalls(), c => c.Name == "SendReqToCpp" && c.MsgType == (short)CppMsgId.GuiEvent
+            && TestApp.Deserialize<CppMsgGuiEvent>(c.Data).infos.Contains("ReqPassportInfo"));
+        TestApp.FromCore(CppMsgId.ReflashPassportInfo, Passports("badpass", "mainpass"));
+        TestApp.Frames(2);
+        GuiSecretLockDlg dlg = TestApp.Shown<GuiSecretLockDlg>();
+        Assert.Equal(CtrlSwitch.EnumSwitchState.Waiting, dlg.guiGameLockPanel.ctrlSwitch.SwitchState);
+
+        // The invalid passport is passed over for the first valid one.
+        LockStatus(server, "mainpass", MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode, 200000, 1);
+        Assert.True(TestApp.FramesUntil(() => dlg.guiGameLockPanel.ctrlSwitch.SwitchState == CtrlSwitch.EnumSwitchState.On));
+        Assert.Equal(Str(10155, 2), dlg.guiGameLockPanel.txtDesc.text);
+        Assert.Equal(CtrlSwitch.EnumSwitchState.On, dlg.guiLogonLockPanel.ctrlSwitch.SwitchState);
+        Assert.Equal(Str(10204), dlg.guiLogonLockPanel.txtDesc.text);
+    }
+
+    [Fact]
+    public void QueryRepliesAreMatchedByPassportAndShowTheLockState()
+    {
+        TestServer server = TestApp.ConnectBoxServer();
+        GuiSecretLockDlg dlg = Open(server, "qpass2", "qpass1", "qpass2");
+        Assert.Equal("qp**s2", dlg.guiCurrPassportInfo.txtCurrPassportInfo.text);
+
+        // A late reply for another passport leaves the panels querying.
+        MsgQueryLockStatusS2C other = new MsgQueryLockStatusS2C();
+        other.passportName = "qpass1";
+        other.status = MsgQueryLockStatusS2C.LockStatus.Unlock;
+        server.Send(MessageId._Msg_QueryLockStatusS2C, other);
+        LockStatus(server, "qpass2", MsgQueryLockStatusS2C.LockStatus.Unlock, 0, 0);
+        Assert.True(TestApp.FramesUntil(() => dlg.guiGameLockPanel.ctrlSwitch.SwitchState == CtrlSwitch.EnumSwitchState.Off));
+        Assert.Equal(Str(10154), dlg.guiGameLockPanel.txtDesc.text);
+        Assert.Equal(Str(10205), dlg.guiLogonLockPanel.txtDesc.text);
+
+        // A lock of under a day counts down in hours, minutes and seconds.
+        dlg.BtnSecretCodeCancelBtnClick();
+        LockStatus(server, "qpass2", MsgQueryLockStatusS2C.LockStatus.LockedWithSafeCode, 3725, 2);
+        Assert.True(TestApp.FramesUntil(() => dlg.guiGameLockPanel.ctrlSwitch.SwitchState == CtrlSwitch.EnumSwitchState.On));
+        Assert.Equal(Str(10157, 1, 2, 5), dlg.guiGameLockPanel.txtDesc.text);
+        TestApp.Frames(31);
+        Assert.Equal(Str(10157, 1, 2, 4), dlg.guiGameLockPanel.txtDesc.text);
+        // A logon lock value other than 0 or 1 leaves its panel as it was.
+        Assert.Equal(CtrlSwitch.EnumSwitchState.Waiting, dlg.guiLogonLockPanel.ctrlSwitch.SwitchState);
+
+        // A passport that is not bound sends the user back.
+        Open(server, "nopass", "qpass1");
+        Assert.True(OkDlg().gameObject.activeInHierarchy);
+        Assert.Equal(Str(10402), OkDlg().txtMsg.text);
+        OkDlg().OnBtnOkClick();
+    }
+
+    [Fact]
+    public void LockAndUnlockTheGameWithTheirErrors()
+    {
+        TestServer server = TestApp.ConnectBoxServer();
+        GuiSecretLockDlg dlg = Open(server, "gpass", "gpass");
+        LockStatus(server, "gpass", MsgQueryLockStatusS2C.LockStatus.Unlock, 0, 0);
+        Assert.True(TestApp.FramesUntil(() => dlg.guiGameLockPanel.ctrlSwitch.SwitchState == CtrlSwitch.EnumSwitchState.Off));
+
+        // Lock: refused, then done.
+        dlg.guiGameLockPanel.BtnSwitchClick();
+        Assert.Equal("gpass", Sent<MsgLockGameC2S>(server, MessageId._Msg_LockGameC2S).passportName);
+        Assert.Equal(CtrlSwitch.EnumSwitchState.Waiting, dlg.guiGameLockPanel.ctrlSwitch.SwitchState);
+        MsgLockGameS2C lockReply = new MsgLockGameS2C();
+        lockReply.passportName = "gpass";
+        lockReply.rtCode = MsgLockGameS2C.ReturnCode.LockedAlready;
+        server.Send(MessageId._Msg_LockGameS2C, lockReply);
+        Assert.True(TestApp.FramesUntil(() => OkDlg().gameObject.activeInHierarchy));
+        Assert.Equal(Str(10408, Str(10142)), OkDlg().txtMsg.text);
+        OkDlg().OnBtnOkClick();
+
+        dlg.guiGameLockPanel.BtnSwitchClick();
+        Sent<MsgLockGameC2S>(server, MessageId._Msg_LockGameC2S);
+        lockReply.rtCode = MsgLockGameS2C.ReturnCode.LockOk;
+        lockReply.HasSafeCode = true;
+        lockReply.RemainTime = 200000;
+        server.Send(MessageId._Msg_LockGameS2C, lockReply);
+        Assert.True(TestApp.FramesUntil(() => OkDlg().gameObject.activeInHierarchy));
+        Assert.Equal(Str(10407, 2), OkDlg().txtMsg.text);
+        Assert.Equal(CtrlSwitch.EnumSwitchState.On, dlg.guiGameLockPanel.ctrlSwitch.SwitchState);
+        OkDlg().OnBtnOkClick();
+
+        // Unlocking a lock with a safe code asks for the code; a wrong code asks again.
+        dlg.guiGameLockPanel.BtnSwitchClick();
+        Assert.True(dlg.tfSecretCodePanel.gameObject.activeSelf);
+        dlg.BtnSecretCodeOkBtnClick();
+        Assert.Equal(Str(10406), OkDlg().txtMsg.text);
+        OkDlg().OnBtnOkClick();
+        dlg.edtSecretCode.text = "1234";
+        dlg.BtnSecretCodeOkBtnClick();
+        MsgUnlockGameC2S unlock = Sent<MsgUnlockGameC2S>(server, MessageId._Msg_UnlockGameC2S);
+        Assert.Equal("gpass", unlock.passportName);
+        Assert.Equal("1234", unlock.safeCode);
+        MsgUnlockGameS2C unlockReply = new MsgUnlockGameS2C();
+        unlockReply.passportName = "gpass";
+        unlockReply.rtCode = MsgUnlockGameS2C.ReturnCode.SafeCodeError;
+        server.Send(MessageId._Msg_UnlockGameS2C, unlockReply);
+        Assert.True(TestApp.FramesUntil(() => dlg.txtErrorCodeTip.gameObject.activeSelf));
+        Assert.True(dlg.tfSecretCodePanel.gameObject.activeSelf);
+        Assert.Equal("", dlg.edtSecretCode.text);
+
+        dlg.edtSecretCode.text = "4321";
+        dlg.BtnSecretCodeOkBtnClick();
+        Assert.Equal("4321", Sent<MsgUnlockGameC2S>(server, MessageId._Msg_UnlockGameC2S).safeCode);
+        unlockReply.rtCode = MsgUnlockGameS2C.ReturnCode.unlockOk;
+        server.Send(MessageId._Msg_UnlockGameS2C, unlockReply);
+        Assert.True(TestApp.FramesUntil(() => dlg.guiGameLockPanel.ctrlSwitch.SwitchState == CtrlSwitch.EnumSwitchState.Off));
+
+        // A second lock within GameLockOperInterval (600 s) is refused here.
+        dlg.guiGameLockPanel.BtnSwitchClick();
+        Assert.Equal(Str(10405, 10), OkDlg().txtMsg.text);
+        OkDlg().OnBtnOkClick();
+
+        // A lock without a safe code unlocks at once; the unlock's error is translated.
+        dlg.BtnSecretCodeCancelBtnClick();
+        LockStatus(server, "gpass", MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode, 0, 0);
+        Assert.True(TestApp.FramesUntil(() => dlg.guiGameLockPanel.ctrlSwitch.SwitchState == CtrlSwitch.EnumSwitchState.On));
+        dlg.guiGameLockPanel.BtnSwitchClick();
+        Assert.Equal("", Sent<MsgUnlockGameC2S>(server, MessageId._Msg_UnlockGameC2S).safeCode);
+        unlockReply.rtCode = MsgUnlockGameS2C.ReturnCode.NoLocked;
+        server.Send(MessageId._Msg_UnlockGameS2C, unlockReply);
+        Assert.True(TestApp.FramesUntil(() => OkDlg().gameObject.activeInHierarchy));
+        Assert.Equal(Str(10409, Str(10152)), OkDlg().txtMsg.text);
+        Assert.Equal(CtrlSwitch.EnumSwitchState.Off, dlg.guiGameLockPanel.ctrlSwitch.SwitchState);
+        OkDlg().OnBtnOkClick();
+    }
+
+    [Fact]
+    public void SetAndClearTheLogonLockWithTheirResults()
+    {
+        TestServer server = TestApp.ConnectBoxServer();
+        GuiSecretLockDlg dlg = Open(server, "lpass", "lpass");
+        LockStatus(server, "lpass", MsgQueryLockStatusS2C.LockStatus.Unlock, 0, 0);
+        Assert.True(TestApp.FramesUntil(() => dlg.guiLogonLockPanel.ctrlSwitch.SwitchState == CtrlSwitch.EnumSwitchState.Off));
+
+        MsgSetLogonLockS2C setReply = new MsgSetLogonLockS2C();
+        setReply.passport = "lpass";
+        setReply.returnValue = new ErrorMsg();
+        setReply.returnValue.errcode = (int)MSG_ZONE_ERROR.ERR_ACC_NOT_BINDED;
+        dlg.guiLogonLockPanel.BtnSwitchClick();
+        Assert.Equal("lpass", Sent<MsgSetLogonLockC2S>(server, MessageId._Msg_SetLogonLockC2S).passport);
+        server.Send(MessageId._Msg_SetLogonLockS2C, setReply);
+        Assert.True(TestApp.FramesUntil(() => OkDlg().gameObject.activeInHierarchy));
+        Assert.Equal(Str(10412, Str(10207)), OkDlg().txtMsg.text);
+        Assert.Equal(CtrlSwitch.EnumSwitchState.Off, dlg.guiLogonLockPanel.ctrlSwitch.SwitchState);
+        OkDlg().OnBtnOkClick();
+
+        dlg.guiLogonLockPanel.BtnSwitchClick();
+        Sent<MsgSetLogonLockC2S>(server, MessageId._Msg_SetLogonLockC2S);
+        setReply.returnValue.errcode = 0;
+        server.Send(MessageId._Msg_SetLogonLockS2C, setReply);
+        Assert.True(TestApp.FramesUntil(() => dlg.guiLogonLockPanel.ctrlSwitch.SwitchState == CtrlSwitch.EnumSwitchState.On));
+        Assert.Equal(Str(10204), dlg.guiLogonLockPanel.txtDesc.text);
+
+        // Clearing asks first; cancel sends nothing, OK sends the request.
+        GuiCommonDlg_OkCancel ask = GuiCommonDlg.Instance.dlgOkCancel;
+        dlg.guiLogonLockPanel.BtnSwitchClick();
+        Assert.Equal(Str(10410), ask.txtMsg.text);
+        ask.OnBtnCancelClick();
+        Assert.Equal(CtrlSwitch.EnumSwitchState.On, dlg.guiLogonLockPanel.ctrlSwitch.SwitchState);
+        dlg.guiLogonLockPanel.BtnSwitchClick();
+        ask.OnBtnOkClick();
+        Assert.Equal("lpass", Sent<MsgClearLogonLockC2S>(server, MessageId._Msg_ClearLogonLockC2S).passport);
+        MsgClearLogonLockS2C clearReply = new MsgClearLogonLockS2C();
+        clearReply.passport = "lpass";
+        clearReply.returnValue = new ErrorMsg();
+        clearReply.returnValue.errcode = (int)MSG_ZONE_ERROR.ERR_ACC_LOCK_FAIL;
+        server.Send(MessageId._Msg_ClearLogonLockS2C, clearReply);
+        Assert.True(TestApp.FramesUntil(() => OkDlg().gameObject.activeInHierarchy));
+        Assert.Equal(Str(10413, Str(10202)), OkDlg().txtMsg.text);
+        OkDlg().OnBtnOkClick();
+
+        dlg.guiLogonLockPanel.BtnSwitchClick();
+        ask.OnBtnOkClick();
+        Sent<MsgClearLogonLockC2S>(server, MessageId._Msg_ClearLogonLockC2S);
+        clearReply.returnValue.errcode = 0;
+        server.Send(MessageId._Msg_ClearLogonLockS2C, clearReply);
+        Assert.True(TestApp.FramesUntil(() => dlg.guiLogonLockPanel.ctrlSwitch.SwitchState == CtrlSwitch.EnumSwitchState.Off));
+        Assert.Equal(Str(10205), dlg.guiLogonLockPanel.txtDesc.text);
+
+        // A new set within LogonLockInterval (600 s) of the last one is refused here.
+        dlg.guiLogonLockPanel.BtnSwitchClick();
+        Assert.Equal(Str(10405, 10), OkDlg().txtMsg.text);
+        OkDlg().OnBtnOkClick();
+    }
+}
