@@ -13,7 +13,7 @@ public class SecretToolTests
 {
     private static bool s_Prefabs;
 
-    private static void Prefabs()
+    internal static void Prefabs()
     {
         if (s_Prefabs)
         {

@@ -1,0 +1,190 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Text;
+using System.Threading.Tasks;
+using AppLogic;
+using AppLogic.MainScene.AppSafetyCheck;
+using AppLogic.MainScene.ConnectionLog;
+using AppLogic.MainScene.SecretTool;
+using CppInterface;
+using MyGUI.CommonDlg;
+using NetMsg;
+using Network;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class SafetyCheckTests
+{
+    private static bool s_Prefabs;
+    private static HttpListener s_IpService;
+    /// <summary>What the address service (CommonConfig IpTranslateUrl, on 127.0.0.1) knows.</summary>
+    private static readonly Dictionary<string, string> s_Regions = new Dictionary<string, string>
+    {
+        { "10.1.2.3", "广东省深圳市" },
+        { "10.9.8.7", "福建省福州市" },
+    };
+
+    private static void Prefabs()
+    {
+        SecretToolTests.Prefabs();
+        if (s_Prefabs)
+        {
+            return;
+        }
+        s_Prefabs = true;
+        TestApp.Prefab<AppConnectionLogDlg>("Prefab/GUI/AppMainScene/AppConnectionLog/ConnectionLogDlg.prefab");
+        TestApp.Prefab<AppConnectionLogItem>("Prefab/GUI/AppMainScene/AppConnectionLog/AppConnectionLogItem.prefab");
+        TestApp.Prefab<AppConnectionLogSpliter>("Prefab/GUI/AppMainScene/AppConnectionLog/SpliterText.prefab");
+        TestApp.Prefab<AppSafetyCheckItem>("Prefab/GUI/AppMainScene/AppSafetyCheck/SafeCheckItem.prefab");
+        GameObject check = TestApp.Prefab<AppSafetyCheckDlg>("Prefab/GUI/AppMainScene/AppSafetyCheck/AppSafetyCheckDlg.prefab");
+        // The passport list's row template carries its row component, as in the prefab.
+        GameObject row = check.GetComponent<AppSafetyCheckDlg>().guiPassportList.rtListItemTemp.gameObject;
+        GuiSafetyCheckPassportListItem item = row.AddComponent<GuiSafetyCheckPassportListItem>();
+        item.txtPassportName = Child<Text>(row);
+        item.txtUnValidTip = Child<Text>(row);
+        item.imgBg = Child<Image>(row);
+
+        s_IpService = new HttpListener();
+        s_IpService.Prefixes.Add("http://127.0.0.1:18625/iptranslate/");
+        s_IpService.Start();
+        Task.Run(async () =>
+        {
+            while (true)
+            {
+                HttpListenerContext ctx = await s_IpService.GetContextAsync();
+                string ip = ctx.Request.QueryString["ip"];
+                string region;
+                ctx.Response.StatusCode = s_Regions.TryGetValue(ip ?? "", out region) ? 200 : 404;
+                byte[] body = Encoding.GetEncoding("gbk").GetBytes(ip + "\n" + region + "\n");
+                ctx.Response.OutputStream.Write(body, 0, body.Length);
+                ctx.Response.Close();
+            }
+        });
+    }
+
+    private static T Child<T>(GameObject parent) where T : Component
+    {
+        GameObject go = new GameObject(typeof(T).Name);
+        go.transform.SetParent(parent.transform);
+        return go.AddComponent<T>();
+    }
+
+    /// <summary>Binds the passports (as the native core reports them) and opens the dialog from the secret tool page.</summary>
+    private static T Open<T>(AppMainScene.EnumSubDlg subDlg, params string[] passports) where T : Component
+    {
+        Prefabs();
+        TestApp.FromCore(CppMsgId.ReflashPassportInfo, SecretToolTests.Passports(passports));
+        TestApp.Frames();
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
+        AppMainScene.ShowDlg(subDlg, null, AppMainScene.EnumSubDlg.SecretToolMainDlg);
+        return TestApp.Shown<T>();
+    }
+
+    private static List<T> Rows<T>(Transform content) where T : Component
+    {
+        List<T> rows = new List<T>();
+        for (int i = 0; i < content.childCount; i++)
+        {
+            T row = content.GetChild(i).GetComponent<T>();
+            if (row != null && row.gameObject.activeSelf)
+            {
+                rows.Add(row);
+            }
+        }
+        return rows;
+    }
+
+    private static LoginRecord Record(string ip, string server, DateTime time, int device)
+    {
+        LoginRecord record = new LoginRecord();
+        record.LoginIp = ip;
+        record.ServerName = server;
+        record.LoginTime = (uint)(time - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
+        record.LoginDevice = device;
+        return record;
+    }
+
+    private static void Records(TestServer server, string passport, RecordType type, params LoginRecord[] records)
+    {
+        MsgQueryLoginRecordC2S c2s = SecretToolTests.Sent<MsgQueryLoginRecordC2S>(server, MessageId.MsgQueryLoginRecordC2S);
+        Assert.Equal(passport, c2s.passportName);
+        Assert.Equal(RecordType.LOGIN, c2s.subType);
+        MsgQueryLoginRecordS2C s2c = new MsgQueryLoginRecordS2C();
+        s2c.passportName = passport;
+        s2c.subType = type;
+        s2c.records.AddRange(records);
+        server.Send(MessageId.MsgQueryLoginRecordS2C, s2c);
+    }
+
+    [Fact]
+    public void TheConnectionLogListsTheLoginRecordsWithTheirRegions()
+    {
+        TestServer server = TestApp.ConnectBoxServer();
+        AppConnectionLogDlg dlg = Open<AppConnectionLogDlg>(AppMainScene.EnumSubDlg.ConnectionLogDlg, "logpass1");
+        Records(server, "logpass1", RecordType.LOGIN,
+            Record("10.1.2.3", "魔域一区", DateTime.UtcNow.AddDays(-10), 1),
+            Record("10.9.8.7", "魔域盒子", DateTime.UtcNow.AddMinutes(-5), 0));
+        Assert.True(TestApp.FramesUntil(() => Rows<AppConnectionLogItem>(dlg.contentNode).Count == 2));
+
+        List<LoginRecordLog> log = Singleton<AppManager>.Instance.loginRecordData.LogList;
+        Assert.Equal(new[] { "福建省福州市", "广东省深圳市" }, log.ConvertAll(r => r.location));
+        List<AppConnectionLogItem> rows = Rows<AppConnectionLogItem>(dlg.contentNode);
+        // Newest first; the newest login is shown as the one online.
+        Assert.Equal("魔域盒子", rows[0].serverName.text);
+        Assert.Equal("福建省福州市", rows[0].locationText.text);
+        Assert.True(rows[0].pcOnline.gameObject.activeSelf);
+        Assert.Equal("广东省深圳市", rows[1].locationText.text);
+        Assert.True(rows[1].mobileOffline.gameObject.activeSelf);
+        Assert.False(dlg.noRecord.activeSelf);
+
+        rows[1].OnClick();
+        Assert.True(dlg.infoDlg.gameObject.activeSelf);
+        Assert.Equal("10.1.2.3 广东省深圳市", dlg.infoDlg.ipText.text);
+        Assert.Equal("魔域一区", dlg.infoDlg.serverText.text);
+        dlg.infoDlg.OnBtnReturn();
+    }
+
+    [Fact]
+    public void LoginRecordsAreKeptPerPassportCutToTwentyAndOnlyLoginRepliesCount()
+    {
+        TestServer server = TestApp.ConnectBoxServer();
+        AppConnectionLogDlg dlg = Open<AppConnectionLogDlg>(AppMainScene.EnumSubDlg.ConnectionLogDlg, "logpass2");
+        // An address the service can't place is shown as it is.
+        Records(server, "logpass2", RecordType.LOGIN, Record("192.168.7.7", "魔域二区", DateTime.UtcNow.AddDays(-1), 2));
+        Assert.True(TestApp.FramesUntil(() => Rows<AppConnectionLogItem>(dlg.contentNode).Count == 1));
+        Assert.Equal("192.168.7.7", Rows<AppConnectionLogItem>(dlg.contentNode)[0].locationText.text);
+
+        // Opened again: the saved record is read back, and a reply of another kind is passed over.
+        dlg = Open<AppConnectionLogDlg>(AppMainScene.EnumSubDlg.ConnectionLogDlg, "logpass2");
+        Records(server, "logpass2", RecordType.LOGOUT, Record("10.1.2.3", "魔域三区", DateTime.UtcNow, 0));
+        TestApp.Frames(5);
+        Assert.Empty(Rows<AppConnectionLogItem>(dlg.contentNode));
+        Assert.True(Singleton<AppManager>.Instance.loginRecordData.IsReceivingMessage);
+        MsgQueryLoginRecordS2C none = new MsgQueryLoginRecordS2C();
+        none.subType = RecordType.LOGIN;
+        server.Send(MessageId.MsgQueryLoginRecordS2C, none);
+        Assert.True(TestApp.FramesUntil(() => Rows<AppConnectionLogItem>(dlg.contentNode).Count == 1));
+        Assert.Equal("魔域二区", Rows<AppConnectionLogItem>(dlg.contentNode)[0].serverName.text);
+        Assert.True(Rows<AppConnectionLogItem>(dlg.contentNode)[0].pcOnline.gameObject.activeSelf);
+
+        // Only the newest twenty are kept (each record is taken as newer than the ones before it).
+        dlg = Open<AppConnectionLogDlg>(AppMainScene.EnumSubDlg.ConnectionLogDlg, "logpass3");
+        List<LoginRecord> many = new List<LoginRecord>();
+        for (int i = 24; i >= 0; i--)
+        {
+            many.Add(Record("10.1.2.3", "区" + i, DateTime.UtcNow.AddHours(-i - 1), 0));
+        }
+        Records(server, "logpass3", RecordType.LOGIN, many.ToArray());
+        Assert.True(TestApp.FramesUntil(() => Rows<AppConnectionLogItem>(dlg.contentNode).Count == 20));
+        Assert.Equal("区0", Rows<AppConnectionLogItem>(dlg.contentNode)[0].serverName.text);
+        Assert.Equal("区19", Rows<AppConnectionLogItem>(dlg.contentNode)[19].serverName.text);
+
+        // With no passport bound the user is told so.
+        Open<AppConnectionLogDlg>(AppMainScene.EnumSubDlg.ConnectionLogDlg);
+        Assert.True(GuiCommonDlg.Instance.dlgOk.gameObject.activeInHierarchy);
+        Assert.Equal(ND.GET_STR(10180), GuiCommonDlg.Instance.dlgOk.txtMsg.text);
+        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+    }
+}
