@@ -71,13 +71,16 @@ public class SafetyCheckTests
         return go.AddComponent<T>();
     }
 
-    /// <summary>Binds the passports (as the native core reports them) and opens the dialog from the secret tool page.</summary>
+    /// <summary>Binds the passports (as the native core reports them; null: as they are) and opens the dialog from the secret tool page.</summary>
     private static T Open<T>(AppMainScene.EnumSubDlg subDlg, params string[] passports) where T : Component
     {
         Prefabs();
-        TestApp.FromCore(CppMsgId.ReflashPassportInfo, SecretToolTests.Passports(passports));
-        TestApp.Frames();
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
+        if (passports != null)
+        {
+            TestApp.FromCore(CppMsgId.ReflashPassportInfo, SecretToolTests.Passports(passports));
+            TestApp.Frames();
+        }
         AppMainScene.ShowDlg(subDlg, null, AppMainScene.EnumSubDlg.SecretToolMainDlg);
         return TestApp.Shown<T>();
     }
@@ -186,5 +189,120 @@ public class SafetyCheckTests
         Assert.True(GuiCommonDlg.Instance.dlgOk.gameObject.activeInHierarchy);
         Assert.Equal(ND.GET_STR(10180), GuiCommonDlg.Instance.dlgOk.txtMsg.text);
         GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+    }
+
+    private static MsgPassportExamS2C Exam(string passport, int errcode, int level, params string[] contact)
+    {
+        MsgPassportExamS2C s2c = new MsgPassportExamS2C();
+        s2c.passport = passport;
+        s2c.returnValue = new ErrorMsg();
+        s2c.returnValue.errcode = errcode;
+        // level 2: everything set; level 0: nothing set.
+        s2c.logonLock = level / 2;
+        s2c.idCardStatus = level / 2;
+        s2c.secKey = level / 2;
+        s2c.secQuestion = level / 2;
+        s2c.pwdLevel = level;
+        s2c.accountLevel = level;
+        s2c.secPhone = contact.Length > 0 ? contact[0] : "";
+        s2c.secEmail = contact.Length > 1 ? contact[1] : "";
+        return s2c;
+    }
+
+    private static void Exam(TestServer server, MsgPassportExamS2C reply)
+    {
+        Assert.Equal(reply.passport, SecretToolTests.Sent<MsgPassportExamC2S>(server, MessageId.MsgPassportExamC2S).passport);
+        server.Send(MessageId.MsgPassportExamS2C, reply);
+    }
+
+    /// <summary>Runs frames (1.5 s an item) until the check's result panel shows.</summary>
+    private static bool Checked(AppSafetyCheckDlg dlg)
+    {
+        for (int i = 0; i < 600 && !dlg.completePanel.activeSelf; i++)
+        {
+            TestApp.Frames();
+            System.Threading.Thread.Sleep(i < 10 ? 5 : 0);
+        }
+        return dlg.completePanel.activeSelf;
+    }
+
+    private static string Status(AppSafetyCheckDlg dlg, uint id)
+    {
+        AppSafetyCheckItem item = Rows<AppSafetyCheckItem>(dlg.itemListContentPanel).Find(x => x.ItemID == id);
+        return item == null ? null : item.nameText.text + ":" + item.statusText.text;
+    }
+
+    [Fact]
+    public void TheSafetyCheckShowsEachItemsResultForTwoPassports()
+    {
+        TestServer server = TestApp.ConnectBoxServer();
+        AppSafetyCheckDlg dlg = Open<AppSafetyCheckDlg>(AppMainScene.EnumSubDlg.AppSafetyCheckDlg, "checkpass1", "checkpass2");
+        Exam(server, Exam("checkpass1", 0, 2, "138****0000", "a@b.c"));
+        Assert.True(Checked(dlg));
+        Assert.Equal("密码强度:强", Status(dlg, 1));
+        Assert.Equal("密保邮箱:a@b.c", Status(dlg, 2));
+        Assert.Equal("密保手机:138****0000", Status(dlg, 4));
+        Assert.Equal("登录闸门:已开启", Status(dlg, 6));
+        // With the logon lock on, the key card item is left out.
+        Assert.Equal(6, Rows<AppSafetyCheckItem>(dlg.itemListContentPanel).Count);
+        Assert.Null(Status(dlg, 7));
+        Assert.Equal(ND.GET_STR(20014), dlg.problemsCountText.text);
+        Assert.True(dlg.levelResultImage2.gameObject.activeSelf);
+        Assert.Equal("100", dlg.progressText.text);
+
+        // The other passport, picked from the passport list.
+        GuiSafetyCheckPassportListItem row = dlg.guiPassportList.rtListItemTemp.GetComponent<GuiSafetyCheckPassportListItem>();
+        Assert.Equal("ch******s2", row.txtPassportName.text);
+        row.ItemClick();
+        Exam(server, Exam("checkpass2", 0, 0));
+        Assert.True(Checked(dlg));
+        Assert.Equal("密码强度:弱", Status(dlg, 1));
+        Assert.Equal("密保邮箱:未绑定密保邮箱", Status(dlg, 2));
+        Assert.Equal("身份证:未认证", Status(dlg, 5));
+        Assert.Equal("登录闸门:未开启", Status(dlg, 6));
+        // Without a key card its item is left out.
+        Assert.Null(Status(dlg, 7));
+        Assert.Equal(ND.GET_STR(20035), dlg.problemsCountText.text);
+        Assert.Equal(ND.GET_STR(20034), dlg.suggestText.text);
+        Assert.True(dlg.levelResultImage0.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void ThePassportExamKeepsItsResultAndDropsTheErrorReplies()
+    {
+        TestServer server = TestApp.ConnectBoxServer();
+        AppSafetyCheckDlg dlg = Open<AppSafetyCheckDlg>(AppMainScene.EnumSubDlg.AppSafetyCheckDlg, "exampass");
+        // Not bound (11) or invalid (12): nothing is kept and the check keeps waiting.
+        Exam(server, Exam("exampass", (int)MsgPassportExamS2C.ErrCode.NOT_BIND, 2));
+        TestApp.Frames(60);
+        Assert.Null(PassportExamDataManager.Instance.GetExamData("exampass"));
+        Assert.Empty(Rows<AppSafetyCheckItem>(dlg.itemListContentPanel));
+        Assert.True(dlg.rotatingSprite.gameObject.activeSelf);
+
+        // The result is saved in the box account's folder; only the login lock fails.
+        MsgPassportExamS2C reply = Exam("exampass", 0, 2, "139****1111", "c@d.e");
+        reply.logonLock = 0;
+        dlg.SendQuery();
+        Exam(server, reply);
+        TestApp.InfoReply("safebox");
+        TestApp.InfoReply("safebox");
+        Assert.True(Checked(dlg));
+        Assert.Equal(ND.GET_STR(20030), dlg.suggestText.text);
+        Assert.Equal(new uint[] { 6 }, Rows<AppSafetyCheckItem>(dlg.itemListContentPanel).FindAll(x => x.bItemMovedToSuggestedFlag).ConvertAll(x => x.ItemID));
+        PassportExamDataManager.Instance.Clear();
+        TestApp.InfoReply("safebox");
+        PassportExamData data = PassportExamDataManager.Instance.GetExamData("exampass");
+        Assert.Equal(new object[] { 0, 1, 2, "139****1111", "c@d.e", 1, false },
+            new object[] { data.loginLock, data.secKey, data.pwdLevel, data.secPhone, data.secEmail, data.nNotPasscont, data.isNeedCheckAgain });
+
+        // Opened again the same day, the saved result is shown without a new check.
+        dlg = Open<AppSafetyCheckDlg>(AppMainScene.EnumSubDlg.AppSafetyCheckDlg, null);
+        Assert.False(dlg.rotatingSprite.gameObject.activeSelf);
+        Assert.Equal(7, Rows<AppSafetyCheckItem>(dlg.itemListContentPanel).Count);
+        Assert.Equal("密保卡:已绑定", Status(dlg, 7));
+        // A refreshed passport list asks for a new check.
+        TestApp.FromCore(CppMsgId.ReflashPassportInfo, SecretToolTests.Passports("exampass"));
+        TestApp.Frames();
+        Assert.True(PassportExamDataManager.Instance.IsNeedCheck("exampass"));
     }
 }

@@ -49,7 +49,7 @@ public class AppSafetyCheckItem : MonoBehaviour {
 	public uint ItemID { get { return itemId; } }
 
     private bool isSecKeyItemPassed = false;
-    private bool isLoginLockItemPassed = false;
+    private static bool isLoginLockItemPassed = false;
 	
 	void Start () {}
 
