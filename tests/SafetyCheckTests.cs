@@ -184,6 +184,17 @@ public class SafetyCheckTests
         Assert.Equal("区0", Rows<AppConnectionLogItem>(dlg.contentNode)[0].serverName.text);
         Assert.Equal("区19", Rows<AppConnectionLogItem>(dlg.contentNode)[19].serverName.text);
 
+        // Pulled down past the top and let go (as the event system reports the drag): asked again.
+        ScrollRectDelegate drag = dlg.scrollRectDelegate;
+        drag.OnBeginDrag(new UnityEngine.EventSystems.PointerEventData { position = new Vector2(0, 500) });
+        dlg.scrollRect.content.localPosition = new Vector3(0, -150, 0);
+        drag.OnDrag(new UnityEngine.EventSystems.PointerEventData { position = new Vector2(0, 300), delta = new Vector2(0, -10) });
+        Assert.Equal(ND.GET_STR(20011), dlg.pullrefreshText.text);
+        drag.OnEndDrag(new UnityEngine.EventSystems.PointerEventData { position = new Vector2(0, 300) });
+        Records(server, "logpass3", RecordType.LOGIN, Record("10.9.8.7", "新区", DateTime.UtcNow, 1));
+        Assert.True(TestApp.FramesUntil(() => Rows<AppConnectionLogItem>(dlg.contentNode)[0].serverName.text == "新区"));
+        Assert.Equal(20, Rows<AppConnectionLogItem>(dlg.contentNode).Count);
+
         // With no passport bound the user is told so.
         Open<AppConnectionLogDlg>(AppMainScene.EnumSubDlg.ConnectionLogDlg);
         Assert.True(GuiCommonDlg.Instance.dlgOk.gameObject.activeInHierarchy);
