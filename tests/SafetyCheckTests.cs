@@ -276,6 +276,15 @@ public class SafetyCheckTests
         Assert.Equal(ND.GET_STR(20035), dlg.problemsCountText.text);
         Assert.Equal(ND.GET_STR(20034), dlg.suggestText.text);
         Assert.True(dlg.levelResultImage0.gameObject.activeSelf);
+
+        // The logon lock item leads to the lock dialog for this passport, the first time with a notice.
+        Rows<AppSafetyCheckItem>(dlg.itemListContentPanel).Find(x => x.ItemID == 6).OnClicked();
+        TestApp.FromCore(CppMsgId.ReflashPassportInfo, SecretToolTests.Passports("checkpass1", "checkpass2"));
+        Assert.Equal("checkpass2", SecretToolTests.Sent<MsgQueryLockStatusC2S>(server, MessageId._Msg_QueryLockStatusC2S).passportName);
+        Assert.NotNull(TestApp.Shown<GuiSecretLockDlg>());
+        Assert.Equal(ND.GET_STR(10401), GuiCommonDlg.Instance.dlgOk.txtMsg.text);
+        Assert.Equal(1, PlayerPreferenceData.HaveShownLoginLockInstruction);
+        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
     }
 
     [Fact]
