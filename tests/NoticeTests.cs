@@ -1,0 +1,391 @@
+using System;
+using System.Collections.Generic;
+using AppLogic;
+using CppInterface;
+using CppMsg;
+using DrabeNex;
+using MyGUI.CommonDlg;
+using NetMsg;
+using Network;
+using UnityEngine;
+using Xunit;
+
+public class NoticeTests
+{
+    private static SafetyNoticeData Notices
+    {
+        get { return Singleton<AppManager>.Instance.safetyNoticeData; }
+    }
+
+    private static long Now
+    {
+        get { return long.Parse(Base.TimeStamp.GetNowTimeStamp()); }
+    }
+
+    /// <summary>The native core reports this box account; the notice store loads its file as login has it do.</summary>
+    private static string Account(string account)
+    {
+        TestApp.InfoReply(account);
+        TestApp.InfoReply(account);
+        Notices.LoadData();
+        return account;
+    }
+
+    private static string NewAccount()
+    {
+        return Account("139" + Guid.NewGuid().ToString("N").Substring(0, 8));
+    }
+
+    private static void NoticePrefabs()
+    {
+        GameObject list = TestApp.Prefab<SafetyNoticeDlg>("Prefab/GUI/SafetyNoticeDlg/SafetyNoticeDlg.prefab");
+        // The list's pool has one entry, as the prefab holds it; Awake loads the item prefab into it.
+        PoolInfo pool = new PoolInfo();
+        pool.poolName = "SafetyNoticeItem";
+        list.GetComponent<SafetyNoticeDlg>().loopVerticalScrollRect.prefabPool.poolInfo = new PoolInfo[] { pool };
+        TestApp.Prefab<SafetyNoticeItem>("Prefab/GUI/SafetyNoticeDlg/SafetyNoticeItem.prefab");
+        // The detail's text panel carries its layout element on the prefab.
+        TestApp.Prefab<NoticeInfoDlg>("Prefab/GUI/SafetyNoticeDlg/NoticeInfoDlg.prefab").GetComponent<NoticeInfoDlg>().panelInfo.AddComponent<UnityEngine.UI.LayoutElement>();
+    }
+
+    private static List<SafetyNoticeItem> Cells(SafetyNoticeDlg dlg)
+    {
+        List<SafetyNoticeItem> cells = new List<SafetyNoticeItem>();
+        for (int i = 0; i < dlg.loopVerticalScrollRect.content.childCount; i++)
+        {
+            cells.Add(dlg.loopVerticalScrollRect.content.GetChild(i).GetComponent<SafetyNoticeItem>());
+        }
+        return cells;
+    }
+
+    /// <summary>Blank inactive children of a prefab, as its pages or dots.</summary>
+    private static GameObject[] Children(GameObject prefab, int count)
+    {
+        GameObject[] children = new GameObject[count];
+        for (int i = 0; i < count; i++)
+        {
+            children[i] = new GameObject("Child" + i);
+            children[i].transform.SetParent(prefab.transform);
+            children[i].SetActive(false);
+        }
+        return children;
+    }
+
+    private static SecureNotifyInfo Info(SafetyNoticeType type, string passport, long timeStamp, string param)
+    {
+        SecureNotifyInfo info = new SecureNotifyInfo();
+        info.type = (int)type;
+        info.passport = passport;
+        info.timeStamp = (uint)timeStamp;
+        info.param = param;
+        return info;
+    }
+
+    [Fact]
+    public void NoticesFromTheBoxServerAreKeptShownAndMarkedRead()
+    {
+        TestServer server = TestApp.ConnectBoxServer();
+        NoticePrefabs();
+        string account = NewAccount();
+        long now = Now;
+
+        MsgSecureNotifyS2C msg = new MsgSecureNotifyS2C();
+        msg.info.Add(Info(SafetyNoticeType.NotifyType_lockGame, "13812345678", now - 2 * 86400, ""));
+        msg.info.Add(Info(SafetyNoticeType.NotifyType_Offline, "13812345678", now, "北京"));
+        TestApp.InfoReply(account);
+        server.Send(MessageId._MsgSecureNotifyS2C, msg);
+        Assert.True(TestApp.FramesUntil(() => Notices.SafetyNoticeList.Count == 2));
+
+        // Kept in the account's file: another account sees none, this one reads them back.
+        Account("13900000000");
+        Assert.Empty(Notices.SafetyNoticeList);
+        Account(account);
+        Assert.True(Notices.GetNoticeState());
+
+        AppMainScene.ShowAppCommonDlg(AppMainScene.EnumSubDlgAppCommon.SafetyNoticeDlg, null);
+        SafetyNoticeDlg dlg = TestApp.Shown<SafetyNoticeDlg>();
+        List<SafetyNoticeItem> cells = Cells(dlg);
+        // Newest first, each day under its own header.
+        Assert.Equal(4, cells.Count);
+        Assert.False(dlg.panelNone.activeSelf);
+        Assert.Equal("今天", cells[0].TimeSplite_UnRead.text);
+        Assert.Equal("[未读]下线通知", cells[1].mTitle_UnRead.text);
+        Assert.Equal("您的账号已在北京登录，本机已下线", cells[1].mText_UnRead.text);
+        Assert.True(cells[1].tfUnReadPanel.gameObject.activeSelf);
+        Assert.Equal(DateTime.Now.Date.AddDays(-2).ToString("yyyy/M/d "), cells[2].TimeSplite_UnRead.text);
+        Assert.Equal("通行证13*******78的游戏已锁定", cells[3].mText_UnRead.text);
+
+        // Opening a notice marks it read, in the file too, and shows its detail.
+        cells[1].OnPointerClick(null);
+        Assert.True(cells[1].tfReadPanel.gameObject.activeSelf);
+        Assert.Equal("下线通知", cells[1].mTitle.text);
+        NoticeInfoDlg info = TestApp.Shown<NoticeInfoDlg>();
+        Assert.Equal("下线通知", info.TxtTitle.text);
+        Assert.Equal("尊敬的用户：您的账号已在北京登录，本机已下线", info.TxtInfo.text);
+        Assert.True(info.ImgPhoneIco.gameObject.activeSelf);
+        Account("13900000000");
+        Account(account);
+        Assert.Equal(new[] { 1, 0 }, Notices.SafetyNoticeList.ConvertAll(n => n.State));
+    }
+
+    [Fact]
+    public void ANoticeLogFromTheNativeCoreIsKeptWithItsAccountsMasked()
+    {
+        TestApp.Start();
+        string account = NewAccount();
+        long now = Now;
+        TestApp.FromCore(CppMsgId.SafetyNoticeLogResult, TestApp.StrInfo("0", "13812345678", now.ToString(), "上海"));
+        TestApp.FromCore(CppMsgId.SafetyNoticeLogResult, TestApp.StrInfo("1", "passport1", (now - 60).ToString(), "13987654321"));
+        TestApp.FromCore(CppMsgId.SafetyNoticeLogResult, TestApp.StrInfo("2", "passport1", (now - 120).ToString()));
+        TestApp.Frames();
+
+        Account("13900000000");
+        Account(account);
+        List<SafetyNotice> list = Notices.SafetyNoticeList;
+        Assert.Equal(new[] { (int)SafetyNoticeType.NotifyType_Offline, (int)SafetyNoticeType.NotifyType_Bind }, list.ConvertAll(n => n.NotifyType));
+        Assert.Equal(new[] { "138******78", "passport1" }, list.ConvertAll(n => n.Passport));
+        Assert.Equal(new[] { "上海", "139******21" }, list.ConvertAll(n => n.Param));
+        Assert.Equal((now - 60).ToString(), list[1].TimeStamp);
+    }
+
+    [Fact]
+    public void AServerDialogBoxShowsItsTextAndTheAnswerClosesIt()
+    {
+        TestServer server = TestApp.ConnectBoxServer();
+        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
+        TestApp.Prefab<GuiCommonDlg_OkCancel>("Prefab/GUI/CommonDlg/MsgBox_OK_Cancel.prefab");
+        TestApp.Prefab<GuiCommonDlg_Wait>("Prefab/GUI/CommonDlg/Waiting.prefab");
+        GuiCommonDlg dlgs = GuiCommonDlg.Instance;
+        dlgs.dlgWait.ShowMsg("请稍候");
+
+        MsgDialogBox box = new MsgDialogBox();
+        box.content = "是否继续？";
+        box.dlType = MsgDialogBox.DialogType.CONFIRM_CANCEL;
+        box.opt = MsgDialogBox.OptType.NONE;
+        server.Send(MessageId.MsgDialogBox, box);
+        Assert.True(TestApp.FramesUntil(() => dlgs.dlgOkCancel.gameObject.activeSelf));
+        Assert.Equal("是否继续？", dlgs.dlgOkCancel.txtMsg.text);
+        Assert.False(dlgs.dlgWait.gameObject.activeSelf);
+        dlgs.dlgOkCancel.OnBtnCancelClick();
+        Assert.False(dlgs.dlgOkCancel.gameObject.activeSelf);
+
+        box.content = "操作完成";
+        box.dlType = MsgDialogBox.DialogType.CONFIRM;
+        server.Send(MessageId.MsgDialogBox, box);
+        Assert.True(TestApp.FramesUntil(() => dlgs.dlgOk.gameObject.activeSelf));
+        Assert.Equal("操作完成", dlgs.dlgOk.txtMsg.text);
+        dlgs.dlgOk.OnBtnOkClick();
+    }
+
+    [Fact]
+    public void TheInfoDialogShowsEachPageInItsWebViewExceptUnderAnotherDialog()
+    {
+        TestApp.Start();
+        TestApp.Prefab<AppLogic.MainScene.Info.GuiInfoDlg>("Prefab/GUI/AppMainScene/Info/InfoDlg.prefab");
+        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
+        // No common dialog is left open over the main screen.
+        GUIBaseWindow common = AppMainScene.GetAppCommonDlg(AppMainScene.CurrShowDlgAppCommon);
+        if (common != null)
+        {
+            common.gameObject.SetActive(false);
+        }
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.InfoDlg);
+        AppLogic.MainScene.Info.GuiInfoDlg dlg = TestApp.Shown<AppLogic.MainScene.Info.GuiInfoDlg>();
+        dlg.BtnGwClick();
+        TestApp.Frames();
+        UniWebView gw = dlg.webviewGw.GetComponent<UniWebView>();
+        Assert.Equal("http://127.0.0.1/gw/", gw.CurrentUrl);
+        Assert.True(gw.Visible);
+
+        dlg.BtnLtClick();
+        UniWebView lt = dlg.webviewLt.GetComponent<UniWebView>();
+        Assert.Equal("http://127.0.0.1/lt/", lt.CurrentUrl);
+        Assert.True(lt.Visible);
+        Assert.False(gw.Visible);
+
+        // Hidden while a common dialog is up, shown again after it.
+        GuiCommonDlg.Instance.dlgOk.ShowMsg("提示");
+        TestApp.Frames();
+        Assert.False(lt.Visible);
+        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+        TestApp.Frames();
+        Assert.True(lt.Visible);
+
+        // A page followed inside the view can be gone back from.
+        lt.Navigate("http://127.0.0.1/lt/news");
+        TestApp.Frames();
+        Assert.True(dlg.btnPre.gameObject.activeSelf);
+        dlg.BtnPreClick();
+        Assert.Equal("http://127.0.0.1/lt/", lt.CurrentUrl);
+    }
+
+    [Fact]
+    public void SettingsShowTheAccountOpenHelpAndLogOut()
+    {
+        TestApp.Start();
+        TestApp.Prefab<AppSettingsDlg>("Prefab/GUI/AppMainScene/AppSettings/SettingsDlg.prefab");
+        TestApp.Prefab<GuiWebView>("Prefab/GUI/WebViewDlg.prefab");
+        TestApp.Prefab<GuiCommonDlg_OkCancel>("Prefab/GUI/CommonDlg/MsgBox_OK_Cancel.prefab");
+        TestApp.Frames();
+        GameObject top = new GameObject("MainTopPanel");
+        TestApp.InfoReply("13812345678");
+        top.AddComponent<AppLogic.MainScene.Common.GuiMainTopPanel>().BtnShowSettingsDlg();
+        UnityEngine.Object.Destroy(top);
+        AppSettingsDlg dlg = TestApp.Shown<AppSettingsDlg>();
+        Assert.Equal("138******78", dlg.accountText.text);
+
+        // Help opens in the web view; return goes back through its pages first.
+        dlg.BtnHelpClikc();
+        GuiWebView web = TestApp.Shown<GuiWebView>();
+        UniWebView view = web.GetComponent<UniWebView>();
+        Assert.Equal("帮助", web.txtTitle.text);
+        Assert.Equal("http://127.0.0.1/help/", view.CurrentUrl);
+        Assert.True(view.Visible);
+        view.Navigate("http://127.0.0.1/help/2");
+        web.BtnReturnClick();
+        Assert.Equal("http://127.0.0.1/help/", view.CurrentUrl);
+        Assert.True(web.btnClose.gameObject.activeSelf);
+        web.BtnReturnClick();
+        Assert.Same(dlg, TestApp.Shown<AppSettingsDlg>());
+        Assert.False(view.Visible);
+
+        // Opened again, the page may close itself: back to settings.
+        TestApp.Frames();
+        dlg.BtnHelpClikc();
+        view = web.GetComponent<UniWebView>();
+        Assert.True(view.Visible);
+        Assert.True(view.RequestClose());
+        Assert.Same(dlg, TestApp.Shown<AppSettingsDlg>());
+        Assert.False(view.Visible);
+
+        TestApp.TakeCalls();
+        dlg.BtnLogoutClick();
+        GuiCommonDlg.Instance.dlgOkCancel.OnBtnOkClick();
+        Assert.False(dlg.gameObject.activeSelf);
+        NativeCoreStub.Call call = TestApp.TakeCalls().Find(c => c.Name == "SendReqToCpp" && c.MsgType == (short)CppMsgId.GuiEvent);
+        Assert.Equal((int)CrtlIdDef.AppMain_LogoutBtn, TestApp.Deserialize<CppMsgGuiEvent>(call.Data).nCtrlId);
+    }
+
+    [Fact]
+    public void TheInstructionsShowThePageAsked()
+    {
+        TestApp.Start();
+        GameObject prefab = TestApp.Prefab<InstructionsDlg>("Prefab/GUI/AppMainScene/InstructionsDlg/InstructionsDlg.prefab");
+        prefab.GetComponent<InstructionsDlg>().panels = new List<GameObject>(Children(prefab, 8));
+
+        AppMainScene.ShowAppCommonDlg(AppMainScene.EnumSubDlgAppCommon.InstructionsDlg, TestApp.StrInfo("3"));
+        InstructionsDlg dlg = TestApp.Shown<InstructionsDlg>();
+        Assert.True(dlg.panels[3].activeSelf);
+        AppMainScene.ShowAppCommonDlg(AppMainScene.EnumSubDlgAppCommon.InstructionsDlg, TestApp.StrInfo("0"));
+        Assert.True(dlg.panels[0].activeSelf);
+        Assert.False(dlg.panels[3].activeSelf);
+    }
+
+    [Fact]
+    public void TheSecretTokenWindowHandsTheTokenToItsCaller()
+    {
+        TestApp.Start();
+        GameObject prefab = TestApp.Prefab<GameLogic.Login.GuiSecretTokenWnd>("Prefab/GUI/AppMainScene/SecretTokenWnd.prefab");
+        prefab.GetComponent<GameLogic.Login.GuiSecretTokenWnd>().dots = Children(prefab, 6);
+        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
+        List<string> tokens = new List<string>();
+
+        GameLogic.Login.GuiSecretTokenWnd.ShowDlg(t => tokens.Add(t));
+        GameLogic.Login.GuiSecretTokenWnd wnd = TestApp.Shown<GameLogic.Login.GuiSecretTokenWnd>();
+        Assert.Equal("确定", wnd.txtSecretTokenOk.text);
+        // An empty token is refused with its message.
+        wnd.BtnSecretTokenOkClick();
+        Assert.Empty(tokens);
+        Assert.Equal("请输入私密码", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
+        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+
+        foreach (int n in new[] { 1, 2, 3, 4, 5, 6, 7 })
+        {
+            wnd.OnNumberPress(n);
+        }
+        wnd.OnDelPress();
+        Assert.Equal(new[] { true, true, true, true, true, false }, Array.ConvertAll(wnd.dots, d => d.activeSelf));
+        wnd.BtnSecretTokenOkClick();
+        Assert.Equal(new[] { "12345" }, tokens);
+        Assert.False(wnd.gameObject.activeSelf);
+
+        // Shown again it starts empty; going back tells the caller with an empty token.
+        GameLogic.Login.GuiSecretTokenWnd.ShowDlg(t => tokens.Add("back:" + t));
+        Assert.False(wnd.dots[0].activeSelf);
+        wnd.BtnReturnClick();
+        Assert.Equal("back:", tokens[1]);
+    }
+
+    private static string Payload(int umengType, long timeStamp, string text)
+    {
+        return "{\"Text\":\"" + text + "\",\"SecureNotifyType\":\"" + umengType + "\",\"timeStamp\":\"" + timeStamp + "\",\"passport\":\"13812345678\",\"param\":\"\"}";
+    }
+
+    [Fact]
+    public void APushedNoticeOpensItsDetailOnceOnlineAndItsAlertByType()
+    {
+        TestServer server = TestApp.ConnectBoxServer();
+        NoticePrefabs();
+        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
+        TestApp.Prefab<GuiCommonDlg_OkCancel>("Prefab/GUI/CommonDlg/MsgBox_OK_Cancel.prefab");
+        string account = NewAccount();
+        long now = Now;
+        MsgSecureNotifyS2C msg = new MsgSecureNotifyS2C();
+        msg.info.Add(Info(SafetyNoticeType.NotifyType_Replay, "13812345678", now, "passport2"));
+        TestApp.InfoReply(account);
+        server.Send(MessageId._MsgSecureNotifyS2C, msg);
+        Assert.True(TestApp.FramesUntil(() => Notices.SafetyNoticeList.Count == 1));
+
+        // Tapped before login: only marked; the next flush (here a notice push) opens it, once.
+        Notices.IsOnLine = false;
+        AppMainScene.ShowAppCommonDlg(AppMainScene.EnumSubDlgAppCommon.SafetyNoticeDlg, null);
+        Notices.JumpNoticeInfoDlg(Payload(2, now, "通行证已重新绑定"));
+        Assert.Equal(AppMainScene.EnumSubDlgAppCommon.SafetyNoticeDlg, AppMainScene.CurrShowDlgAppCommon);
+        TestApp.InfoReply(account);
+        server.Send(MessageId._MsgSecureNotifyS2C, new MsgSecureNotifyS2C());
+        Assert.True(TestApp.FramesUntil(() => AppMainScene.CurrShowDlgAppCommon == AppMainScene.EnumSubDlgAppCommon.NoticeInfoDlg));
+        Assert.Equal("绑定通知", TestApp.Shown<NoticeInfoDlg>().TxtTitle.text);
+        Assert.Equal(1, Notices.SafetyNoticeList[0].State);
+        AppMainScene.ShowAppCommonDlg(AppMainScene.EnumSubDlgAppCommon.SafetyNoticeDlg, null);
+        Notices.FlushJumpAction();
+        Assert.Equal(AppMainScene.EnumSubDlgAppCommon.SafetyNoticeDlg, AppMainScene.CurrShowDlgAppCommon);
+
+        // The alert shown for a push: rebinding types ask, others tell, a replay shows nothing.
+        GuiCommonDlg dlgs = GuiCommonDlg.Instance;
+        Notices.OpenDialg(Payload(9, now, "游戏密码已修改"));
+        Assert.True(dlgs.dlgOkCancel.gameObject.activeSelf);
+        Assert.Equal("游戏密码已修改", dlgs.dlgOkCancel.txtMsg.text);
+        Assert.Equal("重新绑定", dlgs.dlgOkCancel.txtOkCancelbtnOkText.text);
+        dlgs.dlgOkCancel.OnBtnCancelClick();
+        Notices.OpenDialg(Payload(2, now, "重复"));
+        Assert.False(dlgs.dlgOk.gameObject.activeSelf);
+        Notices.OpenDialg(Payload(3, now, "已设置密保邮箱"));
+        Assert.Equal("已设置密保邮箱", dlgs.dlgOk.txtMsg.text);
+        Assert.Equal("知道了", dlgs.dlgOk.txtOkBtn.text);
+        dlgs.dlgOk.OnBtnOkClick();
+    }
+
+    [Fact]
+    public void LeavingTheNoticeListMarksEveryNoticeRead()
+    {
+        TestApp.Start();
+        NoticePrefabs();
+        string account = NewAccount();
+        long now = Now;
+        TestApp.FromCore(CppMsgId.SafetyNoticeLogResult, TestApp.StrInfo("0", "13812345678", now.ToString(), "上海"));
+        TestApp.FromCore(CppMsgId.SafetyNoticeLogResult, TestApp.StrInfo("0", "13812345678", (now - 86400).ToString(), "广州"));
+        TestApp.Frames();
+        Assert.True(Notices.GetNoticeState());
+
+        AppMainScene.ShowAppCommonDlg(AppMainScene.EnumSubDlgAppCommon.SafetyNoticeDlg, null);
+        SafetyNoticeDlg dlg = TestApp.Shown<SafetyNoticeDlg>();
+        Assert.Equal("昨天", Cells(dlg)[2].TimeSplite_UnRead.text);
+        dlg.BtnReturnClick();
+        Assert.False(dlg.gameObject.activeSelf);
+        Account("13900000000");
+        Account(account);
+        Assert.Equal(new[] { 1, 1 }, Notices.SafetyNoticeList.ConvertAll(n => n.State));
+        Assert.False(Notices.GetNoticeState());
+    }
+
+}
