@@ -111,7 +111,7 @@ public class SafetyCheckTests
 
     private static void Records(TestServer server, string passport, RecordType type, params LoginRecord[] records)
     {
-        MsgQueryLoginRecordC2S c2s = SecretToolTests.Sent<MsgQueryLoginRecordC2S>(server, MessageId.MsgQueryLoginRecordC2S);
+        MsgQueryLoginRecordC2S c2s = SecretToolTests.Sent<MsgQueryLoginRecordC2S>(server, MessageId.MsgQueryLoginRecordC2S, m => m.passportName == passport);
         Assert.Equal(passport, c2s.passportName);
         Assert.Equal(RecordType.LOGIN, c2s.subType);
         MsgQueryLoginRecordS2C s2c = new MsgQueryLoginRecordS2C();
@@ -222,7 +222,7 @@ public class SafetyCheckTests
 
     private static void Exam(TestServer server, MsgPassportExamS2C reply)
     {
-        Assert.Equal(reply.passport, SecretToolTests.Sent<MsgPassportExamC2S>(server, MessageId.MsgPassportExamC2S).passport);
+        SecretToolTests.Sent<MsgPassportExamC2S>(server, MessageId.MsgPassportExamC2S, m => m.passport == reply.passport);
         server.Send(MessageId.MsgPassportExamS2C, reply);
     }
 
@@ -280,11 +280,12 @@ public class SafetyCheckTests
         // The logon lock item leads to the lock dialog for this passport, the first time with a notice.
         Rows<AppSafetyCheckItem>(dlg.itemListContentPanel).Find(x => x.ItemID == 6).OnClicked();
         TestApp.FromCore(CppMsgId.ReflashPassportInfo, SecretToolTests.Passports("checkpass1", "checkpass2"));
-        Assert.Equal("checkpass2", SecretToolTests.Sent<MsgQueryLockStatusC2S>(server, MessageId._Msg_QueryLockStatusC2S).passportName);
+        SecretToolTests.Sent<MsgQueryLockStatusC2S>(server, MessageId._Msg_QueryLockStatusC2S, m => m.passportName == "checkpass2");
         Assert.NotNull(TestApp.Shown<GuiSecretLockDlg>());
         Assert.Equal(ND.GET_STR(10401), GuiCommonDlg.Instance.dlgOk.txtMsg.text);
         Assert.Equal(1, PlayerPreferenceData.HaveShownLoginLockInstruction);
         GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
     }
 
     [Fact]
@@ -324,5 +325,6 @@ public class SafetyCheckTests
         TestApp.FromCore(CppMsgId.ReflashPassportInfo, SecretToolTests.Passports("exampass"));
         TestApp.Frames();
         Assert.True(PassportExamDataManager.Instance.IsNeedCheck("exampass"));
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using AppLogic;
 using AppLogic.MainScene.SecretTool;
@@ -53,16 +54,24 @@ public class SecretToolTests
         return TestApp.Shown<GuiSecretLockDlg>();
     }
 
-    /// <summary>What the app sent the box server (it sends on its next frame).</summary>
-    internal static T Sent<T>(TestServer server, MessageId id)
+    /// <summary>
+    /// What the app sent the box server (it sends on its next frame). Queries that a passport
+    /// list refresh set off for other passports (the shown dialog re-queries) are passed over.
+    /// </summary>
+    internal static T Sent<T>(TestServer server, MessageId id, Func<T, bool> wanted = null)
     {
         TestApp.Frames();
-        return server.Receive<T>(id);
+        T msg = server.Receive<T>(id);
+        while (wanted != null && !wanted(msg))
+        {
+            msg = server.Receive<T>(id);
+        }
+        return msg;
     }
 
     private static void LockStatus(TestServer server, string passport, MsgQueryLockStatusS2C.LockStatus status, int remain, int logonLock)
     {
-        Assert.Equal(passport, Sent<MsgQueryLockStatusC2S>(server, MessageId._Msg_QueryLockStatusC2S).passportName);
+        Sent<MsgQueryLockStatusC2S>(server, MessageId._Msg_QueryLockStatusC2S, m => m.passportName == passport);
         MsgQueryLockStatusS2C s2c = new MsgQueryLockStatusS2C();
         s2c.passportName = passport;
         s2c.status = status;
@@ -103,6 +112,7 @@ public class SecretToolTests
         Assert.Equal(Str(10155, 2), dlg.guiGameLockPanel.txtDesc.text);
         Assert.Equal(CtrlSwitch.EnumSwitchState.On, dlg.guiLogonLockPanel.ctrlSwitch.SwitchState);
         Assert.Equal(Str(10204), dlg.guiLogonLockPanel.txtDesc.text);
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
     }
 
     [Fact]
@@ -137,6 +147,7 @@ public class SecretToolTests
         Assert.True(OkDlg().gameObject.activeInHierarchy);
         Assert.Equal(Str(10402), OkDlg().txtMsg.text);
         OkDlg().OnBtnOkClick();
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
     }
 
     [Fact]
@@ -213,6 +224,7 @@ public class SecretToolTests
         Assert.Equal(Str(10409, Str(10152)), OkDlg().txtMsg.text);
         Assert.Equal(CtrlSwitch.EnumSwitchState.Off, dlg.guiGameLockPanel.ctrlSwitch.SwitchState);
         OkDlg().OnBtnOkClick();
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
     }
 
     [Fact]
@@ -272,5 +284,6 @@ public class SecretToolTests
         dlg.guiLogonLockPanel.BtnSwitchClick();
         Assert.Equal(Str(10405, 10), OkDlg().txtMsg.text);
         OkDlg().OnBtnOkClick();
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
     }
 }
