@@ -1,0 +1,268 @@
+using System.Collections.Generic;
+using System.Text;
+using AppLogic;
+using CppInterface;
+using CppMsg;
+using MyGUI.CommonDlg;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class ChatTests
+{
+    private const string Hero = "我自己";
+
+    /// <summary>The hero as the game server hands it over after the game login.</summary>
+    private static void LogIn()
+    {
+        TestApp.Start();
+        TestApp.Prefab<GuiCommonDlg_Wait>("Prefab/GUI/CommonDlg/Waiting.prefab");
+        GameManager gm = Singleton<GameManager>.Instance;
+        if (gm.lastServerScrollerData == null)
+        {
+            gm.lastServerScrollerData = new ServerScrollerData { name = "s1", showname = "一区" };
+        }
+        CppMsgUserInfo info = new CppMsgUserInfo();
+        info.id = 77;
+        info.ucLevel = 35;
+        info.dwLookFace = 1234;
+        info.szBufss.Add(Encoding.GetEncoding("GB2312").GetBytes(Hero));
+        TestApp.FromCore(CppMsgId._CppMsg_GameServer_USERINFO, info);
+        TestApp.Frames();
+        TestApp.TakeCalls();
+    }
+
+    private static CppMsgTalk Talk(uint channel, string sender, string receiver, string content)
+    {
+        CppMsgTalk msg = new CppMsgTalk();
+        msg.unTxtAttribute = channel;
+        msg.dwTime = 1700000000;
+        foreach (string s in new[] { sender, receiver, "", content })
+        {
+            msg.szBufs.Add(Encoding.GetEncoding("GB2312").GetBytes(s));
+        }
+        return msg;
+    }
+
+    private static List<CppMsgTalk> SentTalks()
+    {
+        List<CppMsgTalk> talks = new List<CppMsgTalk>();
+        foreach (NativeCoreStub.Call call in TestApp.TakeCalls())
+        {
+            if (call.Name == "SendReqToCpp" && call.MsgType == (short)CppMsgId._CppMsg_GameServer_TALK)
+            {
+                talks.Add(TestApp.Deserialize<CppMsgTalk>(call.Data));
+            }
+        }
+        return talks;
+    }
+
+    private static string Gb(byte[] data)
+    {
+        return Encoding.GetEncoding("GB2312").GetString(data);
+    }
+
+    /// <summary>
+    /// The chat panel as its prefab is: the views point back at the panel, each list has its
+    /// content and viewport, and the rows are registered at their paths.
+    /// </summary>
+    private static GUIChatArray ShowChat(params string[] options)
+    {
+        GameObject prefab = TestApp.Prefab<GUIChatArray>("Prefab/GUI/ChatPanel.prefab");
+        GUIChatArray panel = prefab.GetComponent<GUIChatArray>();
+        GameObject world = new GameObject("worldView");
+        world.transform.SetParent(panel.guiChat.transform);
+        world.AddComponent<GUIChatWorldChannel>().contentScrollViewList = List(world);
+        GameObject players = new GameObject("privateView");
+        players.transform.SetParent(panel.guiChat.transform);
+        players.AddComponent<GUIChatPrivateChannelPlayerView>().contentScrollViewList = List(players);
+        foreach (MonoBehaviour view in prefab.GetComponentsInChildren<MonoBehaviour>(true))
+        {
+            foreach (System.Reflection.FieldInfo field in view.GetType().GetFields())
+            {
+                if (field.FieldType == typeof(GUIChatArray) && !ReferenceEquals(field.GetValue(view), panel))
+                {
+                    GUIChatArray blank = field.GetValue(view) as GUIChatArray;
+                    if (blank != null)
+                    {
+                        UnityEngine.Object.DestroyImmediate(blank.gameObject);
+                    }
+                    field.SetValue(view, panel);
+                }
+            }
+            ZenteTro zt = view as ZenteTro;
+            if (zt != null && zt.scrollRect.content == null)
+            {
+                zt.scrollRect.content = new GameObject("content").GetComponent<RectTransform>();
+                zt.scrollRect.content.SetParent(zt.transform);
+                zt.scrollRect.viewport = new GameObject("viewport").GetComponent<RectTransform>();
+                zt.scrollRect.viewport.SetParent(zt.transform);
+            }
+        }
+        TestApp.Prefab<ChatPrivateContentItem>("Prefab/GUI/Chat/PrivateContentItem.prefab");
+        TestApp.Prefab<ChatPrivateChannelPlayerItem>("Prefab/GUI/Chat/PrivateChannelPlayerItem.prefab");
+        TestApp.Prefab<ChatWorldChannelTextItem>("Prefab/GUI/Chat/WorldChannelContentItem.prefab");
+        ChatEmotionItem emotion = TestApp.Prefab<ChatEmotionItem>("Prefab/GUI/Chat/ChatEmotionItem.prefab").GetComponent<ChatEmotionItem>();
+        UnityEngine.Object.DestroyImmediate(emotion.guiEmotion.gameObject);
+        emotion.guiEmotion = null;
+        emotion.gameObject.AddComponent<Image>();
+        emotion.gameObject.AddComponent<ImageAni>();
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.GameChatDlg, TestApp.StrInfo(options), AppMainScene.EnumSubDlg.GameMainDlg);
+        TestApp.Frames(2);
+        return TestApp.Shown<GUIChatArray>();
+    }
+
+    private static ZenteTro List(GameObject owner)
+    {
+        GameObject go = new GameObject("list");
+        go.transform.SetParent(owner.transform);
+        ZenteTro zt = go.AddComponent<ZenteTro>();
+        zt.scrollRect = go.AddComponent<ScrollRect>();
+        return zt;
+    }
+
+    private static List<T> Rows<T>(ZenteTro list) where T : Component
+    {
+        List<T> rows = new List<T>();
+        foreach (T row in list.scrollRect.content.GetComponentsInChildren<T>())
+        {
+            rows.Add(row);
+        }
+        return rows;
+    }
+
+    [Fact]
+    public void ALineTypedInThePrivateChannelReachesTheCoreAndIsShown()
+    {
+        LogIn();
+        GUIChatArray chat = ShowChat("isPrivate yes 小明");
+        GUIChatPrivateMain view = chat.guiChatPrivateMain;
+        Assert.True(view.gameObject.activeInHierarchy);
+        Assert.Equal("小明", view.textPlayerName.text);
+        TestApp.TakeCalls();
+
+        view.inputField.text = "  你好 hi  ";
+        view.OnBtnSendMsg();
+
+        CppMsgTalk sent = Assert.Single(SentTalks());
+        Assert.Equal(2001u, sent.unTxtAttribute);
+        Assert.Equal(new[] { Hero, "小明", "", "你好 hi" }, sent.szBufs.ConvertAll(Gb));
+        Assert.Equal("", view.inputField.text);
+        TestApp.Frames();
+        ChatPrivateContentItem row = Assert.Single(Rows<ChatPrivateContentItem>(view.contZenteTro));
+        Assert.Contains("你好 hi", row.myContent.text);
+    }
+
+    [Fact]
+    public void EachSendErrorIsShownAndNothingIsSent()
+    {
+        LogIn();
+        TestApp.Prefab<GuiCommonDlg_Tip>("Prefab/GUI/CommonDlg/TipBox2.prefab");
+        GUIChatPrivateMain view = ShowChat("isPrivate yes 小明").guiChatPrivateMain;
+        TestApp.TakeCalls();
+        Dictionary<string, string> tips = new Dictionary<string, string>
+        {
+            { "   ", "发送信息不能为空" },
+            // 51 Chinese characters are 102 GB2312 bytes; 50 of them (100 bytes) still go.
+            { new string('好', 51), "发送消息太长" },
+            { "看[这里]", "发送消息包含非法字符" },
+            { "😀", "不支持自带的Emoji表情" },
+        };
+        foreach (KeyValuePair<string, string> tip in tips)
+        {
+            view.inputField.text = tip.Key;
+            view.OnBtnSendMsg();
+            Assert.Equal(tip.Value, GuiCommonDlg.Instance.dlgTip2.txtMsg.text);
+            Assert.Equal(tip.Key, view.inputField.text);
+        }
+        view.SetData(Hero, 0);
+        view.inputField.text = "hi";
+        view.OnBtnSendMsg();
+        Assert.Equal("不能对自己说话！", GuiCommonDlg.Instance.dlgTip2.txtMsg.text);
+        Assert.Empty(SentTalks());
+
+        // The checks MsgTalk makes for every sender: no text, a private line without receiver.
+        Assert.Equal(Network.StructMsg.MsgTalk.SendMsgError.MsgNone, Network.StructMsg.MsgTalk.SendMsg(2009, Hero, "", ""));
+        Assert.Equal(Network.StructMsg.MsgTalk.SendMsgError.PrivateChannelNoRecvName, Network.StructMsg.MsgTalk.SendMsg(2001, Hero, "", "hi"));
+        Assert.Empty(SentTalks());
+        Assert.Equal(Network.StructMsg.MsgTalk.SendMsgError.Sucess, Network.StructMsg.MsgTalk.SendMsg(2009, Hero, null, new string('好', 50)));
+        Assert.Equal("大家", Gb(Assert.Single(SentTalks()).szBufs[1]));
+    }
+
+    [Fact]
+    public void ReceivedTalkIsShownInTheWorldAndPrivateViewsAndSystemTalkAsATip()
+    {
+        LogIn();
+        GameDataPool.Instance.chatHistory.GameReset();
+        TestApp.Prefab<GuiCommonDlg_Tip>("Prefab/GUI/CommonDlg/TipBox.prefab");
+        GUIChatArray chat = ShowChat();
+        GUIChatWorldChannel world = chat.GetComponentInChildren<GUIChatWorldChannel>();
+        GUIChatPrivateChannelPlayerView players = chat.GetComponentInChildren<GUIChatPrivateChannelPlayerView>();
+
+        // World talk is "<2 chars><sender id>]><text>".
+        TestApp.FromCore(CppMsgId._CppMsg_GameServer_TALK, Talk(2017, "老王", "大家", "ab123]>大家好"));
+        TestApp.FromCore(CppMsgId._CppMsg_GameServer_TALK, Talk(2001, "小红", Hero, "在吗"));
+        TestApp.Frames(2);
+        ChatWorldChannelTextItem line = Assert.Single(Rows<ChatWorldChannelTextItem>(world.contentScrollViewList));
+        Assert.Contains("大家好", line.textContent.text);
+        Assert.Equal("1", line.textIndex.text);
+        Assert.Equal(123ul, GameDataPool.Instance.chatHistory.GetChatHistoryByChannel(ChatLogic.ChannelType.World)[0].SenderGuid);
+        ChatPrivateChannelPlayerItem partner = Assert.Single(Rows<ChatPrivateChannelPlayerItem>(players.contentScrollViewList));
+        Assert.Equal("小红", partner.textPlayerName.text);
+        Assert.Equal("1", partner.textUnReadMsg.text);
+        Assert.Contains("在吗", partner.contexTextRich.text);
+
+        // Opening the conversation shows the line and marks it read.
+        partner.OnClick();
+        TestApp.Frames(2);
+        ChatPrivateContentItem bubble = Assert.Single(Rows<ChatPrivateContentItem>(chat.guiChatPrivateMain.contZenteTro));
+        Assert.Contains("在吗", bubble.otherContent.text);
+        Assert.Equal(0, GameDataPool.Instance.chatHistory.GetUnReadAmountPrivateChannelMsg("小红"));
+
+        // System talk shows a tip only with one of the SysTalkShowTip keywords.
+        TestApp.FromCore(CppMsgId._CppMsg_GameServer_TALK, Talk(2005, "SYSTEM", Hero, "服务器即将维护"));
+        TestApp.Frames();
+        Assert.False(GuiCommonDlg.Instance.dlgTip.gameObject.activeSelf);
+        TestApp.FromCore(CppMsgId._CppMsg_GameServer_TALK, Talk(2005, "SYSTEM", Hero, "恭喜小红获得神兽"));
+        TestApp.Frames();
+        Assert.True(GuiCommonDlg.Instance.dlgTip.gameObject.activeSelf);
+        Assert.Equal("恭喜小红获得神兽", GuiCommonDlg.Instance.dlgTip.txtMsg.text);
+    }
+
+    [Fact]
+    public void TheHeroPanelShowsTheHerosNameAndLevel()
+    {
+        LogIn();
+        GameObject prefab = TestApp.Prefab<PlayerPanelCtrler>("Prefab/GUI/GameMain/PlayerPanel.prefab");
+        PlayerPanelCtrler panel = UnityEngine.Object.Instantiate(prefab).GetComponent<PlayerPanelCtrler>();
+        HeroData hero = Singleton<GameManager>.Instance.heroDataPool;
+        panel.SetName(hero.HeroName);
+        panel.SetStat();
+        Assert.Equal(Hero, panel.playerName.text);
+        Assert.Equal("LV.35", panel.playerLevel.text);
+        Assert.True(panel.vipNode.activeSelf);
+    }
+
+    [Fact]
+    public void TheEmotionPanelListsTheEmotionsAndAPickedOneGoesIntoTheLine()
+    {
+        LogIn();
+        GUIChatArray chat = ShowChat("isPrivate yes 小明");
+        GUIChatPrivateMain view = chat.guiChatPrivateMain;
+        view.OnBtnEmotion();
+        TestApp.Frames();
+
+        // EmotionIco lists the frames of emotions 1 and 7.
+        ChatEmotionItem[] items = chat.guiEmotion.viewRectTransform.GetComponentsInChildren<ChatEmotionItem>();
+        Assert.Equal(new[] { "#01", "#07" }, System.Array.ConvertAll(items, i => i.emotionName));
+        Assert.Equal(2, items[0].GetComponent<ImageAni>().spriteList.Count);
+
+        view.inputField.text = "笑";
+        TestApp.TakeCalls();
+        items[1].OnClick();
+        Assert.False(chat.guiEmotion.gameObject.activeSelf);
+        Assert.Equal("笑#07 ", view.inputField.text);
+        view.OnBtnSendMsg();
+        Assert.Equal("笑#07", Gb(Assert.Single(SentTalks()).szBufs[3]));
+    }
+}
