@@ -5,6 +5,7 @@ using CppInterface;
 using CppMsg;
 using MyGUI.CommonDlg;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class ItemTests
@@ -149,5 +150,104 @@ public class ItemTests
         dlg.m_Group.GetComponentsInChildren<WndItemGrid>()[1].OnPointerClick(null);
         dlg.OpenTips();
         Assert.True(GuiCommonDlg.Instance.wndItemTip.gameObject.activeSelf);
+    }
+
+    /// <summary>A pet in the pet bag with its level and life, as the game server sends them.</summary>
+    private static void AddPet(uint id, string name, uint level)
+    {
+        AddItem(id, 771520, 0, 1, name);
+        CppMsgEudemonAttrib attrib = new CppMsgEudemonAttrib();
+        attrib.idUser = 1;
+        attrib.idEudemon = id;
+        attrib.dwAttributeNum = 2;
+        attrib.setEudemonAttrib.Add(new CppMsgST_EudemonAttribInfo { dwType = 10, dwData = level });
+        attrib.setEudemonAttrib.Add(new CppMsgST_EudemonAttribInfo { dwType = 6, dwData = 500 });
+        TestApp.FromCore(CppMsgId._CppMsg_GameServer_EUDEMONATTRIB, attrib);
+    }
+
+    /// <summary>
+    /// Gives the engine's UI fields that TestApp.Prefab leaves empty below its depth (the nested
+    /// tip panels) a blank object each, as the prefab's art would.
+    /// </summary>
+    private static void Blanks(GameObject prefab)
+    {
+        foreach (MonoBehaviour view in prefab.GetComponentsInChildren<MonoBehaviour>(true))
+        {
+            foreach (System.Reflection.FieldInfo field in view.GetType().GetFields())
+            {
+                bool ui = field.FieldType.Namespace == "UnityEngine.UI" || field.FieldType == typeof(GameObject) || field.FieldType == typeof(RectTransform);
+                if (ui && !field.FieldType.IsAbstract && !field.FieldType.IsArray && field.GetValue(view) == null)
+                {
+                    GameObject blank = new GameObject(field.Name);
+                    blank.transform.SetParent(view.transform);
+                    field.SetValue(view, field.FieldType == typeof(GameObject) ? (object)blank : field.FieldType == typeof(RectTransform) ? blank.transform : typeof(GameObject).GetMethod("AddComponent", System.Type.EmptyTypes).MakeGenericMethod(field.FieldType).Invoke(blank, null));
+                }
+            }
+        }
+    }
+
+    private static List<PetItemGrid> PetGrids(GridLayoutGroup group)
+    {
+        List<PetItemGrid> grids = new List<PetItemGrid>();
+        foreach (PetItemGrid grid in group.GetComponentsInChildren<PetItemGrid>())
+        {
+            if (grid.TextStar.gameObject.activeSelf)
+            {
+                grids.Add(grid);
+            }
+        }
+        return grids;
+    }
+
+    [Fact]
+    public void ThePetViewsListThePackageAndTheRepositoryWithTheirTips()
+    {
+        LogIn();
+        AddPet(601, "小火龙", 45);
+        AddPet(602, "水灵", 41);
+        TestApp.Frames(2);
+        TestApp.Prefab<PetItemGrid>("Prefab/GUI/MonsterMerge/PetItemGrid.prefab");
+        GameMonsterPackageMain prefab = TestApp.Prefab<GameMonsterPackageMain>("Prefab/GUI/MonsterBackpackAndRepository/MonsterPackageMain.prefab").GetComponent<GameMonsterPackageMain>();
+        // The repository's five page tabs, as laid out in the prefab.
+        GameMonsterRepository repoPrefab = prefab.repositoryPanel;
+        repoPrefab.toggles = new Toggle[5];
+        for (int i = 0; i < 5; i++)
+        {
+            repoPrefab.toggles[i] = new GameObject("tab" + i).AddComponent<Toggle>();
+            repoPrefab.toggles[i].gameObject.AddComponent<LayoutElement>();
+            repoPrefab.toggles[i].transform.SetParent(repoPrefab.transform);
+        }
+        repoPrefab.toggleVIP.gameObject.AddComponent<LayoutElement>();
+        Blanks(prefab.gameObject);
+        Blanks(TestApp.Prefab<WndMonsterTip>("Prefab/GUI/WndTips/WndMonsterTip.prefab"));
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.GameMonsterPackage, null, AppMainScene.EnumSubDlg.GameMainDlg);
+        TestApp.Frames();
+        GameMonsterPackageMain dlg = TestApp.Shown<GameMonsterPackageMain>();
+
+        Assert.Equal(2, PetGrids(dlg.backpackAndHatchingPanel.m_Group).Count);
+        Assert.Equal("背包：2/5", dlg.backpackAndHatchingPanel.backpackSizeText.text);
+
+        // The repository's first page is asked for, and the reply fills its list.
+        TestApp.TakeCalls();
+        dlg.OnBtnStorgePackage();
+        CppMsgEudPackage query = Assert.Single(Sent<CppMsgEudPackage>(CppMsgId._CppMsg_GameServer_EUDPACKAGE));
+        Assert.Equal(1970u, query.id);
+        Assert.Equal(50u, query.ucType);
+        CppMsgEudPackage reply = new CppMsgEudPackage { ucAction = 0, ucType = 50, id = 1970 };
+        reply.setEudInfo.Add(new CppMsgEudInfo_ST { idItem = 701, idItemType = 771521, ucLevel = 60, dwLife = 900, dwMaxLife = 900, usInitLife = 120, ucGod = 1, ucGodLev = 3, szName = Encoding.GetEncoding("GB2312").GetBytes("雷兽") });
+        TestApp.FromCore(CppMsgId._CppMsg_GameServer_EUDPACKAGE, reply);
+        TestApp.Frames();
+        GameMonsterRepository repo = dlg.repositoryPanel;
+        Assert.Single(PetGrids(repo.repoGroup));
+        Assert.Equal(2, PetGrids(repo.m_Group).Count);
+        Assert.Equal("雷兽", repo.m_MainPet.MonsterName);
+
+        // The stored pet's tip: its name, its start values and its god level.
+        ND.OpenTip(repo.m_MainPet);
+        WndMonsterTip tip = GuiCommonDlg.Instance.wndMonsterTip;
+        Assert.Equal("雷兽", tip.m_TxtName.text);
+        Assert.Contains("120", tip.m_InitInfo.m_TxtInitLef.text);
+        Assert.True(tip.m_GodInfo.gameObject.activeSelf);
+        Assert.Contains("3", tip.m_GodInfo.m_TxtGodLev.text);
     }
 }
