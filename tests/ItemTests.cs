@@ -16,6 +16,10 @@ public class ItemTests
         TestApp.Start();
         TestApp.Prefab<GuiCommonDlg_Wait>("Prefab/GUI/CommonDlg/Waiting.prefab");
         TestApp.Prefab<GuiCommonDlg_Tip>("Prefab/GUI/CommonDlg/TipBox2.prefab");
+        // The tips every item view opens and closes.
+        TestApp.Prefab<WndEquipTip>("Prefab/GUI/WndTips/WndEquipTip.prefab");
+        TestApp.Prefab<WndItemTip>("Prefab/GUI/WndTips/WndItemTip.prefab");
+        Blanks(TestApp.Prefab<WndMonsterTip>("Prefab/GUI/WndTips/WndMonsterTip.prefab"));
         GameManager gm = Singleton<GameManager>.Instance;
         if (gm.lastServerScrollerData == null)
         {
@@ -129,8 +133,6 @@ public class ItemTests
     public void AnEquipmentsTipShowsItsAttributesAndQualityFromTheTable()
     {
         LogIn();
-        TestApp.Prefab<WndEquipTip>("Prefab/GUI/WndTips/WndEquipTip.prefab");
-        TestApp.Prefab<WndItemTip>("Prefab/GUI/WndTips/WndItemTip.prefab");
         AddItem(521, 111005, 1);
         AddItem(522, 1000005, 1);
         TestApp.Frames();
@@ -219,7 +221,6 @@ public class ItemTests
         }
         repoPrefab.toggleVIP.gameObject.AddComponent<LayoutElement>();
         Blanks(prefab.gameObject);
-        Blanks(TestApp.Prefab<WndMonsterTip>("Prefab/GUI/WndTips/WndMonsterTip.prefab"));
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.GameMonsterPackage, null, AppMainScene.EnumSubDlg.GameMainDlg);
         TestApp.Frames();
         GameMonsterPackageMain dlg = TestApp.Shown<GameMonsterPackageMain>();
@@ -249,5 +250,60 @@ public class ItemTests
         Assert.Contains("120", tip.m_InitInfo.m_TxtInitLef.text);
         Assert.True(tip.m_GodInfo.gameObject.activeSelf);
         Assert.Contains("3", tip.m_GodInfo.m_TxtGodLev.text);
+    }
+
+    private static void Tap(PetItemGrid grid)
+    {
+        grid.OnPointerDown(null);
+        grid.OnPointerClick(null);
+        grid.OnPointerUp(null);
+        TestApp.Frames();
+    }
+
+    [Fact]
+    public void TheMergeDialogSendsTheMergeOfTheTwoPickedPets()
+    {
+        LogIn();
+        AddPet(611, "甲", 45);
+        AddPet(612, "乙", 42);
+        TestApp.Frames(2);
+        TestApp.Prefab<PetItemGrid>("Prefab/GUI/MonsterMerge/PetItemGrid.prefab");
+        TestApp.Prefab<GuiCommonDlg_OkCancel>("Prefab/GUI/CommonDlg/MsgBox_OK_Cancel.prefab");
+        MonsterMergeDlg prefab = TestApp.Prefab<MonsterMergeDlg>("Prefab/GUI/MonsterMerge/MonsterMergeDlg.prefab").GetComponent<MonsterMergeDlg>();
+        prefab.m_BtnMainItem.gameObject.AddComponent<ImageLoading>();
+        prefab.m_BtnSubItem.gameObject.AddComponent<ImageLoading>();
+        Blanks(prefab.gameObject);
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.GameMonsterMergeDlg, null, AppMainScene.EnumSubDlg.GameMainDlg);
+        TestApp.Frames();
+        MonsterMergeDlg dlg = TestApp.Shown<MonsterMergeDlg>();
+        List<PetItemGrid> grids = PetGrids(dlg.m_Group);
+        Assert.Equal(2, grids.Count);
+        TestApp.TakeCalls();
+
+        // The first pet picked is the main one: its merge conditions are asked for (9756).
+        Tap(grids[0]);
+        Assert.Equal(611u, dlg.m_MainPet.m_id);
+        CppMsgMsgAction query = Assert.Single(Sent<CppMsgMsgAction>(CppMsgId._CppMsg_GameServer_ACTION));
+        Assert.Equal(9756u, query.usAction);
+        Assert.Equal(611u, query.idNpc);
+
+        // With one pet picked the merge button does nothing.
+        dlg.BtnDisillusionEudemon();
+        Assert.False(GuiCommonDlg.Instance.dlgOkCancel.gameObject.activeSelf);
+
+        // The conditions as the game server's answer would set them (level 40 and up; nothing in
+        // the first commit hands that answer on, see the report).
+        Singleton<GameManager>.Instance.petMgr.SetRebuildCondition(new List<long> { 40, 0, 0, 0, 0 }, false);
+        MessageHelper.Broadcast(MessageName.MonsterMergeEx, new MonsterMergeDlg.NoticeInfo { nType = MonsterMergeDlg.FlushType.Flush_RebuildCondition });
+        Tap(grids[1]);
+        Assert.Equal(612u, dlg.m_SubPet.m_id);
+
+        dlg.BtnDisillusionEudemon();
+        Assert.True(GuiCommonDlg.Instance.dlgOkCancel.gameObject.activeSelf);
+        GuiCommonDlg.Instance.dlgOkCancel.OnBtnOkClick();
+        CppMsgMsgAction merge = Assert.Single(Sent<CppMsgMsgAction>(CppMsgId._CppMsg_GameServer_ACTION));
+        Assert.Equal(9742u, merge.usAction);
+        Assert.Equal(611u, merge.idUser);
+        Assert.Equal(612u, merge.idTarget);
     }
 }
