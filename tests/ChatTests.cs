@@ -30,6 +30,7 @@ public class ChatTests
         TestApp.FromCore(CppMsgId._CppMsg_GameServer_USERINFO, info);
         TestApp.Frames();
         TestApp.TakeCalls();
+        GameDataPool.Instance.chatHistory.GameReset();
     }
 
     private static CppMsgTalk Talk(uint channel, string sender, string receiver, string content)
@@ -193,7 +194,6 @@ public class ChatTests
     public void ReceivedTalkIsShownInTheWorldAndPrivateViewsAndSystemTalkAsATip()
     {
         LogIn();
-        GameDataPool.Instance.chatHistory.GameReset();
         TestApp.Prefab<GuiCommonDlg_Tip>("Prefab/GUI/CommonDlg/TipBox.prefab");
         GUIChatArray chat = ShowChat();
         GUIChatWorldChannel world = chat.GetComponentInChildren<GUIChatWorldChannel>();
