@@ -11,7 +11,7 @@ namespace GameLogic
     /// Drives one game-server login at a time: stage 0 tries the second port, stage 1 the primary,
     /// and callbacks for any other connection are ignored.
     /// </summary>
-    class GameCtrler : MonoBehaviour
+    public class GameCtrler : MonoBehaviour
     {
         string m_StrGameServerIp = string.Empty;
         string m_StrGameServerName = string.Empty;
@@ -273,9 +273,10 @@ namespace GameLogic
             }
 
             // The port must match the current stage's port, so a late result from stage 0 is
-            // ignored once stage 1 has begun.
+            // ignored once stage 1 has begun; a stage-1 port of 0 is the failure ConnectGameServer
+            // reports itself.
             if ((m_NConnectStage == 0 && Singleton<GameManager>.Instance.gameNetwork.GetPort() != m_GameServerPort2) ||
-                (m_NConnectStage == 1 && Singleton<GameManager>.Instance.gameNetwork.GetPort() != m_GameServerPort))
+                (m_NConnectStage == 1 && m_GameServerPort != 0 && Singleton<GameManager>.Instance.gameNetwork.GetPort() != m_GameServerPort))
                 return;
 
 
@@ -398,7 +399,7 @@ namespace GameLogic
             //比较逻辑连接Id
             if ((Singleton<GameManager>.Instance.gameNetwork.CppNetWorkLogicIndex != nNetworkIndex) ||
                 (Singleton<GameManager>.Instance.gameNetwork.GetIp() != m_StrGameServerIp) ||
-                (Singleton<GameManager>.Instance.gameNetwork.GetPort() != m_GameServerPort))
+                (Singleton<GameManager>.Instance.gameNetwork.GetPort() != m_GameServerPort && Singleton<GameManager>.Instance.gameNetwork.GetPort() != m_GameServerPort2))
             {
                 return;
             }
