@@ -29,6 +29,8 @@ public class ChatTests
         info.szBufss.Add(Encoding.GetEncoding("GB2312").GetBytes(Hero));
         TestApp.FromCore(CppMsgId._CppMsg_GameServer_USERINFO, info);
         TestApp.Frames();
+        // The login record MsgUserInfo keeps is the server choice's; leave none behind.
+        gm.serverListData.RecentList.RemoveAll(r => r.playername == Hero);
         TestApp.TakeCalls();
         GameDataPool.Instance.chatHistory.GameReset();
     }

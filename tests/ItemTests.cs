@@ -35,6 +35,8 @@ public class ItemTests
         info.szBufss.Add(Encoding.GetEncoding("GB2312").GetBytes("我自己"));
         TestApp.FromCore(CppMsgId._CppMsg_GameServer_USERINFO, info);
         TestApp.Frames();
+        // The login record MsgUserInfo keeps is the server choice's; leave none behind.
+        gm.serverListData.RecentList.RemoveAll(r => r.playername == "我自己");
         TestApp.TakeCalls();
     }
 
