@@ -102,7 +102,7 @@ public class ItemTests
     }
 
     [Fact]
-    public void TheSelectedItemIsUsedOrStoredThroughItsRequest()
+    public void TheSelectedItemIsUsedStoredOrCombinedThroughItsRequest()
     {
         LogIn();
         AddItem(511, 1000005, 1);
@@ -129,6 +129,14 @@ public class ItemTests
         dlg.CheckIn();
         CppMsgPackage store = Assert.Single(Sent<CppMsgPackage>(CppMsgId._CppMsg_GameServer_PACKAGE));
         Assert.Equal(511u, store.idItem);
+
+        // A second stack of 金疮药 arrives; the refreshed bag selects a stack, which combines into
+        // the other one.
+        AddItem(513, 730010, 4);
+        TestApp.Frames();
+        dlg.BtnComItem();
+        CppMsgItem combine = Assert.Single(Sent<CppMsgItem>(CppMsgId._CppMsg_GameServer_ITEM));
+        Assert.Equal(new uint[] { 512, 513 }, new[] { System.Math.Min(combine.id, combine.dwData), System.Math.Max(combine.id, combine.dwData) });
     }
 
     [Fact]
