@@ -1,0 +1,319 @@
+using System.Collections.Generic;
+using System.Text;
+using AppLogic;
+using CppInterface;
+using CppMsg;
+using MyGUI.CommonDlg;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class ItemTests
+{
+    /// <summary>The hero as the game server hands it over: level 35, a bag of 6 slots.</summary>
+    private static void LogIn()
+    {
+        TestApp.Start();
+        TestApp.Prefab<GuiCommonDlg_Wait>("Prefab/GUI/CommonDlg/Waiting.prefab");
+        TestApp.Prefab<GuiCommonDlg_Tip>("Prefab/GUI/CommonDlg/TipBox2.prefab");
+        // The tips every item view opens and closes.
+        TestApp.Prefab<WndEquipTip>("Prefab/GUI/WndTips/WndEquipTip.prefab");
+        TestApp.Prefab<WndItemTip>("Prefab/GUI/WndTips/WndItemTip.prefab");
+        Blanks(TestApp.Prefab<WndMonsterTip>("Prefab/GUI/WndTips/WndMonsterTip.prefab"));
+        GameManager gm = Singleton<GameManager>.Instance;
+        if (gm.lastServerScrollerData == null)
+        {
+            gm.lastServerScrollerData = new ServerScrollerData { name = "s1", showname = "一区" };
+        }
+        gm.heroDataPool.GetItemContainer(ItemContainer.Type.PACKAGE_BAG).Reset();
+        gm.heroDataPool.GetItemContainer(ItemContainer.Type.PACKAGE_PET).Reset();
+        CppMsgUserInfo info = new CppMsgUserInfo();
+        info.id = 77;
+        info.ucLevel = 35;
+        info.ucOpenUserPackageSize = 6;
+        info.ucEudemonPackSize = 5;
+        info.szBufss.Add(Encoding.GetEncoding("GB2312").GetBytes("我自己"));
+        TestApp.FromCore(CppMsgId._CppMsg_GameServer_USERINFO, info);
+        TestApp.Frames();
+        // The login record MsgUserInfo keeps is the server choice's; leave none behind.
+        gm.serverListData.RecentList.RemoveAll(r => r.playername == "我自己");
+        TestApp.TakeCalls();
+    }
+
+    /// <summary>An item the game server adds to the bag (position 0) or the pet bag (1).</summary>
+    private static void AddItem(uint id, uint type, uint amount, uint position = 0, string name = "")
+    {
+        CppMsgItemInfo msg = new CppMsgItemInfo();
+        msg.ucAction = 1;
+        msg.id = id;
+        msg.dwType = type;
+        msg.usAmount = amount;
+        msg.usAmountLimit = 10;
+        msg.ucPosition = position;
+        if (name != "")
+        {
+            msg.szBufs.Add(Encoding.GetEncoding("GB2312").GetBytes(name));
+        }
+        TestApp.FromCore(CppMsgId._CppMsg_GameServer_ITEMINFO, msg);
+    }
+
+    private static List<T> Sent<T>(CppMsgId id)
+    {
+        List<T> sent = new List<T>();
+        foreach (NativeCoreStub.Call call in TestApp.TakeCalls())
+        {
+            if (call.Name == "SendReqToCpp" && call.MsgType == (short)id)
+            {
+                sent.Add(TestApp.Deserialize<T>(call.Data));
+            }
+        }
+        return sent;
+    }
+
+    private static BackPackage ShowBackPackage()
+    {
+        TestApp.Prefab<WndItemGrid>("Prefab/GUI/Package/WndItemGrid.prefab");
+        TestApp.Prefab<BackPackage>("Prefab/GUI/Package/BackPackage.prefab");
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.GameBackPackageDlg, null, AppMainScene.EnumSubDlg.GameMainDlg);
+        TestApp.Frames();
+        return TestApp.Shown<BackPackage>();
+    }
+
+    [Fact]
+    public void TheBackpackListsTheBagSortedInItsGrid()
+    {
+        LogIn();
+        AddItem(501, 730010, 3);
+        AddItem(502, 10800001, 1);
+        AddItem(503, 1000005, 1);
+        TestApp.Frames();
+        BackPackage dlg = ShowBackPackage();
+
+        // Increment items come first, then the others by type id; stacks show their amount.
+        ItemContainer bag = Singleton<GameManager>.Instance.heroDataPool.GetItemContainer(ItemContainer.Type.PACKAGE_BAG);
+        Assert.Equal(new uint[] { 502, 501, 503 }, new[] { bag.GetItemByIndex(0).m_id, bag.GetItemByIndex(1).m_id, bag.GetItemByIndex(2).m_id });
+        WndItemGrid[] grids = dlg.m_Group.GetComponentsInChildren<WndItemGrid>();
+        Assert.Equal(6, grids.Length);
+        Assert.True(grids[0].ItemSelectBg.gameObject.activeSelf);
+        Assert.Equal("3", grids[1].m_txtNum.text);
+        Assert.True(grids[3].ItemNoneBg.gameObject.activeSelf);
+        Assert.Equal("背包：3/6", dlg.m_TxtPackageSize.text);
+        Assert.Contains("双倍经验卡", dlg.m_ItemInfo.m_TxtInfo.m_Text.text);
+    }
+
+    [Fact]
+    public void TheSelectedItemIsUsedStoredOrCombinedThroughItsRequest()
+    {
+        LogIn();
+        AddItem(511, 1000005, 1);
+        AddItem(512, 730010, 2);
+        TestApp.Frames();
+        BackPackage dlg = ShowBackPackage();
+        WndItemGrid[] grids = dlg.m_Group.GetComponentsInChildren<WndItemGrid>();
+        TestApp.TakeCalls();
+
+        // 金疮药 (sorted first, selected) needs level 50: the tip tells the hero's level and
+        // nothing is sent.
+        dlg.UseItem();
+        Assert.Equal("等级不足，您当前等级为35", GuiCommonDlg.Instance.dlgTip2.txtMsg.text);
+        Assert.Empty(Sent<CppMsgItem>(CppMsgId._CppMsg_GameServer_ITEM));
+
+        // 小还丹 picked in the grid: using it asks the game server (action 4), and so does storing.
+        grids[1].OnPointerClick(null);
+        Assert.True(grids[1].ItemSelectBg.gameObject.activeSelf);
+        Assert.False(grids[0].ItemSelectBg.gameObject.activeSelf);
+        dlg.UseItem();
+        CppMsgItem use = Assert.Single(Sent<CppMsgItem>(CppMsgId._CppMsg_GameServer_ITEM));
+        Assert.Equal(511u, use.id);
+        Assert.Equal(4u, use.usAction);
+        dlg.CheckIn();
+        CppMsgPackage store = Assert.Single(Sent<CppMsgPackage>(CppMsgId._CppMsg_GameServer_PACKAGE));
+        Assert.Equal(511u, store.idItem);
+
+        // A second stack of 金疮药 arrives; the refreshed bag selects a stack, which combines into
+        // the other one.
+        AddItem(513, 730010, 4);
+        TestApp.Frames();
+        dlg.BtnComItem();
+        CppMsgItem combine = Assert.Single(Sent<CppMsgItem>(CppMsgId._CppMsg_GameServer_ITEM));
+        Assert.Equal(new uint[] { 512, 513 }, new[] { System.Math.Min(combine.id, combine.dwData), System.Math.Max(combine.id, combine.dwData) });
+    }
+
+    [Fact]
+    public void AnEquipmentsTipShowsItsAttributesAndQualityFromTheTable()
+    {
+        LogIn();
+        AddItem(521, 111005, 1);
+        AddItem(522, 1000005, 1);
+        TestApp.Frames();
+        BackPackage dlg = ShowBackPackage();
+
+        dlg.OpenTips();
+        WndEquipTip tip = GuiCommonDlg.Instance.wndEquipTip;
+        Assert.True(tip.gameObject.activeSelf);
+        Assert.Contains("青铜头盔", tip.m_TxtName.text);
+        Assert.Contains("防御：25", tip.m_TxtInfo.text);
+        Assert.Contains("生命：30", tip.m_TxtInfo.text);
+        Assert.Contains("一顶青铜打造的头盔", tip.m_TxtInfo.text);
+        Assert.True(tip.m_Quality.TxtShangpin.gameObject.activeSelf);
+        Assert.False(tip.m_Quality.TxtJipin.gameObject.activeSelf);
+
+        // Other items get the item tip.
+        dlg.m_Group.GetComponentsInChildren<WndItemGrid>()[1].OnPointerClick(null);
+        dlg.OpenTips();
+        Assert.True(GuiCommonDlg.Instance.wndItemTip.gameObject.activeSelf);
+    }
+
+    /// <summary>A pet in the pet bag with its level and life, as the game server sends them.</summary>
+    private static void AddPet(uint id, string name, uint level)
+    {
+        AddItem(id, 771520, 0, 1, name);
+        CppMsgEudemonAttrib attrib = new CppMsgEudemonAttrib();
+        attrib.idUser = 1;
+        attrib.idEudemon = id;
+        attrib.dwAttributeNum = 2;
+        attrib.setEudemonAttrib.Add(new CppMsgST_EudemonAttribInfo { dwType = 10, dwData = level });
+        attrib.setEudemonAttrib.Add(new CppMsgST_EudemonAttribInfo { dwType = 6, dwData = 500 });
+        TestApp.FromCore(CppMsgId._CppMsg_GameServer_EUDEMONATTRIB, attrib);
+    }
+
+    /// <summary>
+    /// Gives the engine's UI fields that TestApp.Prefab leaves empty below its depth (the nested
+    /// tip panels) a blank object each, as the prefab's art would.
+    /// </summary>
+    private static void Blanks(GameObject prefab)
+    {
+        foreach (MonoBehaviour view in prefab.GetComponentsInChildren<MonoBehaviour>(true))
+        {
+            foreach (System.Reflection.FieldInfo field in view.GetType().GetFields())
+            {
+                bool ui = field.FieldType.Namespace == "UnityEngine.UI" || field.FieldType == typeof(GameObject) || field.FieldType == typeof(RectTransform);
+                if (ui && !field.FieldType.IsAbstract && !field.FieldType.IsArray && field.GetValue(view) == null)
+                {
+                    GameObject blank = new GameObject(field.Name);
+                    blank.transform.SetParent(view.transform);
+                    field.SetValue(view, field.FieldType == typeof(GameObject) ? (object)blank : field.FieldType == typeof(RectTransform) ? blank.transform : typeof(GameObject).GetMethod("AddComponent", System.Type.EmptyTypes).MakeGenericMethod(field.FieldType).Invoke(blank, null));
+                }
+            }
+        }
+    }
+
+    private static List<PetItemGrid> PetGrids(GridLayoutGroup group)
+    {
+        List<PetItemGrid> grids = new List<PetItemGrid>();
+        foreach (PetItemGrid grid in group.GetComponentsInChildren<PetItemGrid>())
+        {
+            if (grid.TextStar.gameObject.activeSelf)
+            {
+                grids.Add(grid);
+            }
+        }
+        return grids;
+    }
+
+    [Fact]
+    public void ThePetViewsListThePackageAndTheRepositoryWithTheirTips()
+    {
+        LogIn();
+        AddPet(601, "小火龙", 45);
+        AddPet(602, "水灵", 41);
+        TestApp.Frames(2);
+        TestApp.Prefab<PetItemGrid>("Prefab/GUI/MonsterMerge/PetItemGrid.prefab");
+        GameMonsterPackageMain prefab = TestApp.Prefab<GameMonsterPackageMain>("Prefab/GUI/MonsterBackpackAndRepository/MonsterPackageMain.prefab").GetComponent<GameMonsterPackageMain>();
+        // The repository's five page tabs, as laid out in the prefab.
+        GameMonsterRepository repoPrefab = prefab.repositoryPanel;
+        repoPrefab.toggles = new Toggle[5];
+        for (int i = 0; i < 5; i++)
+        {
+            repoPrefab.toggles[i] = new GameObject("tab" + i).AddComponent<Toggle>();
+            repoPrefab.toggles[i].gameObject.AddComponent<LayoutElement>();
+            repoPrefab.toggles[i].transform.SetParent(repoPrefab.transform);
+        }
+        repoPrefab.toggleVIP.gameObject.AddComponent<LayoutElement>();
+        Blanks(prefab.gameObject);
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.GameMonsterPackage, null, AppMainScene.EnumSubDlg.GameMainDlg);
+        TestApp.Frames();
+        GameMonsterPackageMain dlg = TestApp.Shown<GameMonsterPackageMain>();
+
+        Assert.Equal(2, PetGrids(dlg.backpackAndHatchingPanel.m_Group).Count);
+        Assert.Equal("背包：2/5", dlg.backpackAndHatchingPanel.backpackSizeText.text);
+
+        // The repository's first page is asked for, and the reply fills its list.
+        TestApp.TakeCalls();
+        dlg.OnBtnStorgePackage();
+        CppMsgEudPackage query = Assert.Single(Sent<CppMsgEudPackage>(CppMsgId._CppMsg_GameServer_EUDPACKAGE));
+        Assert.Equal(1970u, query.id);
+        Assert.Equal(50u, query.ucType);
+        CppMsgEudPackage reply = new CppMsgEudPackage { ucAction = 0, ucType = 50, id = 1970 };
+        reply.setEudInfo.Add(new CppMsgEudInfo_ST { idItem = 701, idItemType = 771521, ucLevel = 60, dwLife = 900, dwMaxLife = 900, usInitLife = 120, ucGod = 1, ucGodLev = 3, szName = Encoding.GetEncoding("GB2312").GetBytes("雷兽") });
+        TestApp.FromCore(CppMsgId._CppMsg_GameServer_EUDPACKAGE, reply);
+        TestApp.Frames();
+        GameMonsterRepository repo = dlg.repositoryPanel;
+        Assert.Single(PetGrids(repo.repoGroup));
+        Assert.Equal(2, PetGrids(repo.m_Group).Count);
+        Assert.Equal("雷兽", repo.m_MainPet.MonsterName);
+
+        // The stored pet's tip: its name, its start values and its god level.
+        ND.OpenTip(repo.m_MainPet);
+        WndMonsterTip tip = GuiCommonDlg.Instance.wndMonsterTip;
+        Assert.Equal("雷兽", tip.m_TxtName.text);
+        Assert.Contains("120", tip.m_InitInfo.m_TxtInitLef.text);
+        Assert.True(tip.m_GodInfo.gameObject.activeSelf);
+        Assert.Contains("3", tip.m_GodInfo.m_TxtGodLev.text);
+    }
+
+    private static void Tap(PetItemGrid grid)
+    {
+        grid.OnPointerDown(null);
+        grid.OnPointerClick(null);
+        grid.OnPointerUp(null);
+        TestApp.Frames();
+    }
+
+    [Fact]
+    public void TheMergeDialogSendsTheMergeOfTheTwoPickedPets()
+    {
+        LogIn();
+        AddPet(611, "甲", 45);
+        AddPet(612, "乙", 42);
+        TestApp.Frames(2);
+        TestApp.Prefab<PetItemGrid>("Prefab/GUI/MonsterMerge/PetItemGrid.prefab");
+        TestApp.Prefab<GuiCommonDlg_OkCancel>("Prefab/GUI/CommonDlg/MsgBox_OK_Cancel.prefab");
+        MonsterMergeDlg prefab = TestApp.Prefab<MonsterMergeDlg>("Prefab/GUI/MonsterMerge/MonsterMergeDlg.prefab").GetComponent<MonsterMergeDlg>();
+        prefab.m_BtnMainItem.gameObject.AddComponent<ImageLoading>();
+        prefab.m_BtnSubItem.gameObject.AddComponent<ImageLoading>();
+        Blanks(prefab.gameObject);
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.GameMonsterMergeDlg, null, AppMainScene.EnumSubDlg.GameMainDlg);
+        TestApp.Frames();
+        MonsterMergeDlg dlg = TestApp.Shown<MonsterMergeDlg>();
+        List<PetItemGrid> grids = PetGrids(dlg.m_Group);
+        Assert.Equal(2, grids.Count);
+        TestApp.TakeCalls();
+
+        // The first pet picked is the main one: its merge conditions are asked for (9756).
+        Tap(grids[0]);
+        Assert.Equal(611u, dlg.m_MainPet.m_id);
+        CppMsgMsgAction query = Assert.Single(Sent<CppMsgMsgAction>(CppMsgId._CppMsg_GameServer_ACTION));
+        Assert.Equal(9756u, query.usAction);
+        Assert.Equal(611u, query.idNpc);
+
+        // With one pet picked the merge button does nothing.
+        dlg.BtnDisillusionEudemon();
+        Assert.False(GuiCommonDlg.Instance.dlgOkCancel.gameObject.activeSelf);
+
+        // The conditions as the game server's answer would set them (level 40 and up; nothing in
+        // the first commit hands that answer on, see the report).
+        Singleton<GameManager>.Instance.petMgr.SetRebuildCondition(new List<long> { 40, 0, 0, 0, 0 }, false);
+        MessageHelper.Broadcast(MessageName.MonsterMergeEx, new MonsterMergeDlg.NoticeInfo { nType = MonsterMergeDlg.FlushType.Flush_RebuildCondition });
+        Tap(grids[1]);
+        Assert.Equal(612u, dlg.m_SubPet.m_id);
+
+        dlg.BtnDisillusionEudemon();
+        Assert.True(GuiCommonDlg.Instance.dlgOkCancel.gameObject.activeSelf);
+        GuiCommonDlg.Instance.dlgOkCancel.OnBtnOkClick();
+        CppMsgMsgAction merge = Assert.Single(Sent<CppMsgMsgAction>(CppMsgId._CppMsg_GameServer_ACTION));
+        Assert.Equal(9742u, merge.usAction);
+        Assert.Equal(611u, merge.idUser);
+        Assert.Equal(612u, merge.idTarget);
+    }
+}
