@@ -89,9 +89,19 @@ public class GameDataTests
         Assert.True(hero.m_bGod);
         Assert.Equal(30, hero.GetItemContainer(ItemContainer.Type.PACKAGE_BAG).ContainerSize);
         Assert.True(Game.OnLineState);
-        CppMsgMsgAction enter = Assert.Single(Sent<CppMsgMsgAction>(CppMsgId._CppMsg_GameServer_ACTION));
+        List<NativeCoreStub.Call> calls = TestApp.TakeCalls();
+        CppMsgMsgAction enter = TestApp.Deserialize<CppMsgMsgAction>(calls.Find(c => c.MsgType == (short)CppMsgId._CppMsg_GameServer_ACTION).Data);
         Assert.Equal((uint)Network.StructMsg.MsgAction.actionType.actionEnterMap, enter.usAction);
         Assert.Equal(70001u, enter.idUser);
+
+        // The server time asked for at login gives the clock offset.
+        Assert.Contains(calls, c => c.MsgType == (short)CppMsgId._CppMsg_GameServer_SERVERINFO);
+        CppMsgServerInfo time = new CppMsgServerInfo();
+        time.dwServerSystemTime = (int)Base.TimeStamp.GetUtcNowTimeStampLong() - 100;
+        time.dwServerTimeZone = 8;
+        FromCore(CppMsgId._CppMsg_GameServer_SERVERINFO, time);
+        Assert.InRange(hero.GetSystemTimeOff(false), 99, 102);
+        Assert.Equal(8, hero.ServerZone);
 
         // Attribute changes apply to the hero only.
         CppMsgUserAttrib attrib = new CppMsgUserAttrib();
@@ -106,6 +116,20 @@ public class GameDataTests
         FromCore(CppMsgId._CppMsg_GameServer_USERATTRIB, attrib);
         Assert.Equal(5u, hero.m_Money);
         Assert.Equal(45u, hero.HeroUserInfo.ucLevel);
+    }
+
+    [Fact]
+    public void ARoleSelectListIsAnsweredWithTheHerosAccount()
+    {
+        TestApp.Start();
+        Game.heroDataPool.HeroAccountId = 4321;
+        TestApp.TakeCalls();
+        CppMsgName names = new CppMsgName();
+        names.usType = (uint)Network.StructMsg.MsgName.enNameAct.NAMEACT_ROLE_SELECTLIST;
+        FromCore(CppMsgId._CppMsg_GameServer_NAME, names);
+        CppMsgRoleSelect select = Assert.Single(Sent<CppMsgRoleSelect>(CppMsgId._CppMsg_GameServer_ROLE_SELECT));
+        Assert.Equal(4321u, select.idAccount);
+        Assert.Equal(4321u, select.idAuthoAccount);
     }
 
     [Fact]

@@ -139,6 +139,15 @@ public class SocialTests
         GUIChatArray chat = TestApp.Shown<GUIChatArray>();
         Assert.True(chat.guiChatPrivateMain.gameObject.activeSelf);
         Assert.True(chat.guiChatPrivateMain.IsEnteredFromSocialView);
+
+        // Chatting with oneself only shows a tip.
+        TestApp.Prefab<MyGUI.CommonDlg.GuiCommonDlg_Tip>("Prefab/GUI/CommonDlg/TipBox.prefab");
+        ShowSocialView();
+        view.socialPopMenu.Show(Vector3.zero, "英雄");
+        view.socialPopMenu.PrivateChat();
+        TestApp.Frames();
+        Assert.Equal(AppMainScene.EnumSubDlg.GameSocialDlg, AppMainScene.CurrShowDlg);
+        Assert.Equal("不能和自己私聊", MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgTip.txtMsg.text);
     }
 
     [Fact]
@@ -215,6 +224,19 @@ public class SocialTests
         Assert.Equal(88u, nameQuery.idTarget);
         Assert.Equal((uint)Network.StructMsg.MsgName.enNameAct.NAMEACT_MEMBERLIST, listQuery.usType);
 
+        CppMsgSynProfferAttrib proffer = new CppMsgSynProfferAttrib();
+        proffer.setProfferAttribs.Add(new CppMsgST_SYNPROFFERATTRIB { usAttributeType = 2, nAttributeData = 30 });
+        proffer.setProfferAttribs.Add(new CppMsgST_SYNPROFFERATTRIB { usAttributeType = 7, nAttributeData = 12 });
+        FromCore(CppMsgId._CppMsg_GameServer_SYNPROFFERATTRIB, proffer);
+        Assert.Equal("42", view.legionPanelScript.statTotalShare.text);
+        CppMsgTalk announce = new CppMsgTalk();
+        announce.unTxtAttribute = 2111;
+        for (int i = 0; i < 3; i++)
+            announce.szBufs.Add(GameDataTests.Gb(""));
+        announce.szBufs.Add(GameDataTests.Gb(" 今晚攻城\n"));
+        FromCore(CppMsgId._CppMsg_GameServer_TALK, announce);
+        Assert.Equal("今晚攻城", view.legionPanelScript.bbContent.text);
+
         CppMsgSyndicate name = new CppMsgSyndicate();
         name.usAction = 14;
         name.szBufs.Add(GameDataTests.Gb("青云盟"));
@@ -240,5 +262,15 @@ public class SocialTests
         Assert.Equal("50级", first.levelText.text);
         Assert.Equal("盟主", first.rankText.text);
         Assert.Equal("900战力", first.bpText.text);
+
+        // The tabs switch between the friend lists and the legion.
+        view.buttonsCtrler.buttonImages = new[] { new GameObject("tab0").AddComponent<UnityEngine.UI.Image>(), new GameObject("tab1").AddComponent<UnityEngine.UI.Image>() };
+        view.buttonsCtrler.SelectLegionButton();
+        Assert.True(view.legionPanel.activeSelf);
+        Assert.False(view.friendListPanel.activeSelf);
+        Assert.True(view.buttonsCtrler.buttonImages[1].gameObject.activeSelf);
+        view.buttonsCtrler.SelectFriendsButton();
+        Assert.True(view.friendListPanel.activeSelf);
+        Assert.False(view.buttonsCtrler.buttonImages[1].gameObject.activeSelf);
     }
 }
