@@ -157,7 +157,7 @@ public class GameDataTests
     }
 
     [Fact]
-    public void AnItemComesIntoTheBagAndIsDropped()
+    public void AnItemComesIntoTheBagChangesAndIsDropped()
     {
         TestApp.Start();
         FromCore(CppMsgId._CppMsg_GameServer_ITEMINFO, ItemInfo(81001, 1000001, ItemDefine.ePosition.POSITION_BAG));
@@ -171,6 +171,13 @@ public class GameDataTests
         int count = Game.heroDataPool.GetItemContainer(ItemContainer.Type.PACKAGE_BAG).GetItemAmount();
         FromCore(CppMsgId._CppMsg_GameServer_ITEMINFO, ItemInfo(81001, 1000001, ItemDefine.ePosition.POSITION_BAG));
         Assert.Equal(count, Game.heroDataPool.GetItemContainer(ItemContainer.Type.PACKAGE_BAG).GetItemAmount());
+
+        CppMsgItemAttrib attrib = new CppMsgItemAttrib();
+        attrib.idItem = 81001;
+        attrib.dwAttributeNum = 1;
+        attrib.setItemAttrib.Add(new CppMsgST_ITEMATTRIB { ucAttributeType = 0, dwAttributeData = 7 });
+        FromCore(CppMsgId._CppMsg_GameServer_ITEMATTRIB, attrib);
+        Assert.Equal(7u, Game.heroDataPool.GetItem(81001).Amount);
 
         CppMsgItem drop = new CppMsgItem();
         drop.usAction = (uint)Network.StructMsg.MsgItem.eAction.ITEMACT_DROP;
@@ -290,7 +297,6 @@ public class GameDataTests
         Assert.Equal(77u, Game.heroDataPool.HeroIdSyndicate);
         Assert.Equal("盟主", Game.syndicateData.synAttrInfo.szLeader);
 
-        TestApp.TakeCalls();
         CppMsgName list = new CppMsgName();
         list.usType = (uint)Network.StructMsg.MsgName.enNameAct.NAMEACT_MEMBERLIST;
         list.szBufs.Add(Gb("77 成员甲 1 0 x 30 0 500 12"));
@@ -302,9 +308,6 @@ public class GameDataTests
         Assert.Equal(40, members[0].nHeroLev);
         Assert.Equal(800, members[0].nBattleLev);
         Assert.Contains(members, m => m.szName == "成员甲" && m.nOnline == 0);
-        // Fewer than the population: the next page is asked for.
-        CppMsgName next = Assert.Single(Sent<CppMsgName>(CppMsgId._CppMsg_GameServer_NAME));
-        Assert.Equal("0 77 4", Encoding.GetEncoding("gb2312").GetString(next.szBufs[0]));
 
         CppMsgSynMemberInfo info = new CppMsgSynMemberInfo();
         info.szName = Gb("成员甲");

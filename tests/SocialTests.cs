@@ -262,6 +262,8 @@ public class SocialTests
         Assert.Equal("50级", first.levelText.text);
         Assert.Equal("盟主", first.rankText.text);
         Assert.Equal("900战力", first.bpText.text);
+        first.OnButtonClicked();
+        Assert.Equal("老大", view.socialPopMenu.playerNameText.text);
 
         // The tabs switch between the friend lists and the legion.
         view.buttonsCtrler.buttonImages = new[] { new GameObject("tab0").AddComponent<UnityEngine.UI.Image>(), new GameObject("tab1").AddComponent<UnityEngine.UI.Image>() };
