@@ -172,6 +172,12 @@ public class GameDataTests
         FromCore(CppMsgId._CppMsg_GameServer_ITEMINFO, ItemInfo(81001, 1000001, ItemDefine.ePosition.POSITION_BAG));
         Assert.Equal(count, Game.heroDataPool.GetItemContainer(ItemContainer.Type.PACKAGE_BAG).GetItemAmount());
 
+        CppMsgItemInfo update = ItemInfo(81001, 1000001, ItemDefine.ePosition.POSITION_BAG);
+        update.ucAction = (uint)Network.StructMsg.MsgItemInfo.eItemInfoAction.ITEMINFO_UPDATE;
+        update.usAmount = 9;
+        FromCore(CppMsgId._CppMsg_GameServer_ITEMINFO, update);
+        Assert.Equal(9u, Game.heroDataPool.GetItem(81001).Amount);
+
         CppMsgItemAttrib attrib = new CppMsgItemAttrib();
         attrib.idItem = 81001;
         attrib.dwAttributeNum = 1;
@@ -337,6 +343,22 @@ public class GameDataTests
         FromCore(CppMsgId._CppMsg_GameServer_EUDEMONATTRIB, attrib);
         Assert.Equal(25u, pet.GetMonsterLev());
         Assert.Equal(300u, pet.GetMonsterLife());
+
+        // A pet storage list fills the storage of the NPC it names; a check-out reply removes it.
+        CppMsgEudPackage storage = new CppMsgEudPackage();
+        storage.ucAction = (uint)Network.StructMsg.MsgEudPackage.actionType.MSGEUDPACKAGE_QUERYLIST;
+        storage.ucType = (uint)Network.StructMsg.MsgEudPackage.type.MSGPACKAGE_TYPE_EUDEMON_STORAGE;
+        storage.id = 9;
+        storage.setEudInfo.Add(new CppMsgEudInfo_ST { idItem = 82002, idItemType = 771520, ucLevel = 12, szName = Gb("大狐") });
+        FromCore(CppMsgId._CppMsg_GameServer_EUDPACKAGE, storage);
+        Item stored = Game.heroDataPool.GetEudItemContainer(9).GetItemById(82002);
+        Assert.Equal("大狐", stored.MonsterName);
+        Assert.Equal(12u, stored.GetMonsterLev());
+        storage.ucAction = (uint)Network.StructMsg.MsgEudPackage.actionType.MSGEUDPACKAGE_CHECKOUT;
+        storage.idItem = 82002;
+        storage.setEudInfo.Clear();
+        FromCore(CppMsgId._CppMsg_GameServer_EUDPACKAGE, storage);
+        Assert.Null(Game.heroDataPool.GetEudItemContainer(9).GetItemById(82002));
     }
 
     [Fact]
