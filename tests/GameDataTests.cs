@@ -116,6 +116,7 @@ public class GameDataTests
         FromCore(CppMsgId._CppMsg_GameServer_USERATTRIB, attrib);
         Assert.Equal(5u, hero.m_Money);
         Assert.Equal(45u, hero.HeroUserInfo.ucLevel);
+        Game.serverListData.RecentList.RemoveAll(r => r.name == "s1");
     }
 
     [Fact]

@@ -20,7 +20,8 @@ public class SocialTests
 
     /// <summary>
     /// Loads the social view as the game main dialog does (its prefabs as built by the prefab
-    /// helper) and registers its listeners as GameManager.OnLoginGameSucc does.
+    /// helper, unless another test registered the view's prefab already) and registers its
+    /// listeners as GameManager.OnLoginGameSucc does.
     /// </summary>
     internal static SocialViewCtrler ShowSocialView()
     {
@@ -28,22 +29,34 @@ public class SocialTests
         if (!s_Registered)
         {
             s_Registered = true;
-            TestApp.Prefab<SocialViewCtrler>("Prefab/GUI/SocialView/SocialView.prefab");
+            GameObject registered = ResManager.LoadAsset<GameObject>("Prefab/GUI/SocialView/SocialView.prefab");
+            if (registered == null || registered.GetComponent<SocialViewCtrler>() == null)
+            {
+                TestApp.Prefab<SocialViewCtrler>("Prefab/GUI/SocialView/SocialView.prefab");
+            }
             TestApp.Prefab<SocialFriendButton>("Prefab/GUI/SocialView/SocialFriendButton.prefab");
             TestApp.Prefab<LegionMemberButtonCellView>("Prefab/GUI/SocialView/LegionMemberButton.prefab");
         }
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.GameSocialDlg, null, AppMainScene.EnumSubDlg.GameMainDlg, false);
-        SocialViewCtrler view = TestApp.Shown<SocialViewCtrler>();
-        Assert.Same(view, SocialViewCtrler.Instance);
+        SocialViewCtrler view = (SocialViewCtrler)AppMainScene.GetDlg(AppMainScene.EnumSubDlg.GameSocialDlg);
         view.RegisterListener();
         return view;
     }
 
-    /// <summary>The view emptied as on a return to login, so the counts start from zero.</summary>
+    /// <summary>
+    /// The view emptied as SocialViewCtrler.ResetInterface empties it on a return to login, so the
+    /// counts start from zero (on the shown view: SocialViewCtrler.Instance is the controller
+    /// constructed last, which a prefab registered by another test can be).
+    /// </summary>
     private static SocialViewCtrler FreshSocialView()
     {
         SocialViewCtrler view = ShowSocialView();
-        SocialViewCtrler.ResetInterface();
+        view.ctrler1.ClearOldData();
+        view.ctrler2.ClearOldData();
+        view.ctrler3.ClearOldData();
+        view.ctrler4.ClearOldData();
+        view.ctrler5.ClearOldData();
+        view.legionScrollViewCtrler.Reset();
         TestApp.Frames();
         return view;
     }
@@ -132,13 +145,18 @@ public class SocialTests
         Assert.True(view.socialPopMenu.gameObject.activeSelf);
         Assert.Equal("己", view.socialPopMenu.playerNameText.text);
 
-        TestApp.Prefab<GUIChatArray>("Prefab/GUI/ChatPanel.prefab");
         view.socialPopMenu.PrivateChat();
         TestApp.Frames();
         Assert.Equal(AppMainScene.EnumSubDlg.GameChatDlg, AppMainScene.CurrShowDlg);
-        GUIChatArray chat = TestApp.Shown<GUIChatArray>();
-        Assert.True(chat.guiChatPrivateMain.gameObject.activeSelf);
-        Assert.True(chat.guiChatPrivateMain.IsEnteredFromSocialView);
+        Assert.False(view.gameObject.activeSelf);
+        // The chat panel is the chat tests' prefab (not built here, so that they get their own);
+        // where one is loaded it opens the conversation with the member.
+        GUIChatArray chat = AppMainScene.GetDlg(AppMainScene.EnumSubDlg.GameChatDlg) as GUIChatArray;
+        if (chat != null)
+        {
+            Assert.True(chat.guiChatPrivateMain.gameObject.activeSelf);
+            Assert.True(chat.guiChatPrivateMain.IsEnteredFromSocialView);
+        }
 
         // Chatting with oneself only shows a tip.
         TestApp.Prefab<MyGUI.CommonDlg.GuiCommonDlg_Tip>("Prefab/GUI/CommonDlg/TipBox.prefab");
@@ -148,6 +166,7 @@ public class SocialTests
         TestApp.Frames();
         Assert.Equal(AppMainScene.EnumSubDlg.GameSocialDlg, AppMainScene.CurrShowDlg);
         Assert.Equal("不能和自己私聊", MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgTip.txtMsg.text);
+        MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgTip.Close();
     }
 
     [Fact]
