@@ -120,9 +120,10 @@ public class GameDataTests
     }
 
     [Fact]
-    public void ARoleSelectListIsAnsweredWithTheHerosAccount()
+    public void ARoleSelectListIsAnsweredWithTheHerosAccountAndAResumeTellsOfNoRole()
     {
         TestApp.Start();
+        TestApp.Prefab<MyGUI.CommonDlg.GuiCommonDlg_Wait>("Prefab/GUI/CommonDlg/Waiting.prefab");
         Game.heroDataPool.HeroAccountId = 4321;
         TestApp.TakeCalls();
         CppMsgName names = new CppMsgName();
@@ -131,6 +132,16 @@ public class GameDataTests
         CppMsgRoleSelect select = Assert.Single(Sent<CppMsgRoleSelect>(CppMsgId._CppMsg_GameServer_ROLE_SELECT));
         Assert.Equal(4321u, select.idAccount);
         Assert.Equal(4321u, select.idAuthoAccount);
+
+        // A role resume (no role on that server) closes the wait and tells so.
+        TestApp.Prefab<MyGUI.CommonDlg.GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
+        MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgWait.ShowMsg("", "", null, 20f, 1f);
+        FromCore(CppMsgId._CppMsg_GameServer_ROLE_RESUME, new CppMsgResumePlayer());
+        Assert.False(MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgWait.gameObject.activeSelf);
+        MyGUI.CommonDlg.GuiCommonDlg_Ok ok = MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgOk;
+        Assert.True(ok.gameObject.activeSelf);
+        Assert.Equal(Singleton<GameContents>.Instance.strDefConfig.GetStrById(10170), ok.txtMsg.text);
+        ok.OnBtnOkClick();
     }
 
     [Fact]
