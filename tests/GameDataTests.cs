@@ -1,9 +1,10 @@
 using System.Collections.Generic;
 using System.Text;
-using AppLogic;
 using CppInterface;
 using CppMsg;
 using GameLogic.LogicObj;
+using MyGUI.CommonDlg;
+using Network.StructMsg;
 using UnityEngine;
 using Xunit;
 
@@ -56,7 +57,7 @@ public class GameDataTests
     private static CppMsgItemInfo ItemInfo(uint id, uint type, ItemDefine.ePosition position)
     {
         CppMsgItemInfo msg = new CppMsgItemInfo();
-        msg.ucAction = (uint)Network.StructMsg.MsgItemInfo.eItemInfoAction.ITEMINFO_ADDITEM;
+        msg.ucAction = (uint)MsgItemInfo.eItemInfoAction.ITEMINFO_ADDITEM;
         msg.id = id;
         msg.dwType = type;
         msg.ucPosition = (uint)position;
@@ -68,17 +69,13 @@ public class GameDataTests
     public void UserInfoFillsTheHeroDataAndEntersTheMap()
     {
         SocialTests.ShowSocialView();
-        TestApp.Prefab<MyGUI.CommonDlg.GuiCommonDlg_Wait>("Prefab/GUI/CommonDlg/Waiting.prefab");
+        TestApp.Prefab<GuiCommonDlg_Wait>("Prefab/GUI/CommonDlg/Waiting.prefab");
         Game.lastServerScrollerData = new ServerScrollerData { name = "s1", showname = "一区", versionID = 1 };
         TestApp.TakeCalls();
 
-        CppMsgUserInfo info = new CppMsgUserInfo();
-        info.id = 70001;
+        CppMsgUserInfo info = new CppMsgUserInfo { id = 70001, dwMoney = 1200, ucOpenUserPackageSize = 30, ucGodLevel = 2 };
         info.szBufss.Add(Gb("英雄"));
         info.szBufss.Add(Gb("伴侣"));
-        info.dwMoney = 1200;
-        info.ucOpenUserPackageSize = 30;
-        info.ucGodLevel = 2;
         FromCore(CppMsgId._CppMsg_GameServer_USERINFO, info);
 
         HeroData hero = Game.heroDataPool;
@@ -91,28 +88,24 @@ public class GameDataTests
         Assert.True(Game.OnLineState);
         List<NativeCoreStub.Call> calls = TestApp.TakeCalls();
         CppMsgMsgAction enter = TestApp.Deserialize<CppMsgMsgAction>(calls.Find(c => c.MsgType == (short)CppMsgId._CppMsg_GameServer_ACTION).Data);
-        Assert.Equal((uint)Network.StructMsg.MsgAction.actionType.actionEnterMap, enter.usAction);
+        Assert.Equal((uint)MsgAction.actionType.actionEnterMap, enter.usAction);
         Assert.Equal(70001u, enter.idUser);
 
         // The server time asked for at login gives the clock offset.
         Assert.Contains(calls, c => c.MsgType == (short)CppMsgId._CppMsg_GameServer_SERVERINFO);
-        CppMsgServerInfo time = new CppMsgServerInfo();
-        time.dwServerSystemTime = (int)Base.TimeStamp.GetUtcNowTimeStampLong() - 100;
-        time.dwServerTimeZone = 8;
+        CppMsgServerInfo time = new CppMsgServerInfo { dwServerSystemTime = (int)Base.TimeStamp.GetUtcNowTimeStampLong() - 100, dwServerTimeZone = 8 };
         FromCore(CppMsgId._CppMsg_GameServer_SERVERINFO, time);
         Assert.InRange(hero.GetSystemTimeOff(false), 99, 102);
         Assert.Equal(8, hero.ServerZone);
 
         // Attribute changes apply to the hero only.
-        CppMsgUserAttrib attrib = new CppMsgUserAttrib();
-        attrib.idUser = 70002;
-        attrib.dwAttributeNum = 1;
-        attrib.aUserAttrib.Add(new CppMsgST_UserAttribStruct { dwType = (uint)Network.StructMsg.MsgUserAttrib.eUSERATTRIB._USERATTRIB_MONEY, dwData = 5 });
+        CppMsgUserAttrib attrib = new CppMsgUserAttrib { idUser = 70002, dwAttributeNum = 1 };
+        attrib.aUserAttrib.Add(new CppMsgST_UserAttribStruct { dwType = (uint)MsgUserAttrib.eUSERATTRIB._USERATTRIB_MONEY, dwData = 5 });
         FromCore(CppMsgId._CppMsg_GameServer_USERATTRIB, attrib);
         Assert.Equal(1200u, hero.m_Money);
         attrib.idUser = 70001;
         attrib.dwAttributeNum = 2;
-        attrib.aUserAttrib.Add(new CppMsgST_UserAttribStruct { dwType = (uint)Network.StructMsg.MsgUserAttrib.eUSERATTRIB._USERATTRIB_LEV, dwData = 45 });
+        attrib.aUserAttrib.Add(new CppMsgST_UserAttribStruct { dwType = (uint)MsgUserAttrib.eUSERATTRIB._USERATTRIB_LEV, dwData = 45 });
         FromCore(CppMsgId._CppMsg_GameServer_USERATTRIB, attrib);
         Assert.Equal(5u, hero.m_Money);
         Assert.Equal(45u, hero.HeroUserInfo.ucLevel);
@@ -123,22 +116,21 @@ public class GameDataTests
     public void ARoleSelectListIsAnsweredWithTheHerosAccountAndAResumeTellsOfNoRole()
     {
         TestApp.Start();
-        TestApp.Prefab<MyGUI.CommonDlg.GuiCommonDlg_Wait>("Prefab/GUI/CommonDlg/Waiting.prefab");
+        TestApp.Prefab<GuiCommonDlg_Wait>("Prefab/GUI/CommonDlg/Waiting.prefab");
         Game.heroDataPool.HeroAccountId = 4321;
         TestApp.TakeCalls();
-        CppMsgName names = new CppMsgName();
-        names.usType = (uint)Network.StructMsg.MsgName.enNameAct.NAMEACT_ROLE_SELECTLIST;
+        CppMsgName names = new CppMsgName { usType = (uint)MsgName.enNameAct.NAMEACT_ROLE_SELECTLIST };
         FromCore(CppMsgId._CppMsg_GameServer_NAME, names);
         CppMsgRoleSelect select = Assert.Single(Sent<CppMsgRoleSelect>(CppMsgId._CppMsg_GameServer_ROLE_SELECT));
         Assert.Equal(4321u, select.idAccount);
         Assert.Equal(4321u, select.idAuthoAccount);
 
         // A role resume (no role on that server) closes the wait and tells so.
-        TestApp.Prefab<MyGUI.CommonDlg.GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
-        MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgWait.ShowMsg("", "", null, 20f, 1f);
+        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
+        GuiCommonDlg.Instance.dlgWait.ShowMsg("", "", null, 20f, 1f);
         FromCore(CppMsgId._CppMsg_GameServer_ROLE_RESUME, new CppMsgResumePlayer());
-        Assert.False(MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgWait.gameObject.activeSelf);
-        MyGUI.CommonDlg.GuiCommonDlg_Ok ok = MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgOk;
+        Assert.False(GuiCommonDlg.Instance.dlgWait.gameObject.activeSelf);
+        GuiCommonDlg_Ok ok = GuiCommonDlg.Instance.dlgOk;
         Assert.True(ok.gameObject.activeSelf);
         Assert.Equal(Singleton<GameContents>.Instance.strDefConfig.GetStrById(10170), ok.txtMsg.text);
         ok.OnBtnOkClick();
@@ -149,11 +141,8 @@ public class GameDataTests
     {
         TestApp.Start();
         ItemContainer storage = Game.heroDataPool.GetItemContainer(ItemContainer.Type.PACKAGE_STORAGE);
-        CppMsgPackage package = new CppMsgPackage();
-        package.ucAction = 0;
-        package.ucType = 10;
-        package.dwData = 60;
-        package.usItemAmount = 2;
+        // Action 0 is the full list, type 10 the storage.
+        CppMsgPackage package = new CppMsgPackage { ucAction = 0, ucType = 10, dwData = 60, usItemAmount = 2 };
         package.setItemInfo.Add(new CppMsgST_MsgPackageItemInfo { idItem = 83001, idItemType = 1000001, usAmount = 3 });
         package.setItemInfo.Add(new CppMsgST_MsgPackageItemInfo { idItem = 83002, idItemType = 1000001, usAmount = 4 });
         FromCore(CppMsgId._CppMsg_GameServer_PACKAGE, package);
@@ -185,22 +174,17 @@ public class GameDataTests
         Assert.Equal(count, Game.heroDataPool.GetItemContainer(ItemContainer.Type.PACKAGE_BAG).GetItemAmount());
 
         CppMsgItemInfo update = ItemInfo(81001, 1000001, ItemDefine.ePosition.POSITION_BAG);
-        update.ucAction = (uint)Network.StructMsg.MsgItemInfo.eItemInfoAction.ITEMINFO_UPDATE;
+        update.ucAction = (uint)MsgItemInfo.eItemInfoAction.ITEMINFO_UPDATE;
         update.usAmount = 9;
         FromCore(CppMsgId._CppMsg_GameServer_ITEMINFO, update);
         Assert.Equal(9u, Game.heroDataPool.GetItem(81001).Amount);
 
-        CppMsgItemAttrib attrib = new CppMsgItemAttrib();
-        attrib.idItem = 81001;
-        attrib.dwAttributeNum = 1;
+        CppMsgItemAttrib attrib = new CppMsgItemAttrib { idItem = 81001, dwAttributeNum = 1 };
         attrib.setItemAttrib.Add(new CppMsgST_ITEMATTRIB { ucAttributeType = 0, dwAttributeData = 7 });
         FromCore(CppMsgId._CppMsg_GameServer_ITEMATTRIB, attrib);
         Assert.Equal(7u, Game.heroDataPool.GetItem(81001).Amount);
 
-        CppMsgItem drop = new CppMsgItem();
-        drop.usAction = (uint)Network.StructMsg.MsgItem.eAction.ITEMACT_DROP;
-        drop.id = 81001;
-        FromCore(CppMsgId._CppMsg_GameServer_ITEM, drop);
+        FromCore(CppMsgId._CppMsg_GameServer_ITEM, new CppMsgItem { usAction = (uint)MsgItem.eAction.ITEMACT_DROP, id = 81001 });
         Assert.Null(Game.heroDataPool.GetItem(81001));
     }
 
@@ -256,9 +240,7 @@ public class GameDataTests
     public void SchoolMembersPartnersContactsAndEnemiesFillTheirLists()
     {
         TestApp.Start();
-        CppMsgSchoolMember school = new CppMsgSchoolMember();
-        school.ucAction = 2;
-        school.ucAmount = 1;
+        CppMsgSchoolMember school = new CppMsgSchoolMember { ucAction = 2, ucAmount = 1 };
         school.setMembers.Add(new CppMsgST_MEMBERINFO { idMember = 91001, szName = Gb("同门"), ucStatus = 1, bBox = 1 });
         FromCore(CppMsgId._CppMsg_GameServer_MESSAGESCHOOLMEMBER, school);
         SchoolMember member = Game.memberData.MemberList.Find(m => m.id == 91001);
@@ -269,28 +251,25 @@ public class GameDataTests
         FromCore(CppMsgId._CppMsg_GameServer_MESSAGESCHOOLMEMBER, school);
         Assert.Equal(0, member.ucStatus);
 
-        CppMsgPartner partner = new CppMsgPartner();
-        partner.usAction = (uint)Network.StructMsg.MsgPartner.actionType.actionQueryPartnerData;
+        CppMsgPartner partner = new CppMsgPartner { usAction = (uint)MsgPartner.actionType.actionQueryPartnerData };
         partner.infoPartner = new CppMsgPartnerInfo_t { idUser = 91002, szName = Gb("伙伴"), bOnline = 1 };
         FromCore(CppMsgId._CppMsg_GameServer_PARTNER, partner);
         Partner p = Game.partnerData.PartnerList.Find(x => x.idUser == 91002);
         Assert.Equal("伙伴", p.szName);
         Assert.True(p.bOnline);
-        partner.usAction = (uint)Network.StructMsg.MsgPartner.actionType.actionPartnerOffline;
+        partner.usAction = (uint)MsgPartner.actionType.actionPartnerOffline;
         partner.infoPartner.bOnline = 0;
         FromCore(CppMsgId._CppMsg_GameServer_PARTNER, partner);
         Assert.False(p.bOnline);
 
-        CppMsgName contacts = new CppMsgName();
-        contacts.usType = (uint)Network.StructMsg.MsgName.enNameAct.NAMEACT_CONTACTPERSON_LIST;
+        CppMsgName contacts = new CppMsgName { usType = (uint)MsgName.enNameAct.NAMEACT_CONTACTPERSON_LIST };
         contacts.szBufs.Add(Gb("1 联系人 91003 0 1"));
         FromCore(CppMsgId._CppMsg_GameServer_NAME, contacts);
         Contact contact = Game.contactData.ContactList.Find(c => c.id == 91003);
         Assert.Equal("联系人", contact.szName);
         Assert.True(contact.bOnline);
         Assert.Equal(1u, contact.isPhone);
-        CppMsgName offline = new CppMsgName();
-        offline.usType = (uint)Network.StructMsg.MsgName.enNameAct.NAMEACT_CONTACTPERSON_ONLINEORNOT;
+        CppMsgName offline = new CppMsgName { usType = (uint)MsgName.enNameAct.NAMEACT_CONTACTPERSON_ONLINEORNOT };
         offline.szBufs.Add(Gb("91003 0"));
         FromCore(CppMsgId._CppMsg_GameServer_NAME, offline);
         Assert.False(contact.bOnline);
@@ -307,16 +286,12 @@ public class GameDataTests
     public void TheSyndicateAndItsMembersAreKept()
     {
         TestApp.Start();
-        CppMsgSyndicateAttributeInfo syn = new CppMsgSyndicateAttributeInfo();
-        syn.idSyndicate = 77;
-        syn.dwSyndicatePopulation = 3;
-        syn.szLeader = Gb("盟主");
+        CppMsgSyndicateAttributeInfo syn = new CppMsgSyndicateAttributeInfo { idSyndicate = 77, dwSyndicatePopulation = 3, szLeader = Gb("盟主") };
         FromCore(CppMsgId._CppMsg_GameServer_SYNATTRINFO, syn);
         Assert.Equal(77u, Game.heroDataPool.HeroIdSyndicate);
         Assert.Equal("盟主", Game.syndicateData.synAttrInfo.szLeader);
 
-        CppMsgName list = new CppMsgName();
-        list.usType = (uint)Network.StructMsg.MsgName.enNameAct.NAMEACT_MEMBERLIST;
+        CppMsgName list = new CppMsgName { usType = (uint)MsgName.enNameAct.NAMEACT_MEMBERLIST };
         list.szBufs.Add(Gb("77 成员甲 1 0 x 30 0 500 12"));
         list.szBufs.Add(Gb("77 成员乙 2 1 x 40 1 800 20"));
         FromCore(CppMsgId._CppMsg_GameServer_NAME, list);
@@ -327,11 +302,7 @@ public class GameDataTests
         Assert.Equal(800, members[0].nBattleLev);
         Assert.Contains(members, m => m.szName == "成员甲" && m.nOnline == 0);
 
-        CppMsgSynMemberInfo info = new CppMsgSynMemberInfo();
-        info.szName = Gb("成员甲");
-        info.dwLookFace = 9;
-        info.ucLevel = 30;
-        FromCore(CppMsgId._CppMsg_GameServer_SYNMEMBERINFO, info);
+        FromCore(CppMsgId._CppMsg_GameServer_SYNMEMBERINFO, new CppMsgSynMemberInfo { szName = Gb("成员甲"), dwLookFace = 9, ucLevel = 30 });
         Assert.Equal(9u, members.Find(m => m.szName == "成员甲").memberInfo.dwLookFace);
     }
 
@@ -346,10 +317,8 @@ public class GameDataTests
         Assert.Equal(ItemContainer.Type.PACKAGE_PET, pet.GetPackageType());
         Assert.Equal("小狐", pet.MonsterName);
 
-        CppMsgEudemonAttrib attrib = new CppMsgEudemonAttrib();
-        attrib.idUser = 1;
-        attrib.idEudemon = 82001;
-        attrib.dwAttributeNum = 2;
+        // idUser 1 is the query for the hero's own pets.
+        CppMsgEudemonAttrib attrib = new CppMsgEudemonAttrib { idUser = 1, idEudemon = 82001, dwAttributeNum = 2 };
         attrib.setEudemonAttrib.Add(new CppMsgST_EudemonAttribInfo { dwType = 10, dwData = 25 });
         attrib.setEudemonAttrib.Add(new CppMsgST_EudemonAttribInfo { dwType = 6, dwData = 300 });
         FromCore(CppMsgId._CppMsg_GameServer_EUDEMONATTRIB, attrib);
@@ -357,16 +326,13 @@ public class GameDataTests
         Assert.Equal(300u, pet.GetMonsterLife());
 
         // A pet storage list fills the storage of the NPC it names; a check-out reply removes it.
-        CppMsgEudPackage storage = new CppMsgEudPackage();
-        storage.ucAction = (uint)Network.StructMsg.MsgEudPackage.actionType.MSGEUDPACKAGE_QUERYLIST;
-        storage.ucType = (uint)Network.StructMsg.MsgEudPackage.type.MSGPACKAGE_TYPE_EUDEMON_STORAGE;
-        storage.id = 9;
+        CppMsgEudPackage storage = new CppMsgEudPackage { ucAction = (uint)MsgEudPackage.actionType.MSGEUDPACKAGE_QUERYLIST, ucType = (uint)MsgEudPackage.type.MSGPACKAGE_TYPE_EUDEMON_STORAGE, id = 9 };
         storage.setEudInfo.Add(new CppMsgEudInfo_ST { idItem = 82002, idItemType = 771520, ucLevel = 12, szName = Gb("大狐") });
         FromCore(CppMsgId._CppMsg_GameServer_EUDPACKAGE, storage);
         Item stored = Game.heroDataPool.GetEudItemContainer(9).GetItemById(82002);
         Assert.Equal("大狐", stored.MonsterName);
         Assert.Equal(12u, stored.GetMonsterLev());
-        storage.ucAction = (uint)Network.StructMsg.MsgEudPackage.actionType.MSGEUDPACKAGE_CHECKOUT;
+        storage.ucAction = (uint)MsgEudPackage.actionType.MSGEUDPACKAGE_CHECKOUT;
         storage.idItem = 82002;
         storage.setEudInfo.Clear();
         FromCore(CppMsgId._CppMsg_GameServer_EUDPACKAGE, storage);
@@ -378,13 +344,9 @@ public class GameDataTests
     {
         TestApp.Start();
         Game.heroDataPool.HeroName = "英雄";
-        CppMsgTalk talk = new CppMsgTalk();
-        talk.unTxtAttribute = 2001;
-        talk.dwTime = 1700000000;
-        talk.szBufs.Add(Gb("说话人"));
-        talk.szBufs.Add(Gb("英雄"));
-        talk.szBufs.Add(Gb(""));
-        talk.szBufs.Add(Gb("你好"));
+        CppMsgTalk talk = new CppMsgTalk { unTxtAttribute = 2001, dwTime = 1700000000 };
+        foreach (string text in new[] { "说话人", "英雄", "", "你好" })
+            talk.szBufs.Add(Gb(text));
         FromCore(CppMsgId._CppMsg_GameServer_TALK, talk);
 
         List<ChatHistoryItem> record = GameDataPool.Instance.chatHistory.GetPrivateRecordByPlayerName("说话人");

@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using AppLogic;
 using CppInterface;
 using CppMsg;
+using MyGUI.CommonDlg;
+using Network.StructMsg;
 using UnityEngine;
 using Xunit;
 
@@ -159,14 +161,14 @@ public class SocialTests
         }
 
         // Chatting with oneself only shows a tip.
-        TestApp.Prefab<MyGUI.CommonDlg.GuiCommonDlg_Tip>("Prefab/GUI/CommonDlg/TipBox.prefab");
+        TestApp.Prefab<GuiCommonDlg_Tip>("Prefab/GUI/CommonDlg/TipBox.prefab");
         ShowSocialView();
         view.socialPopMenu.Show(Vector3.zero, "英雄");
         view.socialPopMenu.PrivateChat();
         TestApp.Frames();
         Assert.Equal(AppMainScene.EnumSubDlg.GameSocialDlg, AppMainScene.CurrShowDlg);
-        Assert.Equal("不能和自己私聊", MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgTip.txtMsg.text);
-        MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgTip.Close();
+        Assert.Equal("不能和自己私聊", GuiCommonDlg.Instance.dlgTip.txtMsg.text);
+        GuiCommonDlg.Instance.dlgTip.Close();
     }
 
     [Fact]
@@ -182,24 +184,24 @@ public class SocialTests
         Assert.Equal("1/2", Counts(view.ctrler2));
 
         CppMsgPartner partner = new CppMsgPartner();
-        partner.usAction = (uint)Network.StructMsg.MsgPartner.actionType.actionQueryPartnerData;
+        partner.usAction = (uint)MsgPartner.actionType.actionQueryPartnerData;
         partner.infoPartner = new CppMsgPartnerInfo_t { idUser = 96003, szName = GameDataTests.Gb("搭档"), bOnline = 1 };
         FromCore(CppMsgId._CppMsg_GameServer_PARTNER, partner);
         partner.infoPartner = new CppMsgPartnerInfo_t { idUser = 96004, szName = GameDataTests.Gb("搭档二") };
         FromCore(CppMsgId._CppMsg_GameServer_PARTNER, partner);
         Assert.Equal("1/2", Counts(view.ctrler3));
-        partner.usAction = (uint)Network.StructMsg.MsgPartner.actionType.actionPartnerOnline;
+        partner.usAction = (uint)MsgPartner.actionType.actionPartnerOnline;
         partner.infoPartner.bOnline = 1;
         FromCore(CppMsgId._CppMsg_GameServer_PARTNER, partner);
         Assert.Equal("2/2", Counts(view.ctrler3));
 
         CppMsgName contacts = new CppMsgName();
-        contacts.usType = (uint)Network.StructMsg.MsgName.enNameAct.NAMEACT_CONTACTPERSON_LIST;
+        contacts.usType = (uint)MsgName.enNameAct.NAMEACT_CONTACTPERSON_LIST;
         contacts.szBufs.Add(GameDataTests.Gb("0 路人 96005 0"));
         FromCore(CppMsgId._CppMsg_GameServer_NAME, contacts);
         Assert.Equal("0/1", Counts(view.ctrler4));
         CppMsgName online = new CppMsgName();
-        online.usType = (uint)Network.StructMsg.MsgName.enNameAct.NAMEACT_CONTACTPERSON_ONLINEORNOT;
+        online.usType = (uint)MsgName.enNameAct.NAMEACT_CONTACTPERSON_ONLINEORNOT;
         online.szBufs.Add(GameDataTests.Gb("96005 1"));
         FromCore(CppMsgId._CppMsg_GameServer_NAME, online);
         Assert.Equal("1/1", Counts(view.ctrler4));
@@ -241,7 +243,7 @@ public class SocialTests
         }
         Assert.Equal(6u, nameQuery.usAction);
         Assert.Equal(88u, nameQuery.idTarget);
-        Assert.Equal((uint)Network.StructMsg.MsgName.enNameAct.NAMEACT_MEMBERLIST, listQuery.usType);
+        Assert.Equal((uint)MsgName.enNameAct.NAMEACT_MEMBERLIST, listQuery.usType);
 
         CppMsgSynProfferAttrib proffer = new CppMsgSynProfferAttrib();
         proffer.setProfferAttribs.Add(new CppMsgST_SYNPROFFERATTRIB { usAttributeType = 2, nAttributeData = 30 });
@@ -263,7 +265,7 @@ public class SocialTests
         Assert.Equal("青云盟", view.legionPanelScript.statTitle.text);
 
         CppMsgName list = new CppMsgName();
-        list.usType = (uint)Network.StructMsg.MsgName.enNameAct.NAMEACT_MEMBERLIST;
+        list.usType = (uint)MsgName.enNameAct.NAMEACT_MEMBERLIST;
         list.szBufs.Add(GameDataTests.Gb("88 老大 1 1 x 50 0 900 30"));
         list.szBufs.Add(GameDataTests.Gb("88 小弟 2 0 x 20 0 100 5"));
         FromCore(CppMsgId._CppMsg_GameServer_NAME, list);
