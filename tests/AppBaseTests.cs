@@ -73,3 +73,26 @@ public class AppBaseTests
         Assert.False(dlg.gameObject.activeInHierarchy);
     }
 }
+
+public class PlayerPrefsTests
+{
+    [Fact]
+    public void TheNativeCoreKeepsItsValuesInPlayerPrefsAndReadsThemBack()
+    {
+        TestApp.Start();
+        CppMsgKeyBytesPair save = new CppMsgKeyBytesPair();
+        save.strKey = "LastBox";
+        save.bytesValue = System.Text.Encoding.Unicode.GetBytes("盒子账号");
+        TestApp.FromCore(CppInterface.CppMsgId.SaveInfoToPlayerPrefs, save);
+        TestApp.FromCore(CppInterface.CppMsgId.GetInfoFromPlayerPrefs, TestApp.StrInfo("LastBox"));
+        TestApp.TakeCalls();
+        TestApp.Frames();
+
+        Assert.Equal("盒子账号", UnityEngine.PlayerPrefs.GetString("LastBox"));
+        Assert.Contains("LastBox\t", File.ReadAllText(Path.Combine(TestApp.PersistentPath, "PlayerPrefs.txt")));
+        NativeCoreStub.Call reply = TestApp.TakeCalls().Find(c => c.MsgType == (short)CppInterface.CppMsgId.PushInfoToCpp2);
+        CppMsgKeyBytesPair read = TestApp.Deserialize<CppMsgKeyBytesPair>(reply.Data);
+        Assert.Equal("LastBox", read.strKey);
+        Assert.Equal("盒子账号", System.Text.Encoding.Unicode.GetString(read.bytesValue));
+    }
+}

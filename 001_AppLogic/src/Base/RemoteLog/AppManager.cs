@@ -132,6 +132,7 @@ public class AppManager : Singleton<AppManager>
         MsgIntegral.RegisterHandler();
         MsgSyndicateInfo.RegisterHandler();
         MsgSynDeviceInfoHandler.RegisterHandler();
+        PlayerPreferenceData.Register();
     }
 
 	/// <summary>
