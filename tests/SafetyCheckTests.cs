@@ -46,8 +46,14 @@ public class SafetyCheckTests
         item.txtUnValidTip = Child<Text>(row);
         item.imgBg = Child<Image>(row);
 
+        // The address service's setting points at this machine; here at a free port.
+        System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+        free.Start();
+        int port = ((IPEndPoint)free.LocalEndpoint).Port;
+        free.Stop();
+        Singleton<GameContents>.Instance.commonConfig.commonConfigInfo["IpTranslateUrl"].strValue = "http://127.0.0.1:" + port + "/iptranslate?ip={0}";
         s_IpService = new HttpListener();
-        s_IpService.Prefixes.Add("http://127.0.0.1:18625/iptranslate/");
+        s_IpService.Prefixes.Add("http://127.0.0.1:" + port + "/iptranslate/");
         s_IpService.Start();
         Task.Run(async () =>
         {
