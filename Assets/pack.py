@@ -63,7 +63,7 @@ def zipped(entries):
 def main():
     assets = {}  # asset path under AB -> bytes
     for folder, _, files in os.walk(os.path.join(SRC, "AB")):
-        for name in sorted(files):
+        for name in sorted(files, key=lambda n: (n.count("."), n)):  # a table before its parts
             path = os.path.join(folder, name)
             rel = os.path.relpath(path, SRC).replace(os.sep, "/")
             if name.endswith(".tsv"):
