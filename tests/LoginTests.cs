@@ -21,8 +21,7 @@ public class LoginTests
     private static bool s_Prefabs;
 
     /// <summary>
-    /// The app with its dialogs' prefabs. AppMainDlg.prefab holds a component the
-    /// first commit lacks, so it is a plain window here.
+    /// The app with its dialogs' prefabs; the main dialog's is the one MainViewTests builds.
     /// </summary>
     private static void Start()
     {
@@ -32,7 +31,7 @@ public class LoginTests
             s_Prefabs = true;
             TestApp.Prefab<GuiAppLoginDlg2>("Prefab/GUI/AppMainScene/LoginDlg2.prefab");
             TestApp.Prefab<GuiAppLoginDlg>("Prefab/GUI/AppMainScene/LoginDlg.prefab");
-            TestApp.Prefab<GUIBaseWindow>("Prefab/GUI/AppMainScene/AppMainDlg.prefab");
+            MainViewTests.Prefabs();
             TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
             TestApp.Prefab<GuiCommonDlg_OkCancel>("Prefab/GUI/CommonDlg/MsgBox_OK_Cancel.prefab");
             TestApp.Prefab<GuiCommonDlg_Tip>("Prefab/GUI/CommonDlg/TipBox.prefab");
