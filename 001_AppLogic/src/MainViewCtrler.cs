@@ -27,7 +27,7 @@ public class MainViewCtrler : GUIBaseWindow
         MessageHelper.RemoveListener(MessageName.RefreshPegionPanelAtMainPanel, RefreshPegionPanel);
     }
 
-    public override void Init(CppMsg.CppMsgStrInfo initInfo = null, bool bIsReturn = false)
+    public override void Init(CppMsg.CppMsgStrInfo initInfo, bool bIsReturn)
     {
         if (m_GuiMainBottomPanel == null)
         {
