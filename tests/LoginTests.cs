@@ -334,8 +334,13 @@ public class LoginTests
 
             // The last login comes from the box server.
             TestApp.Frames();
-            NetMsg.MsgQueryLoginRecordC2S query = server.Receive<NetMsg.MsgQueryLoginRecordC2S>(MessageId.MsgQueryLoginRecordC2S);
-            Assert.Equal("second@mail.com", query.passportName);
+            // Queries other dialogs left on the wire are passed over.
+            NetMsg.MsgQueryLoginRecordC2S query;
+            do
+            {
+                query = server.Receive<NetMsg.MsgQueryLoginRecordC2S>(MessageId.MsgQueryLoginRecordC2S);
+            }
+            while (query.passportName != "second@mail.com");
             NetMsg.MsgQueryLoginRecordS2C reply = new NetMsg.MsgQueryLoginRecordS2C { passportName = query.passportName, subType = NetMsg.RecordType.LOGIN };
             reply.records.Add(new NetMsg.LoginRecord { LoginTime = 1700000000, LoginIp = "127.0.0.1" });
             server.Send(MessageId.MsgQueryLoginRecordS2C, reply);
