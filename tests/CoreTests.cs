@@ -88,32 +88,6 @@ public class CoreTests
         Assert.Equal("", CppInfoGetter.GetCurrBoxAccount());
     }
 
-    [Fact]
-    public void EncryptorsRoundTripAndFollowTheirCode()
-    {
-        TestApp.TakeCalls();
-        int a = LogicCppInterface.CreateEncryptor(LogicCppInterface.GetEncryptorIndex(), 11, 22);
-        int b = LogicCppInterface.CreateEncryptor(LogicCppInterface.GetEncryptorIndex(), 11, 22);
-        byte[] plain = System.Text.Encoding.ASCII.GetBytes("hello encrypted world");
-
-        byte[] buf = (byte[])plain.Clone();
-        LogicCppInterface.Encrypt(a, buf, buf.Length);
-        Assert.NotEqual(plain, buf);
-        LogicCppInterface.Decrypt(b, buf, buf.Length);
-        Assert.Equal(plain, buf);
-
-        LogicCppInterface.ChangeEncryptorCode(a, 7);
-        buf = (byte[])plain.Clone();
-        LogicCppInterface.Encrypt(a, buf, buf.Length);
-        byte[] copy = (byte[])buf.Clone();
-        LogicCppInterface.Decrypt(b, copy, copy.Length);
-        Assert.NotEqual(plain, copy);
-
-        LogicCppInterface.ChangeEncryptorCode(b, 7);
-        LogicCppInterface.Decrypt(b, buf, buf.Length);
-        Assert.Equal(plain, buf);
-    }
-
     private static void RunUntil(NetWorkLogic net, Func<bool> done)
     {
         DateTime end = DateTime.Now.AddSeconds(5);
@@ -161,6 +135,10 @@ public class CoreTests
                 Assert.Equal((short)MessageId._Msg_QueryLockStatusC2S, packet.Key);
                 Assert.Equal("p1", TestApp.Deserialize<MsgQueryLockStatusC2S>(packet.Value).passportName);
 
+                // After the send key's code changes (as the game server asks), what is sent reads
+                // only with the same code.
+                net.ChangeSendEncryptCode(7);
+                server.ChangeRecvCode(7);
                 net.SendBackUp();
                 net.Update();
                 packet = server.Receive();

@@ -38,6 +38,12 @@ public class TestServer : IDisposable
         LogicCppInterface.CreateEncryptor(m_Send, NetWorkLogic.EncryptKey1, NetWorkLogic.EncryptKey2);
     }
 
+    /// <summary>Follows the client's change of its send key's code.</summary>
+    public void ChangeRecvCode(uint code)
+    {
+        LogicCppInterface.ChangeEncryptorCode(m_Recv, code);
+    }
+
     public void Send(short id, byte[] body)
     {
         byte[] packet = new byte[body.Length + 4];
