@@ -9,8 +9,8 @@ A bundle is the engine stand-in's plain form: a zip of the bundle's assets by as
 under Package/AB is one asset in its own bundle, named as ResManager.PathToAssetBundleName names it;
 a table Package/AB/DataConfigs/<Name>.tsv becomes the protobuf asset DataConfigs/<Name>.bytes (its
 first line names each column "<field number>:<int|uint|bool|string>:<name>", every later line is a
-row of the table's `items`, field 1); <Name>.<part>.tsv files add their rows to the same table. Package/prefabs.txt lists prefab asset paths: prefabs are
-engine data, so each gets a bundle with a blank entry, and tests register the prefab itself.
+row of the table's `items`, field 1); <Name>.<part>.tsv files add their rows to the same table. A prefab
+(Package/AB/Prefab/...) is a text in the engine stand-in's own prefab form, shipped as it is.
 Files under Package/StreamingAssets (the debug server lists, read by path) are copied as they are.
 Usage: python3 Assets/pack.py  (run by the Player build)."""
 import hashlib, io, json, lzma, os, shutil, zipfile
@@ -72,8 +72,6 @@ def main():
             else:
                 with open(path, "rb") as f:
                     assets[rel] = f.read()
-    with open(os.path.join(SRC, "prefabs.txt"), encoding="utf-8") as f:
-        assets.update(("AB/" + l.strip(), b"") for l in f if l.strip())
 
     with open(os.path.join(SRC, "VersionInfo.txt"), encoding="utf-8") as f:
         bin_version, res_version = f.read().strip().split("\t")

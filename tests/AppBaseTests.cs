@@ -59,7 +59,6 @@ public class AppBaseTests
     public void ACommonDialogCallsBackWithTheButtonPressed()
     {
         TestApp.Start();
-        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
         List<GuiCommonDlg.EnumCommonDlgResult> results = new List<GuiCommonDlg.EnumCommonDlgResult>();
 
         GuiCommonDlg_Ok dlg = GuiCommonDlg.Instance.dlgOk;

@@ -16,7 +16,6 @@ public class ChatTests
     private static void LogIn()
     {
         TestApp.Start();
-        TestApp.Prefab<GuiCommonDlg_Wait>("Prefab/GUI/CommonDlg/Waiting.prefab");
         GameManager gm = Singleton<GameManager>.Instance;
         if (gm.lastServerScrollerData == null)
         {
@@ -65,63 +64,12 @@ public class ChatTests
         return Encoding.GetEncoding("GB2312").GetString(data);
     }
 
-    /// <summary>
-    /// The chat panel as its prefab is: the views point back at the panel, each list has its
-    /// content and viewport, and the rows are registered at their paths.
-    /// </summary>
+    /// <summary>The chat panel, shown as the game main view shows it.</summary>
     private static GUIChatArray ShowChat(params string[] options)
     {
-        GameObject prefab = TestApp.Prefab<GUIChatArray>("Prefab/GUI/ChatPanel.prefab");
-        GUIChatArray panel = prefab.GetComponent<GUIChatArray>();
-        GameObject world = new GameObject("worldView");
-        world.transform.SetParent(panel.guiChat.transform);
-        world.AddComponent<GUIChatWorldChannel>().contentScrollViewList = List(world);
-        GameObject players = new GameObject("privateView");
-        players.transform.SetParent(panel.guiChat.transform);
-        players.AddComponent<GUIChatPrivateChannelPlayerView>().contentScrollViewList = List(players);
-        foreach (MonoBehaviour view in prefab.GetComponentsInChildren<MonoBehaviour>(true))
-        {
-            foreach (System.Reflection.FieldInfo field in view.GetType().GetFields())
-            {
-                if (field.FieldType == typeof(GUIChatArray) && !ReferenceEquals(field.GetValue(view), panel))
-                {
-                    GUIChatArray blank = field.GetValue(view) as GUIChatArray;
-                    if (blank != null)
-                    {
-                        UnityEngine.Object.DestroyImmediate(blank.gameObject);
-                    }
-                    field.SetValue(view, panel);
-                }
-            }
-            ZenteTro zt = view as ZenteTro;
-            if (zt != null && zt.scrollRect.content == null)
-            {
-                zt.scrollRect.content = new GameObject("content").GetComponent<RectTransform>();
-                zt.scrollRect.content.SetParent(zt.transform);
-                zt.scrollRect.viewport = new GameObject("viewport").GetComponent<RectTransform>();
-                zt.scrollRect.viewport.SetParent(zt.transform);
-            }
-        }
-        TestApp.Prefab<ChatPrivateContentItem>("Prefab/GUI/Chat/PrivateContentItem.prefab");
-        TestApp.Prefab<ChatPrivateChannelPlayerItem>("Prefab/GUI/Chat/PrivateChannelPlayerItem.prefab");
-        TestApp.Prefab<ChatWorldChannelTextItem>("Prefab/GUI/Chat/WorldChannelContentItem.prefab");
-        ChatEmotionItem emotion = TestApp.Prefab<ChatEmotionItem>("Prefab/GUI/Chat/ChatEmotionItem.prefab").GetComponent<ChatEmotionItem>();
-        UnityEngine.Object.DestroyImmediate(emotion.guiEmotion.gameObject);
-        emotion.guiEmotion = null;
-        emotion.gameObject.AddComponent<Image>();
-        emotion.gameObject.AddComponent<ImageAni>();
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.GameChatDlg, TestApp.StrInfo(options), AppMainScene.EnumSubDlg.GameMainDlg);
         TestApp.Frames(2);
         return TestApp.Shown<GUIChatArray>();
-    }
-
-    private static ZenteTro List(GameObject owner)
-    {
-        GameObject go = new GameObject("list");
-        go.transform.SetParent(owner.transform);
-        ZenteTro zt = go.AddComponent<ZenteTro>();
-        zt.scrollRect = go.AddComponent<ScrollRect>();
-        return zt;
     }
 
     private static List<T> Rows<T>(ZenteTro list) where T : Component
@@ -160,7 +108,6 @@ public class ChatTests
     public void EachSendErrorIsShownAndNothingIsSent()
     {
         LogIn();
-        TestApp.Prefab<GuiCommonDlg_Tip>("Prefab/GUI/CommonDlg/TipBox2.prefab");
         GUIChatPrivateMain view = ShowChat("isPrivate yes 小明").guiChatPrivateMain;
         TestApp.TakeCalls();
         Dictionary<string, string> tips = new Dictionary<string, string>
@@ -196,7 +143,6 @@ public class ChatTests
     public void ReceivedTalkIsShownInTheWorldAndPrivateViewsAndSystemTalkAsATip()
     {
         LogIn();
-        TestApp.Prefab<GuiCommonDlg_Tip>("Prefab/GUI/CommonDlg/TipBox.prefab");
         GUIChatArray chat = ShowChat();
         GUIChatWorldChannel world = chat.GetComponentInChildren<GUIChatWorldChannel>();
         GUIChatPrivateChannelPlayerView players = chat.GetComponentInChildren<GUIChatPrivateChannelPlayerView>();
@@ -235,8 +181,7 @@ public class ChatTests
     public void TheHeroPanelShowsTheHerosNameAndLevel()
     {
         LogIn();
-        GameObject prefab = TestApp.Prefab<PlayerPanelCtrler>("Prefab/GUI/GameMain/PlayerPanel.prefab");
-        PlayerPanelCtrler panel = UnityEngine.Object.Instantiate(prefab).GetComponent<PlayerPanelCtrler>();
+        PlayerPanelCtrler panel = ((MainViewCtrler)AppMainScene.GetDlg(AppMainScene.EnumSubDlg.GameMainDlg)).playerPanel;
         HeroData hero = Singleton<GameManager>.Instance.heroDataPool;
         panel.SetName(hero.HeroName);
         panel.SetStat();

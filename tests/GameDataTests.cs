@@ -69,7 +69,6 @@ public class GameDataTests
     public void UserInfoFillsTheHeroDataAndEntersTheMap()
     {
         SocialTests.ShowSocialView();
-        TestApp.Prefab<GuiCommonDlg_Wait>("Prefab/GUI/CommonDlg/Waiting.prefab");
         Game.lastServerScrollerData = new ServerScrollerData { name = "s1", showname = "一区", versionID = 1 };
         TestApp.TakeCalls();
 
@@ -116,7 +115,6 @@ public class GameDataTests
     public void ARoleSelectListIsAnsweredWithTheHerosAccountAndAResumeTellsOfNoRole()
     {
         TestApp.Start();
-        TestApp.Prefab<GuiCommonDlg_Wait>("Prefab/GUI/CommonDlg/Waiting.prefab");
         Game.heroDataPool.HeroAccountId = 4321;
         TestApp.TakeCalls();
         CppMsgName names = new CppMsgName { usType = (uint)MsgName.enNameAct.NAMEACT_ROLE_SELECTLIST };
@@ -126,7 +124,6 @@ public class GameDataTests
         Assert.Equal(4321u, select.idAuthoAccount);
 
         // A role resume (no role on that server) closes the wait and tells so.
-        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
         GuiCommonDlg.Instance.dlgWait.ShowMsg("", "", null, 20f, 1f);
         FromCore(CppMsgId._CppMsg_GameServer_ROLE_RESUME, new CppMsgResumePlayer());
         Assert.False(GuiCommonDlg.Instance.dlgWait.gameObject.activeSelf);

@@ -14,12 +14,7 @@ public class ItemTests
     private static void LogIn()
     {
         TestApp.Start();
-        TestApp.Prefab<GuiCommonDlg_Wait>("Prefab/GUI/CommonDlg/Waiting.prefab");
-        TestApp.Prefab<GuiCommonDlg_Tip>("Prefab/GUI/CommonDlg/TipBox2.prefab");
         // The tips every item view opens and closes.
-        TestApp.Prefab<WndEquipTip>("Prefab/GUI/WndTips/WndEquipTip.prefab");
-        TestApp.Prefab<WndItemTip>("Prefab/GUI/WndTips/WndItemTip.prefab");
-        Blanks(TestApp.Prefab<WndMonsterTip>("Prefab/GUI/WndTips/WndMonsterTip.prefab"));
         GameManager gm = Singleton<GameManager>.Instance;
         if (gm.lastServerScrollerData == null)
         {
@@ -72,8 +67,6 @@ public class ItemTests
 
     private static BackPackage ShowBackPackage()
     {
-        TestApp.Prefab<WndItemGrid>("Prefab/GUI/Package/WndItemGrid.prefab");
-        TestApp.Prefab<BackPackage>("Prefab/GUI/Package/BackPackage.prefab");
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.GameBackPackageDlg, null, AppMainScene.EnumSubDlg.GameMainDlg);
         TestApp.Frames();
         return TestApp.Shown<BackPackage>();
@@ -177,27 +170,6 @@ public class ItemTests
         TestApp.FromCore(CppMsgId._CppMsg_GameServer_EUDEMONATTRIB, attrib);
     }
 
-    /// <summary>
-    /// Gives the engine's UI fields that TestApp.Prefab leaves empty below its depth (the nested
-    /// tip panels) a blank object each, as the prefab's art would.
-    /// </summary>
-    private static void Blanks(GameObject prefab)
-    {
-        foreach (MonoBehaviour view in prefab.GetComponentsInChildren<MonoBehaviour>(true))
-        {
-            foreach (System.Reflection.FieldInfo field in view.GetType().GetFields())
-            {
-                bool ui = field.FieldType.Namespace == "UnityEngine.UI" || field.FieldType == typeof(GameObject) || field.FieldType == typeof(RectTransform);
-                if (ui && !field.FieldType.IsAbstract && !field.FieldType.IsArray && field.GetValue(view) == null)
-                {
-                    GameObject blank = new GameObject(field.Name);
-                    blank.transform.SetParent(view.transform);
-                    field.SetValue(view, field.FieldType == typeof(GameObject) ? (object)blank : field.FieldType == typeof(RectTransform) ? blank.transform : typeof(GameObject).GetMethod("AddComponent", System.Type.EmptyTypes).MakeGenericMethod(field.FieldType).Invoke(blank, null));
-                }
-            }
-        }
-    }
-
     private static List<PetItemGrid> PetGrids(GridLayoutGroup group)
     {
         List<PetItemGrid> grids = new List<PetItemGrid>();
@@ -218,19 +190,6 @@ public class ItemTests
         AddPet(601, "小火龙", 45);
         AddPet(602, "水灵", 41);
         TestApp.Frames(2);
-        TestApp.Prefab<PetItemGrid>("Prefab/GUI/MonsterMerge/PetItemGrid.prefab");
-        GameMonsterPackageMain prefab = TestApp.Prefab<GameMonsterPackageMain>("Prefab/GUI/MonsterBackpackAndRepository/MonsterPackageMain.prefab").GetComponent<GameMonsterPackageMain>();
-        // The repository's five page tabs, as laid out in the prefab.
-        GameMonsterRepository repoPrefab = prefab.repositoryPanel;
-        repoPrefab.toggles = new Toggle[5];
-        for (int i = 0; i < 5; i++)
-        {
-            repoPrefab.toggles[i] = new GameObject("tab" + i).AddComponent<Toggle>();
-            repoPrefab.toggles[i].gameObject.AddComponent<LayoutElement>();
-            repoPrefab.toggles[i].transform.SetParent(repoPrefab.transform);
-        }
-        repoPrefab.toggleVIP.gameObject.AddComponent<LayoutElement>();
-        Blanks(prefab.gameObject);
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.GameMonsterPackage, null, AppMainScene.EnumSubDlg.GameMainDlg);
         TestApp.Frames();
         GameMonsterPackageMain dlg = TestApp.Shown<GameMonsterPackageMain>();
@@ -277,12 +236,6 @@ public class ItemTests
         AddPet(611, "甲", 45);
         AddPet(612, "乙", 42);
         TestApp.Frames(2);
-        TestApp.Prefab<PetItemGrid>("Prefab/GUI/MonsterMerge/PetItemGrid.prefab");
-        TestApp.Prefab<GuiCommonDlg_OkCancel>("Prefab/GUI/CommonDlg/MsgBox_OK_Cancel.prefab");
-        MonsterMergeDlg prefab = TestApp.Prefab<MonsterMergeDlg>("Prefab/GUI/MonsterMerge/MonsterMergeDlg.prefab").GetComponent<MonsterMergeDlg>();
-        prefab.m_BtnMainItem.gameObject.AddComponent<ImageLoading>();
-        prefab.m_BtnSubItem.gameObject.AddComponent<ImageLoading>();
-        Blanks(prefab.gameObject);
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.GameMonsterMergeDlg, null, AppMainScene.EnumSubDlg.GameMainDlg);
         TestApp.Frames();
         MonsterMergeDlg dlg = TestApp.Shown<MonsterMergeDlg>();

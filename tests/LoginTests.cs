@@ -18,28 +18,20 @@ using Dlg = AppLogic.AppMainScene.EnumSubDlg;
 
 public class LoginTests
 {
-    private static bool s_Prefabs;
-
-    /// <summary>
-    /// The app with its dialogs' prefabs; the main dialog's is the one MainViewTests builds.
-    /// </summary>
     private static void Start()
     {
         TestApp.Start();
-        if (!s_Prefabs)
-        {
-            s_Prefabs = true;
-            TestApp.Prefab<GuiAppLoginDlg2>("Prefab/GUI/AppMainScene/LoginDlg2.prefab");
-            TestApp.Prefab<GuiAppLoginDlg>("Prefab/GUI/AppMainScene/LoginDlg.prefab");
-            MainViewTests.Prefabs();
-            TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
-            TestApp.Prefab<GuiCommonDlg_OkCancel>("Prefab/GUI/CommonDlg/MsgBox_OK_Cancel.prefab");
-            TestApp.Prefab<GuiCommonDlg_Tip>("Prefab/GUI/CommonDlg/TipBox.prefab");
-            TestApp.Prefab<GuiCommonDlg_Wait>("Prefab/GUI/CommonDlg/Waiting.prefab");
-        }
         GuiCommonDlg.Instance.CloseAll();
         TestApp.Frames();
         TestApp.TakeCalls();
+    }
+
+    private const string AppMain = "Prefab/GUI/AppMainScene/AppMainDlg.prefab";
+
+    /// <summary>A copy of a part of a shipped prefab, on its own.</summary>
+    private static TPart Part<TDlg, TPart>(string path, System.Func<TDlg, TPart> part) where TPart : Component
+    {
+        return Object.Instantiate(part(ResManager.LoadAsset<GameObject>(path).GetComponent<TDlg>()));
     }
 
     private static string Str(uint id)
@@ -77,7 +69,7 @@ public class LoginTests
     {
         Start();
         Assert.Equal(ResManager.UpdateStep.Finish, ResManager.Instance.CurUpdateStep);
-        GUIStartPanel panel = Object.Instantiate(TestApp.Prefab<GUIStartPanel>("Test/StartPanel.prefab")).GetComponent<GUIStartPanel>();
+        GUIStartPanel panel = TestApp.SceneObject<GUIStartPanel>();
         try
         {
             Assert.True(panel.loadingGo.activeSelf);
@@ -325,7 +317,7 @@ public class LoginTests
         mgr.AddInfo(Passport("first@mail.com", CppMsgPassportInfo.PassportState.NORMAL, false));
         mgr.AddInfo(Passport("second@mail.com", CppMsgPassportInfo.PassportState.NORMAL, true));
 
-        GuiPassportInfoPanel panel = Object.Instantiate(TestApp.Prefab<GuiPassportInfoPanel>("Test/PassportInfoPanel.prefab")).GetComponent<GuiPassportInfoPanel>();
+        GuiPassportInfoPanel panel = Part<GuiAppMainDlg, GuiPassportInfoPanel>(AppMain, d => d.guiPassportInfoPanel);
         try
         {
             panel.SetInfo(mgr.GetCurrPassport(), false);
@@ -348,10 +340,9 @@ public class LoginTests
             Assert.Equal(string.Format(Str(10018), DateTimeEx.ConvertServerTime(1700000000)), panel.txtLastLoginInfo.text);
 
             // Of the two passports' heads, only the current one's carries the mark.
-            GameObject headPrefab = TestApp.Prefab<GuiPassportHead>("Test/PassportHead.prefab");
             for (int i = 0; i < 2; i++)
             {
-                GuiPassportHead head = Object.Instantiate(headPrefab).GetComponent<GuiPassportHead>();
+                GuiPassportHead head = Part<GuiQRCodeLoginDlg, GuiPassportHead>("Prefab/GUI/AppMainScene/AppQRCodeLogin/QRCodeLoginDlg.prefab", d => d.leListItemTemplate.GetComponent<AppLogic.MainScene.QRCodeLogin.GuiQrPassportItem>().HeadPanel);
                 head.SetPassportInfo(mgr.GetInfo(i));
                 Assert.Equal(i == 1, head.imgCurr.gameObject.activeSelf);
                 Assert.True(head.imgHead.gameObject.activeSelf);
@@ -375,7 +366,7 @@ public class LoginTests
     public void OnlyAValidPassportCanBeMadeTheCurrentOne()
     {
         Start();
-        GuiAppMainPassportListItem item = Object.Instantiate(TestApp.Prefab<GuiAppMainPassportListItem>("Test/AppMainPassportItem.prefab")).GetComponent<GuiAppMainPassportListItem>();
+        GuiAppMainPassportListItem item = Part<GuiAppMainDlg, GuiAppMainPassportListItem>(AppMain, d => d.passportListItem);
         try
         {
             item.SetPassPortInfo(Passport("bad@mail.com", CppMsgPassportInfo.PassportState.UNVALID, false));

@@ -17,34 +17,6 @@ using Dlg = AppLogic.AppMainScene.EnumSubDlg;
 public class MainViewTests
 {
     private const string Hero = "英雄";
-    private static bool s_Prefabs;
-
-    /// <summary>
-    /// The app main dialog's and the game main view's prefabs, the same for every test that shows
-    /// them (AppMainScene keeps the first instance it loads).
-    /// </summary>
-    internal static void Prefabs()
-    {
-        TestApp.Start();
-        if (s_Prefabs)
-        {
-            return;
-        }
-        s_Prefabs = true;
-        TestApp.Prefab<GuiAppMainDlg>("Prefab/GUI/AppMainScene/AppMainDlg.prefab");
-        TestApp.Prefab<GuiNoPassportPanel>("Prefab/GUI/AppMainScene/Common/NoPassportPanel.prefab");
-        GameObject main = TestApp.Prefab<MainViewCtrler>("Prefab/GUI/GameMain/GameMain.prefab");
-        // The main view's chat row points at no chat panel (a blank one would take the panel's
-        // instance); its channel button shows the channel's image.
-        MainViewChatNormalChannelContentItem row = main.GetComponent<MainViewCtrler>().chatNormalItem;
-        UnityEngine.Object.DestroyImmediate(row.guiChatArray.gameObject);
-        row.guiChatArray = null;
-        row.btnChannel.gameObject.AddComponent<UnityEngine.UI.Image>();
-        TestApp.Prefab<GuiCommonDlg_Wait>("Prefab/GUI/CommonDlg/Waiting.prefab");
-        TestApp.Prefab<SocialViewCtrler>("Prefab/GUI/SocialView/SocialView.prefab");
-        TestApp.Prefab<RecentButtonCellView>("Prefab/GUI/ServerDialog/RecentServerButton.prefab");
-    }
-
     private static CppMsgPassportInfoList Passports(string curr, params string[] names)
     {
         CppMsgPassportInfoList list = new CppMsgPassportInfoList();
@@ -80,7 +52,7 @@ public class MainViewTests
     [Fact]
     public void TheAppMainDialogShowsTheCurrentPassportAndListsTheOthers()
     {
-        Prefabs();
+        TestApp.Start();
         TestServer server = TestApp.ConnectBoxServer();
         TestApp.FromCore(CppMsgId.ReflashPassportInfo, Passports("homepass2", "homepass1", "homepass2"));
         TestApp.Frames();
@@ -132,7 +104,7 @@ public class MainViewTests
     [Fact]
     public void TheGameMainViewShowsTheRecentServersOfflineAndTheHeroAndChatLinesAfterTheGameLogin()
     {
-        Prefabs();
+        TestApp.Start();
         GameManager gm = Singleton<GameManager>.Instance;
         TestApp.FromCore(CppMsgId.ReflashPassportInfo, Passports("gamepass", "gamepass"));
         TestApp.Frames();

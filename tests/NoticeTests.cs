@@ -36,18 +36,6 @@ public class NoticeTests
         return Account("139" + Guid.NewGuid().ToString("N").Substring(0, 8));
     }
 
-    private static void NoticePrefabs()
-    {
-        GameObject list = TestApp.Prefab<SafetyNoticeDlg>("Prefab/GUI/SafetyNoticeDlg/SafetyNoticeDlg.prefab");
-        // The list's pool has one entry, as the prefab holds it; Awake loads the item prefab into it.
-        PoolInfo pool = new PoolInfo();
-        pool.poolName = "SafetyNoticeItem";
-        list.GetComponent<SafetyNoticeDlg>().loopVerticalScrollRect.prefabPool.poolInfo = new PoolInfo[] { pool };
-        TestApp.Prefab<SafetyNoticeItem>("Prefab/GUI/SafetyNoticeDlg/SafetyNoticeItem.prefab");
-        // The detail's text panel carries its layout element on the prefab.
-        TestApp.Prefab<NoticeInfoDlg>("Prefab/GUI/SafetyNoticeDlg/NoticeInfoDlg.prefab").GetComponent<NoticeInfoDlg>().panelInfo.AddComponent<UnityEngine.UI.LayoutElement>();
-    }
-
     private static List<SafetyNoticeItem> Cells(SafetyNoticeDlg dlg)
     {
         List<SafetyNoticeItem> cells = new List<SafetyNoticeItem>();
@@ -59,18 +47,6 @@ public class NoticeTests
     }
 
     /// <summary>Blank inactive children of a prefab, as its pages or dots.</summary>
-    private static GameObject[] Children(GameObject prefab, int count)
-    {
-        GameObject[] children = new GameObject[count];
-        for (int i = 0; i < count; i++)
-        {
-            children[i] = new GameObject("Child" + i);
-            children[i].transform.SetParent(prefab.transform);
-            children[i].SetActive(false);
-        }
-        return children;
-    }
-
     private static SecureNotifyInfo Info(SafetyNoticeType type, string passport, long timeStamp, string param)
     {
         SecureNotifyInfo info = new SecureNotifyInfo();
@@ -85,7 +61,6 @@ public class NoticeTests
     public void NoticesFromTheBoxServerAreKeptShownAndMarkedRead()
     {
         TestServer server = TestApp.ConnectBoxServer();
-        NoticePrefabs();
         string account = NewAccount();
         long now = Now;
 
@@ -152,9 +127,6 @@ public class NoticeTests
     public void AServerDialogBoxShowsItsTextAndTheAnswerClosesIt()
     {
         TestServer server = TestApp.ConnectBoxServer();
-        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
-        TestApp.Prefab<GuiCommonDlg_OkCancel>("Prefab/GUI/CommonDlg/MsgBox_OK_Cancel.prefab");
-        TestApp.Prefab<GuiCommonDlg_Wait>("Prefab/GUI/CommonDlg/Waiting.prefab");
         GuiCommonDlg dlgs = GuiCommonDlg.Instance;
         dlgs.dlgWait.ShowMsg("请稍候");
 
@@ -181,8 +153,6 @@ public class NoticeTests
     public void TheInfoDialogShowsEachPageInItsWebViewExceptUnderAnotherDialog()
     {
         TestApp.Start();
-        TestApp.Prefab<AppLogic.MainScene.Info.GuiInfoDlg>("Prefab/GUI/AppMainScene/Info/InfoDlg.prefab");
-        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
         // No common dialog is left open over the main screen.
         GUIBaseWindow common = AppMainScene.GetAppCommonDlg(AppMainScene.CurrShowDlgAppCommon);
         if (common != null)
@@ -223,9 +193,6 @@ public class NoticeTests
     public void SettingsShowTheAccountOpenHelpAndLogOut()
     {
         TestApp.Start();
-        TestApp.Prefab<AppSettingsDlg>("Prefab/GUI/AppMainScene/AppSettings/SettingsDlg.prefab");
-        TestApp.Prefab<GuiWebView>("Prefab/GUI/WebViewDlg.prefab");
-        TestApp.Prefab<GuiCommonDlg_OkCancel>("Prefab/GUI/CommonDlg/MsgBox_OK_Cancel.prefab");
         TestApp.Frames();
         GameObject top = new GameObject("MainTopPanel");
         TestApp.InfoReply("13812345678");
@@ -270,9 +237,6 @@ public class NoticeTests
     public void TheInstructionsShowThePageAsked()
     {
         TestApp.Start();
-        GameObject prefab = TestApp.Prefab<InstructionsDlg>("Prefab/GUI/AppMainScene/InstructionsDlg/InstructionsDlg.prefab");
-        prefab.GetComponent<InstructionsDlg>().panels = new List<GameObject>(Children(prefab, 8));
-
         AppMainScene.ShowAppCommonDlg(AppMainScene.EnumSubDlgAppCommon.InstructionsDlg, TestApp.StrInfo("3"));
         InstructionsDlg dlg = TestApp.Shown<InstructionsDlg>();
         Assert.True(dlg.panels[3].activeSelf);
@@ -285,9 +249,6 @@ public class NoticeTests
     public void TheSecretTokenWindowHandsTheTokenToItsCaller()
     {
         TestApp.Start();
-        GameObject prefab = TestApp.Prefab<GameLogic.Login.GuiSecretTokenWnd>("Prefab/GUI/AppMainScene/SecretTokenWnd.prefab");
-        prefab.GetComponent<GameLogic.Login.GuiSecretTokenWnd>().dots = Children(prefab, 6);
-        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
         List<string> tokens = new List<string>();
 
         GameLogic.Login.GuiSecretTokenWnd.ShowDlg(t => tokens.Add(t));
@@ -325,9 +286,6 @@ public class NoticeTests
     public void APushedNoticeOpensItsDetailOnceOnlineAndItsAlertByType()
     {
         TestServer server = TestApp.ConnectBoxServer();
-        NoticePrefabs();
-        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
-        TestApp.Prefab<GuiCommonDlg_OkCancel>("Prefab/GUI/CommonDlg/MsgBox_OK_Cancel.prefab");
         string account = NewAccount();
         long now = Now;
         MsgSecureNotifyS2C msg = new MsgSecureNotifyS2C();
@@ -369,7 +327,6 @@ public class NoticeTests
     public void LeavingTheNoticeListMarksEveryNoticeRead()
     {
         TestApp.Start();
-        NoticePrefabs();
         string account = NewAccount();
         long now = Now;
         TestApp.FromCore(CppMsgId.SafetyNoticeLogResult, TestApp.StrInfo("0", "13812345678", now.ToString(), "上海"));

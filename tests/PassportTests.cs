@@ -23,11 +23,6 @@ public class PassportTests : IDisposable
     {
         TestApp.Start();
         GuiCommonDlg.Instance.CloseAll();
-        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
-        TestApp.Prefab<GuiCommonDlg_OkCancel>("Prefab/GUI/CommonDlg/MsgBox_OK_Cancel.prefab");
-        TestApp.Prefab<GuiCommonDlg_Tip>("Prefab/GUI/CommonDlg/TipBox.prefab");
-        TestApp.Prefab<GuiCommonDlg_Tip>("Prefab/GUI/CommonDlg/TipBox2.prefab");
-        TestApp.Prefab<GuiCommonDlg_Wait>("Prefab/GUI/CommonDlg/Waiting.prefab");
     }
 
     internal static CppMsgPassportInfo Passport(string name, CppMsgPassportInfo.PassportState state, bool current = false)
@@ -75,10 +70,6 @@ public class PassportTests : IDisposable
 
     private static GuiPassportListDlg ShowList()
     {
-        GameObject dlg = TestApp.Prefab<GuiPassportListDlg>("Prefab/GUI/AppMainScene/Passport/PassportListDlg.prefab");
-        Transform content = dlg.GetComponent<GuiPassportListDlg>().tfScrollContent;
-        TestApp.Prefab<GuiPassportListItem>("Test/PassportListItem.prefab").transform.SetParent(content);
-        TestApp.Prefab<GuiPassportAddItem>("Test/PassportAddItem.prefab").transform.SetParent(content);
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.PassportListDlg);
         TestApp.Frames();
         return TestApp.Shown<GuiPassportListDlg>();
@@ -137,8 +128,6 @@ public class PassportTests : IDisposable
     {
         CommonDialogs();
         ShowList();
-        TestApp.Prefab<GuiAddPassportDlg>("Prefab/GUI/AppMainScene/Passport/AddPassportDlg.prefab");
-        TestApp.Prefab<GuiAddPassportVericodeDlg>("Prefab/GUI/AppMainScene/Passport/AddPassportVeriCodeDlg.prefab");
         using (AccountService service = new AccountService())
         {
             // The add row opens the dialog, which signs in to the account service first.
@@ -198,7 +187,6 @@ public class PassportTests : IDisposable
     public void AddingIsRefusedAtTheLimitAndEachRefusalShowsItsReason()
     {
         CommonDialogs();
-        TestApp.Prefab<GuiAddPassportDlg>("Prefab/GUI/AppMainScene/Passport/AddPassportDlg.prefab");
         ReportPassports("boxRefuse", Enumerable.Range(1, 5).Select(i => Passport("full0" + i, CppMsgPassportInfo.PassportState.UNVALID)).ToArray());
         GuiPassportListDlg list = ShowList();
         list.GetComponentInChildren<GuiPassportAddItem>().BtnAddClick();
@@ -243,7 +231,6 @@ public class PassportTests : IDisposable
     public void APassportIsUnboundWithItsVerificationCode()
     {
         CommonDialogs();
-        TestApp.Prefab<GuiPassportUnbind>("Prefab/GUI/AppMainScene/Passport/PassportUnBindtDlg.prefab");
         ReportPassports("boxUnbind", Passport("dave01", CppMsgPassportInfo.PassportState.NORMAL, true),
             Passport("erin02", CppMsgPassportInfo.PassportState.NORMAL));
         GuiPassportListDlg list = ShowList();

@@ -29,7 +29,6 @@ public class PointsTests
     public void TheBalanceAndItsChangesComeFromTheBoxServerAndShowInThePopup()
     {
         TestServer server = TestApp.ConnectBoxServer();
-        TestApp.Prefab<GuiCommonDlg_Integral>("Prefab/GUI/CommonDlg/IntegralDlg.prefab");
 
         MsgTotalIntegral total = new MsgTotalIntegral();
         total.totalIntegral = 500;
@@ -85,8 +84,6 @@ public class PointsTests
     public void TheMallListsTheShopItemsOfEveryPageQueried()
     {
         TestServer server = TestApp.ConnectBoxServer();
-        TestApp.Prefab<GUIScoreMall>("Prefab/GUI/ScoreMall/ScoreMall.prefab");
-        TestApp.Prefab<ScoreMallItemCellView>("Prefab/GUI/ScoreMall/ScoreMallList.prefab");
         Data.ClearAll();
         Sync(server, 800);
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.ScoreMall);
@@ -250,8 +247,6 @@ public class PointsTests
     public void MyScoreShowsTheBalanceAndFollowsItsChanges()
     {
         TestServer server = TestApp.ConnectBoxServer();
-        TestApp.Prefab<GUIMyScore>("Prefab/GUI/ScoreMall/MyScore.prefab");
-        TestApp.Prefab<GuiCommonDlg_Integral>("Prefab/GUI/CommonDlg/IntegralDlg.prefab");
         Sync(server, 1500);
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.MyScore);
         GUIMyScore myScore = TestApp.Shown<GUIMyScore>();

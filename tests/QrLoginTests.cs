@@ -38,16 +38,11 @@ public class QrLoginTests : System.IDisposable
     }
 
     /// <summary>
-    /// Shows the scan dialog as its prefab is laid out: a 280 pixel scan area in the middle of the
-    /// screen, the list item template. The camera is allowed (asked once when the dialog opens and
+    /// Shows the scan dialog. The camera is allowed (asked once when the dialog opens and
     /// once when its default passport is picked).
     /// </summary>
     private static GuiQRCodeLoginDlg ShowScan(string frameText)
     {
-        GuiQRCodeLoginDlg prefab = TestApp.Prefab<GuiQRCodeLoginDlg>("Prefab/GUI/AppMainScene/AppQRCodeLogin/QRCodeLoginDlg.prefab").GetComponent<GuiQRCodeLoginDlg>();
-        prefab.leListItemTemplate.gameObject.AddComponent<GuiQrPassportItem>();
-        prefab.rtScanArea.localPosition = new Vector3(Screen.width / 2f, Screen.height / 2f, 0);
-        prefab.rtScanArea.sizeDelta = new Vector2(280, 280);
         WebCamTexture.SetFrame(FrameSize, FrameSize, Frame(frameText));
         CameraAllowed();
         CameraAllowed();
@@ -67,7 +62,6 @@ public class QrLoginTests : System.IDisposable
     public void AScannedCodeLogsTheGameInWithThePickedPassportOnceConfirmed()
     {
         CommonDialogs();
-        TestApp.Prefab<GuiQRCodeLoginConfirmDlg>("Prefab/GUI/AppMainScene/AppQRCodeLogin/QRCodeLoginConfirm.prefab");
         ReportPassports("boxQr", Passport("ivan01", CppMsgPassportInfo.PassportState.NORMAL, true),
             Passport("judy02", CppMsgPassportInfo.PassportState.NORMAL));
         GuiEvents();

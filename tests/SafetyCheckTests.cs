@@ -17,7 +17,7 @@ using Xunit;
 
 public class SafetyCheckTests
 {
-    private static bool s_Prefabs;
+    private static bool s_Started;
     private static HttpListener s_IpService;
     /// <summary>What the address service (CommonConfig IpTranslateUrl, on 127.0.0.1) knows.</summary>
     private static readonly Dictionary<string, string> s_Regions = new Dictionary<string, string>
@@ -26,26 +26,14 @@ public class SafetyCheckTests
         { "10.9.8.7", "福建省福州市" },
     };
 
-    private static void Prefabs()
+    /// <summary>The address service, started once; its setting points at it.</summary>
+    private static void StartIpService()
     {
-        SecretToolTests.Prefabs();
-        if (s_Prefabs)
+        if (s_Started)
         {
             return;
         }
-        s_Prefabs = true;
-        TestApp.Prefab<AppConnectionLogDlg>("Prefab/GUI/AppMainScene/AppConnectionLog/ConnectionLogDlg.prefab");
-        TestApp.Prefab<AppConnectionLogItem>("Prefab/GUI/AppMainScene/AppConnectionLog/AppConnectionLogItem.prefab");
-        TestApp.Prefab<AppConnectionLogSpliter>("Prefab/GUI/AppMainScene/AppConnectionLog/SpliterText.prefab");
-        TestApp.Prefab<AppSafetyCheckItem>("Prefab/GUI/AppMainScene/AppSafetyCheck/SafeCheckItem.prefab");
-        GameObject check = TestApp.Prefab<AppSafetyCheckDlg>("Prefab/GUI/AppMainScene/AppSafetyCheck/AppSafetyCheckDlg.prefab");
-        // The passport list's row template carries its row component, as in the prefab.
-        GameObject row = check.GetComponent<AppSafetyCheckDlg>().guiPassportList.rtListItemTemp.gameObject;
-        GuiSafetyCheckPassportListItem item = row.AddComponent<GuiSafetyCheckPassportListItem>();
-        item.txtPassportName = Child<Text>(row);
-        item.txtUnValidTip = Child<Text>(row);
-        item.imgBg = Child<Image>(row);
-
+        s_Started = true;
         // The address service's setting points at this machine; here at a free port.
         System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
         free.Start();
@@ -70,17 +58,10 @@ public class SafetyCheckTests
         });
     }
 
-    private static T Child<T>(GameObject parent) where T : Component
-    {
-        GameObject go = new GameObject(typeof(T).Name);
-        go.transform.SetParent(parent.transform);
-        return go.AddComponent<T>();
-    }
-
     /// <summary>Binds the passports (as the native core reports them; null: as they are) and opens the dialog from the secret tool page.</summary>
     private static T Open<T>(AppMainScene.EnumSubDlg subDlg, params string[] passports) where T : Component
     {
-        Prefabs();
+        StartIpService();
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
         if (passports != null)
         {

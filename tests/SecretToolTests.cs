@@ -12,21 +12,6 @@ using Xunit;
 
 public class SecretToolTests
 {
-    private static bool s_Prefabs;
-
-    internal static void Prefabs()
-    {
-        if (s_Prefabs)
-        {
-            return;
-        }
-        s_Prefabs = true;
-        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
-        TestApp.Prefab<GuiCommonDlg_OkCancel>("Prefab/GUI/CommonDlg/MsgBox_OK_Cancel.prefab");
-        TestApp.Prefab<GuiSecretLockDlg>("Prefab/GUI/AppMainScene/SecretTools/SecureLockDlg.prefab");
-        TestApp.Prefab<GuiSecretToolMainDlg>("Prefab/GUI/AppMainScene/SecretTools/SecretToolMainDlg.prefab");
-    }
-
     /// <summary>The passport list as the native core hands it over (no current passport).</summary>
     internal static CppMsgPassportInfoList Passports(params string[] names)
     {
@@ -44,7 +29,6 @@ public class SecretToolTests
     /// <summary>Opens the lock dialog (for the passport given, as the safety check opens it) and answers its passport request.</summary>
     private static GuiSecretLockDlg Open(TestServer server, string passport, params string[] passports)
     {
-        Prefabs();
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
         // Past PassportInfoMgr's one-second throttle, so the request goes out and its reply is the only refresh.
         TestApp.Frames(31);
@@ -94,7 +78,6 @@ public class SecretToolTests
     public void TheMainDialogOpensTheLockDialogWhichShowsTheLocksOfTheDefaultPassport()
     {
         TestServer server = TestApp.ConnectBoxServer();
-        Prefabs();
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
         TestApp.Frames(31);
         TestApp.TakeCalls();

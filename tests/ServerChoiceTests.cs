@@ -17,46 +17,6 @@ using Xunit;
 
 public class ServerChoiceTests
 {
-    private static bool s_PrefabsReady;
-
-    private static void Prefabs()
-    {
-        TestApp.Start();
-        if (s_PrefabsReady)
-        {
-            return;
-        }
-        s_PrefabsReady = true;
-        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
-        TestApp.Prefab<GuiCommonDlg_Wait>("Prefab/GUI/CommonDlg/Waiting.prefab");
-        // The game main dialog loads the social view beside it; logging in registers its listeners.
-        TestApp.Prefab<SocialViewCtrler>("Prefab/GUI/SocialView/SocialView.prefab");
-        GameObject versions = TestApp.Prefab<ServerDialogStep1b>("Prefab/GUI/ServerDialog/ChooseVersionView.prefab");
-        versions.GetComponent<ServerDialogStep1b>().buttonList = new[] { VersionButton(versions), VersionButton(versions) };
-        TestApp.Prefab<ServerDialogStep2>("Prefab/GUI/ServerDialog/ChooseSectionView.prefab");
-        TestApp.Prefab<ServerDialogStep3>("Prefab/GUI/ServerDialog/ChooseServerView.prefab");
-        TestApp.Prefab<ChooseSectionButtonCellView>("Prefab/GUI/ServerDialog/ChooseSectionButton.prefab");
-        TestApp.Prefab<ChooseServerButtonCellView>("Prefab/GUI/ServerDialog/ChooseServerButton.prefab");
-        TestApp.Prefab<RecentButtonCellView>("Prefab/GUI/ServerDialog/RecentServerButton.prefab");
-        GameObject token = TestApp.Prefab<GuiSecretTokenWnd>("Prefab/GUI/AppMainScene/SecretTokenWnd.prefab");
-        token.GetComponent<GuiSecretTokenWnd>().dots = Enumerable.Range(0, 6).Select(i => Child(token, "dot" + i)).ToArray();
-    }
-
-    private static GameObject Child(GameObject parent, string name)
-    {
-        GameObject go = new GameObject(name);
-        go.transform.SetParent(parent.transform);
-        return go;
-    }
-
-    private static ChooseVersionButton VersionButton(GameObject parent)
-    {
-        GameObject go = Child(parent, "VersionButton");
-        ChooseVersionButton button = go.AddComponent<ChooseVersionButton>();
-        button.nameText = go.AddComponent<Text>();
-        return button;
-    }
-
     private static List<T> Cells<T>(EnhancedScroller scroller) where T : Component
     {
         return scroller.ScrollRect.content.gameObject.GetComponentsInChildren<T>().ToList();
@@ -70,7 +30,7 @@ public class ServerChoiceTests
     /// <summary>The version dialog, shown as the game page's button shows it, once its lists are loaded.</summary>
     private static ServerDialogStep1b Versions()
     {
-        Prefabs();
+        TestApp.Start();
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.GameChooseServerVersion, null, AppMainScene.EnumSubDlg.GameMainDlg, false);
         ServerDialogStep1b dlg = TestApp.Shown<ServerDialogStep1b>();
         Assert.True(TestApp.FramesUntil(() => Singleton<GameManager>.Instance.serverConfigXML.IsDataLoaded && dlg.buttonList[1].nameText.text != ""));
@@ -293,7 +253,7 @@ public class ServerChoiceTests
     [Fact]
     public void TheRecentLoginListIsSavedAtLoginAndReadBack()
     {
-        Prefabs();
+        TestApp.Start();
         CppMsgPassportInfoList passports = new CppMsgPassportInfoList();
         passports.infos.Add(new CppMsgPassportInfo { passportName = "recent1", bIsCurrPassport = true, state = CppMsgPassportInfo.PassportState.UNVALID });
         PassportInfoMgr.Instance.SetInfos(passports);
@@ -315,7 +275,7 @@ public class ServerChoiceTests
         Assert.Equal(new object[] { "白虎", "英雄", 1, 1, 3u }, new object[] { entry.name, entry.playername, entry.versionID, entry.sectionID, entry.dwLookFace });
 
         // The main view's recent list shows it; a click logs in to that server again.
-        GameObject view = Object.Instantiate(TestApp.Prefab<MainViewRecentListManager>("Prefab/Test/RecentList.prefab"));
+        GameObject view = Object.Instantiate(ResManager.LoadAsset<GameObject>("Prefab/GUI/GameMain/GameMain.prefab").GetComponent<MainViewCtrler>().offlinePanel.recentListManager.gameObject);
         view.GetComponent<MainViewRecentListManager>().Refresh2();
         RecentButtonCellView cell = Cells<RecentButtonCellView>(view.GetComponent<MainViewRecentListManager>().myScroller).Single();
         Assert.Equal(new[] { "白虎", "英雄" }, new[] { cell.nameText.text, cell.lastUserText.text });

@@ -18,27 +18,12 @@ public class SocialTests
         get { return Singleton<GameManager>.Instance; }
     }
 
-    private static bool s_Registered;
-
     /// <summary>
-    /// Loads the social view as the game main dialog does (its prefabs as built by the prefab
-    /// helper, unless another test registered the view's prefab already) and registers its
-    /// listeners as GameManager.OnLoginGameSucc does.
+    /// Loads the social view as the game main dialog does and registers its listeners as GameManager.OnLoginGameSucc does.
     /// </summary>
     internal static SocialViewCtrler ShowSocialView()
     {
         TestApp.Start();
-        if (!s_Registered)
-        {
-            s_Registered = true;
-            GameObject registered = ResManager.LoadAsset<GameObject>("Prefab/GUI/SocialView/SocialView.prefab");
-            if (registered == null || registered.GetComponent<SocialViewCtrler>() == null)
-            {
-                TestApp.Prefab<SocialViewCtrler>("Prefab/GUI/SocialView/SocialView.prefab");
-            }
-            TestApp.Prefab<SocialFriendButton>("Prefab/GUI/SocialView/SocialFriendButton.prefab");
-            TestApp.Prefab<LegionMemberButtonCellView>("Prefab/GUI/SocialView/LegionMemberButton.prefab");
-        }
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.GameSocialDlg, null, AppMainScene.EnumSubDlg.GameMainDlg, false);
         SocialViewCtrler view = (SocialViewCtrler)AppMainScene.GetDlg(AppMainScene.EnumSubDlg.GameSocialDlg);
         view.RegisterListener();
@@ -161,7 +146,6 @@ public class SocialTests
         }
 
         // Chatting with oneself only shows a tip.
-        TestApp.Prefab<GuiCommonDlg_Tip>("Prefab/GUI/CommonDlg/TipBox.prefab");
         ShowSocialView();
         view.socialPopMenu.Show(Vector3.zero, "英雄");
         view.socialPopMenu.PrivateChat();

@@ -38,7 +38,6 @@ public class StartTests
         Assert.Equal(Singleton<GameManager>.Instance.gameNetwork.SendEncryptorIndex.ToString(), pushed["GameSendEncryptorIndex"]);
         Assert.NotEqual(pushed["AppNetworkIndex"], pushed["GameNetworkIndex"]);
 
-        TestApp.Prefab<GuiAppLoginDlg2>("Prefab/GUI/AppMainScene/LoginDlg2.prefab");
         TestApp.FromCore(CppMsgId.AppMainSceneStart, TestApp.StrInfo("LoginDlg"));
         TestApp.Frames();
 

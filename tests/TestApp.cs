@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using CppInterface;
 using CppMsg;
 using Network;
@@ -14,7 +13,6 @@ public static class TestApp
 {
     private static readonly object s_Lock = new object();
     private static bool s_Started;
-    private static GameObject s_PrefabHolder;
 
     /// <summary>What the program sent the native core while it started.</summary>
     public static List<NativeCoreStub.Call> StartCalls { get; private set; }
@@ -132,61 +130,12 @@ public static class TestApp
     }
 
     /// <summary>
-    /// Builds a dialog's prefab as the prefab would be: the component, and a blank object of the
-    /// field's type for each UI field it leaves empty (missing art is a blank placeholder); then
-    /// registers it at the dialog's asset path (as ResManager asks for it).
+    /// An object of a scene (scenes are engine data and are not written): its component as the
+    /// engine builds it, each serialized field a blank object of its type, made active.
     /// </summary>
-    public static GameObject Prefab<T>(string path) where T : Component
+    public static T SceneObject<T>() where T : Component
     {
-        if (s_PrefabHolder == null)
-        {
-            s_PrefabHolder = new GameObject("PrefabHolder");
-            s_PrefabHolder.SetActive(false);
-            GameObject.DontDestroyOnLoad(s_PrefabHolder);
-        }
-        GameObject prefab = new GameObject(Path.GetFileNameWithoutExtension(path));
-        prefab.transform.SetParent(s_PrefabHolder.transform);
-        Fill(prefab.AddComponent<T>(), prefab, 3);
-        AssetBundle.RegisterPrefab("Assets/AB/" + path, prefab);
-        return prefab;
-    }
-
-    private static void Fill(Component component, GameObject owner, int depth)
-    {
-        for (Type type = component.GetType(); type != null && type != typeof(MonoBehaviour); type = type.BaseType)
-        {
-            foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-            {
-                bool serialized = field.IsPublic || field.IsDefined(typeof(SerializeField), false);
-                if (!serialized || field.GetValue(component) != null)
-                {
-                    continue;
-                }
-                if (field.FieldType == typeof(GameObject))
-                {
-                    GameObject child = new GameObject(field.Name);
-                    child.transform.SetParent(owner.transform);
-                    field.SetValue(component, child);
-                }
-                else if (typeof(Component).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract && depth > 0)
-                {
-                    GameObject child = new GameObject(field.Name);
-                    child.transform.SetParent(owner.transform);
-                    Component value = typeof(Transform).IsAssignableFrom(field.FieldType) ? child.transform : Add(child, field.FieldType);
-                    field.SetValue(component, value);
-                    if (value is MonoBehaviour)
-                    {
-                        Fill(value, child, depth - 1);
-                    }
-                }
-            }
-        }
-    }
-
-    private static Component Add(GameObject go, Type type)
-    {
-        MethodInfo add = typeof(GameObject).GetMethod("AddComponent", Type.EmptyTypes).MakeGenericMethod(type);
-        return (Component)add.Invoke(go, null);
+        return UnityEngine.Object.Instantiate(PrefabText.Build(typeof(T).Name + " " + typeof(T).FullName)).GetComponent<T>();
     }
 
     /// <summary>The shown (active) instance of a dialog, not its prefab.</summary>

@@ -163,9 +163,6 @@ public class UpdateTests
             byte[] apk = new byte[5000];
             new System.Random(1).NextBytes(apk);
             server.Files["game.apk"] = apk;
-            TestApp.Prefab<AutoUpdateWnd>("Prefab/GUI/CommonDlg/AutoUpdateWnd.prefab");
-            TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
-            TestApp.Prefab<AutoUpdateProcessWnd>("Prefab/GUI/CommonDlg/AutoUpdateProcess.prefab");
 
             ResManager res = Restart(server);
             Assert.True(res.IsAppVersionNeedUpdate());
@@ -208,9 +205,6 @@ public class UpdateTests
     [Fact]
     public void AnAppUpdateCanBeIgnoredUntilANewerOneUnlessItIsForced()
     {
-        TestApp.Prefab<AutoUpdateWnd>("Prefab/GUI/CommonDlg/AutoUpdateWnd.prefab");
-        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
-        TestApp.Prefab<GuiCommonDlg_Tip>("Prefab/GUI/CommonDlg/TipBox2.prefab");
         using (UpdateServer server = new UpdateServer())
         {
             string[] cached = CachedVersion();
@@ -290,7 +284,6 @@ public class UpdateTests
     [Fact]
     public void TheSameVersionUpdatesNothing()
     {
-        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
         using (UpdateServer server = new UpdateServer())
         {
             string[] cached = CachedVersion();
@@ -312,8 +305,6 @@ public class UpdateTests
     [Fact]
     public void FailedDownloadsTakeTheirErrorPaths()
     {
-        TestApp.Prefab<GuiCommonDlg_Ok>("Prefab/GUI/CommonDlg/MsgBox_OK.prefab");
-        TestApp.Prefab<AutoUpdateProcessWnd>("Prefab/GUI/CommonDlg/AutoUpdateProcess.prefab");
         using (UpdateServer server = new UpdateServer())
         {
             // No version file: the start goes on with the cached resources.
@@ -369,7 +360,6 @@ public class UpdateTests
     [Fact]
     public void TheConsoleRunsCommandsFromItsHistoryAndLogsThem()
     {
-        TestApp.Prefab<WndConsole>("Prefab/GUI/CommonDlg/WndConsole.prefab");
         string xml = CachePath("pmcommand.xml");
         File.WriteAllText(xml, "<pmcmds><command name=\"additem\"><param>1001</param><param>5</param></command><command name=\"gm\"><param>level</param></command></pmcmds>");
         WndConsole.s_listLog.Clear();

@@ -2,7 +2,7 @@
 // WWW, AsyncOperation and SceneManager. The engine's bundle format is engine data, so a bundle file
 // here is a plain zip of the bundle's assets, one entry per asset path (a zero-length file is a
 // bundle with no entries). A TextAsset is an entry's bytes; a Sprite is an entry's image bytes; a
-// GameObject asset is the prefab registered at that asset path with AssetBundle.RegisterPrefab.
+// GameObject asset is built from its prefab entry, a text in the stand-in's own form (PrefabText).
 // A manifest is a text entry, one line per bundle: "<bundle>: <dependency> <dependency> ...".
 // Resources.Load returns what Resources.Register was given. Scenes are engine data: LoadScene only
 // records the scene name and, in Single mode, destroys what DontDestroyOnLoad did not keep.
@@ -77,15 +77,8 @@ namespace UnityEngine
 
     public class AssetBundle : Object
     {
-        private static readonly Dictionary<string, GameObject> s_Prefabs = new Dictionary<string, GameObject>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, byte[]> m_Entries = new Dictionary<string, byte[]>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, Object> m_Loaded = new Dictionary<string, Object>(StringComparer.OrdinalIgnoreCase);
-
-        // Stand-in extra: the prefab that stands at an asset path (prefabs are engine data).
-        public static void RegisterPrefab(string assetPath, GameObject prefab)
-        {
-            s_Prefabs[assetPath] = prefab;
-        }
 
         public static AssetBundle LoadFromFile(string path)
         {
@@ -128,7 +121,7 @@ namespace UnityEngine
         // By full asset path, or by file name with or without its extension, ignoring case.
         private string FindEntry(string name)
         {
-            if (m_Entries.ContainsKey(name) || s_Prefabs.ContainsKey(name))
+            if (m_Entries.ContainsKey(name))
             {
                 return name;
             }
@@ -160,15 +153,15 @@ namespace UnityEngine
 
         private Object MakeAsset(Type type, string key)
         {
-            if (s_Prefabs.TryGetValue(key, out GameObject prefab) && type.IsAssignableFrom(typeof(GameObject)))
-            {
-                return prefab;
-            }
             if (!m_Entries.TryGetValue(key, out byte[] bytes))
             {
                 return null;
             }
             Object asset;
+            if (type == typeof(GameObject))
+            {
+                return PrefabText.Build(Encoding.UTF8.GetString(bytes));
+            }
             if (type == typeof(AssetBundleManifest))
             {
                 asset = new AssetBundleManifest(Encoding.UTF8.GetString(bytes));
