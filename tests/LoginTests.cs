@@ -176,6 +176,27 @@ public class LoginTests
     }
 
     [Fact]
+    public void TheGetCodeButtonAsksTheCoreAndARefusalShowsItsReason()
+    {
+        Start();
+        AppMainScene.ShowDlg(Dlg.LoginDlg);
+        GuiAppLoginDlg login = TestApp.Shown<GuiAppLoginDlg>();
+        login.inputAccount.text = "box_user";
+        login.OnBtnGetVeriCodeClick();
+        NativeCoreStub.Call click = TestApp.TakeCalls().Find(c => c.Name == "SendReqToCpp" && c.MsgType == (short)CppMsgId.GuiEvent);
+        CppMsgGuiEvent guiEvent = TestApp.Deserialize<CppMsgGuiEvent>(click.Data);
+        Assert.Equal((int)CrtlIdDef.AppMain_Login_GetVeriCodeBtn, guiEvent.nCtrlId);
+        Assert.Equal(new[] { "box_user" }, guiEvent.infos);
+
+        Core(CppMsgId.AppReqVeriCodeResult, "success");
+        Assert.False(GuiCommonDlg.Instance.dlgOk.gameObject.activeInHierarchy);
+        Core(CppMsgId.AppReqVeriCodeResult, "11");
+        Assert.True(GuiCommonDlg.Instance.dlgOk.gameObject.activeInHierarchy);
+        Assert.Equal(Str(10022), GuiCommonDlg.Instance.dlgOk.txtMsg.text);
+        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+    }
+
+    [Fact]
     public void LogoutReturnsToTheLoginDialogWithTheAppStateCleared()
     {
         Start();

@@ -81,7 +81,7 @@ public class PointsTests
     }
 
     [Fact]
-    public void TheMallListsTheShopItemsOfEveryPageQueried()
+    public void TheMallAsksForItsFirstPageAndListsTheShopItemsOfEveryPage()
     {
         TestServer server = TestApp.ConnectBoxServer();
         Data.ClearAll();
@@ -90,7 +90,7 @@ public class PointsTests
         GUIScoreMall mall = TestApp.Shown<GUIScoreMall>();
         Assert.Equal("800", mall.scoreNumText.text);
 
-        MsgIntegral.SendMsgQueryIntegralShopItemC2S(0, IntegralData.CountPerPageQueryIntegralShopItem);
+        // Opening the mall asks for its first page; each reply refreshes the open mall.
         MsgQueryIntegralShopItemC2S query = Sent<MsgQueryIntegralShopItemC2S>(server, MessageId.MsgQueryIntegralShopItemC2S);
         Assert.Equal(0, query.pageIndex);
         Assert.Equal(8, query.countPerPage);
@@ -101,8 +101,6 @@ public class PointsTests
         server.Send(MessageId.MsgQueryIntegralShopItemS2C, reply);
         Assert.True(TestApp.FramesUntil(() => Data.shopItemsDic != null && Data.shopItemsDic.Count == 2));
         Assert.Equal(2, Data.iMallTotalPage);
-
-        mall.SetData();
         ScoreMallItemCellView[] cells = Cells(mall.scoreMallEnhancedScroller);
         Assert.Equal(new[] { "1001", "1002" }, cells.Select(c => c.itemNameText.text));
         Assert.Equal(new[] { "300", "1200" }, cells.Select(c => c.itemScorePriceText.text));
@@ -115,7 +113,6 @@ public class PointsTests
         reply.items.Add(ShopItem(1003, 50, 9));
         server.Send(MessageId.MsgQueryIntegralShopItemS2C, reply);
         Assert.True(TestApp.FramesUntil(() => Data.shopItemsDic.Count == 3));
-        mall.SetData();
         cells = Cells(mall.scoreMallEnhancedScroller);
         Assert.Equal(new[] { "1001", "1002", "1003" }, cells.Select(c => c.itemNameText.text));
         Assert.Equal("4", cells[0].itemRemainNumberText.text);

@@ -38,6 +38,8 @@ public class GUIScoreMall : GUIBaseWindow, EnhancedUI.EnhancedScroller.IEnhanced
         // The delegate is set after base.Init, so the scroller only asks for cells once this
         // window is initialised.
         scoreMallEnhancedScroller.Delegate = this;
+        // 请求第一页商品, 返回后刷新列表
+        AppLogic.MainScene.Integral.MsgIntegral.SendMsgQueryIntegralShopItemC2S(0, AppLogic.MainScene.Integral.IntegralData.CountPerPageQueryIntegralShopItem);
     }
 
     /// <summary>

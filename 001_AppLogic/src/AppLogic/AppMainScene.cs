@@ -211,6 +211,7 @@ namespace AppLogic
             InitSubDlgConfig();
             MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((int)CppMsgId.AppMainSceneStart, OnStartCppCall);
             MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((int)CppMsgId.AppLoginResult, OnAppLoginResult);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((int)CppMsgId.AppReqVeriCodeResult, OnAppReqVeriCodeResult);
             MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((int)CppMsgId.AppLogout, OnAppLogout);
             MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((int)CppMsgId.SafetyNoticeLogResult, OnSafetyNoticeLogCall);
             MessageHelper.AddListener(MessageName.IntegralChange, OnIntegralChange);
@@ -220,6 +221,7 @@ namespace AppLogic
         {
             MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.AppMainSceneStart, OnStartCppCall);
             MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.AppLoginResult, OnAppLoginResult);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.AppReqVeriCodeResult, OnAppReqVeriCodeResult);
             MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.AppLogout, OnAppLogout);
             MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.SafetyNoticeLogResult, OnSafetyNoticeLogCall);
         }
@@ -365,6 +367,16 @@ namespace AppLogic
                 }
             }
           
+        }
+        /// <summary>
+        /// 请求验证码结果: the first info is "success" or an error code; a refusal shows its reason.
+        /// </summary>
+        public void OnAppReqVeriCodeResult(CppMsgStrInfo msg)
+        {
+            if (msg.infos.Count >= 1 && msg.infos[0] != "success")
+            {
+                GuiCommonDlg.Instance.dlgOk.ShowMsg(LoginErrorCodeTranslate.TranslateReqVeriCodeErrorCode(System.Int32.Parse(msg.infos[0])));
+            }
         }
         public void OnAppLogout(CppMsgStrInfo msg)
         {

@@ -192,6 +192,12 @@ namespace AppLogic.MainScene.Integral
                 
                 integralData.UpdateScoreMallShopItem(item);
             }
+            // 刷新打开的积分商城
+            GUIScoreMall mall = UnityEngine.Object.FindObjectOfType(typeof(GUIScoreMall)) as GUIScoreMall;
+            if (mall != null)
+            {
+                mall.SetData();
+            }
         }
 
         //增加实物商品收货人返回
