@@ -105,6 +105,29 @@ public class ChatTests
     }
 
     [Fact]
+    public void ALineOfTheMainViewIsAnsweredOnItsChannelFromTheChatPanelsInputPanel()
+    {
+        LogIn();
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.GameMainDlg);
+        TestApp.FromCore(CppMsgId._CppMsg_GameServer_TALK, Talk(2009, "小红", Hero, "在吗"));
+        TestApp.Frames();
+        ((MainViewCtrler)AppMainScene.GetDlg(AppMainScene.EnumSubDlg.GameMainDlg)).chatNormalItem.OnNoneClickLink(Vector2.zero);
+        GUIChat view = ShowChat().guiChat;
+        Assert.True(view.normalChildView.inputPanel.activeSelf);
+        TestApp.TakeCalls();
+
+        // An empty line is refused as the private channel refuses it; a line goes to the sender.
+        view.OnBtnSendMsg();
+        Assert.Equal("发送信息不能为空", GuiCommonDlg.Instance.dlgTip2.txtMsg.text);
+        view.normalChildView.inputField.text = "在的";
+        view.OnBtnSendMsg();
+        CppMsgTalk sent = Assert.Single(SentTalks());
+        Assert.Equal(2009u, sent.unTxtAttribute);
+        Assert.Equal(new[] { Hero, "小红", "", "在的" }, sent.szBufs.ConvertAll(Gb));
+        Assert.False(view.normalChildView.inputPanel.activeSelf);
+    }
+
+    [Fact]
     public void EachSendErrorIsShownAndNothingIsSent()
     {
         LogIn();

@@ -23,4 +23,18 @@ public class GUIChat : MonoBehaviour
         m_SendMsgChannel = channel;
         m_SendMsgTarget = targetName;
     }
+
+    /// <summary>
+    /// 输入面板的发送: the text goes out on the stored channel to the stored receiver; once sent the
+    /// input panel is emptied and closed.
+    /// </summary>
+    public void OnBtnSendMsg()
+    {
+        ushort channel = (ushort)ChatLogic.GetSvrChannelByClientChannel(m_SendMsgChannel);
+        if (GUIChatPrivateMain.SendMsg(channel, m_SendMsgTarget, normalChildView.inputField.text.Trim()) == Network.StructMsg.MsgTalk.SendMsgError.Sucess)
+        {
+            normalChildView.inputField.text = "";
+            normalChildView.ShowInputPanel(false);
+        }
+    }
 }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
 /// Normal-channel child view of the chat panel, with its input panel.
@@ -6,6 +7,7 @@ using UnityEngine;
 public class GUIChatNormalChannel : MonoBehaviour
 {
     public GameObject inputPanel;
+    public InputField inputField;
 
     public void ShowInputPanel(bool show)
     {

@@ -89,21 +89,7 @@ public class GUIChatPrivateMain : GUIBaseWindow
     public void OnBtnSendMsg()
     {
         string szText = inputField.text.Trim();
-        if (string.IsNullOrEmpty(szText))
-        {
-            MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgTip2.ShowMsg("发送信息不能为空", 2f);
-            return;
-        }
-
-        if (ChatLogic.isContainEmojiCharacter(szText))
-        {
-            MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgTip2.ShowMsg("不支持自带的Emoji表情", 2f);
-            return;
-        }
-
-
-        MsgTalk.SendMsgError tRetValue = MsgTalk.SendMsg(2001, GameManager.Instance.heroDataPool.HeroName,
-                                                         m_PlayerName, szText);
+        MsgTalk.SendMsgError tRetValue = SendMsg(2001, m_PlayerName, szText);
         if (tRetValue == MsgTalk.SendMsgError.Sucess)
         {
             ChatHistoryItem chatItem = new ChatHistoryItem();
@@ -123,7 +109,30 @@ public class GUIChatPrivateMain : GUIBaseWindow
             // input.
             RefreshContent();
         }
-        else if (tRetValue == MsgTalk.SendMsgError.MsgLenError) //消息太长
+    }
+
+    /// <summary>
+    /// Sends the text from the hero on the channel to the receiver; empty text, emoji and each
+    /// refusal of MsgTalk.SendMsg are shown as a tip.
+    /// </summary>
+    internal static MsgTalk.SendMsgError SendMsg(ushort channel, string recName, string szText)
+    {
+        if (string.IsNullOrEmpty(szText))
+        {
+            MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgTip2.ShowMsg("发送信息不能为空", 2f);
+            return MsgTalk.SendMsgError.MsgNone;
+        }
+
+        if (ChatLogic.isContainEmojiCharacter(szText))
+        {
+            MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgTip2.ShowMsg("不支持自带的Emoji表情", 2f);
+            return MsgTalk.SendMsgError.invalidCharError;
+        }
+
+
+        MsgTalk.SendMsgError tRetValue = MsgTalk.SendMsg(channel, GameManager.Instance.heroDataPool.HeroName,
+                                                         recName, szText);
+        if (tRetValue == MsgTalk.SendMsgError.MsgLenError) //消息太长
         {
             MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgTip2.ShowMsg("发送消息太长", 2f);
         }
@@ -135,6 +144,7 @@ public class GUIChatPrivateMain : GUIBaseWindow
         {
             MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgTip2.ShowMsg("不能对自己说话！", 2f);
         }
+        return tRetValue;
     }
 
 

@@ -63,6 +63,8 @@ public class MainViewCtrler : GUIBaseWindow
         ChatHistoryItem historyItem = GetLastNormalChannelItem();
         if (ShowChatItem(chatNormalItem.gameObject, historyItem))
         {
+            // 点击最新一条在聊天面板中回复
+            chatNormalItem.guiChatArray = AppLogic.AppMainScene.GetDlg(AppLogic.AppMainScene.EnumSubDlg.GameChatDlg) as GUIChatArray;
             chatNormalItem.SetChatHistoryItem(historyItem, 0);
         }
     }
