@@ -308,9 +308,13 @@ public class SafetyCheckTests
         Assert.False(dlg.rotatingSprite.gameObject.activeSelf);
         Assert.Equal(7, Rows<AppSafetyCheckItem>(dlg.itemListContentPanel).Count);
         Assert.Equal("密保卡:已绑定", Status(dlg, 7));
-        // A refreshed passport list asks for a new check.
+        // A refreshed passport list asks for a new check, which the saved result keeps after a restart.
+        TestApp.InfoReply("safebox");
         TestApp.FromCore(CppMsgId.ReflashPassportInfo, SecretToolTests.Passports("exampass"));
         TestApp.Frames();
+        Assert.True(PassportExamDataManager.Instance.IsNeedCheck("exampass"));
+        PassportExamDataManager.Instance.Clear();
+        TestApp.InfoReply("safebox");
         Assert.True(PassportExamDataManager.Instance.IsNeedCheck("exampass"));
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
     }

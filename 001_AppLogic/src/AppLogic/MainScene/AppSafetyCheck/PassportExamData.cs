@@ -145,6 +145,7 @@ namespace AppLogic.MainScene.AppSafetyCheck
                 if (string.Equals(tagRoot.name, rootTag, System.StringComparison.OrdinalIgnoreCase))
                 {
                     PassportExamData data = new PassportExamData();
+                    data.passport = strPassport;
 
                     XMLTag tagSecKey = tagRoot.inside(secKeyTag);
                     if (null != tagSecKey)
