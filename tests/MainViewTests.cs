@@ -145,6 +145,11 @@ public class MainViewTests
             Assert.Contains("在吗", view.chatNormalItem.textContent.text);
             Assert.Contains("大家好", view.chatWorldItem.textContent.text);
             Assert.Equal("1", view.chatWorldItem.textIndex.text);
+            // The newest world line is number 1, as the chat panel numbers it.
+            TestApp.FromCore(CppMsgId._CppMsg_GameServer_TALK, Talk(2017, "老李", "大家", "ab124]>开团了"));
+            TestApp.Frames();
+            Assert.Contains("开团了", view.chatWorldItem.textContent.text);
+            Assert.Equal("1", view.chatWorldItem.textIndex.text);
             TestApp.FromCore(CppMsgId._CppMsg_GameServer_TALK, Talk(2001, "小明", Hero, "吃了吗"));
             TestApp.Frames();
             Assert.Contains("吃了吗", view.chatNormalItem.textContent.text);

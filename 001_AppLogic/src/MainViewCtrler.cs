@@ -74,7 +74,8 @@ public class MainViewCtrler : GUIBaseWindow
         List<ChatHistoryItem> world = GameDataPool.Instance.chatHistory.GetChatHistoryByChannel(ChatLogic.ChannelType.World);
         if (ShowChatItem(chatWorldItem.gameObject, world.Count > 0 ? world[world.Count - 1] : null))
         {
-            chatWorldItem.SetChatHistoryItem(world[world.Count - 1], world.Count - 1);
+            // 与聊天面板一样, 最新一条为第1条
+            chatWorldItem.SetChatHistoryItem(world[world.Count - 1], 0);
         }
     }
 
