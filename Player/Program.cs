@@ -90,6 +90,7 @@ namespace Player
             new GameObject("SceneMgr").AddComponent<SceneMgr>();
             new GameObject("GameCtrler").AddComponent<GameCtrler>();
             new GameObject("AppMainScene").AddComponent<AppMainScene>();
+            new GameObject("DetectFingers").AddComponent<DetectFingers>();
             new GameObject("GameStart").AddComponent<GameStart>();
         }
 

@@ -71,6 +71,31 @@ public class AppBaseTests
         Assert.Equal(new[] { GuiCommonDlg.EnumCommonDlgResult.Ok }, results);
         Assert.False(dlg.gameObject.activeInHierarchy);
     }
+
+    [Fact]
+    public void ThreeFingersOpenTheBoxServerDialogWhoseOkSavesOnlyAValidAddress()
+    {
+        TestApp.Start();
+        string ini = Path.Combine(TestApp.PersistentPath, "BoxServer.ini");
+        string saved = File.ReadAllText(ini);
+        // The first finger lifts while three are down.
+        UnityEngine.Input.SetTouches(UnityEngine.TouchPhase.Ended, UnityEngine.TouchPhase.Began, UnityEngine.TouchPhase.Began);
+        TestApp.Frames();
+        UnityEngine.Input.SetTouches();
+        GuiCommonDlg_OkCancel_ChangeServer dlg = GuiCommonDlg.Instance.dlgChangeServer;
+        Assert.True(dlg.gameObject.activeInHierarchy);
+        Assert.Equal("127.0.0.1", dlg.inputIp.text);
+
+        dlg.inputPort.text = "80a";
+        dlg.OnBtnOkClick();
+        Assert.True(dlg.gameObject.activeInHierarchy);
+        Assert.Equal("请输入正确格式的IP地址和端口", GuiCommonDlg.Instance.dlgTip.txtMsg.text);
+        Assert.Equal(saved, File.ReadAllText(ini));
+        dlg.inputPort.text = TestApp.BoxServer.Port.ToString();
+        dlg.OnBtnOkClick();
+        Assert.False(dlg.gameObject.activeInHierarchy);
+        Assert.Equal("127.0.0.1\r\n" + TestApp.BoxServer.Port + "\r\nTrue\n", File.ReadAllText(ini));
+    }
 }
 
 public class PlayerPrefsTests

@@ -78,24 +78,51 @@ namespace UnityEngine
 
     public struct Touch
     {
-        public TouchPhase phase { get; }
+        public TouchPhase phase { get; internal set; }
     }
 
-    // No touch, key or button is down; the pointer position is set by whoever drives the stand-in.
+    // Reports the touches and mouse buttons a stand-in extra sets, as the device would: the touches
+    // stand until set again, a button press or release for the next frame only. No key is down; the
+    // pointer position is set by whoever drives the stand-in.
     public static class Input
     {
+        private static Touch[] s_Touches = new Touch[0];
+        private static readonly bool[] s_ButtonDown = new bool[3], s_ButtonUp = new bool[3];
+
         public static Vector3 mousePosition { get; set; }
 
-        public static int touchCount { get { return 0; } }
+        public static int touchCount { get { return s_Touches.Length; } }
 
         public static Touch GetTouch(int index)
         {
-            throw new ArgumentException("Index out of bounds.");
+            if (index < 0 || index >= s_Touches.Length)
+            {
+                throw new ArgumentException("Index out of bounds.");
+            }
+            return s_Touches[index];
         }
 
-        public static bool GetMouseButtonDown(int button) { return false; }
+        // Stand-in extra: the fingers on the screen, a phase each (none: no finger).
+        public static void SetTouches(params TouchPhase[] phases)
+        {
+            s_Touches = Array.ConvertAll(phases, p => new Touch { phase = p });
+        }
 
-        public static bool GetMouseButtonUp(int button) { return false; }
+        // Stand-in extra: a mouse button pressed (true) or released (false), reported in the next frame.
+        public static void SetMouseButton(int button, bool down)
+        {
+            (down ? s_ButtonDown : s_ButtonUp)[button] = true;
+        }
+
+        internal static void EndFrame()
+        {
+            Array.Clear(s_ButtonDown, 0, s_ButtonDown.Length);
+            Array.Clear(s_ButtonUp, 0, s_ButtonUp.Length);
+        }
+
+        public static bool GetMouseButtonDown(int button) { return s_ButtonDown[button]; }
+
+        public static bool GetMouseButtonUp(int button) { return s_ButtonUp[button]; }
 
         public static bool GetKeyDown(KeyCode key) { return false; }
 

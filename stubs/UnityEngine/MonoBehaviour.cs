@@ -347,6 +347,7 @@ namespace UnityEngine
             Time.realtimeSinceStartup += deltaTime;
             SceneManagement.SceneManager.RunPending();
             MonoBehaviour.Frame();
+            Input.EndFrame();
             Object.FlushDestroyed();
         }
 
