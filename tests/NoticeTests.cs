@@ -194,10 +194,10 @@ public class NoticeTests
     {
         TestApp.Start();
         TestApp.Frames();
-        GameObject top = new GameObject("MainTopPanel");
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
+        TestApp.Frames();
         TestApp.InfoReply("13812345678");
-        top.AddComponent<AppLogic.MainScene.Common.GuiMainTopPanel>().BtnShowSettingsDlg();
-        UnityEngine.Object.Destroy(top);
+        TestApp.Shown<AppLogic.MainScene.Common.GuiMainTopPanel>().BtnShowSettingsDlg();
         AppSettingsDlg dlg = TestApp.Shown<AppSettingsDlg>();
         Assert.Equal("138******78", dlg.accountText.text);
 

@@ -271,7 +271,6 @@ public class SocialTests
         Assert.Equal("老大", view.socialPopMenu.playerNameText.text);
 
         // The tabs switch between the friend lists and the legion.
-        view.buttonsCtrler.buttonImages = new[] { new GameObject("tab0").AddComponent<UnityEngine.UI.Image>(), new GameObject("tab1").AddComponent<UnityEngine.UI.Image>() };
         view.buttonsCtrler.SelectLegionButton();
         Assert.True(view.legionPanel.activeSelf);
         Assert.False(view.friendListPanel.activeSelf);
