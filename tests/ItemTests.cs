@@ -254,10 +254,9 @@ public class ItemTests
         dlg.BtnDisillusionEudemon();
         Assert.False(GuiCommonDlg.Instance.dlgOkCancel.gameObject.activeSelf);
 
-        // The conditions as the game server's answer would set them (level 40 and up; nothing in
-        // the first commit hands that answer on, see the report).
-        Singleton<GameManager>.Instance.petMgr.SetRebuildCondition(new List<long> { 40, 0, 0, 0, 0 }, false);
-        MessageHelper.Broadcast(MessageName.MonsterMergeEx, new MonsterMergeDlg.NoticeInfo { nType = MonsterMergeDlg.FlushType.Flush_RebuildCondition });
+        // The game server's answer: level 40 and up; the second pick is taken then.
+        TestApp.FromCore(CppMsgId._CppMsg_GameServer_ACTION, new CppMsgMsgAction { usAction = 9756, idNpc = 611, unPosX = 40 });
+        TestApp.Frames();
         Tap(grids[1]);
         Assert.Equal(612u, dlg.m_SubPet.m_id);
 

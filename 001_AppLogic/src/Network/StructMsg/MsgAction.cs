@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using GameLogic.LogicObj;
 using Base.RemoteLog;
 using CppInterface;
 using MyGUI.CommonDlg;
@@ -180,8 +182,8 @@ namespace Network.StructMsg
 			}
 		}
 		/// <summary>
-		/// Any usAction other than 9765, 9755, 9742, 9807 and 9810 is only logged, and only during
-		/// login.
+		/// Any usAction other than 9765, 9755, 9756, 9809, 9742, 9807 and 9810 is only logged, and only
+		/// during login.
 		/// </summary>
 		private static void HandleStructMsg(CppMsg.CppMsgMsgAction msg)
 		{
@@ -246,6 +248,17 @@ namespace Network.StructMsg
 				{
 					// Opens a password input dialog. Its result goes to OnVertifyDepotPass.
 					GuiCommonDlg.Instance.dlgInputOkCancel.ShowMsg(ND.GET_STR(30136u), new GuiCommonDlg.CommonDlgCallBackEx(MsgAction.OnVertifyDepotPass), ND.GET_STR(10077u), ND.GET_STR(30066u), ND.GET_STR(30067u));
+					return;
+				}
+				if (msg.usAction == 9756u || msg.usAction == 9809u)
+				{
+					// 重造条件依次为等级、评分、忠诚、属性、成长(幻兽另有神级、神级成长、总成长), 按序放在各数据字段
+					bool bGod = msg.usAction == 9809u;
+					List<long> vecCondition = new List<long> { msg.unPosX, msg.unPosY, msg.unDir, msg.idTarget, msg.dwData, msg.iData, msg.usData2 };
+					instance.petMgr.SetRebuildCondition(vecCondition.GetRange(0, bGod ? (int)PetMgr.eSRCGod.SRC_TOTALNUM_GOD : (int)PetMgr.eSRC.SRC_TOTALNUM), bGod);
+					MonsterMergeDlg.NoticeInfo noticeInfo = default(MonsterMergeDlg.NoticeInfo);
+					noticeInfo.nType = MonsterMergeDlg.FlushType.Flush_RebuildCondition;
+					MessageHelper.Broadcast<MonsterMergeDlg.NoticeInfo>(MessageName.MonsterMergeEx, noticeInfo);
 					return;
 				}
 				if (msg.usAction == 9742u)
