@@ -3,6 +3,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading.Tasks;
 using AppLogic;
 using AppLogic.MainScene.Passport;
 using CppInterface;
@@ -17,6 +18,35 @@ using Xunit;
 
 public class ServerChoiceTests
 {
+    private static HttpListener s_LoadService;
+
+    /// <summary>
+    /// The server load service (CommonConfig onlineStatusURL, on 127.0.0.1), started once on a free
+    /// port with its setting pointed at it: 青龙 has 350 of 1000 online, 白虎 900.
+    /// </summary>
+    private static void StartLoadService()
+    {
+        if (s_LoadService != null)
+        {
+            return;
+        }
+        string url = "http://127.0.0.1:" + RefusedPort() + "/";
+        Singleton<GameContents>.Instance.commonConfig.commonConfigInfo["onlineStatusURL"].strValue = url + "onlinestatus.txt";
+        s_LoadService = new HttpListener();
+        s_LoadService.Prefixes.Add(url);
+        s_LoadService.Start();
+        Task.Run(async () =>
+        {
+            while (true)
+            {
+                HttpListenerContext ctx = await s_LoadService.GetContextAsync();
+                byte[] body = Encoding.GetEncoding("gbk").GetBytes("青龙 350 1000 0\r\n白虎 900 1000 0\r\n");
+                ctx.Response.OutputStream.Write(body, 0, body.Length);
+                ctx.Response.Close();
+            }
+        });
+    }
+
     private static List<T> Cells<T>(EnhancedScroller scroller) where T : Component
     {
         return scroller.ScrollRect.content.gameObject.GetComponentsInChildren<T>().ToList();
@@ -31,6 +61,7 @@ public class ServerChoiceTests
     private static ServerDialogStep1b Versions()
     {
         TestApp.Start();
+        StartLoadService();
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.GameChooseServerVersion, null, AppMainScene.EnumSubDlg.GameMainDlg, false);
         ServerDialogStep1b dlg = TestApp.Shown<ServerDialogStep1b>();
         Assert.True(TestApp.FramesUntil(() => Singleton<GameManager>.Instance.serverConfigXML.IsDataLoaded && dlg.buttonList[1].nameText.text != ""));
@@ -101,6 +132,9 @@ public class ServerChoiceTests
         Assert.Equal("官方正式版", servers.versionText.text);
         Assert.Equal("电信一区", servers.label.text);
         Assert.Equal(new[] { "青龙", "白虎" }, Names<ChooseServerButtonCellView>(servers.myScroller, c => c.nameText));
+        // Each server's load from the load service: 35% shows the middle state, 90% the full one.
+        Assert.True(TestApp.FramesUntil(() => Cells<ChooseServerButtonCellView>(servers.myScroller)[1].stat3.activeSelf));
+        Assert.True(Cells<ChooseServerButtonCellView>(servers.myScroller)[0].stat2.activeSelf);
 
         // Version 3 comes from the second list: one section, so the right column is empty.
         Versions().buttonList[1].OnClicked();
