@@ -9,11 +9,14 @@ A bundle is the engine stand-in's plain form: a zip of the bundle's assets by as
 under Package/AB is one asset in its own bundle, named as ResManager.PathToAssetBundleName names it;
 a table Package/AB/DataConfigs/<Name>.tsv becomes the protobuf asset DataConfigs/<Name>.bytes (its
 first line names each column "<field number>:<int|uint|bool|string>:<name>", every later line is a
-row of the table's `items`, field 1); <Name>.<part>.tsv files add their rows to the same table. A prefab
+row of the table's `items`, field 1); <Name>.<part>.tsv files add their rows to the same table.
+<Name>.ranges (one category a line: "<name>\t<first>-<last> <first>-<last> ...") becomes the binary
+DataConfigs/<Name>.bytes that MyGameData.LoadItemCategory reads: int32 count, then per category a
+100-byte NUL-padded UTF-8 name, int32 range count and the int32 first/last pairs. A prefab
 (Package/AB/Prefab/...) is a text in the engine stand-in's own prefab form, shipped as it is.
 Files under Package/StreamingAssets (the debug server lists, read by path) are copied as they are.
 Usage: python3 Assets/pack.py  (run by the Player build)."""
-import hashlib, io, json, lzma, os, shutil, zipfile
+import hashlib, io, json, lzma, os, shutil, struct, zipfile
 
 ROOT = os.path.dirname(os.path.abspath(__file__))
 SRC = os.path.join(ROOT, "Package")
@@ -52,6 +55,16 @@ def table(path):
     return bytes(out)
 
 
+def ranges(path):
+    with open(path, encoding="utf-8") as f:
+        lines = [l.rstrip("\r\n").split("\t") for l in f if l.strip()]
+    out = bytearray(struct.pack("<i", len(lines)))
+    for name, spans in lines:
+        pairs = [int(n) for span in spans.split() for n in span.split("-")]
+        out += name.encode("utf-8").ljust(100, b"\0") + struct.pack("<%di" % (len(pairs) + 1), len(pairs) // 2, *pairs)
+    return bytes(out)
+
+
 def zipped(entries):
     buf = io.BytesIO()
     with zipfile.ZipFile(buf, "w") as z:
@@ -69,6 +82,8 @@ def main():
             if name.endswith(".tsv"):
                 asset = os.path.dirname(rel) + "/" + name.split(".")[0] + ".bytes"
                 assets[asset] = assets.get(asset, b"") + table(path)
+            elif name.endswith(".ranges"):
+                assets[os.path.dirname(rel) + "/" + name.split(".")[0] + ".bytes"] = ranges(path)
             else:
                 with open(path, "rb") as f:
                     assets[rel] = f.read()

@@ -25,6 +25,8 @@ public class ChatTests
         info.id = 77;
         info.ucLevel = 35;
         info.dwLookFace = 1234;
+        info.ucProfession = 10;
+        info.ucGodLevel = 2;
         info.szBufss.Add(Encoding.GetEncoding("GB2312").GetBytes(Hero));
         TestApp.FromCore(CppMsgId._CppMsg_GameServer_USERINFO, info);
         TestApp.Frames();
@@ -187,6 +189,8 @@ public class ChatTests
         panel.SetStat();
         Assert.Equal(Hero, panel.playerName.text);
         Assert.Equal("LV.35", panel.playerLevel.text);
+        Assert.Equal("战士", panel.playerJob.text);
+        Assert.Equal("神力等级：2", panel.playerGodPowerLevel.text);
         Assert.True(panel.vipNode.activeSelf);
     }
 

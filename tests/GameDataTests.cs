@@ -160,8 +160,9 @@ public class GameDataTests
         TestApp.Start();
         FromCore(CppMsgId._CppMsg_GameServer_ITEMINFO, ItemInfo(81001, 1000001, ItemDefine.ePosition.POSITION_BAG));
 
+        // Type 1000001 is not in ItemType: the item gets the unknown item's name.
         Item item = Game.heroDataPool.GetItem(81001);
-        Assert.NotNull(item);
+        Assert.Equal("未知物品", item.m_ItemInfo.szName);
         Assert.Same(item, Game.heroDataPool.GetItemContainer(ItemContainer.Type.PACKAGE_BAG).GetItemById(81001));
         Assert.Equal(2u, item.Amount);
 
@@ -203,10 +204,11 @@ public class GameDataTests
             EngineLoop.RunFrame(1f);
         }
         Assert.Equal(1, item.GetDeadLineTimes());
-        Assert.Equal(ITEM_DEADLINE_STATUS.DEADLINE_STATUS_ACTIVE, item.GetDeadLineStatus());
+        Assert.Equal("<color=#0080ffff>剩余在线时间：0小时0分1秒</color>", item.GetDeadLineText());
         EngineLoop.RunFrame(1f);
         Assert.Equal(0, item.GetDeadLineTimes());
         Assert.Equal(ITEM_DEADLINE_STATUS.DEADLINE_STATUS_INVALIDATE, item.GetDeadLineStatus());
+        Assert.Equal("<color=#ff0000ff>已过期</color>", item.GetDeadLineText());
         EngineLoop.RunFrame(1f);
         Assert.Equal(0, item.GetDeadLineTimes());
     }
@@ -307,7 +309,7 @@ public class GameDataTests
     public void PetAttributesUpdateThePetInItsBag()
     {
         TestApp.Start();
-        CppMsgItemInfo info = ItemInfo(82001, 771520, ItemDefine.ePosition.POSITION_EUDEMONBAG);
+        CppMsgItemInfo info = ItemInfo(82001, 1071520, ItemDefine.ePosition.POSITION_EUDEMONBAG);
         info.szBufs.Add(Gb("小狐"));
         FromCore(CppMsgId._CppMsg_GameServer_ITEMINFO, info);
         Item pet = Game.heroDataPool.GetItemContainer(ItemContainer.Type.PACKAGE_PET).GetItemById(82001);
@@ -324,7 +326,7 @@ public class GameDataTests
 
         // A pet storage list fills the storage of the NPC it names; a check-out reply removes it.
         CppMsgEudPackage storage = new CppMsgEudPackage { ucAction = (uint)MsgEudPackage.actionType.MSGEUDPACKAGE_QUERYLIST, ucType = (uint)MsgEudPackage.type.MSGPACKAGE_TYPE_EUDEMON_STORAGE, id = 9 };
-        storage.setEudInfo.Add(new CppMsgEudInfo_ST { idItem = 82002, idItemType = 771520, ucLevel = 12, szName = Gb("大狐") });
+        storage.setEudInfo.Add(new CppMsgEudInfo_ST { idItem = 82002, idItemType = 1071520, ucLevel = 12, szName = Gb("大狐") });
         FromCore(CppMsgId._CppMsg_GameServer_EUDPACKAGE, storage);
         Item stored = Game.heroDataPool.GetEudItemContainer(9).GetItemById(82002);
         Assert.Equal("大狐", stored.MonsterName);

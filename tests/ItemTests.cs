@@ -35,15 +35,15 @@ public class ItemTests
         TestApp.TakeCalls();
     }
 
-    /// <summary>An item the game server adds to the bag (position 0) or the pet bag (1).</summary>
-    private static void AddItem(uint id, uint type, uint amount, uint position = 0, string name = "")
+    /// <summary>An item the game server adds (action 1; 3 updates it) to the bag (position 0) or the pet bag (1).</summary>
+    private static void AddItem(uint id, uint type, uint amount, uint position = 0, string name = "", uint action = 1)
     {
         CppMsgItemInfo msg = new CppMsgItemInfo();
-        msg.ucAction = 1;
+        msg.ucAction = action;
         msg.id = id;
         msg.dwType = type;
         msg.usAmount = amount;
-        msg.usAmountLimit = 10;
+        msg.usAmountLimit = Singleton<GameContents>.Instance.itemConfig.GetItemInfoByTypeId(type).usAmountLimit;
         msg.ucPosition = position;
         if (name != "")
         {
@@ -79,19 +79,21 @@ public class ItemTests
         AddItem(501, 730010, 3);
         AddItem(502, 10800001, 1);
         AddItem(503, 1000005, 1);
+        AddItem(504, 723001, 1);
         TestApp.Frames();
         BackPackage dlg = ShowBackPackage();
 
-        // Increment items come first, then the others by type id; stacks show their amount.
+        // Exp balls (ItemCategory) come first, then increment items, then the others by type id;
+        // stacks show their amount.
         ItemContainer bag = Singleton<GameManager>.Instance.heroDataPool.GetItemContainer(ItemContainer.Type.PACKAGE_BAG);
-        Assert.Equal(new uint[] { 502, 501, 503 }, new[] { bag.GetItemByIndex(0).m_id, bag.GetItemByIndex(1).m_id, bag.GetItemByIndex(2).m_id });
+        Assert.Equal(new uint[] { 504, 502, 501, 503 }, new[] { bag.GetItemByIndex(0).m_id, bag.GetItemByIndex(1).m_id, bag.GetItemByIndex(2).m_id, bag.GetItemByIndex(3).m_id });
         WndItemGrid[] grids = dlg.m_Group.GetComponentsInChildren<WndItemGrid>();
         Assert.Equal(6, grids.Length);
         Assert.True(grids[0].ItemSelectBg.gameObject.activeSelf);
-        Assert.Equal("3", grids[1].m_txtNum.text);
-        Assert.True(grids[3].ItemNoneBg.gameObject.activeSelf);
-        Assert.Equal("背包：3/6", dlg.m_TxtPackageSize.text);
-        Assert.Contains("双倍经验卡", dlg.m_ItemInfo.m_TxtInfo.m_Text.text);
+        Assert.Equal("3", grids[2].m_txtNum.text);
+        Assert.True(grids[4].ItemNoneBg.gameObject.activeSelf);
+        Assert.Equal("背包：4/6", dlg.m_TxtPackageSize.text);
+        Assert.Equal("名称：经验球\n\n物品说明：\n吸满经验后可喂给宠物", dlg.m_ItemInfo.m_TxtInfo.m_Text.text);
     }
 
     [Fact]
@@ -105,8 +107,10 @@ public class ItemTests
         WndItemGrid[] grids = dlg.m_Group.GetComponentsInChildren<WndItemGrid>();
         TestApp.TakeCalls();
 
-        // 金疮药 (sorted first, selected) needs level 50: the tip tells the hero's level and
-        // nothing is sent.
+        // 金疮药 (sorted first, selected; usable, as UseItem lists it) needs level 50: the tip
+        // tells the hero's level and nothing is sent.
+        Assert.Contains("数量：2/10", dlg.m_ItemInfo.m_TxtInfo.m_Text.text);
+        Assert.True(dlg.m_BtnUseItem.interactable);
         dlg.UseItem();
         Assert.Equal("等级不足，您当前等级为35", GuiCommonDlg.Instance.dlgTip2.txtMsg.text);
         Assert.Empty(Sent<CppMsgItem>(CppMsgId._CppMsg_GameServer_ITEM));
@@ -144,7 +148,8 @@ public class ItemTests
         dlg.OpenTips();
         WndEquipTip tip = GuiCommonDlg.Instance.wndEquipTip;
         Assert.True(tip.gameObject.activeSelf);
-        Assert.Contains("青铜头盔", tip.m_TxtName.text);
+        Assert.Equal("<color=#ffff00ff>神级青铜头盔</color>", tip.m_TxtName.text);
+        Assert.Contains("<color=#ff0000ff>头盔</color>", tip.m_TxtInfo.text);
         Assert.Contains("防御：25", tip.m_TxtInfo.text);
         Assert.Contains("生命：30", tip.m_TxtInfo.text);
         Assert.Contains("一顶青铜打造的头盔", tip.m_TxtInfo.text);
@@ -160,7 +165,7 @@ public class ItemTests
     /// <summary>A pet in the pet bag with its level and life, as the game server sends them.</summary>
     private static void AddPet(uint id, string name, uint level)
     {
-        AddItem(id, 771520, 0, 1, name);
+        AddItem(id, 1071520, 0, 1, name);
         CppMsgEudemonAttrib attrib = new CppMsgEudemonAttrib();
         attrib.idUser = 1;
         attrib.idEudemon = id;
@@ -197,6 +202,14 @@ public class ItemTests
         Assert.Equal(2, PetGrids(dlg.backpackAndHatchingPanel.m_Group).Count);
         Assert.Equal("背包：2/5", dlg.backpackAndHatchingPanel.backpackSizeText.text);
 
+        // A pet's update (a new name) refreshes the view; its mini tip shows the first pet.
+        AddItem(601, 1071520, 0, 1, "火龙王", 3);
+        TestApp.Frames();
+        WndMonsterTipMini mini = dlg.backpackAndHatchingPanel.tipMini;
+        Assert.Equal("火龙王", mini.m_TxtName.text);
+        Assert.Equal("等级：45", mini.m_TxtLev.text);
+        Assert.Equal("种族：火龙", mini.m_TxtRace.text);
+
         // The repository's first page is asked for, and the reply fills its list.
         TestApp.TakeCalls();
         dlg.OnBtnStorgePackage();
@@ -204,7 +217,7 @@ public class ItemTests
         Assert.Equal(1970u, query.id);
         Assert.Equal(50u, query.ucType);
         CppMsgEudPackage reply = new CppMsgEudPackage { ucAction = 0, ucType = 50, id = 1970 };
-        reply.setEudInfo.Add(new CppMsgEudInfo_ST { idItem = 701, idItemType = 771521, ucLevel = 60, dwLife = 900, dwMaxLife = 900, usInitLife = 120, ucGod = 1, ucGodLev = 3, szName = Encoding.GetEncoding("GB2312").GetBytes("雷兽") });
+        reply.setEudInfo.Add(new CppMsgEudInfo_ST { idItem = 701, idItemType = 1071521, ucLevel = 60, dwLife = 900, dwMaxLife = 900, usInitLife = 120, ucGod = 1, ucGodLev = 3, szName = Encoding.GetEncoding("GB2312").GetBytes("雷兽") });
         TestApp.FromCore(CppMsgId._CppMsg_GameServer_EUDPACKAGE, reply);
         TestApp.Frames();
         GameMonsterRepository repo = dlg.repositoryPanel;
@@ -212,13 +225,15 @@ public class ItemTests
         Assert.Equal(2, PetGrids(repo.m_Group).Count);
         Assert.Equal("雷兽", repo.m_MainPet.MonsterName);
 
-        // The stored pet's tip: its name, its start values and its god level.
+        // The stored pet's tip: its name, life, start values and god level and rank.
         ND.OpenTip(repo.m_MainPet);
         WndMonsterTip tip = GuiCommonDlg.Instance.wndMonsterTip;
         Assert.Equal("雷兽", tip.m_TxtName.text);
-        Assert.Contains("120", tip.m_InitInfo.m_TxtInitLef.text);
+        Assert.Equal("生命：900/900", tip.m_TxtLife.text);
+        Assert.Equal("初始生命：120", tip.m_InitInfo.m_TxtInitLef.text);
         Assert.True(tip.m_GodInfo.gameObject.activeSelf);
-        Assert.Contains("3", tip.m_GodInfo.m_TxtGodLev.text);
+        Assert.Equal("进化等级：3", tip.m_GodInfo.m_TxtGodLev.text);
+        Assert.Equal("未获得神格", tip.m_GodInfo.m_TxtGodName.text);
     }
 
     private static void Tap(PetItemGrid grid)
@@ -254,14 +269,16 @@ public class ItemTests
         dlg.BtnDisillusionEudemon();
         Assert.False(GuiCommonDlg.Instance.dlgOkCancel.gameObject.activeSelf);
 
-        // The game server's answer: level 40 and up; the second pick is taken then.
+        // The game server's answer (level 40 and up) shows the main pet; the second pick is taken.
         TestApp.FromCore(CppMsgId._CppMsg_GameServer_ACTION, new CppMsgMsgAction { usAction = 9756, idNpc = 611, unPosX = 40 });
         TestApp.Frames();
+        Assert.Equal("名称：甲", dlg.m_TxtName.text);
         Tap(grids[1]);
         Assert.Equal(612u, dlg.m_SubPet.m_id);
 
         dlg.BtnDisillusionEudemon();
         Assert.True(GuiCommonDlg.Instance.dlgOkCancel.gameObject.activeSelf);
+        Assert.Equal("确定要将乙作为素材合成到甲身上吗？合成后乙将消失。", GuiCommonDlg.Instance.dlgOkCancel.txtMsg.text);
         GuiCommonDlg.Instance.dlgOkCancel.OnBtnOkClick();
         CppMsgMsgAction merge = Assert.Single(Sent<CppMsgMsgAction>(CppMsgId._CppMsg_GameServer_ACTION));
         Assert.Equal(9742u, merge.usAction);

@@ -465,10 +465,10 @@ public class Item
             return ItemContainer.Type.PACKAGE_BAG;
         }
 
-        // Only the "other" sort holds pets and eggs; the sub type's ten-thousands band 7 means pet
-        // and 8 means egg. Example type 1071520 has sub type 71520, band 70000, so it goes to the
-        // pet package.
-        if (GetSort() == eItemSort.ITEMSORT_OTHER)
+        // Only the consumable sort (10) holds pets and eggs; the sub type's ten-thousands band 7
+        // means pet and 8 means egg. Example type 1071520 has sub type 71520, band 70000, so it
+        // goes to the pet package.
+        if (GetSort() == eItemSort.ITEMSORT_EXPEND)
         {
             if (GetSubType() / 10000 * 10000 == 70000)
             {

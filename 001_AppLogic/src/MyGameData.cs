@@ -63,7 +63,7 @@ public class MyGameData
                     // The whole 256-byte buffer is decoded; cutting at the first NUL removes the
                     // padding and the unused tail.
                     string szName = System.Text.Encoding.UTF8.GetString(byteName);
-                    int nStart = szName.IndexOf("\0");
+                    int nStart = szName.IndexOf('\0');
                     if (nStart != -1)
                     {
                         szName = szName.Substring(0, nStart);
