@@ -196,8 +196,16 @@ public class PassportTests : IDisposable
         ReportPassports("boxRefuse", Passport("full01", CppMsgPassportInfo.PassportState.UNVALID));
         using (AccountService service = new AccountService())
         {
+            // The service fails the sign-in setup: a retry is offered, and starts it again.
+            service.Broken = true;
             list.GetComponentInChildren<GuiPassportAddItem>().BtnAddClick();
             GuiAddPassportDlg dlg = TestApp.Shown<GuiAddPassportDlg>();
+            GuiCommonDlg_OkCancel retry = GuiCommonDlg.Instance.dlgOkCancel;
+            Assert.True(TestApp.FramesUntil(() => retry.gameObject.activeSelf));
+            Assert.Equal("初始化登录失败，是否重试？", retry.txtMsg.text);
+            Assert.Equal("重试", retry.txtOkCancelbtnOkText.text);
+            service.Broken = false;
+            retry.OnBtnOkClick();
             Assert.True(TestApp.FramesUntil(() => service.Requests.Count == 1 && !GuiCommonDlg.Instance.dlgWait.gameObject.activeSelf));
             dlg.edtPassportName.text = "nick05";
             dlg.edtPassWord.text = "wrong";
@@ -242,6 +250,9 @@ public class PassportTests : IDisposable
         Assert.Equal("确定解绑该通行证吗？", GuiCommonDlg.Instance.dlgOkCancel.txtMsg.text);
         GuiCommonDlg.Instance.dlgOkCancel.OnBtnOkClick();
         AssertEvent(GuiEvents().Single(), CrtlIdDef.AppMain_PassportListDlg, "UnBind", "erin02");
+        TestApp.FromCore(CppMsgId.PassportUnBindReqVericodeResult, TestApp.StrInfo("13", ""));
+        TestApp.Frames();
+        Assert.Equal("解绑失败：该通行证没有绑定安全手机，收不到解绑验证码", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
 
         // The core has the code sent: the unbind dialog opens for that passport and phone.
         TestApp.FromCore(CppMsgId.PassportUnBindReqVericodeResult, TestApp.StrInfo("success", "139****1111"));
@@ -332,6 +343,8 @@ internal sealed class AccountService : IDisposable
     public readonly List<byte[]> Requests = new List<byte[]>();
     public string SignedInName, SignedInPassword;
     public ResultCodeEnum SignInResult = ResultCodeEnum.ReLoginCB;
+    /// <summary>While set, every post fails with a server error.</summary>
+    public bool Broken;
 
     public AccountService()
     {
@@ -357,6 +370,12 @@ internal sealed class AccountService : IDisposable
             while (true)
             {
                 HttpListenerContext context = m_Listener.GetContext();
+                if (Broken)
+                {
+                    context.Response.StatusCode = 500;
+                    context.Response.Close();
+                    continue;
+                }
                 MemoryStream body = new MemoryStream();
                 context.Request.InputStream.CopyTo(body);
                 byte[] reply = Answer(body.ToArray());

@@ -38,14 +38,14 @@ public class QrLoginTests : System.IDisposable
     }
 
     /// <summary>
-    /// Shows the scan dialog. The camera is allowed (asked once when the dialog opens and
-    /// once when its default passport is picked).
+    /// Shows the scan dialog. The camera is allowed, or as given (asked once when the dialog
+    /// opens and once when its default passport is picked).
     /// </summary>
-    private static GuiQRCodeLoginDlg ShowScan(string frameText)
+    private static GuiQRCodeLoginDlg ShowScan(string frameText, AVAuthorizationStatus camera = AVAuthorizationStatus.AVAuthorizationStatusAuthorized)
     {
         WebCamTexture.SetFrame(FrameSize, FrameSize, Frame(frameText));
-        CameraAllowed();
-        CameraAllowed();
+        TestApp.InfoReply(((int)camera).ToString());
+        TestApp.InfoReply(((int)camera).ToString());
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.QRCodeLoginDlg, null, AppMainScene.EnumSubDlg.AppMainDlg);
         TestApp.Frames();
         return TestApp.Shown<GuiQRCodeLoginDlg>();
@@ -110,6 +110,17 @@ public class QrLoginTests : System.IDisposable
     private static void CameraAllowed()
     {
         TestApp.InfoReply(((int)AVAuthorizationStatus.AVAuthorizationStatusAuthorized).ToString());
+    }
+
+    [Fact]
+    public void ADeniedCameraSaysWhyAndItsOkLeavesTheScan()
+    {
+        CommonDialogs();
+        ReportPassports("boxQrDenied", Passport("nora01", CppMsgPassportInfo.PassportState.NORMAL, true));
+        ShowScan(null, AVAuthorizationStatus.AVAuthorizationStatusDenied);
+        Assert.Equal("没有使用摄像头的权限，请在系统设置中允许后再扫码", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
+        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+        Assert.Equal(AppMainScene.EnumSubDlg.AppMainDlg, AppMainScene.CurrShowDlg);
     }
 
     [Fact]
