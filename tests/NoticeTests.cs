@@ -330,13 +330,20 @@ public class NoticeTests
         string account = NewAccount();
         long now = Now;
         TestApp.FromCore(CppMsgId.SafetyNoticeLogResult, TestApp.StrInfo("0", "13812345678", now.ToString(), "上海"));
-        TestApp.FromCore(CppMsgId.SafetyNoticeLogResult, TestApp.StrInfo("0", "13812345678", (now - 86400).ToString(), "广州"));
+        TestApp.FromCore(CppMsgId.SafetyNoticeLogResult, TestApp.StrInfo("2", "passport1", (now - 86400).ToString(), "13987654321"));
         TestApp.Frames();
         Assert.True(Notices.GetNoticeState());
 
         AppMainScene.ShowAppCommonDlg(AppMainScene.EnumSubDlgAppCommon.SafetyNoticeDlg, null);
         SafetyNoticeDlg dlg = TestApp.Shown<SafetyNoticeDlg>();
         Assert.Equal("昨天", Cells(dlg)[2].TimeSplite_UnRead.text);
+        // Yesterday's unbind notice, in the list and opened; the other one stays unread.
+        Assert.Equal("通行证pa*****t1已与139******21解除绑定", Cells(dlg)[3].mText_UnRead.text);
+        Cells(dlg)[3].OnPointerClick(null);
+        NoticeInfoDlg info = TestApp.Shown<NoticeInfoDlg>();
+        Assert.Equal("解绑通知", info.TxtTitle.text);
+        Assert.Equal("尊敬的用户：通行证已与139******21解除绑定", info.TxtInfo.text);
+        info.BtnReturnClick();
         dlg.BtnReturnClick();
         Assert.False(dlg.gameObject.activeSelf);
         Account("13900000000");
