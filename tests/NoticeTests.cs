@@ -200,6 +200,14 @@ public class NoticeTests
         UnityEngine.Object.Destroy(top);
         AppSettingsDlg dlg = TestApp.Shown<AppSettingsDlg>();
         Assert.Equal("138******78", dlg.accountText.text);
+        Assert.Equal("关于", dlg.aboutText.text);
+
+        // Without a network the version check only says so.
+        NetworkReachability reachability = Application.internetReachability;
+        Application.internetReachability = NetworkReachability.NotReachable;
+        dlg.BtnUpdate();
+        Application.internetReachability = reachability;
+        Assert.Equal("网络不可用，不能检查更新", GuiCommonDlg.Instance.dlgTip2.txtMsg.text);
 
         // Help opens in the web view; return goes back through its pages first.
         dlg.BtnHelpClikc();
@@ -270,11 +278,13 @@ public class NoticeTests
         Assert.Equal(new[] { "12345" }, tokens);
         Assert.False(wnd.gameObject.activeSelf);
 
-        // Shown again it starts empty; going back tells the caller with an empty token.
-        GameLogic.Login.GuiSecretTokenWnd.ShowDlg(t => tokens.Add("back:" + t));
+        // Shown again with a countdown it starts empty; at its end it goes back, telling the
+        // caller with an empty token.
+        GameLogic.Login.GuiSecretTokenWnd.ShowDlg(t => tokens.Add("back:" + t), true, 2);
         Assert.False(wnd.dots[0].activeSelf);
-        wnd.BtnReturnClick();
-        Assert.Equal("back:", tokens[1]);
+        Assert.Equal("确定（2秒）", wnd.ctrlShowCountDown.txtCtrl.text);
+        Assert.True(TestApp.FramesUntil(() => tokens.Count == 2));
+        Assert.Equal(new[] { "12345", "back:" }, tokens);
     }
 
     private static string Payload(int umengType, long timeStamp, string text)
