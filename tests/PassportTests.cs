@@ -250,6 +250,7 @@ public class PassportTests : IDisposable
         Assert.Equal("确定解绑该通行证吗？", GuiCommonDlg.Instance.dlgOkCancel.txtMsg.text);
         GuiCommonDlg.Instance.dlgOkCancel.OnBtnOkClick();
         AssertEvent(GuiEvents().Single(), CrtlIdDef.AppMain_PassportListDlg, "UnBind", "erin02");
+        // A code the core cannot have sent shows its reason.
         TestApp.FromCore(CppMsgId.PassportUnBindReqVericodeResult, TestApp.StrInfo("13", ""));
         TestApp.Frames();
         Assert.Equal("解绑失败：该通行证没有绑定安全手机，收不到解绑验证码", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
