@@ -200,6 +200,14 @@ public class NoticeTests
         TestApp.Shown<AppLogic.MainScene.Common.GuiMainTopPanel>().BtnShowSettingsDlg();
         AppSettingsDlg dlg = TestApp.Shown<AppSettingsDlg>();
         Assert.Equal("138******78", dlg.accountText.text);
+        Assert.Equal("关于", dlg.aboutText.text);
+
+        // Without a network the version check only says so.
+        NetworkReachability reachability = Application.internetReachability;
+        Application.internetReachability = NetworkReachability.NotReachable;
+        dlg.BtnUpdate();
+        Application.internetReachability = reachability;
+        Assert.Equal("网络不可用，不能检查更新", GuiCommonDlg.Instance.dlgTip2.txtMsg.text);
 
         // Help opens in the web view; return goes back through its pages first.
         dlg.BtnHelpClikc();
@@ -270,11 +278,13 @@ public class NoticeTests
         Assert.Equal(new[] { "12345" }, tokens);
         Assert.False(wnd.gameObject.activeSelf);
 
-        // Shown again it starts empty; going back tells the caller with an empty token.
-        GameLogic.Login.GuiSecretTokenWnd.ShowDlg(t => tokens.Add("back:" + t));
+        // Shown again with a countdown it starts empty; at its end it goes back, telling the
+        // caller with an empty token.
+        GameLogic.Login.GuiSecretTokenWnd.ShowDlg(t => tokens.Add("back:" + t), true, 2);
         Assert.False(wnd.dots[0].activeSelf);
-        wnd.BtnReturnClick();
-        Assert.Equal("back:", tokens[1]);
+        Assert.Equal("确定（2秒）", wnd.ctrlShowCountDown.txtCtrl.text);
+        Assert.True(TestApp.FramesUntil(() => tokens.Count == 2));
+        Assert.Equal(new[] { "12345", "back:" }, tokens);
     }
 
     private static string Payload(int umengType, long timeStamp, string text)
@@ -330,13 +340,20 @@ public class NoticeTests
         string account = NewAccount();
         long now = Now;
         TestApp.FromCore(CppMsgId.SafetyNoticeLogResult, TestApp.StrInfo("0", "13812345678", now.ToString(), "上海"));
-        TestApp.FromCore(CppMsgId.SafetyNoticeLogResult, TestApp.StrInfo("0", "13812345678", (now - 86400).ToString(), "广州"));
+        TestApp.FromCore(CppMsgId.SafetyNoticeLogResult, TestApp.StrInfo("2", "passport1", (now - 86400).ToString(), "13987654321"));
         TestApp.Frames();
         Assert.True(Notices.GetNoticeState());
 
         AppMainScene.ShowAppCommonDlg(AppMainScene.EnumSubDlgAppCommon.SafetyNoticeDlg, null);
         SafetyNoticeDlg dlg = TestApp.Shown<SafetyNoticeDlg>();
         Assert.Equal("昨天", Cells(dlg)[2].TimeSplite_UnRead.text);
+        // Yesterday's unbind notice, in the list and opened; the other one stays unread.
+        Assert.Equal("通行证pa*****t1已与139******21解除绑定", Cells(dlg)[3].mText_UnRead.text);
+        Cells(dlg)[3].OnPointerClick(null);
+        NoticeInfoDlg info = TestApp.Shown<NoticeInfoDlg>();
+        Assert.Equal("解绑通知", info.TxtTitle.text);
+        Assert.Equal("尊敬的用户：通行证已与139******21解除绑定", info.TxtInfo.text);
+        info.BtnReturnClick();
         dlg.BtnReturnClick();
         Assert.False(dlg.gameObject.activeSelf);
         Account("13900000000");
