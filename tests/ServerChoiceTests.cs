@@ -288,6 +288,8 @@ public class ServerChoiceTests
     public void TheRecentLoginListIsSavedAtLoginAndReadBack()
     {
         TestApp.Start();
+        // Only this login's record: none that other tests' logins left in the list.
+        Singleton<GameManager>.Instance.serverListData.RecentList.Clear();
         CppMsgPassportInfoList passports = new CppMsgPassportInfoList();
         passports.infos.Add(new CppMsgPassportInfo { passportName = "recent1", bIsCurrPassport = true, state = CppMsgPassportInfo.PassportState.UNVALID });
         PassportInfoMgr.Instance.SetInfos(passports);
