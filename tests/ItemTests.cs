@@ -94,6 +94,12 @@ public class ItemTests
         Assert.True(grids[4].ItemNoneBg.gameObject.activeSelf);
         Assert.Equal("背包：4/6", dlg.m_TxtPackageSize.text);
         Assert.Equal("名称：经验球\n\n物品说明：\n吸满经验后可喂给宠物", dlg.m_ItemInfo.m_TxtInfo.m_Text.text);
+
+        // A full bag says so.
+        AddItem(505, 1000005, 1);
+        AddItem(506, 1000005, 1);
+        TestApp.Frames();
+        Assert.Equal("背包已满：6/6", dlg.m_TxtPackageSize.text);
     }
 
     [Fact]
@@ -150,6 +156,7 @@ public class ItemTests
         Assert.True(tip.gameObject.activeSelf);
         Assert.Equal("<color=#ffff00ff>神级青铜头盔</color>", tip.m_TxtName.text);
         Assert.Contains("<color=#ff0000ff>头盔</color>", tip.m_TxtInfo.text);
+        Assert.Contains("<color=#ff0000ff>需要职业：战士</color>", tip.m_TxtInfo.text);
         Assert.Contains("防御：25", tip.m_TxtInfo.text);
         Assert.Contains("生命：30", tip.m_TxtInfo.text);
         Assert.Contains("一顶青铜打造的头盔", tip.m_TxtInfo.text);
@@ -163,15 +170,16 @@ public class ItemTests
     }
 
     /// <summary>A pet in the pet bag with its level and life, as the game server sends them.</summary>
-    private static void AddPet(uint id, string name, uint level)
+    private static void AddPet(uint id, string name, uint level, uint star = 0)
     {
         AddItem(id, 1071520, 0, 1, name);
         CppMsgEudemonAttrib attrib = new CppMsgEudemonAttrib();
         attrib.idUser = 1;
         attrib.idEudemon = id;
-        attrib.dwAttributeNum = 2;
         attrib.setEudemonAttrib.Add(new CppMsgST_EudemonAttribInfo { dwType = 10, dwData = level });
         attrib.setEudemonAttrib.Add(new CppMsgST_EudemonAttribInfo { dwType = 6, dwData = 500 });
+        attrib.setEudemonAttrib.Add(new CppMsgST_EudemonAttribInfo { dwType = 0x18, dwData = star });
+        attrib.dwAttributeNum = (uint)attrib.setEudemonAttrib.Count;
         TestApp.FromCore(CppMsgId._CppMsg_GameServer_EUDEMONATTRIB, attrib);
     }
 
@@ -249,7 +257,7 @@ public class ItemTests
     {
         LogIn();
         AddPet(611, "甲", 45);
-        AddPet(612, "乙", 42);
+        AddPet(612, "乙", 42, 3);
         TestApp.Frames(2);
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.GameMonsterMergeDlg, null, AppMainScene.EnumSubDlg.GameMainDlg);
         TestApp.Frames();
@@ -258,8 +266,9 @@ public class ItemTests
         Assert.Equal(2, grids.Count);
         TestApp.TakeCalls();
 
-        // The first pet picked is the main one: its merge conditions are asked for (9756).
-        Tap(grids[0]);
+        // 乙 (3 stars) sorts first. The first pet picked is the main one: its merge conditions are
+        // asked for (9756).
+        Tap(grids[1]);
         Assert.Equal(611u, dlg.m_MainPet.m_id);
         CppMsgMsgAction query = Assert.Single(Sent<CppMsgMsgAction>(CppMsgId._CppMsg_GameServer_ACTION));
         Assert.Equal(9756u, query.usAction);
@@ -269,11 +278,14 @@ public class ItemTests
         dlg.BtnDisillusionEudemon();
         Assert.False(GuiCommonDlg.Instance.dlgOkCancel.gameObject.activeSelf);
 
-        // The game server's answer (level 40 and up) shows the main pet; the second pick is taken.
+        // The game server's answer (level 40 and up) shows the main pet; the second pick, rated
+        // above the main pet, is taken once confirmed.
         TestApp.FromCore(CppMsgId._CppMsg_GameServer_ACTION, new CppMsgMsgAction { usAction = 9756, idNpc = 611, unPosX = 40 });
         TestApp.Frames();
         Assert.Equal("名称：甲", dlg.m_TxtName.text);
-        Tap(grids[1]);
+        Tap(grids[0]);
+        Assert.Equal("副宠评分高于主宠，确定要用作素材吗？", GuiCommonDlg.Instance.dlgOkCancel.txtMsg.text);
+        GuiCommonDlg.Instance.dlgOkCancel.OnBtnOkClick();
         Assert.Equal(612u, dlg.m_SubPet.m_id);
 
         dlg.BtnDisillusionEudemon();
