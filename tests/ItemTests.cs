@@ -296,5 +296,29 @@ public class ItemTests
         Assert.Equal(9742u, merge.usAction);
         Assert.Equal(611u, merge.idUser);
         Assert.Equal(612u, merge.idTarget);
+
+        // The game server's result (9742, a gain) is told in the tip.
+        TestApp.FromCore(CppMsgId._CppMsg_GameServer_ACTION, new CppMsgMsgAction { usAction = 9742, dwData = 1 });
+        TestApp.Frames();
+        Assert.Equal("合成成功，主宠评分提升", GuiCommonDlg.Instance.dlgTip2.txtMsg.text);
+    }
+
+    [Fact]
+    public void AMainPetBelowTheMergeLevelIsOfferedForFeeding()
+    {
+        LogIn();
+        AddPet(621, "丙", 30);
+        TestApp.Frames(2);
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.GameMonsterMergeDlg, null, AppMainScene.EnumSubDlg.GameMainDlg);
+        TestApp.Frames();
+        MonsterMergeDlg dlg = TestApp.Shown<MonsterMergeDlg>();
+        TestApp.TakeCalls();
+
+        // Below level 40 it is refused as the main pet and fed instead, but the bag holds nothing
+        // to feed it with and the hero has no currency.
+        Tap(PetGrids(dlg.m_Group)[0]);
+        Assert.Null(dlg.m_MainPet);
+        Assert.Equal("没有可用的喂养道具，元宝和代币也不足", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
+        Assert.Empty(Sent<CppMsgMsgAction>(CppMsgId._CppMsg_GameServer_ACTION));
     }
 }
