@@ -156,7 +156,7 @@ public class LoginTests
         Assert.Equal(string.Format(Str(10009), Str(10031)), dlgOk.txtMsg.text);
         Assert.Empty(Pushed(TestApp.TakeCalls()));
         // OK leads back to the login dialog.
-        dlgOk.OnBtnOkClick();
+        TestApp.Click(dlgOk, "rectBtnOk");
         Assert.True(IsShown(Dlg.LoginDlg));
 
         // The server's own text wins over the code; an unknown code is shown with the code.
@@ -164,7 +164,7 @@ public class LoginTests
         Assert.Equal(string.Format(Str(10009), "账号已冻结"), dlgOk.txtMsg.text);
         Core(CppMsgId.AppLoginResult, "77");
         Assert.Equal(string.Format(Str(10009), Str(10013) + "77"), dlgOk.txtMsg.text);
-        dlgOk.OnBtnOkClick();
+        TestApp.Click(dlgOk, "rectBtnOk");
 
         // Code 12 shows nothing while a login dialog is up, elsewhere it is shown.
         Core(CppMsgId.AppLoginResult, "12");
@@ -172,7 +172,7 @@ public class LoginTests
         AppMainScene.ShowDlg(Dlg.AppMainDlg);
         Core(CppMsgId.AppLoginResult, "12");
         Assert.Equal(string.Format(Str(10009), Str(10032)), dlgOk.txtMsg.text);
-        dlgOk.OnBtnOkClick();
+        TestApp.Click(dlgOk, "rectBtnOk");
     }
 
     [Fact]
@@ -193,7 +193,7 @@ public class LoginTests
         Core(CppMsgId.AppReqVeriCodeResult, "11");
         Assert.True(GuiCommonDlg.Instance.dlgOk.gameObject.activeInHierarchy);
         Assert.Equal(Str(10022), GuiCommonDlg.Instance.dlgOk.txtMsg.text);
-        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+        TestApp.Click(GuiCommonDlg.Instance.dlgOk, "rectBtnOk");
     }
 
     [Fact]
@@ -276,7 +276,7 @@ public class LoginTests
         // An error: its text, and OK restarts the scene; none over a login dialog.
         Core(CppMsgId.ConBoxServResult, "11");
         Assert.Equal(string.Format(Str(10009), Str(10031)), common.dlgOk.txtMsg.text);
-        common.dlgOk.OnBtnOkClick();
+        TestApp.Click(common.dlgOk, "rectBtnOk");
         Assert.Equal(Dlg.MaxIndex, AppMainScene.CurrShowDlg);
         Assert.Contains(TestApp.TakeCalls(), c => c.Name == "SendReqToCpp" && c.MsgType == (short)CppMsgId.GuiEvent
             && TestApp.Deserialize<CppMsgGuiEvent>(c.Data).nCtrlId == (int)CrtlIdDef.AppMainScene);
@@ -394,7 +394,7 @@ public class LoginTests
             item.ItemClick();
             Assert.Equal(Str(10083), GuiCommonDlg.Instance.dlgOk.txtMsg.text);
             Assert.Empty(TestApp.TakeCalls());
-            GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+            TestApp.Click(GuiCommonDlg.Instance.dlgOk, "rectBtnOk");
 
             item.SetPassPortInfo(Passport("good@mail.com", CppMsgPassportInfo.PassportState.NORMAL, false));
             item.ItemClick();

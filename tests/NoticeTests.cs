@@ -146,7 +146,7 @@ public class NoticeTests
         server.Send(MessageId.MsgDialogBox, box);
         Assert.True(TestApp.FramesUntil(() => dlgs.dlgOk.gameObject.activeSelf));
         Assert.Equal("操作完成", dlgs.dlgOk.txtMsg.text);
-        dlgs.dlgOk.OnBtnOkClick();
+        TestApp.Click(dlgs.dlgOk, "rectBtnOk");
     }
 
     [Fact]
@@ -177,7 +177,7 @@ public class NoticeTests
         GuiCommonDlg.Instance.dlgOk.ShowMsg("提示");
         TestApp.Frames();
         Assert.False(lt.Visible);
-        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+        TestApp.Click(GuiCommonDlg.Instance.dlgOk, "rectBtnOk");
         TestApp.Frames();
         Assert.True(lt.Visible);
 
@@ -266,7 +266,7 @@ public class NoticeTests
         wnd.BtnSecretTokenOkClick();
         Assert.Empty(tokens);
         Assert.Equal("请输入私密码", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
-        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+        TestApp.Click(GuiCommonDlg.Instance.dlgOk, "rectBtnOk");
 
         foreach (int n in new[] { 1, 2, 3, 4, 5, 6, 7 })
         {
@@ -330,7 +330,7 @@ public class NoticeTests
         Notices.OpenDialg(Payload(3, now, "已设置密保邮箱"));
         Assert.Equal("已设置密保邮箱", dlgs.dlgOk.txtMsg.text);
         Assert.Equal("知道了", dlgs.dlgOk.txtOkBtn.text);
-        dlgs.dlgOk.OnBtnOkClick();
+        TestApp.Click(dlgs.dlgOk, "rectBtnOk");
     }
 
     [Fact]

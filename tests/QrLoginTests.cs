@@ -119,7 +119,7 @@ public class QrLoginTests : System.IDisposable
         ReportPassports("boxQrDenied", Passport("nora01", CppMsgPassportInfo.PassportState.NORMAL, true));
         ShowScan(null, AVAuthorizationStatus.AVAuthorizationStatusDenied);
         Assert.Equal("没有使用摄像头的权限，请在系统设置中允许后再扫码", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
-        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+        TestApp.Click(GuiCommonDlg.Instance.dlgOk, "rectBtnOk");
         Assert.Equal(AppMainScene.EnumSubDlg.AppMainDlg, AppMainScene.CurrShowDlg);
     }
 
@@ -171,7 +171,7 @@ public class QrLoginTests : System.IDisposable
         // Its OK scans again.
         WebCamTexture.SetFrame(FrameSize, FrameSize, Frame(null));
         CameraAllowed();
-        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+        TestApp.Click(GuiCommonDlg.Instance.dlgOk, "rectBtnOk");
         WebCamTexture.SetFrame(FrameSize, FrameSize, Frame("QR-AGAIN"));
         AssertEvent(ScanFrames(30).Single(), CrtlIdDef.AppMain_QRCodeLoginDlg, "login", "liam01", "QR-AGAIN");
     }

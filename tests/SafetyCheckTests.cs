@@ -186,7 +186,7 @@ public class SafetyCheckTests
         Open<AppConnectionLogDlg>(AppMainScene.EnumSubDlg.ConnectionLogDlg);
         Assert.True(GuiCommonDlg.Instance.dlgOk.gameObject.activeInHierarchy);
         Assert.Equal(ND.GET_STR(10180), GuiCommonDlg.Instance.dlgOk.txtMsg.text);
-        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+        TestApp.Click(GuiCommonDlg.Instance.dlgOk, "rectBtnOk");
     }
 
     private static MsgPassportExamS2C Exam(string passport, int errcode, int level, params string[] contact)
@@ -271,7 +271,7 @@ public class SafetyCheckTests
         Assert.NotNull(TestApp.Shown<GuiSecretLockDlg>());
         Assert.Equal(ND.GET_STR(10401), GuiCommonDlg.Instance.dlgOk.txtMsg.text);
         Assert.Equal(1, PlayerPreferenceData.HaveShownLoginLockInstruction);
-        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+        TestApp.Click(GuiCommonDlg.Instance.dlgOk, "rectBtnOk");
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
     }
 

@@ -201,7 +201,7 @@ public class ServerChoiceTests
         TestApp.FromCore(CppMsgId.GameLoginResult, TestApp.StrInfo("pconline", "PC-01", "10:00"));
         TestApp.Frames();
         Assert.Equal("该账号正在电脑上游戏(PC-01 10:00)，请先退出游戏", OkText());
-        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+        TestApp.Click(GuiCommonDlg.Instance.dlgOk, "rectBtnOk");
     }
 
     [Fact]
@@ -225,7 +225,7 @@ public class ServerChoiceTests
         TestApp.FromCore(CppMsgId.GameLoginResult, TestApp.StrInfo("10063"));
         TestApp.Frames();
         Assert.Equal("令牌密码错误，请重新输入", OkText());
-        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+        TestApp.Click(GuiCommonDlg.Instance.dlgOk, "rectBtnOk");
         Assert.True(wnd.gameObject.activeInHierarchy);
         wnd.BtnReturnClick();
         Assert.Empty(GuiEvents());
@@ -262,7 +262,7 @@ public class ServerChoiceTests
             Assert.True(TestApp.FramesUntil(() => OkText() != null));
             Assert.Equal("与游戏服务器的连接已断开", OkText());
             Assert.False(game.OnLineState);
-            GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+            TestApp.Click(GuiCommonDlg.Instance.dlgOk, "rectBtnOk");
         }
     }
 
@@ -274,14 +274,14 @@ public class ServerChoiceTests
         Assert.True(TestApp.FramesUntil(() => OkText() != null));
         Assert.Equal("连接游戏服务器失败，请稍后重试", OkText());
         Assert.False(Singleton<GameManager>.Instance.gameNetwork.IsConnected());
-        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+        TestApp.Click(GuiCommonDlg.Instance.dlgOk, "rectBtnOk");
 
         // Only the second port, and it refuses.
         PickServer("青龙");
         LoginResult(0, RefusedPort());
         Assert.True(TestApp.FramesUntil(() => OkText() != null));
         Assert.Equal("连接游戏服务器失败，请稍后重试", OkText());
-        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+        TestApp.Click(GuiCommonDlg.Instance.dlgOk, "rectBtnOk");
     }
 
     [Fact]

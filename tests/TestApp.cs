@@ -5,6 +5,7 @@ using CppInterface;
 using CppMsg;
 using Network;
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
 /// The program, started once for all tests as Player starts it, and the tests' ways to drive it.
@@ -136,6 +137,30 @@ public static class TestApp
     public static T SceneObject<T>() where T : Component
     {
         return UnityEngine.Object.Instantiate(PrefabText.Build(typeof(T).Name + " " + typeof(T).FullName)).GetComponent<T>();
+    }
+
+    /// <summary>Presses the view's button at path (below the view), as a user does: it must be shown and enabled.</summary>
+    public static void Click(Component view, string path)
+    {
+        Button button = view.transform.Find(path).GetComponent<Button>();
+        Xunit.Assert.True(button.gameObject.activeInHierarchy && button.interactable, path + " can't be pressed");
+        button.onClick.Invoke();
+    }
+
+    /// <summary>Sets the view's toggle at path, as a user's tap does.</summary>
+    public static void Toggle(Component view, string path, bool isOn)
+    {
+        Toggle toggle = view.transform.Find(path).GetComponent<Toggle>();
+        Xunit.Assert.True(toggle.gameObject.activeInHierarchy && toggle.interactable, path + " can't be pressed");
+        toggle.isOn = isOn;
+    }
+
+    /// <summary>Types into the view's input field at path and ends the edit, as a user does.</summary>
+    public static void Type(Component view, string path, string text)
+    {
+        InputField input = view.transform.Find(path).GetComponent<InputField>();
+        input.text = text;
+        input.onEndEdit.Invoke(text);
     }
 
     /// <summary>The shown (active) instance of a dialog, not its prefab.</summary>

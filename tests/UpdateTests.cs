@@ -123,7 +123,7 @@ public class UpdateTests
         Restart(server);
         PackageManager.Instance.CheckVersion();
         Assert.True(TestApp.FramesUntil(() => GuiCommonDlg.Instance.dlgOk.gameObject.activeInHierarchy));
-        GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+        TestApp.Click(GuiCommonDlg.Instance.dlgOk, "rectBtnOk");
         Assert.False(PackageManager.Instance.IsAppVersionNeedUpdate());
     }
 
@@ -298,7 +298,7 @@ public class UpdateTests
             Assert.Equal("暂无可用的更新", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
             Assert.False(PackageManager.Instance.IsAppVersionNeedUpdate());
             Assert.True(GuiCommonDlg.Instance.dlgAudoUpdate == null || !GuiCommonDlg.Instance.dlgAudoUpdate.gameObject.activeInHierarchy);
-            GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+            TestApp.Click(GuiCommonDlg.Instance.dlgOk, "rectBtnOk");
         }
     }
 
@@ -314,7 +314,7 @@ public class UpdateTests
             Assert.False(res.IsAppVersionNeedUpdate());
             PackageManager.Instance.CheckVersion();
             Assert.True(TestApp.FramesUntil(() => GuiCommonDlg.Instance.dlgOk.gameObject.activeInHierarchy));
-            GuiCommonDlg.Instance.dlgOk.OnBtnOkClick();
+            TestApp.Click(GuiCommonDlg.Instance.dlgOk, "rectBtnOk");
 
             // The package download answered 404: the status says so and nothing is installed.
             PackageManager.Instance.m_strPackageDownUrl = server.Url + "none.apk";

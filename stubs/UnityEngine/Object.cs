@@ -2,7 +2,8 @@
 // once destroyed; Destroy takes effect at the end of the frame (DestroyImmediate at once);
 // Instantiate clones a hierarchy, copying the fields Unity would serialize (public or [SerializeField],
 // of serializable types; lists and arrays copied, other objects shared) and remapping references into
-// the clone; FindObjectOfType looks among the components of active objects.
+// the clone (an event keeps its persistent listeners, not those added at run time);
+// FindObjectOfType looks among the components of active objects.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -224,9 +225,14 @@ namespace UnityEngine
             {
                 return map.TryGetValue(o, out Object mapped) ? mapped : o;
             }
-            if (value is Events.UnityEventBase)
+            if (value is Events.UnityEventBase e)
             {
-                return Activator.CreateInstance(value.GetType());
+                Events.UnityEventBase copy = (Events.UnityEventBase)Activator.CreateInstance(value.GetType());
+                foreach (KeyValuePair<Object, string[]> call in e.m_PersistentCalls)
+                {
+                    copy.AddPersistentListener((Object)CopyValue(call.Key, map), call.Value[0], call.Value[1]);
+                }
+                return copy;
             }
             if (value is Array array)
             {

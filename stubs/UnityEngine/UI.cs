@@ -9,8 +9,39 @@ namespace UnityEngine.Events
 
     public delegate void UnityAction<T0>(T0 arg0);
 
+    // A persistent listener, as the editor stores it on a prefab's control: the target component,
+    // the public method's name and, where the method takes one, a static argument (null: the
+    // event's own argument, or none).
     public abstract class UnityEventBase
     {
+        internal readonly List<KeyValuePair<Object, string[]>> m_PersistentCalls = new List<KeyValuePair<Object, string[]>>();
+
+        internal void AddPersistentListener(Object target, string method, string argument)
+        {
+            m_PersistentCalls.Add(new KeyValuePair<Object, string[]>(target, new[] { method, argument }));
+        }
+
+        // The persistent calls run first, as in Unity; a destroyed target is passed over.
+        protected void InvokePersistent(object[] args)
+        {
+            foreach (KeyValuePair<Object, string[]> call in m_PersistentCalls.ToArray())
+            {
+                if (call.Key == null)
+                {
+                    continue;
+                }
+                foreach (System.Reflection.MethodInfo m in call.Key.GetType().GetMethods())
+                {
+                    System.Reflection.ParameterInfo[] ps = m.GetParameters();
+                    if (m.Name != call.Value[0] || m.IsStatic || ps.Length > 1 || (ps.Length == 1 && call.Value[1] == null && (args.Length == 0 || !ps[0].ParameterType.IsInstanceOfType(args[0]))))
+                    {
+                        continue;
+                    }
+                    m.Invoke(call.Key, System.Reflection.BindingFlags.DoNotWrapExceptions, null, ps.Length == 0 ? null : call.Value[1] == null ? args : new[] { System.Convert.ChangeType(call.Value[1], ps[0].ParameterType, System.Globalization.CultureInfo.InvariantCulture) }, null);
+                    break;
+                }
+            }
+        }
     }
 
     public class UnityEvent : UnityEventBase
@@ -25,6 +56,7 @@ namespace UnityEngine.Events
 
         public void Invoke()
         {
+            InvokePersistent(new object[0]);
             foreach (UnityAction call in m_Calls.ToArray())
             {
                 call();
@@ -44,6 +76,7 @@ namespace UnityEngine.Events
 
         public void Invoke(T0 arg0)
         {
+            InvokePersistent(new object[] { arg0 });
             foreach (UnityAction<T0> call in m_Calls.ToArray())
             {
                 call(arg0);
