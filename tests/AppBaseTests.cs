@@ -67,7 +67,7 @@ public class AppBaseTests
         Assert.Equal("注意", dlg.txtMsg.text);
         Assert.Equal("确定", dlg.txtOkBtn.text);
 
-        dlg.OnBtnOkClick();
+        TestApp.Click(dlg, "rectBtnOk");
         Assert.Equal(new[] { GuiCommonDlg.EnumCommonDlgResult.Ok }, results);
         Assert.False(dlg.gameObject.activeInHierarchy);
     }
@@ -86,16 +86,17 @@ public class AppBaseTests
         Assert.True(dlg.gameObject.activeInHierarchy);
         Assert.Equal("127.0.0.1", dlg.inputIp.text);
 
-        dlg.inputPort.text = "80a";
-        dlg.OnBtnOkClick();
+        TestApp.Type(dlg, "inputPort", "80a");
+        TestApp.Click(dlg, "rectBtnOk");
         Assert.True(dlg.gameObject.activeInHierarchy);
         Assert.Equal("请输入正确格式的IP地址和端口", GuiCommonDlg.Instance.dlgTip.txtMsg.text);
         Assert.Equal(saved, File.ReadAllText(ini));
-        dlg.inputPort.text = TestApp.BoxServer.Port.ToString();
-        dlg.OnBtnOkClick();
+        TestApp.Type(dlg, "inputPort", TestApp.BoxServer.Port.ToString());
+        TestApp.Click(dlg, "rectBtnOk");
         Assert.False(dlg.gameObject.activeInHierarchy);
         Assert.Equal("127.0.0.1\r\n" + TestApp.BoxServer.Port + "\r\nTrue\n", File.ReadAllText(ini));
     }
+
 }
 
 public class PlayerPrefsTests

@@ -130,7 +130,7 @@ public class GameDataTests
         GuiCommonDlg_Ok ok = GuiCommonDlg.Instance.dlgOk;
         Assert.True(ok.gameObject.activeSelf);
         Assert.Equal(Singleton<GameContents>.Instance.strDefConfig.GetStrById(10170), ok.txtMsg.text);
-        ok.OnBtnOkClick();
+        TestApp.Click(ok, "rectBtnOk");
     }
 
     [Fact]

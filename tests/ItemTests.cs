@@ -285,13 +285,13 @@ public class ItemTests
         Assert.Equal("名称：甲", dlg.m_TxtName.text);
         Tap(grids[0]);
         Assert.Equal("副宠评分高于主宠，确定要用作素材吗？", GuiCommonDlg.Instance.dlgOkCancel.txtMsg.text);
-        GuiCommonDlg.Instance.dlgOkCancel.OnBtnOkClick();
+        TestApp.Click(GuiCommonDlg.Instance.dlgOkCancel, "rectBtnOk");
         Assert.Equal(612u, dlg.m_SubPet.m_id);
 
         dlg.BtnDisillusionEudemon();
         Assert.True(GuiCommonDlg.Instance.dlgOkCancel.gameObject.activeSelf);
         Assert.Equal("确定要将乙作为素材合成到甲身上吗？合成后乙将消失。", GuiCommonDlg.Instance.dlgOkCancel.txtMsg.text);
-        GuiCommonDlg.Instance.dlgOkCancel.OnBtnOkClick();
+        TestApp.Click(GuiCommonDlg.Instance.dlgOkCancel, "rectBtnOk");
         CppMsgMsgAction merge = Assert.Single(Sent<CppMsgMsgAction>(CppMsgId._CppMsg_GameServer_ACTION));
         Assert.Equal(9742u, merge.usAction);
         Assert.Equal(611u, merge.idUser);
@@ -320,5 +320,6 @@ public class ItemTests
         Assert.Null(dlg.m_MainPet);
         Assert.Equal("没有可用的喂养道具，元宝和代币也不足", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
         Assert.Empty(Sent<CppMsgMsgAction>(CppMsgId._CppMsg_GameServer_ACTION));
+        TestApp.Click(GuiCommonDlg.Instance.dlgOk, "rectBtnOk");
     }
 }

@@ -315,7 +315,7 @@ public class LoginTests
             GuiCommonDlg_OkCancel offer = GuiCommonDlg.Instance.dlgOkCancel;
             Assert.Equal(Str(10259), offer.txtMsg.text);
             TestApp.InfoReply("true");
-            offer.OnBtnOkClick();
+            TestApp.Click(offer, "rectBtnOk");
             Assert.Contains(TestApp.TakeCalls(), c => c.Name == "GetInfoReq"
                 && TestApp.Deserialize<CppMsgStrInfo>(c.Data).infos.Contains("OpenSystemSetDlg"));
         }

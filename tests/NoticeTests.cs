@@ -138,7 +138,11 @@ public class NoticeTests
         Assert.True(TestApp.FramesUntil(() => dlgs.dlgOkCancel.gameObject.activeSelf));
         Assert.Equal("是否继续？", dlgs.dlgOkCancel.txtMsg.text);
         Assert.False(dlgs.dlgWait.gameObject.activeSelf);
-        dlgs.dlgOkCancel.OnBtnCancelClick();
+        // The box passes no title nor labels: the box shows those its view holds.
+        Assert.NotEqual("", dlgs.dlgOkCancel.txtOkCancelTitleText.text);
+        Assert.NotEqual("", dlgs.dlgOkCancel.txtOkCancelbtnOkText.text);
+        Assert.NotEqual("", dlgs.dlgOkCancel.txtOkCancelbtnCancelText.text);
+        TestApp.Click(dlgs.dlgOkCancel, "rectBtnOk_Cancel");
         Assert.False(dlgs.dlgOkCancel.gameObject.activeSelf);
 
         box.content = "操作完成";
@@ -235,7 +239,7 @@ public class NoticeTests
 
         TestApp.TakeCalls();
         dlg.BtnLogoutClick();
-        GuiCommonDlg.Instance.dlgOkCancel.OnBtnOkClick();
+        TestApp.Click(GuiCommonDlg.Instance.dlgOkCancel, "rectBtnOk");
         Assert.False(dlg.gameObject.activeSelf);
         NativeCoreStub.Call call = TestApp.TakeCalls().Find(c => c.Name == "SendReqToCpp" && c.MsgType == (short)CppMsgId.GuiEvent);
         Assert.Equal((int)CrtlIdDef.AppMain_LogoutBtn, TestApp.Deserialize<CppMsgGuiEvent>(call.Data).nCtrlId);
@@ -324,7 +328,7 @@ public class NoticeTests
         Assert.True(dlgs.dlgOkCancel.gameObject.activeSelf);
         Assert.Equal("游戏密码已修改", dlgs.dlgOkCancel.txtMsg.text);
         Assert.Equal("重新绑定", dlgs.dlgOkCancel.txtOkCancelbtnOkText.text);
-        dlgs.dlgOkCancel.OnBtnCancelClick();
+        TestApp.Click(dlgs.dlgOkCancel, "rectBtnOk_Cancel");
         Notices.OpenDialg(Payload(2, now, "重复"));
         Assert.False(dlgs.dlgOk.gameObject.activeSelf);
         Notices.OpenDialg(Payload(3, now, "已设置密保邮箱"));

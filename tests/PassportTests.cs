@@ -205,7 +205,7 @@ public class PassportTests : IDisposable
             Assert.Equal("初始化登录失败，是否重试？", retry.txtMsg.text);
             Assert.Equal("重试", retry.txtOkCancelbtnOkText.text);
             service.Broken = false;
-            retry.OnBtnOkClick();
+            TestApp.Click(retry, "rectBtnOk");
             Assert.True(TestApp.FramesUntil(() => service.Requests.Count == 1 && !GuiCommonDlg.Instance.dlgWait.gameObject.activeSelf));
             dlg.edtPassportName.text = "nick05";
             dlg.edtPassWord.text = "wrong";
@@ -228,7 +228,7 @@ public class PassportTests : IDisposable
             TestApp.FromCore(CppMsgId.PassportLoginResult, TestApp.StrInfo("alreadybinding", "box9"));
             TestApp.Frames();
             Assert.Equal("nick05已绑定在box9，是否重新绑定到本账号？", GuiCommonDlg.Instance.dlgOkCancel.txtMsg.text);
-            GuiCommonDlg.Instance.dlgOkCancel.OnBtnOkClick();
+            TestApp.Click(GuiCommonDlg.Instance.dlgOkCancel, "rectBtnOk");
             AssertEvent(GuiEvents().Single(), CrtlIdDef.AppMain_AddPassportDlg, "rebind", "nick05");
             Assert.Equal("正在重新绑定", GuiCommonDlg.Instance.dlgWait.txtMsg.text);
             dlg.BtnReturnClick();
@@ -248,7 +248,7 @@ public class PassportTests : IDisposable
         GuiPassportListDlg.ShowOperMenu(PassportInfoMgr.Instance.GetInfo("erin02"));
         list.MenuBtnUnBindClick();
         Assert.Equal("确定解绑该通行证吗？", GuiCommonDlg.Instance.dlgOkCancel.txtMsg.text);
-        GuiCommonDlg.Instance.dlgOkCancel.OnBtnOkClick();
+        TestApp.Click(GuiCommonDlg.Instance.dlgOkCancel, "rectBtnOk");
         AssertEvent(GuiEvents().Single(), CrtlIdDef.AppMain_PassportListDlg, "UnBind", "erin02");
         // A code the core cannot have sent shows its reason.
         TestApp.FromCore(CppMsgId.PassportUnBindReqVericodeResult, TestApp.StrInfo("13", ""));

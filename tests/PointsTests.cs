@@ -47,7 +47,7 @@ public class PointsTests
         Assert.True(popup.gameObject.activeInHierarchy);
         Assert.Equal("30", popup.txtMsg.text);
         Assert.Equal("知道了", popup.txtOkBtn.text);
-        popup.OnBtnOkClick();
+        TestApp.Click(popup, "rectBtnOk");
         Assert.False(popup.gameObject.activeInHierarchy);
 
         // Another kind of change is not shown and leaves the balance.
@@ -255,7 +255,7 @@ public class PointsTests
         change.totalIntegral = 1525;
         server.Send(MessageId.MsgIntegralChange, change);
         Assert.True(TestApp.FramesUntil(() => myScore.scoreNumText.text == "1525"));
-        GuiCommonDlg.Instance.dlgIntegral.OnBtnOkClick();
+        TestApp.Click(GuiCommonDlg.Instance.dlgIntegral, "rectBtnOk");
 
         // No history is kept by the client: the list stays empty.
         myScore.SetData();

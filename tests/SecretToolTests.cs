@@ -129,7 +129,7 @@ public class SecretToolTests
         Open(server, "nopass", "qpass1");
         Assert.True(OkDlg().gameObject.activeInHierarchy);
         Assert.Equal(Str(10402), OkDlg().txtMsg.text);
-        OkDlg().OnBtnOkClick();
+        TestApp.Click(OkDlg(), "rectBtnOk");
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
     }
 
@@ -151,7 +151,7 @@ public class SecretToolTests
         server.Send(MessageId._Msg_LockGameS2C, lockReply);
         Assert.True(TestApp.FramesUntil(() => OkDlg().gameObject.activeInHierarchy));
         Assert.Equal(Str(10408, Str(10142)), OkDlg().txtMsg.text);
-        OkDlg().OnBtnOkClick();
+        TestApp.Click(OkDlg(), "rectBtnOk");
 
         dlg.guiGameLockPanel.BtnSwitchClick();
         Sent<MsgLockGameC2S>(server, MessageId._Msg_LockGameC2S);
@@ -162,14 +162,14 @@ public class SecretToolTests
         Assert.True(TestApp.FramesUntil(() => OkDlg().gameObject.activeInHierarchy));
         Assert.Equal(Str(10407, 2), OkDlg().txtMsg.text);
         Assert.Equal(CtrlSwitch.EnumSwitchState.On, dlg.guiGameLockPanel.ctrlSwitch.SwitchState);
-        OkDlg().OnBtnOkClick();
+        TestApp.Click(OkDlg(), "rectBtnOk");
 
         // Unlocking a lock with a safe code asks for the code; a wrong code asks again.
         dlg.guiGameLockPanel.BtnSwitchClick();
         Assert.True(dlg.tfSecretCodePanel.gameObject.activeSelf);
         dlg.BtnSecretCodeOkBtnClick();
         Assert.Equal(Str(10406), OkDlg().txtMsg.text);
-        OkDlg().OnBtnOkClick();
+        TestApp.Click(OkDlg(), "rectBtnOk");
         dlg.edtSecretCode.text = "1234";
         dlg.BtnSecretCodeOkBtnClick();
         MsgUnlockGameC2S unlock = Sent<MsgUnlockGameC2S>(server, MessageId._Msg_UnlockGameC2S);
@@ -193,7 +193,7 @@ public class SecretToolTests
         // A second lock within GameLockOperInterval (600 s) is refused here.
         dlg.guiGameLockPanel.BtnSwitchClick();
         Assert.Equal(Str(10405, 10), OkDlg().txtMsg.text);
-        OkDlg().OnBtnOkClick();
+        TestApp.Click(OkDlg(), "rectBtnOk");
 
         // A lock without a safe code unlocks at once; the unlock's error is translated.
         dlg.BtnSecretCodeCancelBtnClick();
@@ -206,7 +206,7 @@ public class SecretToolTests
         Assert.True(TestApp.FramesUntil(() => OkDlg().gameObject.activeInHierarchy));
         Assert.Equal(Str(10409, Str(10152)), OkDlg().txtMsg.text);
         Assert.Equal(CtrlSwitch.EnumSwitchState.Off, dlg.guiGameLockPanel.ctrlSwitch.SwitchState);
-        OkDlg().OnBtnOkClick();
+        TestApp.Click(OkDlg(), "rectBtnOk");
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
     }
 
@@ -228,7 +228,7 @@ public class SecretToolTests
         Assert.True(TestApp.FramesUntil(() => OkDlg().gameObject.activeInHierarchy));
         Assert.Equal(Str(10412, Str(10207)), OkDlg().txtMsg.text);
         Assert.Equal(CtrlSwitch.EnumSwitchState.Off, dlg.guiLogonLockPanel.ctrlSwitch.SwitchState);
-        OkDlg().OnBtnOkClick();
+        TestApp.Click(OkDlg(), "rectBtnOk");
 
         dlg.guiLogonLockPanel.BtnSwitchClick();
         Sent<MsgSetLogonLockC2S>(server, MessageId._Msg_SetLogonLockC2S);
@@ -241,10 +241,10 @@ public class SecretToolTests
         GuiCommonDlg_OkCancel ask = GuiCommonDlg.Instance.dlgOkCancel;
         dlg.guiLogonLockPanel.BtnSwitchClick();
         Assert.Equal(Str(10410), ask.txtMsg.text);
-        ask.OnBtnCancelClick();
+        TestApp.Click(ask, "rectBtnOk_Cancel");
         Assert.Equal(CtrlSwitch.EnumSwitchState.On, dlg.guiLogonLockPanel.ctrlSwitch.SwitchState);
         dlg.guiLogonLockPanel.BtnSwitchClick();
-        ask.OnBtnOkClick();
+        TestApp.Click(ask, "rectBtnOk");
         Assert.Equal("lpass", Sent<MsgClearLogonLockC2S>(server, MessageId._Msg_ClearLogonLockC2S).passport);
         MsgClearLogonLockS2C clearReply = new MsgClearLogonLockS2C();
         clearReply.passport = "lpass";
@@ -253,10 +253,10 @@ public class SecretToolTests
         server.Send(MessageId._Msg_ClearLogonLockS2C, clearReply);
         Assert.True(TestApp.FramesUntil(() => OkDlg().gameObject.activeInHierarchy));
         Assert.Equal(Str(10413, Str(10202)), OkDlg().txtMsg.text);
-        OkDlg().OnBtnOkClick();
+        TestApp.Click(OkDlg(), "rectBtnOk");
 
         dlg.guiLogonLockPanel.BtnSwitchClick();
-        ask.OnBtnOkClick();
+        TestApp.Click(ask, "rectBtnOk");
         Sent<MsgClearLogonLockC2S>(server, MessageId._Msg_ClearLogonLockC2S);
         clearReply.returnValue.errcode = 0;
         server.Send(MessageId._Msg_ClearLogonLockS2C, clearReply);
@@ -266,7 +266,7 @@ public class SecretToolTests
         // A new set within LogonLockInterval (600 s) of the last one is refused here.
         dlg.guiLogonLockPanel.BtnSwitchClick();
         Assert.Equal(Str(10405, 10), OkDlg().txtMsg.text);
-        OkDlg().OnBtnOkClick();
+        TestApp.Click(OkDlg(), "rectBtnOk");
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
     }
 }
