@@ -116,14 +116,14 @@ public class LoginTests
         GuiCommonDlg.Instance.dlgOk.ShowMsg("left open");
         AppMainScene.ShowDlg(Dlg.LoginDlg2);
         Assert.False(GuiCommonDlg.Instance.dlgOk.gameObject.activeInHierarchy);
-        TestApp.Shown<GuiAppLoginDlg2>().OnBtnLoginClick();
+        TestApp.Click(TestApp.Shown<GuiAppLoginDlg2>(), "btnLogin");
         Assert.True(IsShown(Dlg.LoginDlg));
 
         GuiAppLoginDlg login = TestApp.Shown<GuiAppLoginDlg>();
-        login.inputAccount.text = "box_user";
-        login.inputVeriCode.text = "123456";
+        TestApp.Type(login, "inputAccount", "box_user");
+        TestApp.Type(login, "inputVeriCode", "123456");
         TestApp.TakeCalls();
-        login.OnBtnOkClick();
+        TestApp.Click(login, "btnOk");
         NativeCoreStub.Call click = TestApp.TakeCalls().Find(c => c.Name == "SendReqToCpp" && c.MsgType == (short)CppMsgId.GuiEvent);
         CppMsgGuiEvent guiEvent = TestApp.Deserialize<CppMsgGuiEvent>(click.Data);
         Assert.Equal((int)CrtlIdDef.AppMain_Login_OkBtn, guiEvent.nCtrlId);
@@ -181,8 +181,8 @@ public class LoginTests
         Start();
         AppMainScene.ShowDlg(Dlg.LoginDlg);
         GuiAppLoginDlg login = TestApp.Shown<GuiAppLoginDlg>();
-        login.inputAccount.text = "box_user";
-        login.OnBtnGetVeriCodeClick();
+        TestApp.Type(login, "inputAccount", "box_user");
+        TestApp.Click(login, "btnGetVeriCode");
         NativeCoreStub.Call click = TestApp.TakeCalls().Find(c => c.Name == "SendReqToCpp" && c.MsgType == (short)CppMsgId.GuiEvent);
         CppMsgGuiEvent guiEvent = TestApp.Deserialize<CppMsgGuiEvent>(click.Data);
         Assert.Equal((int)CrtlIdDef.AppMain_Login_GetVeriCodeBtn, guiEvent.nCtrlId);
@@ -387,17 +387,18 @@ public class LoginTests
     public void OnlyAValidPassportCanBeMadeTheCurrentOne()
     {
         Start();
-        GuiAppMainPassportListItem item = Part<GuiAppMainDlg, GuiAppMainPassportListItem>(AppMain, d => d.passportListItem);
+        GuiAppMainDlg dlg = Part<GuiAppMainDlg, GuiAppMainDlg>(AppMain, d => d);
+        GuiAppMainPassportListItem item = dlg.passportListItem;
         try
         {
             item.SetPassPortInfo(Passport("bad@mail.com", CppMsgPassportInfo.PassportState.UNVALID, false));
-            item.ItemClick();
+            TestApp.Click(dlg, "passportListItem");
             Assert.Equal(Str(10083), GuiCommonDlg.Instance.dlgOk.txtMsg.text);
             Assert.Empty(TestApp.TakeCalls());
             TestApp.Click(GuiCommonDlg.Instance.dlgOk, "rectBtnOk");
 
             item.SetPassPortInfo(Passport("good@mail.com", CppMsgPassportInfo.PassportState.NORMAL, false));
-            item.ItemClick();
+            TestApp.Click(dlg, "passportListItem");
             CppMsgGuiEvent evt = TestApp.Deserialize<CppMsgGuiEvent>(Assert.Single(TestApp.TakeCalls(), c => c.MsgType == (short)CppMsgId.GuiEvent).Data);
             Assert.Equal((int)CrtlIdDef.AppMain_PassportListDlg, evt.nCtrlId);
             Assert.Equal(new[] { "ChangeDefaultPassport", "good@mail.com" }, evt.infos);
@@ -406,7 +407,7 @@ public class LoginTests
         finally
         {
             GuiCommonDlg.Instance.CloseAll();
-            Object.Destroy(item.gameObject);
+            Object.Destroy(dlg.gameObject);
             TestApp.Frames();
         }
     }

@@ -76,7 +76,7 @@ public class MainViewTests
 
             // A listed passport is made the default by the core; the refreshed list swaps them.
             TestApp.TakeCalls();
-            dlg.GetComponentInChildren<GuiAppMainPassportListItem>().ItemClick();
+            TestApp.Click(dlg, "passportListItem");
             CppMsgGuiEvent change = TestApp.TakeCalls().Where(c => c.Name == "SendReqToCpp" && c.MsgType == (short)CppMsgId.GuiEvent)
                 .Select(c => TestApp.Deserialize<CppMsgGuiEvent>(c.Data)).Single();
             Assert.Equal(new[] { "ChangeDefaultPassport", "homepass1" }, change.infos);
@@ -86,12 +86,20 @@ public class MainViewTests
             Assert.Equal(new[] { "ho*****s2", "ho*****s3" }, ListedPassports(dlg));
             SecretToolTests.Sent<MsgQueryLoginRecordC2S>(server, MessageId.MsgQueryLoginRecordC2S, m => m.passportName == "homepass1");
 
-            // No passport left: the panel to add one instead.
+            // Manage opens the passport list, which returns here.
+            TestApp.Click(panel, "btnManage");
+            Assert.Equal(Dlg.PassportListDlg, AppMainScene.CurrShowDlg);
+            Assert.Equal(Dlg.AppMainDlg, AppMainScene.GetDlg(Dlg.PassportListDlg).SubDlgReturnTo);
+            AppMainScene.ShowDlg(Dlg.AppMainDlg);
+
+            // No passport left: the panel to add one instead, whose button opens the add dialog.
             TestApp.FromCore(CppMsgId.ReflashPassportInfo, new CppMsgPassportInfoList());
             TestApp.Frames();
             Assert.False(panel.gameObject.activeSelf);
             Assert.Empty(ListedPassports(dlg));
-            Assert.NotNull(TestApp.Shown<GuiNoPassportPanel>());
+            TestApp.Click(TestApp.Shown<GuiNoPassportPanel>(), "btnAddPassport");
+            Assert.Equal(Dlg.AddPassportDlg, AppMainScene.CurrShowDlg);
+            Assert.Equal(Dlg.AppMainDlg, AppMainScene.GetDlg(Dlg.AddPassportDlg).SubDlgReturnTo);
             GuiCommonDlg.Instance.CloseAll();
         }
         finally

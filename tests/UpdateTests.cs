@@ -172,13 +172,27 @@ public class UpdateTests
             AppMainScene.Reflash();
             AutoUpdateWnd wnd = GuiCommonDlg.Instance.dlgAudoUpdate;
             Assert.True(TestApp.FramesUntil(() => wnd.gameObject.activeInHierarchy && wnd.TxtDocument.text.Length > 0));
-            wnd.Close();
+            TestApp.Click(wnd, "btnClose");
+            Assert.False(wnd.gameObject.activeInHierarchy);
             PackageManager.Instance.CheckVersion();
             Assert.True(TestApp.FramesUntil(() => wnd.gameObject.activeInHierarchy && wnd.TxtDocument.text.Length > 0));
             Assert.Equal("新版本：修复若干问题", wnd.TxtDocument.text);
             Assert.Equal("9.9.9", PackageManager.Instance.m_BinVersionNumberRemote);
             Assert.True(PackageManager.Instance.IsAppVersionNeedUpdate());
             Assert.Equal(server.Url + "game.apk", PackageManager.Instance.m_strPackageDownUrl);
+
+            // On a mobile network the update button asks first; going on hands the package's
+            // address to the installer and quits.
+            TestApp.TakeCalls();
+            Application.internetReachability = NetworkReachability.ReachableViaCarrierDataNetwork;
+            TestApp.Click(wnd, "btnUpdate");
+            Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+            Assert.False(wnd.gameObject.activeInHierarchy);
+            Assert.Equal("当前为移动网络，下载更新将消耗流量，是否继续？", GuiCommonDlg.Instance.dlgOkCancel.txtMsg.text);
+            TestApp.Click(GuiCommonDlg.Instance.dlgOkCancel, "rectBtnOk");
+            Assert.Contains(TestApp.TakeCalls(), c => c.Name == "_installApk" && Encoding.UTF8.GetString(c.Data).TrimEnd('\0') == server.Url + "game.apk");
+            Assert.True(Application.isQuitRequested);
+            Application.isQuitRequested = false;
 
             // The package downloads into the persistent folder; at its end the installer gets it.
             string file = CachePath("game.apk");
@@ -191,7 +205,6 @@ public class UpdateTests
             Assert.False(process.gameObject.activeInHierarchy);
             Assert.Equal(apk, File.ReadAllBytes(file));
             Assert.Contains(TestApp.TakeCalls(), c => c.Name == "_installApk" && Encoding.UTF8.GetString(c.Data).TrimEnd('\0') == file);
-            wnd.Close();
 
             Settle(server, cached);
         }
@@ -218,8 +231,8 @@ public class UpdateTests
             Assert.True(PackageManager.Instance.m_bForceUpdate);
 
             // A forced update stays on screen and tells why.
-            wnd.BtnIgnore();
-            wnd.BtnClose();
+            TestApp.Click(wnd, "btnIgnore");
+            TestApp.Click(wnd, "btnClose");
             Assert.True(wnd.gameObject.activeInHierarchy);
             Assert.Equal("此版本必须更新后才能使用", GuiCommonDlg.Instance.dlgTip2.txtMsg.text);
 
@@ -229,7 +242,7 @@ public class UpdateTests
             PackageManager.Instance.CheckVersion();
             Assert.True(TestApp.FramesUntil(() => wnd.gameObject.activeInHierarchy && wnd.TxtDocument.text.Length > 0));
             Assert.False(PackageManager.Instance.m_bForceUpdate);
-            wnd.BtnIgnore();
+            TestApp.Click(wnd, "btnIgnore");
             Assert.False(wnd.gameObject.activeInHierarchy);
             Assert.Equal("9.9.9", File.ReadAllText(CachePath("BinIgnore.txt")).Trim());
             Assert.False(PackageManager.Instance.IsAppVersionNeedUpdate(true));
@@ -374,19 +387,19 @@ public class UpdateTests
         InputField input = Part<InputField>(console, "m_inputFieldCommand");
 
         // The saved commands come back newest first; the oldest stays at the start.
-        console.OnBtnPre();
+        TestApp.Click(console, "btnPre");
         Assert.Equal("gm level", input.text);
-        console.OnBtnPre();
+        TestApp.Click(console, "btnPre");
         Assert.Equal("additem 1001 5", input.text);
-        console.OnBtnPre();
+        TestApp.Click(console, "btnPre");
         Assert.Equal("additem 1001 5", input.text);
-        console.OnBtnNext();
+        TestApp.Click(console, "btnNext");
         Assert.Equal("gm level", input.text);
 
         // Running one sends it as a chat line and logs it; it moves to the end of the history.
-        console.OnBtnPre();
+        TestApp.Click(console, "btnPre");
         TestApp.TakeCalls();
-        console.OnBtnSender();
+        TestApp.Click(console, "btnSend");
         NativeCoreStub.Call call = TestApp.TakeCalls().Single(c => c.Name == "SendReqToCpp" && c.MsgType == (short)CppMsgId._CppMsg_GameServer_TALK);
         CppMsgTalk talk = TestApp.Deserialize<CppMsgTalk>(call.Data);
         Assert.Equal("additem 1001 5", StringEncodingConvert.GetUniStr(talk.szBufs[3]));
@@ -396,8 +409,8 @@ public class UpdateTests
         // New lines are shown above the older ones; the history keeps the last five commands.
         for (int i = 1; i <= 5; i++)
         {
-            input.text = "cmd" + i;
-            console.OnBtnSender();
+            TestApp.Type(console, "m_inputFieldCommand", "cmd" + i);
+            TestApp.Click(console, "btnSend");
         }
         Assert.StartsWith("cmd5\ncmd4\n", log.text);
         Assert.EndsWith("cmd1\nadditem 1001 5\n", log.text);
@@ -407,19 +420,20 @@ public class UpdateTests
         List<string> history = new List<string>();
         for (int i = 0; i < 6; i++)
         {
-            reloaded.OnBtnPre();
+            TestApp.Click(reloaded, "btnPre");
             history.Add(reloadedInput.text);
         }
         Assert.Equal(new[] { "cmd5", "cmd4", "cmd3", "cmd2", "cmd1", "cmd1" }, history);
         UnityEngine.Object.Destroy(reloaded.gameObject);
 
         // The log is cleared on request; an empty command does nothing.
-        console.OnBtnClean();
+        TestApp.Click(console, "btnClean");
         Assert.Equal("", log.text);
         TestApp.TakeCalls();
-        console.OnBtnSender();
+        TestApp.Click(console, "btnSend");
         Assert.Empty(TestApp.TakeCalls());
-        console.OnClose();
+        TestApp.Click(console, "btnClose");
+        Assert.False(console.gameObject.activeSelf);
         hero.HeroName = heroName;
     }
 }
