@@ -1,9 +1,12 @@
 using System.Collections.Generic;
 using System.IO;
+using AppLogic;
+using AppLogic.MainScene.Common;
 using AppLogic.MainScene.Passport;
 using CppMsg;
 using MyGUI.CommonDlg;
 using Xunit;
+using Dlg = AppLogic.AppMainScene.EnumSubDlg;
 
 public class AppBaseTests
 {
@@ -95,6 +98,30 @@ public class AppBaseTests
         TestApp.Click(dlg, "rectBtnOk");
         Assert.False(dlg.gameObject.activeInHierarchy);
         Assert.Equal("127.0.0.1\r\n" + TestApp.BoxServer.Port + "\r\nTrue\n", File.ReadAllText(ini));
+    }
+
+    private static void PressBottom(Dlg dlg, string button)
+    {
+        TestApp.Click(AppMainScene.GetDlg(dlg).GetComponentInChildren<GuiMainBottomPanel>(), "Btns/" + button);
+    }
+
+    [Fact]
+    public void TheBottomBarSwitchesScreensAndMyGameReopensTheLastGamePanel()
+    {
+        TestApp.Start();
+        AppMainScene.ShowDlg(Dlg.AppMainDlg);
+        PressBottom(Dlg.AppMainDlg, "btnSecretTool");
+        Assert.Equal(Dlg.SecretToolMainDlg, AppMainScene.CurrShowDlg);
+        AppMainScene.ShowDlg(Dlg.GameChooseServerVersion, null, Dlg.GameMainDlg);
+        AppMainScene.ShowDlg(Dlg.SecretToolMainDlg);
+        PressBottom(Dlg.SecretToolMainDlg, "btnInfo");
+        Assert.Equal(Dlg.InfoDlg, AppMainScene.CurrShowDlg);
+        PressBottom(Dlg.InfoDlg, "btnMyGame");
+        Assert.Equal(Dlg.GameChooseServerVersion, AppMainScene.CurrShowDlg);
+        GuiMainBottomPanel.myGameLastShowPanel = Dlg.GameMainDlg;
+        AppMainScene.ShowDlg(Dlg.InfoDlg);
+        PressBottom(Dlg.InfoDlg, "btnMain");
+        Assert.Equal(Dlg.AppMainDlg, AppMainScene.CurrShowDlg);
     }
 
 }
