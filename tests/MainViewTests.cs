@@ -86,11 +86,14 @@ public class MainViewTests
             Assert.Equal(new[] { "ho*****s2", "ho*****s3" }, ListedPassports(dlg));
             SecretToolTests.Sent<MsgQueryLoginRecordC2S>(server, MessageId.MsgQueryLoginRecordC2S, m => m.passportName == "homepass1");
 
-            // Manage opens the passport list, which returns here.
-            TestApp.Click(panel, "btnManage");
-            Assert.Equal(Dlg.PassportListDlg, AppMainScene.CurrShowDlg);
-            Assert.Equal(Dlg.AppMainDlg, AppMainScene.GetDlg(Dlg.PassportListDlg).SubDlgReturnTo);
-            AppMainScene.ShowDlg(Dlg.AppMainDlg);
+            // Manage and the safety check open their dialogs, which return here.
+            foreach (KeyValuePair<string, Dlg> button in new Dictionary<string, Dlg> { { "btnManage", Dlg.PassportListDlg }, { "tfSecretPanel/btnPassportExamCheck", Dlg.AppSafetyCheckDlg } })
+            {
+                TestApp.Click(panel, button.Key);
+                Assert.Equal(button.Value, AppMainScene.CurrShowDlg);
+                Assert.Equal(Dlg.AppMainDlg, AppMainScene.GetDlg(button.Value).SubDlgReturnTo);
+                AppMainScene.ShowDlg(Dlg.AppMainDlg);
+            }
 
             // No passport left: the panel to add one instead, whose button opens the add dialog.
             TestApp.FromCore(CppMsgId.ReflashPassportInfo, new CppMsgPassportInfoList());
