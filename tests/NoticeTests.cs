@@ -357,8 +357,8 @@ public class NoticeTests
         NoticeInfoDlg info = TestApp.Shown<NoticeInfoDlg>();
         Assert.Equal("解绑通知", info.TxtTitle.text);
         Assert.Equal("尊敬的用户：通行证已与139******21解除绑定", info.TxtInfo.text);
-        info.BtnReturnClick();
-        dlg.BtnReturnClick();
+        TestApp.Click(info, "btnReturn");
+        TestApp.Click(dlg, "btnReturn");
         Assert.False(dlg.gameObject.activeSelf);
         Account("13900000000");
         Account(account);

@@ -68,6 +68,8 @@ public class PassportTests : IDisposable
         GuiCommonDlg.Instance.CloseAll();
     }
 
+    private const string AddRow = "tfScrollContent/PassportAddItem(Clone)", Menu = "panelOperMenuParent/panelOperMenu/";
+
     private static GuiPassportListDlg ShowList()
     {
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.PassportListDlg);
@@ -131,22 +133,18 @@ public class PassportTests : IDisposable
         using (AccountService service = new AccountService())
         {
             // The add row opens the dialog, which signs in to the account service first.
-            TestApp.Shown<GuiPassportListDlg>().GetComponentInChildren<GuiPassportAddItem>().BtnAddClick();
+            TestApp.Click(TestApp.Shown<GuiPassportListDlg>(), AddRow);
             GuiAddPassportDlg dlg = TestApp.Shown<GuiAddPassportDlg>();
             Assert.True(TestApp.FramesUntil(() => service.Requests.Count == 1 && !GuiCommonDlg.Instance.dlgWait.gameObject.activeSelf));
 
-            // An empty name is refused.
+            // Next waits for a name and a password.
             Assert.False(dlg.btnNext.interactable);
-            dlg.BtnNextClick();
-            Assert.Equal("请输入通行证账号", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
-
-            dlg.edtPassportName.text = " carol88 ";
-            dlg.edtPassWord.text = "pw123";
-            dlg.EdtPasswordChange();
-            Assert.True(dlg.btnNext.interactable);
+            TestApp.Type(dlg, "edtPassportName", " carol88 ");
+            Assert.False(dlg.btnNext.interactable);
+            TestApp.Type(dlg, "edtPassWord", "pw123");
             TestApp.InfoReply("false");
             GuiEvents();
-            dlg.BtnNextClick();
+            TestApp.Click(dlg, "btnNext");
             Assert.True(TestApp.FramesUntil(() => GuiEvents().Any(e => e.nCtrlId == (int)CrtlIdDef.AppMain_AddPassportDlg_NextBtn &&
                 e.infos.SequenceEqual(new[] { "carol88", "token:carol88" }))));
             Assert.Equal("carol88", service.SignedInName);
@@ -160,12 +158,11 @@ public class PassportTests : IDisposable
             Assert.NotNull(code);
             Assert.Equal("138****0000", code.edtSecretPhone.text);
 
-            // A code in the wrong form is refused; a right one goes to the core.
-            code.edtVeriCode.text = "12ab";
-            code.BtnOkClick();
-            Assert.Equal("验证码格式不对", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
-            code.edtVeriCode.text = "246810";
-            code.BtnOkClick();
+            // A code in the wrong form can't be sent; a right one goes to the core.
+            TestApp.Type(code, "edtVeriCode", "12ab");
+            Assert.False(code.btnNext.interactable);
+            TestApp.Type(code, "edtVeriCode", "246810");
+            TestApp.Click(code, "btnNext");
             AssertEvent(GuiEvents().Single(), CrtlIdDef.AppMain_AddPassportVericodeDlg_OkBtn, "carol88", "246810");
 
             // A wrong code shows its reason; the right one returns to the list.
@@ -189,7 +186,7 @@ public class PassportTests : IDisposable
         CommonDialogs();
         ReportPassports("boxRefuse", Enumerable.Range(1, 5).Select(i => Passport("full0" + i, CppMsgPassportInfo.PassportState.UNVALID)).ToArray());
         GuiPassportListDlg list = ShowList();
-        list.GetComponentInChildren<GuiPassportAddItem>().BtnAddClick();
+        TestApp.Click(list, AddRow);
         Assert.Equal("绑定的通行证已达上限", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
         Assert.Null(TestApp.Shown<GuiAddPassportDlg>());
 
@@ -198,7 +195,7 @@ public class PassportTests : IDisposable
         {
             // The service fails the sign-in setup: a retry is offered, and starts it again.
             service.Broken = true;
-            list.GetComponentInChildren<GuiPassportAddItem>().BtnAddClick();
+            TestApp.Click(list, AddRow);
             GuiAddPassportDlg dlg = TestApp.Shown<GuiAddPassportDlg>();
             GuiCommonDlg_OkCancel retry = GuiCommonDlg.Instance.dlgOkCancel;
             Assert.True(TestApp.FramesUntil(() => retry.gameObject.activeSelf));
@@ -207,20 +204,20 @@ public class PassportTests : IDisposable
             service.Broken = false;
             TestApp.Click(retry, "rectBtnOk");
             Assert.True(TestApp.FramesUntil(() => service.Requests.Count == 1 && !GuiCommonDlg.Instance.dlgWait.gameObject.activeSelf));
-            dlg.edtPassportName.text = "nick05";
-            dlg.edtPassWord.text = "wrong";
+            TestApp.Type(dlg, "edtPassportName", "nick05");
+            TestApp.Type(dlg, "edtPassWord", "wrong");
 
             // The account service does not know the name.
             service.SignInResult = ResultCodeEnum.ReLogin_User_Not_Exist;
             TestApp.InfoReply("false");
-            dlg.BtnNextClick();
+            TestApp.Click(dlg, "btnNext");
             Assert.True(TestApp.FramesUntil(() => service.Requests.Count == 2 && !GuiCommonDlg.Instance.dlgWait.gameObject.activeSelf));
             Assert.Equal("通行证登录失败：通行证账号不存在", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
 
             // Signed in, the core refuses the bind with a code, then finds it bound elsewhere.
             service.SignInResult = ResultCodeEnum.ReLoginCB;
             TestApp.InfoReply("false");
-            dlg.BtnNextClick();
+            TestApp.Click(dlg, "btnNext");
             Assert.True(TestApp.FramesUntil(() => GuiEvents().Any(e => e.nCtrlId == (int)CrtlIdDef.AppMain_AddPassportDlg_NextBtn)));
             TestApp.FromCore(CppMsgId.PassportLoginResult, TestApp.StrInfo("12", ""));
             TestApp.Frames();
@@ -231,7 +228,8 @@ public class PassportTests : IDisposable
             TestApp.Click(GuiCommonDlg.Instance.dlgOkCancel, "rectBtnOk");
             AssertEvent(GuiEvents().Single(), CrtlIdDef.AppMain_AddPassportDlg, "rebind", "nick05");
             Assert.Equal("正在重新绑定", GuiCommonDlg.Instance.dlgWait.txtMsg.text);
-            dlg.BtnReturnClick();
+            TestApp.Click(dlg, "btnReturn");
+            Assert.Same(list, TestApp.Shown<GuiPassportListDlg>());
         }
     }
 
@@ -246,7 +244,7 @@ public class PassportTests : IDisposable
 
         // A long press on a row opens its menu; unbinding is confirmed first.
         GuiPassportListDlg.ShowOperMenu(PassportInfoMgr.Instance.GetInfo("erin02"));
-        list.MenuBtnUnBindClick();
+        TestApp.Click(list, Menu + "btnUnBind");
         Assert.Equal("确定解绑该通行证吗？", GuiCommonDlg.Instance.dlgOkCancel.txtMsg.text);
         TestApp.Click(GuiCommonDlg.Instance.dlgOkCancel, "rectBtnOk");
         AssertEvent(GuiEvents().Single(), CrtlIdDef.AppMain_PassportListDlg, "UnBind", "erin02");
@@ -261,9 +259,18 @@ public class PassportTests : IDisposable
         GuiPassportUnbind unbind = TestApp.Shown<GuiPassportUnbind>();
         Assert.Equal("139****1111", unbind.edtPhoneNo.text);
         Assert.False(unbind.btnGetVeriCode.interactable);
-        unbind.edtVeriCode.text = "135790";
-        unbind.EdtVericodeChange();
-        unbind.BtnOkClick();
+        // A minute on, another code can be asked for.
+        TestApp.Frames(61 * 30);
+        Assert.Equal("获取验证码", unbind.txtGetVeriCode.text);
+        TestApp.Click(unbind, "btnGetVeriCode");
+        AssertEvent(GuiEvents().Single(), CrtlIdDef.AppMain_PassportUnbindDlg_GetVeriCodeBtn, "erin02");
+        TestApp.FromCore(CppMsgId.PassportUnBindReqVericodeResult, TestApp.StrInfo("success", "139****1111"));
+        TestApp.Frames();
+        Assert.Equal("验证码已发送到139****1111", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
+        Assert.False(unbind.btnGetVeriCode.interactable);
+        Assert.False(unbind.btnNext.interactable);
+        TestApp.Type(unbind, "edtVeriCode", "135790");
+        TestApp.Click(unbind, "btnNext");
         AssertEvent(GuiEvents().Single(), CrtlIdDef.AppMain_PassportUnbindDlg_OkBtn, "erin02", "135790");
 
         TestApp.FromCore(CppMsgId.PassportUnBindVericodeResult, TestApp.StrInfo("12", ""));
@@ -293,9 +300,20 @@ public class PassportTests : IDisposable
         GuiPassportListDlg.ShowOperMenu(PassportInfoMgr.Instance.GetInfo("hank03"));
         Assert.False(list.btnSwitch.gameObject.activeSelf);
         Assert.True(list.btnRebind.gameObject.activeSelf);
+        // Rebinding asks its password again, the name fixed.
+        using (AccountService service = new AccountService())
+        {
+            TestApp.Click(list, Menu + "btnRebind");
+            GuiAddPassportDlg add = TestApp.Shown<GuiAddPassportDlg>();
+            Assert.True(TestApp.FramesUntil(() => service.Requests.Count == 1 && !GuiCommonDlg.Instance.dlgWait.gameObject.activeSelf));
+            Assert.Equal("ha**03", add.edtPassportName.text);
+            Assert.False(add.edtPassportName.interactable);
+            TestApp.Click(add, "btnReturn");
+        }
+        GuiEvents();
         GuiPassportListDlg.ShowOperMenu(PassportInfoMgr.Instance.GetInfo("gina02"));
         Assert.True(list.btnSwitch.gameObject.activeSelf);
-        list.MenuBtnSwitchClick();
+        TestApp.Click(list, Menu + "btnSwitch");
         AssertEvent(GuiEvents().Single(), CrtlIdDef.AppMain_PassportListDlg, "ChangeDefaultPassport", "gina02");
         Assert.Equal("正在设置默认通行证", GuiCommonDlg.Instance.dlgWait.txtMsg.text);
 
@@ -305,7 +323,8 @@ public class PassportTests : IDisposable
         Assert.False(GuiCommonDlg.Instance.dlgWait.gameObject.activeSelf);
         Assert.Equal("该通行证已失效", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
 
-        list.MenuBtnSwitchClick();
+        GuiPassportListDlg.ShowOperMenu(PassportInfoMgr.Instance.GetInfo("gina02"));
+        TestApp.Click(list, Menu + "btnSwitch");
         GuiMainBottomPanel.myGameLastShowPanel = AppMainScene.EnumSubDlg.GameSocialDlg;
         TestApp.FromCore(CppMsgId.ChangeDefaultPassportResult, TestApp.StrInfo("success"));
         TestApp.Frames();
