@@ -157,6 +157,11 @@ public class PassportTests : IDisposable
             GuiAddPassportVericodeDlg code = TestApp.Shown<GuiAddPassportVericodeDlg>();
             Assert.NotNull(code);
             Assert.Equal("138****0000", code.edtSecretPhone.text);
+            // A minute on, another code can be asked for.
+            TestApp.Frames(61 * 30);
+            GuiEvents();
+            TestApp.Click(code, "btnGetVeriCode");
+            AssertEvent(GuiEvents().Single(), CrtlIdDef.AppMain_AddPassportVericodeDlg_GetVeriCodeBtn, "carol88");
 
             // A code in the wrong form can't be sent; a right one goes to the core.
             TestApp.Type(code, "edtVeriCode", "12ab");
@@ -177,6 +182,44 @@ public class PassportTests : IDisposable
             GuiPassportListItem row = TestApp.Shown<GuiPassportListDlg>().GetComponentsInChildren<GuiPassportListItem>().First(i => i.gameObject.activeInHierarchy);
             Assert.Equal("ca***88*", ShownRows(TestApp.Shown<GuiPassportListDlg>()).Single());
             Assert.Equal(new Color(0f, 1f, 0f, 1f), row.txtPassPortName.color);
+        }
+    }
+
+    [Fact]
+    public void APictureCodeIsAskedWhenTheServiceWantsOne()
+    {
+        CommonDialogs();
+        ReportPassports("boxCode", Passport("jill01", CppMsgPassportInfo.PassportState.NORMAL, true));
+        GuiPassportListDlg list = ShowList();
+        using (AccountService service = new AccountService())
+        {
+            service.CodeImage = new byte[] { 1, 2, 3 };
+            TestApp.Click(list, AddRow);
+            GuiAddPassportDlg dlg = TestApp.Shown<GuiAddPassportDlg>();
+            Assert.True(TestApp.FramesUntil(() => service.Requests.Count == 1 && !GuiCommonDlg.Instance.dlgWait.gameObject.activeSelf));
+            // The picture shows with its layout's Next, which refuses a missing code.
+            Assert.Equal(new byte[] { 1, 2, 3 }, ((Texture2D)dlg.riCheckImg.texture).EncodeToPNG());
+            Assert.False(dlg.btnNext.gameObject.activeSelf);
+            TestApp.Type(dlg, "edtPassportName", "ivy07");
+            TestApp.Type(dlg, "edtPassWord", "pw");
+            TestApp.Click(dlg, "rtfBtnNextShowCheckCode");
+            Assert.Equal("请输入图片验证码", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
+
+            // A tap on the picture asks another; the code typed goes with the sign-in.
+            service.CodeImage = new byte[] { 4, 5 };
+            TestApp.Click(dlg, "rtfCheckCodePanel/riCheckImg");
+            Assert.True(TestApp.FramesUntil(() => service.Requests.Count == 2 && !GuiCommonDlg.Instance.dlgWait.gameObject.activeSelf));
+            Assert.Equal(new byte[] { 4, 5 }, ((Texture2D)dlg.riCheckImg.texture).EncodeToPNG());
+            TestApp.Type(dlg, "rtfCheckCodePanel/edtCheckCode", "x7k2");
+            TestApp.InfoReply("false");
+            GuiEvents();
+            TestApp.Click(dlg, "rtfBtnNextShowCheckCode");
+            Assert.True(TestApp.FramesUntil(() => GuiEvents().Any(e => e.nCtrlId == (int)CrtlIdDef.AppMain_AddPassportDlg_NextBtn)));
+            Assert.Equal("x7k2", service.SignedInCode);
+            // A forgotten password opens its help page.
+            TestApp.Click(dlg, "btnForgetPassword");
+            Assert.True(TestApp.Shown<InstructionsDlg>().panels[6].activeSelf);
+            TestApp.Click(dlg, "btnReturn");
         }
     }
 
@@ -361,7 +404,9 @@ internal sealed class AccountService : IDisposable
     private readonly HttpListener m_Listener = new HttpListener();
     private readonly Dictionary<string, string> m_OldUrls = new Dictionary<string, string>();
     public readonly List<byte[]> Requests = new List<byte[]>();
-    public string SignedInName, SignedInPassword;
+    public string SignedInName, SignedInPassword, SignedInCode;
+    /// <summary>A picture code the service asks for: sent with the sign-in setup and on request.</summary>
+    public byte[] CodeImage;
     public ResultCodeEnum SignInResult = ResultCodeEnum.ReLoginCB;
     /// <summary>While set, every post fails with a server error.</summary>
     public bool Broken;
@@ -423,7 +468,12 @@ internal sealed class AccountService : IDisposable
         {
             byte[] key = Encoding.UTF8.GetBytes(PDesc.Encrypt(Key, "CHANGEME"));
             w.Write((ushort)RuntimeCodeEnum.RcLoginAppCB); w.Write(0u); w.Write((ushort)ResultCodeEnum.ReLoginAppCB);
-            w.Write(Encoding.ASCII.GetBytes("SESSION1")); w.Write((ushort)key.Length); w.Write(key); w.Write((ushort)0);
+            w.Write(Encoding.ASCII.GetBytes("SESSION1")); w.Write((ushort)key.Length); w.Write(key); Image(w);
+        }
+        else if (code == (ushort)RuntimeCodeEnum.RcCodeImage)
+        {
+            w.Write((ushort)RuntimeCodeEnum.RcCodeImageCB); w.Write(0u); w.Write((ushort)ResultCodeEnum.ReCodeImageCB);
+            w.Write(Encoding.ASCII.GetBytes("SESSION1")); Image(w);
         }
         else
         {
@@ -431,11 +481,18 @@ internal sealed class AccountService : IDisposable
             int at = 2 + 4 + 8 + 2 + 1 + 2;
             SignedInName = PDesc.Decrypt(Field(req, ref at), Key);
             SignedInPassword = PDesc.Decrypt(Field(req, ref at), Key);
+            SignedInCode = PDesc.Decrypt(Field(req, ref at), Key);
             byte[] token = Encoding.UTF8.GetBytes(PDesc.Encrypt("token:" + SignedInName, Key));
             w.Write((ushort)RuntimeCodeEnum.RcLoginCB); w.Write(0u); w.Write((ushort)SignInResult);
             w.Write(Encoding.ASCII.GetBytes("SESSION2")); w.Write((ushort)token.Length); w.Write(token); w.Write((ushort)0);
         }
         return ms.ToArray();
+    }
+
+    private void Image(BinaryWriter w)
+    {
+        w.Write((ushort)(CodeImage?.Length ?? 0));
+        w.Write(CodeImage ?? new byte[0]);
     }
 
     private static string Field(byte[] req, ref int at)
