@@ -12,7 +12,9 @@ first line names each column "<field number>:<int|uint|bool|string>:<name>", eve
 row of the table's `items`, field 1); <Name>.<part>.tsv files add their rows to the same table.
 <Name>.ranges (one category a line: "<name>\t<first>-<last> <first>-<last> ...") becomes the binary
 DataConfigs/<Name>.bytes that MyGameData.LoadItemCategory reads: int32 count, then per category a
-100-byte NUL-padded UTF-8 name, int32 range count and the int32 first/last pairs. A prefab
+100-byte NUL-padded UTF-8 name, int32 range count and the int32 first/last pairs. <Name>.gb2312
+(a UTF-8 text) becomes DataConfigs/<Name>.bytes in GB2312, as MyGameData.CreateMonsterQuality reads
+grade.bytes. A prefab
 (Package/AB/Prefab/...) is a text in the engine stand-in's own prefab form, shipped as it is.
 Files under Package/StreamingAssets (the debug server lists, read by path) are copied as they are.
 Usage: python3 Assets/pack.py  (run by the Player build)."""
@@ -84,6 +86,9 @@ def main():
                 assets[asset] = assets.get(asset, b"") + table(path)
             elif name.endswith(".ranges"):
                 assets[os.path.dirname(rel) + "/" + name.split(".")[0] + ".bytes"] = ranges(path)
+            elif name.endswith(".gb2312"):
+                with open(path, encoding="utf-8") as f:
+                    assets[os.path.dirname(rel) + "/" + name.split(".")[0] + ".bytes"] = f.read().encode("gb2312")
             else:
                 with open(path, "rb") as f:
                     assets[rel] = f.read()

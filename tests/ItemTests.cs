@@ -116,8 +116,7 @@ public class ItemTests
         // 金疮药 (sorted first, selected; usable, as UseItem lists it) needs level 50: the tip
         // tells the hero's level and nothing is sent.
         Assert.Contains("数量：2/10", dlg.m_ItemInfo.m_TxtInfo.m_Text.text);
-        Assert.True(dlg.m_BtnUseItem.interactable);
-        dlg.UseItem();
+        TestApp.Click(dlg, "m_BtnUseItem");
         Assert.Equal("等级不足，您当前等级为35", GuiCommonDlg.Instance.dlgTip2.txtMsg.text);
         Assert.Empty(Sent<CppMsgItem>(CppMsgId._CppMsg_GameServer_ITEM));
 
@@ -125,11 +124,11 @@ public class ItemTests
         grids[1].OnPointerClick(null);
         Assert.True(grids[1].ItemSelectBg.gameObject.activeSelf);
         Assert.False(grids[0].ItemSelectBg.gameObject.activeSelf);
-        dlg.UseItem();
+        TestApp.Click(dlg, "m_BtnUseItem");
         CppMsgItem use = Assert.Single(Sent<CppMsgItem>(CppMsgId._CppMsg_GameServer_ITEM));
         Assert.Equal(511u, use.id);
         Assert.Equal(4u, use.usAction);
-        dlg.CheckIn();
+        TestApp.Click(dlg, "m_BtnStorage");
         CppMsgPackage store = Assert.Single(Sent<CppMsgPackage>(CppMsgId._CppMsg_GameServer_PACKAGE));
         Assert.Equal(511u, store.idItem);
 
@@ -137,9 +136,30 @@ public class ItemTests
         // the other one.
         AddItem(513, 730010, 4);
         TestApp.Frames();
-        dlg.BtnComItem();
+        TestApp.Click(dlg, "m_BtnComItem");
         CppMsgItem combine = Assert.Single(Sent<CppMsgItem>(CppMsgId._CppMsg_GameServer_ITEM));
         Assert.Equal(new uint[] { 512, 513 }, new[] { System.Math.Min(combine.id, combine.dwData), System.Math.Max(combine.id, combine.dwData) });
+    }
+
+    [Fact]
+    public void TheStorageTabListsTheStorageAndTakesTheSelectedItemOut()
+    {
+        LogIn();
+        BackPackage dlg = ShowBackPackage();
+        CppMsgPackage package = new CppMsgPackage { ucAction = 0, ucType = 10, dwData = 60, usItemAmount = 1 };
+        package.setItemInfo.Add(new CppMsgST_MsgPackageItemInfo { idItem = 531, idItemType = 1000005, usAmount = 1 });
+        TestApp.FromCore(CppMsgId._CppMsg_GameServer_PACKAGE, package);
+        TestApp.Frames();
+
+        TestApp.Click(dlg, "m_btnStorgePackage");
+        Assert.Equal("仓库：1/60", dlg.m_TxtPackageSize.text);
+        TestApp.TakeCalls();
+        TestApp.Click(dlg, "m_BtnCheckOut");
+        Assert.Equal(531u, Assert.Single(Sent<CppMsgPackage>(CppMsgId._CppMsg_GameServer_PACKAGE)).idItem);
+
+        // The bag tab shows the bag again.
+        TestApp.Click(dlg, "m_btnPackage");
+        Assert.Equal("背包：0/6", dlg.m_TxtPackageSize.text);
     }
 
     [Fact]
@@ -151,7 +171,7 @@ public class ItemTests
         TestApp.Frames();
         BackPackage dlg = ShowBackPackage();
 
-        dlg.OpenTips();
+        TestApp.Click(dlg, "btnTips");
         WndEquipTip tip = GuiCommonDlg.Instance.wndEquipTip;
         Assert.True(tip.gameObject.activeSelf);
         Assert.Equal("<color=#ffff00ff>神级青铜头盔</color>", tip.m_TxtName.text);
@@ -165,12 +185,25 @@ public class ItemTests
 
         // Other items get the item tip.
         dlg.m_Group.GetComponentsInChildren<WndItemGrid>()[1].OnPointerClick(null);
-        dlg.OpenTips();
+        TestApp.Click(dlg, "btnTips");
         Assert.True(GuiCommonDlg.Instance.wndItemTip.gameObject.activeSelf);
+
+        // A helmet with addition 2 and god addition 1 (250 exp): the addition table's god level 1
+        // and addition 2 rows add up, and the god progress runs to GodAdditionExp's level 1.
+        TestApp.FromCore(CppMsgId._CppMsg_GameServer_ITEMINFO, new CppMsgItemInfo { ucAction = 1, id = 523, dwType = 111005, usAmount = 1, usAmountLimit = 1, ucMagic3 = 2, nExtraAddi = 10250 });
+        TestApp.Frames();
+        ItemContainer bag = Singleton<GameManager>.Instance.heroDataPool.GetItemContainer(ItemContainer.Type.PACKAGE_BAG);
+        dlg.m_Group.GetComponentsInChildren<WndItemGrid>()[bag.GetItemByIndex(0).m_id == 523 ? 0 : 1].OnPointerClick(null);
+        TestApp.Click(dlg, "btnTips");
+        foreach (string line in new[] { "追加：+2", "神级追加：+1", "神级经验：250/2000", "追加生命：+10", "追加防御：+8" })
+        {
+            Assert.Contains(line, tip.m_TxtInfo.text);
+        }
+        Assert.Equal("250/2000", tip.m_TxtValue.text);
     }
 
     /// <summary>A pet in the pet bag with its level and life, as the game server sends them.</summary>
-    private static void AddPet(uint id, string name, uint level, uint star = 0)
+    private static void AddPet(uint id, string name, uint level, uint star = 0, uint reborn = 0)
     {
         AddItem(id, 1071520, 0, 1, name);
         CppMsgEudemonAttrib attrib = new CppMsgEudemonAttrib();
@@ -179,6 +212,7 @@ public class ItemTests
         attrib.setEudemonAttrib.Add(new CppMsgST_EudemonAttribInfo { dwType = 10, dwData = level });
         attrib.setEudemonAttrib.Add(new CppMsgST_EudemonAttribInfo { dwType = 6, dwData = 500 });
         attrib.setEudemonAttrib.Add(new CppMsgST_EudemonAttribInfo { dwType = 0x18, dwData = star });
+        attrib.setEudemonAttrib.Add(new CppMsgST_EudemonAttribInfo { dwType = 20, dwData = reborn });
         attrib.dwAttributeNum = (uint)attrib.setEudemonAttrib.Count;
         TestApp.FromCore(CppMsgId._CppMsg_GameServer_EUDEMONATTRIB, attrib);
     }
@@ -220,7 +254,7 @@ public class ItemTests
 
         // The repository's first page is asked for, and the reply fills its list.
         TestApp.TakeCalls();
-        dlg.OnBtnStorgePackage();
+        TestApp.Click(dlg, "m_btnStorgePackage");
         CppMsgEudPackage query = Assert.Single(Sent<CppMsgEudPackage>(CppMsgId._CppMsg_GameServer_EUDPACKAGE));
         Assert.Equal(1970u, query.id);
         Assert.Equal(50u, query.ucType);
@@ -233,8 +267,9 @@ public class ItemTests
         Assert.Equal(2, PetGrids(repo.m_Group).Count);
         Assert.Equal("雷兽", repo.m_MainPet.MonsterName);
 
-        // The stored pet's tip: its name, life, start values and god level and rank.
-        ND.OpenTip(repo.m_MainPet);
+        // The stored pet's tip: its name, life, start values, god level and rank, and its quality's
+        // grade.
+        TestApp.Click(repo, "tipMini/btnDetail");
         WndMonsterTip tip = GuiCommonDlg.Instance.wndMonsterTip;
         Assert.Equal("雷兽", tip.m_TxtName.text);
         Assert.Equal("生命：900/900", tip.m_TxtLife.text);
@@ -242,6 +277,11 @@ public class ItemTests
         Assert.True(tip.m_GodInfo.gameObject.activeSelf);
         Assert.Equal("进化等级：3", tip.m_GodInfo.m_TxtGodLev.text);
         Assert.Equal("未获得神格", tip.m_GodInfo.m_TxtGodName.text);
+        Assert.Equal("普通", tip.m_TxtQualityLev.text);
+
+        // The second page's tab asks for that page.
+        TestApp.Toggle(repo, "toggles/tab1", true);
+        Assert.Equal(1502u, Assert.Single(Sent<CppMsgEudPackage>(CppMsgId._CppMsg_GameServer_EUDPACKAGE)).id);
     }
 
     private static void Tap(PetItemGrid grid)
@@ -252,19 +292,30 @@ public class ItemTests
         TestApp.Frames();
     }
 
+    private static MonsterMergeDlg ShowMergeDlg()
+    {
+        TestApp.Frames(2);
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.GameMonsterMergeDlg, null, AppMainScene.EnumSubDlg.GameMainDlg);
+        TestApp.Frames();
+        MonsterMergeDlg dlg = TestApp.Shown<MonsterMergeDlg>();
+        TestApp.TakeCalls();
+        return dlg;
+    }
+
     [Fact]
     public void TheMergeDialogSendsTheMergeOfTheTwoPickedPets()
     {
         LogIn();
         AddPet(611, "甲", 45);
-        AddPet(612, "乙", 42, 3);
-        TestApp.Frames(2);
-        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.GameMonsterMergeDlg, null, AppMainScene.EnumSubDlg.GameMainDlg);
-        TestApp.Frames();
-        MonsterMergeDlg dlg = TestApp.Shown<MonsterMergeDlg>();
+        AddPet(612, "乙", 42, 3, 1);
+        MonsterMergeDlg dlg = ShowMergeDlg();
         List<PetItemGrid> grids = PetGrids(dlg.m_Group);
         Assert.Equal(2, grids.Count);
-        TestApp.TakeCalls();
+
+        // A long press shows a pet's tip: 乙 was reborn once of its kind's merge count.
+        grids[0].OnPointerDown(null);
+        TestApp.Frames(10);
+        Assert.Equal("转世：1/3", GuiCommonDlg.Instance.wndMonsterTip.m_Info.m_TxtBorn.text);
 
         // 乙 (3 stars) sorts first. The first pet picked is the main one: its merge conditions are
         // asked for (9756).
@@ -274,9 +325,8 @@ public class ItemTests
         Assert.Equal(9756u, query.usAction);
         Assert.Equal(611u, query.idNpc);
 
-        // With one pet picked the merge button does nothing.
-        dlg.BtnDisillusionEudemon();
-        Assert.False(GuiCommonDlg.Instance.dlgOkCancel.gameObject.activeSelf);
+        // With one pet picked the merge button can't be pressed.
+        Assert.False(dlg.m_BtnHuanhua.interactable);
 
         // The game server's answer (level 40 and up) shows the main pet; the second pick, rated
         // above the main pet, is taken once confirmed.
@@ -288,7 +338,7 @@ public class ItemTests
         TestApp.Click(GuiCommonDlg.Instance.dlgOkCancel, "rectBtnOk");
         Assert.Equal(612u, dlg.m_SubPet.m_id);
 
-        dlg.BtnDisillusionEudemon();
+        TestApp.Click(dlg, "m_BtnHuanhua");
         Assert.True(GuiCommonDlg.Instance.dlgOkCancel.gameObject.activeSelf);
         Assert.Equal("确定要将乙作为素材合成到甲身上吗？合成后乙将消失。", GuiCommonDlg.Instance.dlgOkCancel.txtMsg.text);
         TestApp.Click(GuiCommonDlg.Instance.dlgOkCancel, "rectBtnOk");
@@ -308,11 +358,7 @@ public class ItemTests
     {
         LogIn();
         AddPet(621, "丙", 30);
-        TestApp.Frames(2);
-        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.GameMonsterMergeDlg, null, AppMainScene.EnumSubDlg.GameMainDlg);
-        TestApp.Frames();
-        MonsterMergeDlg dlg = TestApp.Shown<MonsterMergeDlg>();
-        TestApp.TakeCalls();
+        MonsterMergeDlg dlg = ShowMergeDlg();
 
         // Below level 40 it is refused as the main pet and fed instead, but the bag holds nothing
         // to feed it with and the hero has no currency.
@@ -321,5 +367,19 @@ public class ItemTests
         Assert.Equal("没有可用的喂养道具，元宝和代币也不足", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
         Assert.Empty(Sent<CppMsgMsgAction>(CppMsgId._CppMsg_GameServer_ACTION));
         TestApp.Click(GuiCommonDlg.Instance.dlgOk, "rectBtnOk");
+    }
+
+    [Fact]
+    public void TheBatchEvolveButtonEvolvesEachPetOfLevel20AndUp()
+    {
+        LogIn();
+        AddPet(631, "丁", 25);
+        AddPet(632, "戊", 15);
+        MonsterMergeDlg dlg = ShowMergeDlg();
+
+        TestApp.Click(dlg, "m_BtnEvoBath");
+        CppMsgItem evolve = Assert.Single(Sent<CppMsgItem>(CppMsgId._CppMsg_GameServer_ITEM));
+        Assert.Equal(631u, evolve.id);
+        Assert.Equal(1u, evolve.dwData);
     }
 }

@@ -663,8 +663,8 @@ public class MyGameData
     /// </summary>
    public uint m_uiGodThirdGemMaxProgress;
     /// <summary>
-    /// Defaults are set first so a missing file or short list leaves usable values; only the
-    /// per-step progress is read from the file.
+    /// Defaults are set first so a missing file or short list leaves usable values; the file's
+    /// GodAdditionExp list gives each god addition level's max progress.
     /// </summary>
     private void CreateGodMaxProgressInfo()
     {
@@ -696,7 +696,7 @@ public class MyGameData
             for (i = 0; i < values.Count && i < _MAX_ADDITION; ++i)
             {
                 MyAniFile.IniValue it = (MyAniFile.IniValue)values[i];
-                m_uiGodAdditionAddProgressEveryTime[i] = Convert.ToUInt32(it.value);
+                m_uiGodAdditionMaxProgress[i] = Convert.ToUInt32(it.value);
             }
         }
 
