@@ -10,7 +10,7 @@ using Xunit;
 
 public class ItemTests
 {
-    /// <summary>The hero as the game server hands it over: level 35, a bag of 6 slots.</summary>
+    /// <summary>The hero as the game server hands it over: level 35, VIP 1, a bag of 6 slots.</summary>
     private static void LogIn()
     {
         TestApp.Start();
@@ -25,6 +25,7 @@ public class ItemTests
         CppMsgUserInfo info = new CppMsgUserInfo();
         info.id = 77;
         info.ucLevel = 35;
+        info.dwVipLevel = 1;
         info.ucOpenUserPackageSize = 6;
         info.ucEudemonPackSize = 5;
         info.szBufss.Add(Encoding.GetEncoding("GB2312").GetBytes("我自己"));
@@ -279,8 +280,14 @@ public class ItemTests
         Assert.Equal("未获得神格", tip.m_GodInfo.m_TxtGodName.text);
         Assert.Equal("普通", tip.m_TxtQualityLev.text);
 
+        // Taking the stored pet out asks for it; the page's refresh ends the wait.
+        TestApp.TakeCalls();
+        TestApp.Click(repo, "btnCheckOut");
+        Assert.Equal(701u, Assert.Single(Sent<CppMsgEudPackage>(CppMsgId._CppMsg_GameServer_EUDPACKAGE)).idItem);
+
         // The second page's tab asks for that page.
         TestApp.Toggle(repo, "toggles/tab1", true);
+        Assert.False(GuiCommonDlg.Instance.dlgWait.gameObject.activeSelf);
         Assert.Equal(1502u, Assert.Single(Sent<CppMsgEudPackage>(CppMsgId._CppMsg_GameServer_EUDPACKAGE)).id);
     }
 
