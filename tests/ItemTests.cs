@@ -189,12 +189,12 @@ public class ItemTests
         TestApp.Click(dlg, "btnTips");
         Assert.True(GuiCommonDlg.Instance.wndItemTip.gameObject.activeSelf);
 
-        // A helmet with addition 2 and god addition 1 (250 exp): the addition table's god level 1
-        // and addition 2 rows add up, and the god progress runs to GodAdditionExp's level 1.
+        // A helmet with addition 2 and god addition 1 (250 exp), sorted second: the addition
+        // table's god level 1 and addition 2 rows add up, and the god progress runs to
+        // GodAdditionExp's level 1.
         TestApp.FromCore(CppMsgId._CppMsg_GameServer_ITEMINFO, new CppMsgItemInfo { ucAction = 1, id = 523, dwType = 111005, usAmount = 1, usAmountLimit = 1, ucMagic3 = 2, nExtraAddi = 10250 });
         TestApp.Frames();
-        ItemContainer bag = Singleton<GameManager>.Instance.heroDataPool.GetItemContainer(ItemContainer.Type.PACKAGE_BAG);
-        dlg.m_Group.GetComponentsInChildren<WndItemGrid>()[bag.GetItemByIndex(0).m_id == 523 ? 0 : 1].OnPointerClick(null);
+        dlg.m_Group.GetComponentsInChildren<WndItemGrid>()[1].OnPointerClick(null);
         TestApp.Click(dlg, "btnTips");
         foreach (string line in new[] { "追加：+2", "神级追加：+1", "神级经验：250/2000", "追加生命：+10", "追加防御：+8" })
         {
