@@ -165,13 +165,13 @@ public class NoticeTests
         }
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.InfoDlg);
         AppLogic.MainScene.Info.GuiInfoDlg dlg = TestApp.Shown<AppLogic.MainScene.Info.GuiInfoDlg>();
-        dlg.BtnGwClick();
+        TestApp.Click(dlg, "btnGw");
         TestApp.Frames();
         UniWebView gw = dlg.webviewGw.GetComponent<UniWebView>();
         Assert.Equal("http://127.0.0.1/gw/", gw.CurrentUrl);
         Assert.True(gw.Visible);
 
-        dlg.BtnLtClick();
+        TestApp.Click(dlg, "btnLt");
         UniWebView lt = dlg.webviewLt.GetComponent<UniWebView>();
         Assert.Equal("http://127.0.0.1/lt/", lt.CurrentUrl);
         Assert.True(lt.Visible);
@@ -189,7 +189,7 @@ public class NoticeTests
         lt.Navigate("http://127.0.0.1/lt/news");
         TestApp.Frames();
         Assert.True(dlg.btnPre.gameObject.activeSelf);
-        dlg.BtnPreClick();
+        TestApp.Click(dlg, "btnPre");
         Assert.Equal("http://127.0.0.1/lt/", lt.CurrentUrl);
     }
 
@@ -201,7 +201,7 @@ public class NoticeTests
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
         TestApp.Frames();
         TestApp.InfoReply("13812345678");
-        TestApp.Shown<AppLogic.MainScene.Common.GuiMainTopPanel>().BtnShowSettingsDlg();
+        TestApp.Click(TestApp.Shown<AppLogic.MainScene.Common.GuiMainTopPanel>(), "btnSettings");
         AppSettingsDlg dlg = TestApp.Shown<AppSettingsDlg>();
         Assert.Equal("138******78", dlg.accountText.text);
         Assert.Equal("关于", dlg.aboutText.text);
@@ -209,28 +209,29 @@ public class NoticeTests
         // Without a network the version check only says so.
         NetworkReachability reachability = Application.internetReachability;
         Application.internetReachability = NetworkReachability.NotReachable;
-        dlg.BtnUpdate();
+        TestApp.Click(dlg, "btnAbout");
+        TestApp.Click(dlg, "aboutSubPanel/btnUpdate");
         Application.internetReachability = reachability;
         Assert.Equal("网络不可用，不能检查更新", GuiCommonDlg.Instance.dlgTip2.txtMsg.text);
 
         // Help opens in the web view; return goes back through its pages first.
-        dlg.BtnHelpClikc();
+        TestApp.Click(dlg, "btnHelp");
         GuiWebView web = TestApp.Shown<GuiWebView>();
         UniWebView view = web.GetComponent<UniWebView>();
         Assert.Equal("帮助", web.txtTitle.text);
         Assert.Equal("http://127.0.0.1/help/", view.CurrentUrl);
         Assert.True(view.Visible);
         view.Navigate("http://127.0.0.1/help/2");
-        web.BtnReturnClick();
+        TestApp.Click(web, "btnReturn");
         Assert.Equal("http://127.0.0.1/help/", view.CurrentUrl);
         Assert.True(web.btnClose.gameObject.activeSelf);
-        web.BtnReturnClick();
+        TestApp.Click(web, "btnReturn");
         Assert.Same(dlg, TestApp.Shown<AppSettingsDlg>());
         Assert.False(view.Visible);
 
         // Opened again, the page may close itself: back to settings.
         TestApp.Frames();
-        dlg.BtnHelpClikc();
+        TestApp.Click(dlg, "btnHelp");
         view = web.GetComponent<UniWebView>();
         Assert.True(view.Visible);
         Assert.True(view.RequestClose());
@@ -238,7 +239,7 @@ public class NoticeTests
         Assert.False(view.Visible);
 
         TestApp.TakeCalls();
-        dlg.BtnLogoutClick();
+        TestApp.Click(dlg, "btnLogout");
         TestApp.Click(GuiCommonDlg.Instance.dlgOkCancel, "rectBtnOk");
         Assert.False(dlg.gameObject.activeSelf);
         NativeCoreStub.Call call = TestApp.TakeCalls().Find(c => c.Name == "SendReqToCpp" && c.MsgType == (short)CppMsgId.GuiEvent);
@@ -267,18 +268,18 @@ public class NoticeTests
         GameLogic.Login.GuiSecretTokenWnd wnd = TestApp.Shown<GameLogic.Login.GuiSecretTokenWnd>();
         Assert.Equal("确定", wnd.txtSecretTokenOk.text);
         // An empty token is refused with its message.
-        wnd.BtnSecretTokenOkClick();
+        TestApp.Click(wnd, "btnSecretTokenOk");
         Assert.Empty(tokens);
         Assert.Equal("请输入私密码", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
         TestApp.Click(GuiCommonDlg.Instance.dlgOk, "rectBtnOk");
 
         foreach (int n in new[] { 1, 2, 3, 4, 5, 6, 7 })
         {
-            wnd.OnNumberPress(n);
+            TestApp.Click(wnd, "btnNum" + n);
         }
-        wnd.OnDelPress();
+        TestApp.Click(wnd, "btnDel");
         Assert.Equal(new[] { true, true, true, true, true, false }, Array.ConvertAll(wnd.dots, d => d.activeSelf));
-        wnd.BtnSecretTokenOkClick();
+        TestApp.Click(wnd, "btnSecretTokenOk");
         Assert.Equal(new[] { "12345" }, tokens);
         Assert.False(wnd.gameObject.activeSelf);
 

@@ -14,6 +14,7 @@ using CppInterface;
 using CppMsg;
 using MyGUI.CommonDlg;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class PassportTests : IDisposable
@@ -142,6 +143,11 @@ public class PassportTests : IDisposable
             TestApp.Type(dlg, "edtPassportName", " carol88 ");
             Assert.False(dlg.btnNext.interactable);
             TestApp.Type(dlg, "edtPassWord", "pw123");
+            // The eye shows the password, keeping what was typed.
+            TestApp.Click(dlg, "imgHidePassword");
+            Assert.Equal(InputField.ContentType.Standard, dlg.edtPassWord.contentType);
+            TestApp.Frames();
+            Assert.Equal("pw123", dlg.edtPassWord.text);
             TestApp.InfoReply("false");
             GuiEvents();
             TestApp.Click(dlg, "btnNext");
