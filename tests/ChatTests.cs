@@ -74,6 +74,14 @@ public class ChatTests
         return TestApp.Shown<GUIChatArray>();
     }
 
+    /// <summary>Presses a list row's own button, as a user's tap on the row does.</summary>
+    internal static void Press(Component row)
+    {
+        Button button = row.GetComponent<Button>();
+        Assert.True(button.gameObject.activeInHierarchy && button.interactable, row.name + " can't be pressed");
+        button.onClick.Invoke();
+    }
+
     private static List<T> Rows<T>(ZenteTro list) where T : Component
     {
         List<T> rows = new List<T>();
@@ -94,8 +102,8 @@ public class ChatTests
         Assert.Equal("小明", view.textPlayerName.text);
         TestApp.TakeCalls();
 
-        view.inputField.text = "  你好 hi  ";
-        view.OnBtnSendMsg();
+        TestApp.Type(chat, "guiChatPrivateMain/inputField", "  你好 hi  ");
+        TestApp.Click(chat, "guiChatPrivateMain/btnSend");
 
         CppMsgTalk sent = Assert.Single(SentTalks());
         Assert.Equal(2001u, sent.unTxtAttribute);
@@ -107,52 +115,71 @@ public class ChatTests
     }
 
     [Fact]
-    public void ALineOfTheMainViewIsAnsweredOnItsChannelFromTheChatPanelsInputPanel()
+    public void ALineOfTheMainViewIsAnsweredFromTheChatPanelAndAPrivateReplyIsKeptInItsConversation()
     {
         LogIn();
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.GameMainDlg);
-        TestApp.FromCore(CppMsgId._CppMsg_GameServer_TALK, Talk(2009, "小红", Hero, "在吗"));
+        TestApp.FromCore(CppMsgId._CppMsg_GameServer_TALK, Talk(2001, "小红", Hero, "在吗"));
         TestApp.Frames();
-        ((MainViewCtrler)AppMainScene.GetDlg(AppMainScene.EnumSubDlg.GameMainDlg)).chatNormalItem.OnNoneClickLink(Vector2.zero);
-        GUIChat view = ShowChat().guiChat;
-        Assert.True(view.normalChildView.inputPanel.activeSelf);
+        TestApp.Click(TestApp.Shown<MainViewCtrler>(), "chatNormalItem/btnChannel");
+        TestApp.Frames();
+        Assert.Equal(AppMainScene.EnumSubDlg.GameChatDlg, AppMainScene.CurrShowDlg);
+        GUIChatArray chat = TestApp.Shown<GUIChatArray>();
+        Assert.True(chat.guiChat.normalChildView.inputPanel.activeInHierarchy);
         TestApp.TakeCalls();
 
-        // An empty line is refused as the private channel refuses it; a line goes to the sender.
-        view.OnBtnSendMsg();
-        Assert.Equal("发送信息不能为空", GuiCommonDlg.Instance.dlgTip2.txtMsg.text);
-        view.normalChildView.inputField.text = "在的";
-        view.OnBtnSendMsg();
+        // Each refusal is shown as a tip: no text, too long (51 Chinese characters are 102 GB2312 bytes), an emoji.
+        string input = "guiChat/normalChildView/inputPanel/inputField", send = "guiChat/normalChildView/inputPanel/btnSend";
+        Dictionary<string, string> tips = new Dictionary<string, string>
+        {
+            { "", "发送信息不能为空" }, { new string('好', 51), "发送消息太长" }, { "😀", "不支持自带的Emoji表情" },
+        };
+        foreach (KeyValuePair<string, string> tip in tips)
+        {
+            TestApp.Type(chat, input, tip.Key);
+            TestApp.Click(chat, send);
+            Assert.Equal(tip.Value, GuiCommonDlg.Instance.dlgTip2.txtMsg.text);
+        }
+        TestApp.Type(chat, input, "在的");
+        TestApp.Click(chat, send);
         CppMsgTalk sent = Assert.Single(SentTalks());
-        Assert.Equal(2009u, sent.unTxtAttribute);
+        Assert.Equal(2001u, sent.unTxtAttribute);
         Assert.Equal(new[] { Hero, "小红", "", "在的" }, sent.szBufs.ConvertAll(Gb));
-        Assert.False(view.normalChildView.inputPanel.activeSelf);
+        Assert.False(chat.guiChat.normalChildView.inputPanel.activeSelf);
+        Assert.Equal(new[] { "在吗", "在的" }, GameDataPool.Instance.chatHistory.GetPrivateRecordByPlayerName("小红").ConvertAll(i => i.ContentText));
+
+        TestApp.Click(chat, "guiChat/btnReturn");
+        Assert.Equal(AppMainScene.EnumSubDlg.GameMainDlg, AppMainScene.CurrShowDlg);
     }
 
     [Fact]
     public void EachSendErrorIsShownAndNothingIsSent()
     {
         LogIn();
-        GUIChatPrivateMain view = ShowChat("isPrivate yes 小明").guiChatPrivateMain;
+        GUIChatArray chat = ShowChat("isPrivate yes 小明");
+        GUIChatPrivateMain view = chat.guiChatPrivateMain;
         TestApp.TakeCalls();
+        // The line takes no emoji and at most 100 GB2312 bytes as it is typed (51 Chinese characters are 102).
+        string input = "guiChatPrivateMain/inputField";
+        TestApp.Type(chat, input, new string('好', 50));
+        TestApp.Type(chat, input, new string('好', 51));
+        TestApp.Type(chat, input, "好😀");
+        Assert.Equal(new string('好', 50), view.inputField.text);
         Dictionary<string, string> tips = new Dictionary<string, string>
         {
             { "   ", "发送信息不能为空" },
-            // 51 Chinese characters are 102 GB2312 bytes; 50 of them (100 bytes) still go.
-            { new string('好', 51), "发送消息太长" },
             { "看[这里]", "发送消息包含非法字符" },
-            { "😀", "不支持自带的Emoji表情" },
         };
         foreach (KeyValuePair<string, string> tip in tips)
         {
-            view.inputField.text = tip.Key;
-            view.OnBtnSendMsg();
+            TestApp.Type(chat, input, tip.Key);
+            TestApp.Click(chat, "guiChatPrivateMain/btnSend");
             Assert.Equal(tip.Value, GuiCommonDlg.Instance.dlgTip2.txtMsg.text);
             Assert.Equal(tip.Key, view.inputField.text);
         }
         view.SetData(Hero, 0);
-        view.inputField.text = "hi";
-        view.OnBtnSendMsg();
+        TestApp.Type(chat, input, "hi");
+        TestApp.Click(chat, "guiChatPrivateMain/btnSend");
         Assert.Equal("不能对自己说话！", GuiCommonDlg.Instance.dlgTip2.txtMsg.text);
         Assert.Empty(SentTalks());
 
@@ -185,12 +212,18 @@ public class ChatTests
         Assert.Equal("1", partner.textUnReadMsg.text);
         Assert.Contains("在吗", partner.contexTextRich.text);
 
-        // Opening the conversation shows the line and marks it read.
-        partner.OnClick();
+        // Opening the conversation shows the line and marks it read; back in the list, the row
+        // stays with its unread badge hidden.
+        Press(partner);
         TestApp.Frames(2);
         ChatPrivateContentItem bubble = Assert.Single(Rows<ChatPrivateContentItem>(chat.guiChatPrivateMain.contZenteTro));
         Assert.Contains("在吗", bubble.otherContent.text);
         Assert.Equal(0, GameDataPool.Instance.chatHistory.GetUnReadAmountPrivateChannelMsg("小红"));
+        TestApp.Click(chat, "guiChatPrivateMain/btnReturn");
+        TestApp.Frames(2);
+        partner = Assert.Single(Rows<ChatPrivateChannelPlayerItem>(players.contentScrollViewList));
+        Assert.True(partner.gameObject.activeInHierarchy);
+        Assert.False(partner.textUnReadMsg.gameObject.activeInHierarchy);
 
         // System talk shows a tip only with one of the SysTalkShowTip keywords.
         TestApp.FromCore(CppMsgId._CppMsg_GameServer_TALK, Talk(2005, "SYSTEM", Hero, "服务器即将维护"));
@@ -223,7 +256,7 @@ public class ChatTests
         LogIn();
         GUIChatArray chat = ShowChat("isPrivate yes 小明");
         GUIChatPrivateMain view = chat.guiChatPrivateMain;
-        view.OnBtnEmotion();
+        TestApp.Click(chat, "guiChatPrivateMain/btnEmotion");
         TestApp.Frames();
 
         // EmotionIco lists the frames of emotions 1 and 7.
@@ -231,12 +264,34 @@ public class ChatTests
         Assert.Equal(new[] { "#01", "#07" }, System.Array.ConvertAll(items, i => i.emotionName));
         Assert.Equal(2, items[0].GetComponent<ImageAni>().spriteList.Count);
 
-        view.inputField.text = "笑";
+        TestApp.Type(chat, "guiChatPrivateMain/inputField", "笑");
         TestApp.TakeCalls();
-        items[1].OnClick();
+        Press(items[1]);
         Assert.False(chat.guiEmotion.gameObject.activeSelf);
         Assert.Equal("笑#07 ", view.inputField.text);
-        view.OnBtnSendMsg();
+        TestApp.Click(chat, "guiChatPrivateMain/btnSend");
         Assert.Equal("笑#07", Gb(Assert.Single(SentTalks()).szBufs[3]));
+
+        // The panel's close button closes it with nothing picked.
+        TestApp.Click(chat, "guiChatPrivateMain/btnEmotion");
+        TestApp.Click(chat, "guiEmotion/btnClose");
+        Assert.False(chat.guiEmotion.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void APlayersNameInALineOpensTheTipWhosePrivateChatOpensTheConversation()
+    {
+        LogIn();
+        GUIChatArray chat = ShowChat();
+        TestApp.FromCore(CppMsgId._CppMsg_GameServer_TALK, Talk(2017, "老王", "大家", "ab123]>大家好"));
+        TestApp.Frames(2);
+        ChatWorldChannelTextItem line = Assert.Single(Rows<ChatWorldChannelTextItem>(chat.GetComponentInChildren<GUIChatWorldChannel>().contentScrollViewList));
+        // The sender's name is the line's first link.
+        line.textContent.onHrefClick.Invoke("0");
+        Assert.Equal("老王", chat.guiPrivateChannelTip.textPlayerName.text);
+        TestApp.Click(chat, "tipPanel/guiPrivateChannelTip/btnEnterPrivate");
+        Assert.False(chat.guiPrivateChannelTip.transform.parent.gameObject.activeSelf);
+        Assert.True(chat.guiChatPrivateMain.gameObject.activeInHierarchy);
+        Assert.Equal("老王", chat.guiChatPrivateMain.textPlayerName.text);
     }
 }

@@ -163,6 +163,17 @@ public class MainViewTests
             Assert.False(view.playerPanel.gameObject.activeSelf);
             Assert.False(view.chatNormalItem.gameObject.activeSelf);
             Assert.False(view.chatWorldItem.gameObject.activeSelf);
+
+            // Another passport, never logged in: no recent server of the first one; its button opens the server choice.
+            TestApp.FromCore(CppMsgId.ReflashPassportInfo, Passports("gamepass2", "gamepass", "gamepass2"));
+            TestApp.Frames();
+            gm.serverListData.Reset();
+            Show(Dlg.GameMainDlg);
+            Assert.True(offline.notLoggedInPanel.activeSelf);
+            Assert.False(offline.recentListManager.gameObject.activeInHierarchy);
+            TestApp.Click(offline, "chooseServerButton");
+            Assert.Equal(Dlg.GameChooseServerVersion, AppMainScene.CurrShowDlg);
+            GuiCommonDlg.Instance.dlgWait.Close();
         }
         finally
         {

@@ -71,8 +71,8 @@ public class ServerChoiceTests
     /// <summary>Version, then a section (left column's first), as the user clicks them.</summary>
     private static ServerDialogStep3 Servers(int version)
     {
-        Versions().buttonList[version].OnClicked();
-        Cells<ChooseSectionButtonCellView>(TestApp.Shown<ServerDialogStep2>().myScroller)[0].OnClicked();
+        TestApp.Click(Versions(), "buttonList/VersionButton" + version);
+        ChatTests.Press(Cells<ChooseSectionButtonCellView>(TestApp.Shown<ServerDialogStep2>().myScroller)[0]);
         return TestApp.Shown<ServerDialogStep3>();
     }
 
@@ -81,7 +81,7 @@ public class ServerChoiceTests
         ServerDialogStep3 servers = Servers(0);
         GuiCommonDlg.Instance.dlgOk.Close();
         TestApp.TakeCalls();
-        Cells<ChooseServerButtonCellView>(servers.myScroller).First(c => c.nameText.text == name).OnClicked();
+        ChatTests.Press(Cells<ChooseServerButtonCellView>(servers.myScroller).First(c => c.nameText.text == name));
         TestApp.Frames();
     }
 
@@ -122,12 +122,12 @@ public class ServerChoiceTests
         Assert.Equal(new[] { "官方正式版", "超神之路" }, versions.buttonList.Select(b => b.nameText.text));
 
         // Sections of version 1 split over two columns; servers of the clicked section.
-        versions.buttonList[0].OnClicked();
+        TestApp.Click(versions, "buttonList/VersionButton0");
         ServerDialogStep2 sections = TestApp.Shown<ServerDialogStep2>();
         Assert.Equal("官方正式版", sections.label.text);
         Assert.Equal(new[] { "电信一区" }, Names<ChooseSectionButtonCellView>(sections.myScroller, c => c.nameText));
         Assert.Equal(new[] { "双线二区" }, Names<ChooseSectionButtonCellView>(sections.myScroller2, c => c.nameText));
-        Cells<ChooseSectionButtonCellView>(sections.myScroller)[0].OnClicked();
+        ChatTests.Press(Cells<ChooseSectionButtonCellView>(sections.myScroller)[0]);
         ServerDialogStep3 servers = TestApp.Shown<ServerDialogStep3>();
         Assert.Equal("官方正式版", servers.versionText.text);
         Assert.Equal("电信一区", servers.label.text);
@@ -137,10 +137,10 @@ public class ServerChoiceTests
         Assert.True(Cells<ChooseServerButtonCellView>(servers.myScroller)[0].stat2.activeSelf);
 
         // Version 3 comes from the second list: one section, so the right column is empty.
-        Versions().buttonList[1].OnClicked();
+        TestApp.Click(Versions(), "buttonList/VersionButton1");
         Assert.Equal(new[] { "超神一区" }, Names<ChooseSectionButtonCellView>(sections.myScroller, c => c.nameText));
         Assert.Empty(Cells<ChooseSectionButtonCellView>(sections.myScroller2));
-        Cells<ChooseSectionButtonCellView>(sections.myScroller)[0].OnClicked();
+        ChatTests.Press(Cells<ChooseSectionButtonCellView>(sections.myScroller)[0]);
         servers = TestApp.Shown<ServerDialogStep3>();
         Assert.Equal("超神一区", servers.label.text);
         Assert.Equal(new[] { "玄武" }, Names<ChooseServerButtonCellView>(servers.myScroller, c => c.nameText));
@@ -316,7 +316,7 @@ public class ServerChoiceTests
         RecentButtonCellView cell = Cells<RecentButtonCellView>(view.GetComponent<MainViewRecentListManager>().myScroller).Single();
         Assert.Equal(new[] { "白虎", "英雄" }, new[] { cell.nameText.text, cell.lastUserText.text });
         TestApp.TakeCalls();
-        cell.OnClicked();
+        ChatTests.Press(cell);
         Assert.Equal(new[] { "LoginGame", "白虎" }, GuiEvents().Single().infos);
         Assert.Equal(1, Singleton<GameManager>.Instance.lastServerScrollerData.sectionID);
 

@@ -100,7 +100,7 @@ public class SocialTests
         Assert.False(buttons[0].offlineLabel.gameObject.activeSelf);
 
         // The group opens only with friends in it.
-        view.ctrler1.ButtonClicked();
+        TestApp.Click(view, "friendListPanel/ctrler1");
         Assert.True(view.ctrler1.listController.gameObject.activeSelf);
     }
 
@@ -128,11 +128,11 @@ public class SocialTests
         SocialViewCtrler view = FreshSocialView();
         Game.heroDataPool.HeroName = "英雄";
         FromCore(CppMsgId._CppMsg_GameServer_FRIEND, Friend(95021, "己", 15, 1));
-        Buttons(view.ctrler1.listController)[0].OnButtonClick();
+        ChatTests.Press(Buttons(view.ctrler1.listController)[0]);
         Assert.True(view.socialPopMenu.gameObject.activeSelf);
         Assert.Equal("己", view.socialPopMenu.playerNameText.text);
 
-        view.socialPopMenu.PrivateChat();
+        TestApp.Click(view, "socialPopMenu/btnChat");
         TestApp.Frames();
         Assert.Equal(AppMainScene.EnumSubDlg.GameChatDlg, AppMainScene.CurrShowDlg);
         Assert.False(view.gameObject.activeSelf);
@@ -148,7 +148,7 @@ public class SocialTests
         // Chatting with oneself only shows a tip.
         ShowSocialView();
         view.socialPopMenu.Show(Vector3.zero, "英雄");
-        view.socialPopMenu.PrivateChat();
+        TestApp.Click(view, "socialPopMenu/btnChat");
         TestApp.Frames();
         Assert.Equal(AppMainScene.EnumSubDlg.GameSocialDlg, AppMainScene.CurrShowDlg);
         Assert.Equal("不能和自己私聊", GuiCommonDlg.Instance.dlgTip.txtMsg.text);
@@ -206,6 +206,11 @@ public class SocialTests
         Game.synMemberData.Reset();
         view.legionScrollViewCtrler.Reset();
         TestApp.TakeCalls();
+        // The legion tab shows the legion panel instead of the friend lists.
+        TestApp.Click(view, "buttonsCtrler/legionButton");
+        Assert.True(view.legionPanel.activeSelf);
+        Assert.False(view.friendListPanel.activeSelf);
+        Assert.True(view.buttonsCtrler.buttonImages[1].gameObject.activeSelf);
 
         CppMsgSyndicateAttributeInfo syn = new CppMsgSyndicateAttributeInfo();
         syn.idSyndicate = 88;
@@ -241,6 +246,10 @@ public class SocialTests
         announce.szBufs.Add(GameDataTests.Gb(" 今晚攻城\n"));
         FromCore(CppMsgId._CppMsg_GameServer_TALK, announce);
         Assert.Equal("今晚攻城", view.legionPanelScript.bbContent.text);
+        TestApp.Click(view, "legionPanel/joinedPanel/btnAnnouncement");
+        Assert.Equal("今晚攻城", view.legionPanelScript.legionAnnouncementText.text);
+        TestApp.Click(view, "legionPanel/legionAnnouncement/btnClose");
+        Assert.False(view.legionPanelScript.legionAnnouncement.activeSelf);
 
         CppMsgSyndicate name = new CppMsgSyndicate();
         name.usAction = 14;
@@ -267,15 +276,13 @@ public class SocialTests
         Assert.Equal("50级", first.levelText.text);
         Assert.Equal("盟主", first.rankText.text);
         Assert.Equal("900战力", first.bpText.text);
-        first.OnButtonClicked();
+        ChatTests.Press(first);
         Assert.Equal("老大", view.socialPopMenu.playerNameText.text);
+        // The list's header folds it.
+        TestApp.Click(view, "legionPanel/legionScrollViewCtrler");
+        Assert.False(view.legionScrollViewCtrler.myScroller.gameObject.activeSelf);
 
-        // The tabs switch between the friend lists and the legion.
-        view.buttonsCtrler.SelectLegionButton();
-        Assert.True(view.legionPanel.activeSelf);
-        Assert.False(view.friendListPanel.activeSelf);
-        Assert.True(view.buttonsCtrler.buttonImages[1].gameObject.activeSelf);
-        view.buttonsCtrler.SelectFriendsButton();
+        TestApp.Click(view, "buttonsCtrler/friendsButton");
         Assert.True(view.friendListPanel.activeSelf);
         Assert.False(view.buttonsCtrler.buttonImages[1].gameObject.activeSelf);
     }

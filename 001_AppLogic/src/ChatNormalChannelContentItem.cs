@@ -191,6 +191,8 @@ public class ChatNormalChannelContentItem : MonoBehaviour
                 targetName = m_ChatHistoryItem.ReceiverName;
             }
 
+            // 显示聊天面板(返回主界面), 由社交界面打开
+            MessageHelper.Broadcast<int>(MessageName.ShowChatPanel, (int)SocialViewOperation.Ok);
             guiChatArray.guiChat.normalChildView.ShowInputPanel(true);
 
             guiChatArray.guiChat.SetSendMsgChannle(m_ChatHistoryItem.ChannelType, targetName);

@@ -83,8 +83,8 @@ public class GUIChatPrivateMain : GUIBaseWindow
     }
 
     /// <summary>
-    /// Rejects empty or whitespace-only text and emoji before sending; the local history entry is
-    /// added only after SendMsg reports Success.
+    /// Rejects empty or whitespace-only text and emoji before sending; SendMsg keeps the sent line
+    /// in the conversation.
     /// </summary>
     public void OnBtnSendMsg()
     {
@@ -92,18 +92,6 @@ public class GUIChatPrivateMain : GUIBaseWindow
         MsgTalk.SendMsgError tRetValue = SendMsg(2001, m_PlayerName, szText);
         if (tRetValue == MsgTalk.SendMsgError.Sucess)
         {
-            ChatHistoryItem chatItem = new ChatHistoryItem();
-            chatItem.AccountPlayerName = GameManager.Instance.heroDataPool.HeroName;
-            chatItem.ChannelType = ChatLogic.ChannelType.Private;
-            // Own messages are stored with a zero sender guid and identified by name instead.
-            chatItem.SenderGuid = 0;
-            chatItem.SenderName = GameManager.Instance.heroDataPool.HeroName;
-            chatItem.ReceiverName = m_PlayerName;
-            chatItem.TimeTick = (uint)DateTimeEx.GetCreatetime();
-            chatItem.ParseText(szText);
-
-            GameDataPool.Instance.chatHistory.AddChatHistoryItem(chatItem);
-
             inputField.text = "";
             // Clearing the field first means the rebuilt view shows the new message with an empty
             // input.
@@ -113,7 +101,8 @@ public class GUIChatPrivateMain : GUIBaseWindow
 
     /// <summary>
     /// Sends the text from the hero on the channel to the receiver; empty text, emoji and each
-    /// refusal of MsgTalk.SendMsg are shown as a tip.
+    /// refusal of MsgTalk.SendMsg are shown as a tip. A private line sent is kept in the local
+    /// history of that conversation (the server does not echo it back).
     /// </summary>
     internal static MsgTalk.SendMsgError SendMsg(ushort channel, string recName, string szText)
     {
@@ -132,7 +121,21 @@ public class GUIChatPrivateMain : GUIBaseWindow
 
         MsgTalk.SendMsgError tRetValue = MsgTalk.SendMsg(channel, GameManager.Instance.heroDataPool.HeroName,
                                                          recName, szText);
-        if (tRetValue == MsgTalk.SendMsgError.MsgLenError) //消息太长
+        if (tRetValue == MsgTalk.SendMsgError.Sucess && channel == (ushort)ServerChatChannelType._TXTATR_PRIVATE)
+        {
+            ChatHistoryItem chatItem = new ChatHistoryItem();
+            chatItem.AccountPlayerName = GameManager.Instance.heroDataPool.HeroName;
+            chatItem.ChannelType = ChatLogic.ChannelType.Private;
+            // Own messages are stored with a zero sender guid and identified by name instead.
+            chatItem.SenderGuid = 0;
+            chatItem.SenderName = GameManager.Instance.heroDataPool.HeroName;
+            chatItem.ReceiverName = recName;
+            chatItem.TimeTick = (uint)DateTimeEx.GetCreatetime();
+            chatItem.ParseText(szText);
+
+            GameDataPool.Instance.chatHistory.AddChatHistoryItem(chatItem);
+        }
+        else if (tRetValue == MsgTalk.SendMsgError.MsgLenError) //消息太长
         {
             MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgTip2.ShowMsg("发送消息太长", 2f);
         }
