@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using AppLogic;
 using CppInterface;
@@ -286,12 +287,41 @@ public class ChatTests
         TestApp.FromCore(CppMsgId._CppMsg_GameServer_TALK, Talk(2017, "老王", "大家", "ab123]>大家好"));
         TestApp.Frames(2);
         ChatWorldChannelTextItem line = Assert.Single(Rows<ChatWorldChannelTextItem>(chat.GetComponentInChildren<GUIChatWorldChannel>().contentScrollViewList));
-        // The sender's name is the line's first link.
+        // The sender's name is the line's first link; the tip copies it or opens the conversation.
         line.textContent.onHrefClick.Invoke("0");
         Assert.Equal("老王", chat.guiPrivateChannelTip.textPlayerName.text);
+        TestApp.TakeCalls();
+        TestApp.Click(chat, "tipPanel/guiPrivateChannelTip/btnCopyName");
+        Assert.Contains(TestApp.TakeCalls(), c => c.Name == "_CopytoClipboard" && Encoding.UTF8.GetString(c.Data).StartsWith("老王"));
+        Assert.False(chat.guiPrivateChannelTip.gameObject.activeInHierarchy);
+        line.textContent.onHrefClick.Invoke("0");
         TestApp.Click(chat, "tipPanel/guiPrivateChannelTip/btnEnterPrivate");
         Assert.False(chat.guiPrivateChannelTip.transform.parent.gameObject.activeSelf);
         Assert.True(chat.guiChatPrivateMain.gameObject.activeInHierarchy);
         Assert.Equal("老王", chat.guiChatPrivateMain.textPlayerName.text);
+    }
+
+    [Fact]
+    public void TheWorldViewsUnpostedTabAsksForTheFirstPageAndShowsItsLinesWithTheirCost()
+    {
+        LogIn();
+        GUIChatArray chat = ShowChat();
+        ZenteTro list = chat.GetComponentInChildren<GUIChatWorldChannel>().contentScrollViewList;
+        TestApp.TakeCalls();
+        TestApp.Click(chat, "guiChat/worldView/btnUnPost");
+        CppMsgMsgAction ask = TestApp.Deserialize<CppMsgMsgAction>(TestApp.TakeCalls().Single(c => c.MsgType == (short)CppMsgId._CppMsg_GameServer_ACTION).Data);
+        Assert.Equal(new[] { 9698u, 1u }, new[] { ask.usAction, ask.idTarget });
+
+        CppMsgMessageList page = new CppMsgMessageList { usAmount = 1, nPageNo = 1 };
+        page.tMessages.Add(new CppMsgMessageList_Message_t { szName = Encoding.GetEncoding("GB2312").GetBytes("老张"), szWords = Encoding.GetEncoding("GB2312").GetBytes("ab9]>求组队"), nAddition = 30 });
+        TestApp.FromCore(CppMsgId._CppMsg_GameServer_MESSAGE_LIST, page);
+        TestApp.Frames();
+        ChatWorldChannelTextItem line = Assert.Single(Rows<ChatWorldChannelTextItem>(list));
+        Assert.Contains("求组队", line.textContent.text);
+        Assert.Equal("30", line.textCost.text);
+        // The posted tab shows the posted lines: none yet.
+        TestApp.Click(chat, "guiChat/worldView/btnPosted");
+        TestApp.Frames();
+        Assert.Empty(Rows<ChatWorldChannelTextItem>(list));
     }
 }

@@ -131,6 +131,9 @@ public class SocialTests
         ChatTests.Press(Buttons(view.ctrler1.listController)[0]);
         Assert.True(view.socialPopMenu.gameObject.activeSelf);
         Assert.Equal("己", view.socialPopMenu.playerNameText.text);
+        TestApp.TakeCalls();
+        TestApp.Click(view, "socialPopMenu/btnCopyName");
+        Assert.Contains(TestApp.TakeCalls(), c => c.Name == "_CopytoClipboard" && System.Text.Encoding.UTF8.GetString(c.Data).StartsWith("己"));
 
         TestApp.Click(view, "socialPopMenu/btnChat");
         TestApp.Frames();
