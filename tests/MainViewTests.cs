@@ -163,6 +163,15 @@ public class MainViewTests
             Assert.False(view.playerPanel.gameObject.activeSelf);
             Assert.False(view.chatNormalItem.gameObject.activeSelf);
             Assert.False(view.chatWorldItem.gameObject.activeSelf);
+            // More than three recent servers: three show until the show-all button.
+            for (int i = 0; i < 3; i++)
+            {
+                gm.serverListData.AddLoginRecord("s" + i, 0, "区" + i, Hero, 1, 1, i.ToString());
+            }
+            MessageHelper.Broadcast(MessageName.Disconnect);
+            Assert.Equal(3, offline.recentListManager.myScroller.ScrollRect.content.GetComponentsInChildren<RecentButtonCellView>().Length);
+            TestApp.Click(offline, "hasLoggedInPanel/recentListManager/showAllButton");
+            Assert.Equal(4, offline.recentListManager.myScroller.ScrollRect.content.GetComponentsInChildren<RecentButtonCellView>().Length);
 
             // Another passport, never logged in: no recent server of the first one; its button opens the server choice.
             TestApp.FromCore(CppMsgId.ReflashPassportInfo, Passports("gamepass2", "gamepass", "gamepass2"));
