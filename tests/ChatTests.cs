@@ -287,12 +287,15 @@ public class ChatTests
         TestApp.FromCore(CppMsgId._CppMsg_GameServer_TALK, Talk(2017, "老王", "大家", "ab123]>大家好"));
         TestApp.Frames(2);
         ChatWorldChannelTextItem line = Assert.Single(Rows<ChatWorldChannelTextItem>(chat.GetComponentInChildren<GUIChatWorldChannel>().contentScrollViewList));
-        // The sender's name is the line's first link; the tip copies it or opens the conversation.
+        // The sender's name is the line's first link; the tip copies it, closes on a tap beside it or opens the conversation.
         line.textContent.onHrefClick.Invoke("0");
         Assert.Equal("老王", chat.guiPrivateChannelTip.textPlayerName.text);
         TestApp.TakeCalls();
         TestApp.Click(chat, "tipPanel/guiPrivateChannelTip/btnCopyName");
         Assert.Contains(TestApp.TakeCalls(), c => c.Name == "_CopytoClipboard" && Encoding.UTF8.GetString(c.Data).StartsWith("老王"));
+        Assert.False(chat.guiPrivateChannelTip.gameObject.activeInHierarchy);
+        line.textContent.onHrefClick.Invoke("0");
+        TestApp.Click(chat, "tipPanel");
         Assert.False(chat.guiPrivateChannelTip.gameObject.activeInHierarchy);
         line.textContent.onHrefClick.Invoke("0");
         TestApp.Click(chat, "tipPanel/guiPrivateChannelTip/btnEnterPrivate");
