@@ -102,7 +102,7 @@ public class GUIChatPrivateMain : GUIBaseWindow
     /// <summary>
     /// Sends the text from the hero on the channel to the receiver; empty text, emoji and each
     /// refusal of MsgTalk.SendMsg are shown as a tip. A private line sent is kept in the local
-    /// history of that conversation (the server does not echo it back).
+    /// history of that conversation.
     /// </summary>
     internal static MsgTalk.SendMsgError SendMsg(ushort channel, string recName, string szText)
     {
