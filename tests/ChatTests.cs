@@ -75,14 +75,6 @@ public class ChatTests
         return TestApp.Shown<GUIChatArray>();
     }
 
-    /// <summary>Presses a list row's own button, as a user's tap on the row does.</summary>
-    internal static void Press(Component row)
-    {
-        Button button = row.GetComponent<Button>();
-        Assert.True(button.gameObject.activeInHierarchy && button.interactable, row.name + " can't be pressed");
-        button.onClick.Invoke();
-    }
-
     private static List<T> Rows<T>(ZenteTro list) where T : Component
     {
         List<T> rows = new List<T>();
@@ -215,7 +207,7 @@ public class ChatTests
 
         // Opening the conversation shows the line and marks it read; back in the list, the row
         // stays with its unread badge hidden.
-        Press(partner);
+        TestApp.Click(partner, "");
         TestApp.Frames(2);
         ChatPrivateContentItem bubble = Assert.Single(Rows<ChatPrivateContentItem>(chat.guiChatPrivateMain.contZenteTro));
         Assert.Contains("在吗", bubble.otherContent.text);
@@ -267,7 +259,7 @@ public class ChatTests
 
         TestApp.Type(chat, "guiChatPrivateMain/inputField", "笑");
         TestApp.TakeCalls();
-        Press(items[1]);
+        TestApp.Click(items[1], "");
         Assert.False(chat.guiEmotion.gameObject.activeSelf);
         Assert.Equal("笑#07 ", view.inputField.text);
         TestApp.Click(chat, "guiChatPrivateMain/btnSend");

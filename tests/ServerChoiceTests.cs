@@ -72,7 +72,7 @@ public class ServerChoiceTests
     private static ServerDialogStep3 Servers(int version)
     {
         TestApp.Click(Versions(), "buttonList/VersionButton" + version);
-        ChatTests.Press(Cells<ChooseSectionButtonCellView>(TestApp.Shown<ServerDialogStep2>().myScroller)[0]);
+        TestApp.Click(Cells<ChooseSectionButtonCellView>(TestApp.Shown<ServerDialogStep2>().myScroller)[0], "");
         return TestApp.Shown<ServerDialogStep3>();
     }
 
@@ -81,7 +81,7 @@ public class ServerChoiceTests
         ServerDialogStep3 servers = Servers(0);
         GuiCommonDlg.Instance.dlgOk.Close();
         TestApp.TakeCalls();
-        ChatTests.Press(Cells<ChooseServerButtonCellView>(servers.myScroller).First(c => c.nameText.text == name));
+        TestApp.Click(Cells<ChooseServerButtonCellView>(servers.myScroller).First(c => c.nameText.text == name), "");
         TestApp.Frames();
     }
 
@@ -127,7 +127,7 @@ public class ServerChoiceTests
         Assert.Equal("官方正式版", sections.label.text);
         Assert.Equal(new[] { "电信一区" }, Names<ChooseSectionButtonCellView>(sections.myScroller, c => c.nameText));
         Assert.Equal(new[] { "双线二区" }, Names<ChooseSectionButtonCellView>(sections.myScroller2, c => c.nameText));
-        ChatTests.Press(Cells<ChooseSectionButtonCellView>(sections.myScroller)[0]);
+        TestApp.Click(Cells<ChooseSectionButtonCellView>(sections.myScroller)[0], "");
         ServerDialogStep3 servers = TestApp.Shown<ServerDialogStep3>();
         Assert.Equal("官方正式版", servers.versionText.text);
         Assert.Equal("电信一区", servers.label.text);
@@ -140,7 +140,7 @@ public class ServerChoiceTests
         TestApp.Click(Versions(), "buttonList/VersionButton1");
         Assert.Equal(new[] { "超神一区" }, Names<ChooseSectionButtonCellView>(sections.myScroller, c => c.nameText));
         Assert.Empty(Cells<ChooseSectionButtonCellView>(sections.myScroller2));
-        ChatTests.Press(Cells<ChooseSectionButtonCellView>(sections.myScroller)[0]);
+        TestApp.Click(Cells<ChooseSectionButtonCellView>(sections.myScroller)[0], "");
         servers = TestApp.Shown<ServerDialogStep3>();
         Assert.Equal("超神一区", servers.label.text);
         Assert.Equal(new[] { "玄武" }, Names<ChooseServerButtonCellView>(servers.myScroller, c => c.nameText));
@@ -215,9 +215,9 @@ public class ServerChoiceTests
         Assert.NotNull(wnd);
         foreach (int digit in new[] { 1, 2, 3, 4, 5, 6 })
         {
-            wnd.OnNumberPress(digit);
+            TestApp.Click(wnd, "btnNum" + digit);
         }
-        wnd.BtnSecretTokenOkClick();
+        TestApp.Click(wnd, "btnSecretTokenOk");
         Assert.Equal(new[] { "LoginGame", "白虎", "123456" }, GuiEvents().Single().infos);
         Assert.False(wnd.gameObject.activeInHierarchy);
 
@@ -227,7 +227,7 @@ public class ServerChoiceTests
         Assert.Equal("令牌密码错误，请重新输入", OkText());
         TestApp.Click(GuiCommonDlg.Instance.dlgOk, "rectBtnOk");
         Assert.True(wnd.gameObject.activeInHierarchy);
-        wnd.BtnReturnClick();
+        TestApp.Click(wnd, "btnReturn");
         Assert.Empty(GuiEvents());
     }
 
@@ -316,7 +316,7 @@ public class ServerChoiceTests
         RecentButtonCellView cell = Cells<RecentButtonCellView>(view.GetComponent<MainViewRecentListManager>().myScroller).Single();
         Assert.Equal(new[] { "白虎", "英雄" }, new[] { cell.nameText.text, cell.lastUserText.text });
         TestApp.TakeCalls();
-        ChatTests.Press(cell);
+        TestApp.Click(cell, "");
         Assert.Equal(new[] { "LoginGame", "白虎" }, GuiEvents().Single().infos);
         Assert.Equal(1, Singleton<GameManager>.Instance.lastServerScrollerData.sectionID);
 

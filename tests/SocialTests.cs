@@ -128,7 +128,7 @@ public class SocialTests
         SocialViewCtrler view = FreshSocialView();
         Game.heroDataPool.HeroName = "英雄";
         FromCore(CppMsgId._CppMsg_GameServer_FRIEND, Friend(95021, "己", 15, 1));
-        ChatTests.Press(Buttons(view.ctrler1.listController)[0]);
+        TestApp.Click(Buttons(view.ctrler1.listController)[0], "");
         Assert.True(view.socialPopMenu.gameObject.activeSelf);
         Assert.Equal("己", view.socialPopMenu.playerNameText.text);
         TestApp.TakeCalls();
@@ -279,7 +279,7 @@ public class SocialTests
         Assert.Equal("50级", first.levelText.text);
         Assert.Equal("盟主", first.rankText.text);
         Assert.Equal("900战力", first.bpText.text);
-        ChatTests.Press(first);
+        TestApp.Click(first, "");
         Assert.Equal("老大", view.socialPopMenu.playerNameText.text);
         // The list's header folds it.
         TestApp.Click(view, "legionPanel/legionScrollViewCtrler");

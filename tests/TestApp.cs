@@ -139,10 +139,10 @@ public static class TestApp
         return UnityEngine.Object.Instantiate(PrefabText.Build(typeof(T).Name + " " + typeof(T).FullName)).GetComponent<T>();
     }
 
-    /// <summary>Presses the view's button at path (below the view), as a user does: it must be shown and enabled.</summary>
+    /// <summary>Presses the view's button at path (below the view; "" the view's own), as a user does: it must be shown and enabled.</summary>
     public static void Click(Component view, string path)
     {
-        Button button = view.transform.Find(path).GetComponent<Button>();
+        Button button = (path.Length == 0 ? view.transform : view.transform.Find(path)).GetComponent<Button>();
         Xunit.Assert.True(button.gameObject.activeInHierarchy && button.interactable, path + " can't be pressed");
         button.onClick.Invoke();
     }
