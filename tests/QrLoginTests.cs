@@ -38,15 +38,16 @@ public class QrLoginTests : System.IDisposable
     }
 
     /// <summary>
-    /// Shows the scan dialog. The camera is allowed, or as given (asked once when the dialog
-    /// opens and once when its default passport is picked).
+    /// Opens the scan dialog from its tool on the secret tool page. The camera is allowed, or as
+    /// given (asked once when the dialog opens and once when its default passport is picked).
     /// </summary>
     private static GuiQRCodeLoginDlg ShowScan(string frameText, AVAuthorizationStatus camera = AVAuthorizationStatus.AVAuthorizationStatusAuthorized)
     {
         WebCamTexture.SetFrame(FrameSize, FrameSize, Frame(frameText));
         TestApp.InfoReply(((int)camera).ToString());
         TestApp.InfoReply(((int)camera).ToString());
-        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.QRCodeLoginDlg, null, AppMainScene.EnumSubDlg.AppMainDlg);
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
+        TestApp.Click(TestApp.Shown<AppLogic.MainScene.SecretTool.GuiSecretToolMainDlg>(), "tfCenterPanel/QRCodeLoginItem");
         TestApp.Frames();
         return TestApp.Shown<GuiQRCodeLoginDlg>();
     }
@@ -82,7 +83,7 @@ public class QrLoginTests : System.IDisposable
         Assert.Equal("S1 server", confirm.txtServerInfo.text);
         Assert.Equal("确认登录（60秒）", confirm.ctrlShowCountDown.txtCtrl.text);
 
-        confirm.BtnLoginConfirm();
+        TestApp.Click(confirm, "btnConfirm");
         AssertEvent(GuiEvents().Single(), CrtlIdDef.AppMain_QRCodeLoginConfirmDlg_ConfirmBtn, "");
         Assert.Equal("正在确认登录", GuiCommonDlg.Instance.dlgWait.txtMsg.text);
 
@@ -120,7 +121,7 @@ public class QrLoginTests : System.IDisposable
         ShowScan(null, AVAuthorizationStatus.AVAuthorizationStatusDenied);
         Assert.Equal("没有使用摄像头的权限，请在系统设置中允许后再扫码", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
         TestApp.Click(GuiCommonDlg.Instance.dlgOk, "rectBtnOk");
-        Assert.Equal(AppMainScene.EnumSubDlg.AppMainDlg, AppMainScene.CurrShowDlg);
+        Assert.Equal(AppMainScene.EnumSubDlg.SecretToolMainDlg, AppMainScene.CurrShowDlg);
     }
 
     [Fact]
@@ -140,7 +141,7 @@ public class QrLoginTests : System.IDisposable
         WebCamTexture.SetFrame(FrameSize, FrameSize, Frame("QR-AFTER-TIP"));
         Assert.Empty(ScanFrames(30));
         CameraAllowed();
-        dlg.OnTouchStopScanTipPanel();
+        TestApp.Click(dlg, "ftStopScanTipPanel");
         Assert.False(dlg.ftStopScanTipPanel.gameObject.activeSelf);
         AssertEvent(ScanFrames(30).Single(), CrtlIdDef.AppMain_QRCodeLoginDlg, "login", "kate01", "QR-AFTER-TIP");
     }
@@ -153,14 +154,20 @@ public class QrLoginTests : System.IDisposable
             Passport("mona02", CppMsgPassportInfo.PassportState.UNVALID));
         GuiQRCodeLoginDlg dlg = ShowScan("QR-RULES");
 
-        // The invalid passport is picked before the first read: its panel shows and nothing is read.
-        dlg.BtnLeftClick();
+        // The swipe tip's button hides it.
+        TestApp.Click(dlg, "ftScrollTip/btnHide");
+        Assert.False(dlg.ftScrollTip.gameObject.activeSelf);
+
+        // The invalid passport is picked before the first read: the strip moves on to it, its panel
+        // shows and nothing is read.
+        TestApp.Click(dlg, "btnLeft");
         Assert.True(dlg.ftUnValidPanel.gameObject.activeSelf);
         Assert.Empty(ScanFrames(30));
+        Assert.Equal(-600, dlg.rtScrollContent.anchoredPosition.x);
 
         // Back on the valid one the code is read with it; the core refuses the code.
         CameraAllowed();
-        dlg.BtnRightClick();
+        TestApp.Click(dlg, "btnRight");
         Assert.False(dlg.ftUnValidPanel.gameObject.activeSelf);
         AssertEvent(ScanFrames(30).Single(), CrtlIdDef.AppMain_QRCodeLoginDlg, "login", "liam01", "QR-RULES");
         TestApp.FromCore(CppMsgId.QrCodeLoginResult, TestApp.StrInfo("13"));

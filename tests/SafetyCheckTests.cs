@@ -58,8 +58,8 @@ public class SafetyCheckTests
         });
     }
 
-    /// <summary>Binds the passports (as the native core reports them; null: as they are) and opens the dialog from the secret tool page.</summary>
-    private static T Open<T>(AppMainScene.EnumSubDlg subDlg, params string[] passports) where T : Component
+    /// <summary>Binds the passports (as the native core reports them; null: as they are) and presses the tool on the secret tool page.</summary>
+    private static T Open<T>(string tool, params string[] passports) where T : Component
     {
         StartIpService();
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
@@ -68,7 +68,7 @@ public class SafetyCheckTests
             TestApp.FromCore(CppMsgId.ReflashPassportInfo, SecretToolTests.Passports(passports));
             TestApp.Frames();
         }
-        AppMainScene.ShowDlg(subDlg, null, AppMainScene.EnumSubDlg.SecretToolMainDlg);
+        TestApp.Click(TestApp.Shown<GuiSecretToolMainDlg>(), "tfCenterPanel/" + tool);
         return TestApp.Shown<T>();
     }
 
@@ -112,7 +112,7 @@ public class SafetyCheckTests
     public void TheConnectionLogListsTheLoginRecordsWithTheirRegions()
     {
         TestServer server = TestApp.ConnectBoxServer();
-        AppConnectionLogDlg dlg = Open<AppConnectionLogDlg>(AppMainScene.EnumSubDlg.ConnectionLogDlg, "logpass1");
+        AppConnectionLogDlg dlg = Open<AppConnectionLogDlg>("ConnectionLogItem", "logpass1");
         Records(server, "logpass1", RecordType.LOGIN,
             Record("10.1.2.3", "魔域一区", DateTime.UtcNow.AddDays(-10), 1),
             Record("10.9.8.7", "魔域盒子", DateTime.UtcNow.AddMinutes(-5), 0));
@@ -129,25 +129,32 @@ public class SafetyCheckTests
         Assert.True(rows[1].mobileOffline.gameObject.activeSelf);
         Assert.False(dlg.noRecord.activeSelf);
 
-        rows[1].OnClick();
+        TestApp.Click(rows[1], "btnItem");
         Assert.True(dlg.infoDlg.gameObject.activeSelf);
         Assert.Equal("10.1.2.3 广东省深圳市", dlg.infoDlg.ipText.text);
         Assert.Equal("魔域一区", dlg.infoDlg.serverText.text);
-        dlg.infoDlg.OnBtnReturn();
+
+        // The detail's lockdown opens the lock dialog, which returns to the log.
+        TestApp.Click(dlg, "infoDlg/btnLockdown");
+        Assert.Equal(AppMainScene.EnumSubDlg.SecretLockDlg, AppMainScene.CurrShowDlg);
+        TestApp.Click(TestApp.Shown<GuiSecretLockDlg>(), "btnReturn");
+        Assert.Equal(AppMainScene.EnumSubDlg.ConnectionLogDlg, AppMainScene.CurrShowDlg);
+        TestApp.Click(dlg, "infoDlg/btnReturn");
+        Assert.False(dlg.infoDlg.gameObject.activeSelf);
     }
 
     [Fact]
     public void LoginRecordsAreKeptPerPassportCutToTwentyAndOnlyLoginRepliesCount()
     {
         TestServer server = TestApp.ConnectBoxServer();
-        AppConnectionLogDlg dlg = Open<AppConnectionLogDlg>(AppMainScene.EnumSubDlg.ConnectionLogDlg, "logpass2");
+        AppConnectionLogDlg dlg = Open<AppConnectionLogDlg>("ConnectionLogItem", "logpass2");
         // An address the service can't place is shown as it is.
         Records(server, "logpass2", RecordType.LOGIN, Record("192.168.7.7", "魔域二区", DateTime.UtcNow.AddDays(-1), 2));
         Assert.True(TestApp.FramesUntil(() => Rows<AppConnectionLogItem>(dlg.contentNode).Count == 1));
         Assert.Equal("192.168.7.7", Rows<AppConnectionLogItem>(dlg.contentNode)[0].locationText.text);
 
         // Opened again: the saved record is read back, and a reply of another kind is passed over.
-        dlg = Open<AppConnectionLogDlg>(AppMainScene.EnumSubDlg.ConnectionLogDlg, "logpass2");
+        dlg = Open<AppConnectionLogDlg>("ConnectionLogItem", "logpass2");
         Records(server, "logpass2", RecordType.LOGOUT, Record("10.1.2.3", "魔域三区", DateTime.UtcNow, 0));
         TestApp.Frames(5);
         Assert.Empty(Rows<AppConnectionLogItem>(dlg.contentNode));
@@ -160,7 +167,7 @@ public class SafetyCheckTests
         Assert.True(Rows<AppConnectionLogItem>(dlg.contentNode)[0].pcOnline.gameObject.activeSelf);
 
         // Only the newest twenty are kept (each record is taken as newer than the ones before it).
-        dlg = Open<AppConnectionLogDlg>(AppMainScene.EnumSubDlg.ConnectionLogDlg, "logpass3");
+        dlg = Open<AppConnectionLogDlg>("ConnectionLogItem", "logpass3");
         List<LoginRecord> many = new List<LoginRecord>();
         for (int i = 24; i >= 0; i--)
         {
@@ -182,11 +189,14 @@ public class SafetyCheckTests
         Assert.True(TestApp.FramesUntil(() => Rows<AppConnectionLogItem>(dlg.contentNode)[0].serverName.text == "新区"));
         Assert.Equal(20, Rows<AppConnectionLogItem>(dlg.contentNode).Count);
 
-        // With no passport bound the user is told so.
-        Open<AppConnectionLogDlg>(AppMainScene.EnumSubDlg.ConnectionLogDlg);
-        Assert.True(GuiCommonDlg.Instance.dlgOk.gameObject.activeInHierarchy);
-        Assert.Equal(ND.GET_STR(10180), GuiCommonDlg.Instance.dlgOk.txtMsg.text);
-        TestApp.Click(GuiCommonDlg.Instance.dlgOk, "rectBtnOk");
+        // With no passport bound the tool offers to add one.
+        Open<AppConnectionLogDlg>("ConnectionLogItem");
+        GuiCommonDlg_OkCancel ask = GuiCommonDlg.Instance.dlgOkCancel;
+        Assert.Equal(new[] { ND.GET_STR(10180), "添加通行证", "取消" }, new[] { ask.txtMsg.text, ask.txtOkCancelbtnOkText.text, ask.txtOkCancelbtnCancelText.text });
+        TestApp.Click(ask, "rectBtnOk");
+        Assert.Equal(AppMainScene.EnumSubDlg.AddPassportDlg, AppMainScene.CurrShowDlg);
+        // The add dialog's sign-in wait is closed: left up, its time-out would drop the connection.
+        GuiCommonDlg.Instance.CloseAll();
     }
 
     private static MsgPassportExamS2C Exam(string passport, int errcode, int level, params string[] contact)
@@ -224,6 +234,22 @@ public class SafetyCheckTests
         return dlg.completePanel.activeSelf;
     }
 
+    /// <summary>The item list's shown children: S the suggestion, P the problem count, an item its id.</summary>
+    private static string Order(AppSafetyCheckDlg dlg)
+    {
+        List<string> order = new List<string>();
+        for (int i = 0; i < dlg.itemListContentPanel.childCount; i++)
+        {
+            Transform child = dlg.itemListContentPanel.GetChild(i);
+            AppSafetyCheckItem item = child.GetComponent<AppSafetyCheckItem>();
+            if (child.gameObject.activeSelf && (item != null || child.GetComponent<Text>() != null))
+            {
+                order.Add(item != null ? item.ItemID.ToString() : child == dlg.suggestText.transform ? "S" : "P");
+            }
+        }
+        return string.Join(",", order);
+    }
+
     private static string Status(AppSafetyCheckDlg dlg, uint id)
     {
         AppSafetyCheckItem item = Rows<AppSafetyCheckItem>(dlg.itemListContentPanel).Find(x => x.ItemID == id);
@@ -234,7 +260,7 @@ public class SafetyCheckTests
     public void TheSafetyCheckShowsEachItemsResultForTwoPassports()
     {
         TestServer server = TestApp.ConnectBoxServer();
-        AppSafetyCheckDlg dlg = Open<AppSafetyCheckDlg>(AppMainScene.EnumSubDlg.AppSafetyCheckDlg, "checkpass1", "checkpass2");
+        AppSafetyCheckDlg dlg = Open<AppSafetyCheckDlg>("SafetyCheckItem", "checkpass1", "checkpass2");
         Exam(server, Exam("checkpass1", 0, 2, "138****0000", "a@b.c"));
         Assert.True(Checked(dlg));
         Assert.Equal("密码强度:强", Status(dlg, 1));
@@ -249,9 +275,9 @@ public class SafetyCheckTests
         Assert.Equal("100", dlg.progressText.text);
 
         // The other passport, picked from the passport list.
-        GuiSafetyCheckPassportListItem row = dlg.guiPassportList.rtListItemTemp.GetComponent<GuiSafetyCheckPassportListItem>();
-        Assert.Equal("ch******s2", row.txtPassportName.text);
-        row.ItemClick();
+        TestApp.Click(dlg, "guiCurrPassportInfo");
+        Assert.Equal("ch******s2", dlg.guiPassportList.rtListItemTemp.GetComponent<GuiSafetyCheckPassportListItem>().txtPassportName.text);
+        TestApp.Click(dlg, "guiPassportList/rtListItemTemp");
         Exam(server, Exam("checkpass2", 0, 0));
         Assert.True(Checked(dlg));
         Assert.Equal("密码强度:弱", Status(dlg, 1));
@@ -263,9 +289,12 @@ public class SafetyCheckTests
         Assert.Equal(ND.GET_STR(20035), dlg.problemsCountText.text);
         Assert.Equal(ND.GET_STR(20034), dlg.suggestText.text);
         Assert.True(dlg.levelResultImage0.gameObject.activeSelf);
+        Assert.False(dlg.rotatingSprite.gameObject.activeInHierarchy);
+        // The suggested items are listed under the suggestion, the others under the problem count.
+        Assert.Equal("S,6,5,1,P,4,3,2", Order(dlg));
 
         // The logon lock item leads to the lock dialog for this passport, the first time with a notice.
-        Rows<AppSafetyCheckItem>(dlg.itemListContentPanel).Find(x => x.ItemID == 6).OnClicked();
+        TestApp.Click(Rows<AppSafetyCheckItem>(dlg.itemListContentPanel).Find(x => x.ItemID == 6), "backgroundImage");
         TestApp.FromCore(CppMsgId.ReflashPassportInfo, SecretToolTests.Passports("checkpass1", "checkpass2"));
         SecretToolTests.Sent<MsgQueryLockStatusC2S>(server, MessageId._Msg_QueryLockStatusC2S, m => m.passportName == "checkpass2");
         Assert.NotNull(TestApp.Shown<GuiSecretLockDlg>());
@@ -279,7 +308,7 @@ public class SafetyCheckTests
     public void ThePassportExamKeepsItsResultAndDropsTheErrorReplies()
     {
         TestServer server = TestApp.ConnectBoxServer();
-        AppSafetyCheckDlg dlg = Open<AppSafetyCheckDlg>(AppMainScene.EnumSubDlg.AppSafetyCheckDlg, "exampass");
+        AppSafetyCheckDlg dlg = Open<AppSafetyCheckDlg>("SafetyCheckItem", "exampass");
         // Not bound (11) or invalid (12): nothing is kept and the check keeps waiting.
         Exam(server, Exam("exampass", (int)MsgPassportExamS2C.ErrCode.NOT_BIND, 2));
         TestApp.Frames(60);
@@ -304,7 +333,7 @@ public class SafetyCheckTests
             new object[] { data.loginLock, data.secKey, data.pwdLevel, data.secPhone, data.secEmail, data.nNotPasscont, data.isNeedCheckAgain });
 
         // Opened again the same day, the saved result is shown without a new check.
-        dlg = Open<AppSafetyCheckDlg>(AppMainScene.EnumSubDlg.AppSafetyCheckDlg, null);
+        dlg = Open<AppSafetyCheckDlg>("SafetyCheckItem", null);
         Assert.False(dlg.rotatingSprite.gameObject.activeSelf);
         Assert.Equal(7, Rows<AppSafetyCheckItem>(dlg.itemListContentPanel).Count);
         Assert.Equal("密保卡:已绑定", Status(dlg, 7));

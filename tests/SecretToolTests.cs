@@ -79,12 +79,13 @@ public class SecretToolTests
     {
         TestServer server = TestApp.ConnectBoxServer();
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
+        TestApp.FromCore(CppMsgId.ReflashPassportInfo, Passports("badpass", "mainpass", "otherpass"));
         TestApp.Frames(31);
         TestApp.TakeCalls();
-        TestApp.Shown<GuiSecretToolMainDlg>().SecretLockItemClick();
+        TestApp.Click(TestApp.Shown<GuiSecretToolMainDlg>(), "tfCenterPanel/SecretLockItem");
         Assert.Contains(TestApp.TakeCalls(), c => c.Name == "SendReqToCpp" && c.MsgType == (short)CppMsgId.GuiEvent
             && TestApp.Deserialize<CppMsgGuiEvent>(c.Data).infos.Contains("ReqPassportInfo"));
-        TestApp.FromCore(CppMsgId.ReflashPassportInfo, Passports("badpass", "mainpass"));
+        TestApp.FromCore(CppMsgId.ReflashPassportInfo, Passports("badpass", "mainpass", "otherpass"));
         TestApp.Frames(2);
         GuiSecretLockDlg dlg = TestApp.Shown<GuiSecretLockDlg>();
         Assert.Equal(CtrlSwitch.EnumSwitchState.Waiting, dlg.guiGameLockPanel.ctrlSwitch.SwitchState);
@@ -95,7 +96,16 @@ public class SecretToolTests
         Assert.Equal(Str(10155, 2), dlg.guiGameLockPanel.txtDesc.text);
         Assert.Equal(CtrlSwitch.EnumSwitchState.On, dlg.guiLogonLockPanel.ctrlSwitch.SwitchState);
         Assert.Equal(Str(10204), dlg.guiLogonLockPanel.txtDesc.text);
-        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
+
+        // The current passport's panel drops down the other two; a row picks its passport.
+        TestApp.Click(dlg, "guiCurrPassportInfo");
+        Assert.Equal(180, dlg.guiPassportList.lePassportList.preferredHeight);
+        TestApp.Click(dlg, "guiPassportList/ftListContent/rtListItemTemp(Clone)");
+        LockStatus(server, "otherpass", MsgQueryLockStatusS2C.LockStatus.Unlock, 0, 0);
+        Assert.Equal("ot*****ss", dlg.guiCurrPassportInfo.txtCurrPassportInfo.text);
+        Assert.False(dlg.guiPassportList.gameObject.activeSelf);
+        TestApp.Click(dlg, "btnReturn");
+        Assert.Equal(AppMainScene.EnumSubDlg.SecretToolMainDlg, AppMainScene.CurrShowDlg);
     }
 
     [Fact]
@@ -116,7 +126,7 @@ public class SecretToolTests
         Assert.Equal(Str(10205), dlg.guiLogonLockPanel.txtDesc.text);
 
         // A lock of under a day counts down in hours, minutes and seconds.
-        dlg.BtnSecretCodeCancelBtnClick();
+        GuiSecretLockDlg.ReflashLockState();
         LockStatus(server, "qpass2", MsgQueryLockStatusS2C.LockStatus.LockedWithSafeCode, 3725, 2);
         Assert.True(TestApp.FramesUntil(() => dlg.guiGameLockPanel.ctrlSwitch.SwitchState == CtrlSwitch.EnumSwitchState.On));
         Assert.Equal(Str(10157, 1, 2, 5), dlg.guiGameLockPanel.txtDesc.text);
@@ -142,7 +152,7 @@ public class SecretToolTests
         Assert.True(TestApp.FramesUntil(() => dlg.guiGameLockPanel.ctrlSwitch.SwitchState == CtrlSwitch.EnumSwitchState.Off));
 
         // Lock: refused, then done.
-        dlg.guiGameLockPanel.BtnSwitchClick();
+        TestApp.Click(dlg, "guiGameLockPanel/ctrlSwitch");
         Assert.Equal("gpass", Sent<MsgLockGameC2S>(server, MessageId._Msg_LockGameC2S).passportName);
         Assert.Equal(CtrlSwitch.EnumSwitchState.Waiting, dlg.guiGameLockPanel.ctrlSwitch.SwitchState);
         MsgLockGameS2C lockReply = new MsgLockGameS2C();
@@ -153,7 +163,7 @@ public class SecretToolTests
         Assert.Equal(Str(10408, Str(10142)), OkDlg().txtMsg.text);
         TestApp.Click(OkDlg(), "rectBtnOk");
 
-        dlg.guiGameLockPanel.BtnSwitchClick();
+        TestApp.Click(dlg, "guiGameLockPanel/ctrlSwitch");
         Sent<MsgLockGameC2S>(server, MessageId._Msg_LockGameC2S);
         lockReply.rtCode = MsgLockGameS2C.ReturnCode.LockOk;
         lockReply.HasSafeCode = true;
@@ -165,13 +175,13 @@ public class SecretToolTests
         TestApp.Click(OkDlg(), "rectBtnOk");
 
         // Unlocking a lock with a safe code asks for the code; a wrong code asks again.
-        dlg.guiGameLockPanel.BtnSwitchClick();
+        TestApp.Click(dlg, "guiGameLockPanel/ctrlSwitch");
         Assert.True(dlg.tfSecretCodePanel.gameObject.activeSelf);
-        dlg.BtnSecretCodeOkBtnClick();
+        TestApp.Click(dlg, "tfSecretCodePanel/btnSecretCodeOk");
         Assert.Equal(Str(10406), OkDlg().txtMsg.text);
         TestApp.Click(OkDlg(), "rectBtnOk");
-        dlg.edtSecretCode.text = "1234";
-        dlg.BtnSecretCodeOkBtnClick();
+        TestApp.Type(dlg, "tfSecretCodePanel/edtSecretCode", "1234");
+        TestApp.Click(dlg, "tfSecretCodePanel/btnSecretCodeOk");
         MsgUnlockGameC2S unlock = Sent<MsgUnlockGameC2S>(server, MessageId._Msg_UnlockGameC2S);
         Assert.Equal("gpass", unlock.passportName);
         Assert.Equal("1234", unlock.safeCode);
@@ -182,24 +192,31 @@ public class SecretToolTests
         Assert.True(TestApp.FramesUntil(() => dlg.txtErrorCodeTip.gameObject.activeSelf));
         Assert.True(dlg.tfSecretCodePanel.gameObject.activeSelf);
         Assert.Equal("", dlg.edtSecretCode.text);
+        Assert.False(dlg.btnSecretCodeOk.interactable);
 
-        dlg.edtSecretCode.text = "4321";
-        dlg.BtnSecretCodeOkBtnClick();
+        // Cancel closes the code and asks the lock state again.
+        TestApp.Click(dlg, "tfSecretCodePanel/btnSecretCodeCancel");
+        Assert.False(dlg.tfSecretCodePanel.gameObject.activeSelf);
+        LockStatus(server, "gpass", MsgQueryLockStatusS2C.LockStatus.LockedWithSafeCode, 200000, 0);
+        Assert.True(TestApp.FramesUntil(() => dlg.guiGameLockPanel.ctrlSwitch.SwitchState == CtrlSwitch.EnumSwitchState.On));
+        TestApp.Click(dlg, "guiGameLockPanel/ctrlSwitch");
+        TestApp.Type(dlg, "tfSecretCodePanel/edtSecretCode", "4321");
+        TestApp.Click(dlg, "tfSecretCodePanel/btnSecretCodeOk");
         Assert.Equal("4321", Sent<MsgUnlockGameC2S>(server, MessageId._Msg_UnlockGameC2S).safeCode);
         unlockReply.rtCode = MsgUnlockGameS2C.ReturnCode.unlockOk;
         server.Send(MessageId._Msg_UnlockGameS2C, unlockReply);
         Assert.True(TestApp.FramesUntil(() => dlg.guiGameLockPanel.ctrlSwitch.SwitchState == CtrlSwitch.EnumSwitchState.Off));
 
         // A second lock within GameLockOperInterval (600 s) is refused here.
-        dlg.guiGameLockPanel.BtnSwitchClick();
+        TestApp.Click(dlg, "guiGameLockPanel/ctrlSwitch");
         Assert.Equal(Str(10405, 10), OkDlg().txtMsg.text);
         TestApp.Click(OkDlg(), "rectBtnOk");
 
         // A lock without a safe code unlocks at once; the unlock's error is translated.
-        dlg.BtnSecretCodeCancelBtnClick();
+        GuiSecretLockDlg.ReflashLockState();
         LockStatus(server, "gpass", MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode, 0, 0);
         Assert.True(TestApp.FramesUntil(() => dlg.guiGameLockPanel.ctrlSwitch.SwitchState == CtrlSwitch.EnumSwitchState.On));
-        dlg.guiGameLockPanel.BtnSwitchClick();
+        TestApp.Click(dlg, "guiGameLockPanel/ctrlSwitch");
         Assert.Equal("", Sent<MsgUnlockGameC2S>(server, MessageId._Msg_UnlockGameC2S).safeCode);
         unlockReply.rtCode = MsgUnlockGameS2C.ReturnCode.NoLocked;
         server.Send(MessageId._Msg_UnlockGameS2C, unlockReply);
@@ -222,7 +239,7 @@ public class SecretToolTests
         setReply.passport = "lpass";
         setReply.returnValue = new ErrorMsg();
         setReply.returnValue.errcode = (int)MSG_ZONE_ERROR.ERR_ACC_NOT_BINDED;
-        dlg.guiLogonLockPanel.BtnSwitchClick();
+        TestApp.Click(dlg, "guiLogonLockPanel/ctrlSwitch");
         Assert.Equal("lpass", Sent<MsgSetLogonLockC2S>(server, MessageId._Msg_SetLogonLockC2S).passport);
         server.Send(MessageId._Msg_SetLogonLockS2C, setReply);
         Assert.True(TestApp.FramesUntil(() => OkDlg().gameObject.activeInHierarchy));
@@ -230,7 +247,7 @@ public class SecretToolTests
         Assert.Equal(CtrlSwitch.EnumSwitchState.Off, dlg.guiLogonLockPanel.ctrlSwitch.SwitchState);
         TestApp.Click(OkDlg(), "rectBtnOk");
 
-        dlg.guiLogonLockPanel.BtnSwitchClick();
+        TestApp.Click(dlg, "guiLogonLockPanel/ctrlSwitch");
         Sent<MsgSetLogonLockC2S>(server, MessageId._Msg_SetLogonLockC2S);
         setReply.returnValue.errcode = 0;
         server.Send(MessageId._Msg_SetLogonLockS2C, setReply);
@@ -239,11 +256,11 @@ public class SecretToolTests
 
         // Clearing asks first; cancel sends nothing, OK sends the request.
         GuiCommonDlg_OkCancel ask = GuiCommonDlg.Instance.dlgOkCancel;
-        dlg.guiLogonLockPanel.BtnSwitchClick();
+        TestApp.Click(dlg, "guiLogonLockPanel/ctrlSwitch");
         Assert.Equal(Str(10410), ask.txtMsg.text);
         TestApp.Click(ask, "rectBtnOk_Cancel");
         Assert.Equal(CtrlSwitch.EnumSwitchState.On, dlg.guiLogonLockPanel.ctrlSwitch.SwitchState);
-        dlg.guiLogonLockPanel.BtnSwitchClick();
+        TestApp.Click(dlg, "guiLogonLockPanel/ctrlSwitch");
         TestApp.Click(ask, "rectBtnOk");
         Assert.Equal("lpass", Sent<MsgClearLogonLockC2S>(server, MessageId._Msg_ClearLogonLockC2S).passport);
         MsgClearLogonLockS2C clearReply = new MsgClearLogonLockS2C();
@@ -255,7 +272,7 @@ public class SecretToolTests
         Assert.Equal(Str(10413, Str(10202)), OkDlg().txtMsg.text);
         TestApp.Click(OkDlg(), "rectBtnOk");
 
-        dlg.guiLogonLockPanel.BtnSwitchClick();
+        TestApp.Click(dlg, "guiLogonLockPanel/ctrlSwitch");
         TestApp.Click(ask, "rectBtnOk");
         Sent<MsgClearLogonLockC2S>(server, MessageId._Msg_ClearLogonLockC2S);
         clearReply.returnValue.errcode = 0;
@@ -264,7 +281,7 @@ public class SecretToolTests
         Assert.Equal(Str(10205), dlg.guiLogonLockPanel.txtDesc.text);
 
         // A new set within LogonLockInterval (600 s) of the last one is refused here.
-        dlg.guiLogonLockPanel.BtnSwitchClick();
+        TestApp.Click(dlg, "guiLogonLockPanel/ctrlSwitch");
         Assert.Equal(Str(10405, 10), OkDlg().txtMsg.text);
         TestApp.Click(OkDlg(), "rectBtnOk");
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);

@@ -337,6 +337,7 @@ public class AppConnectionLogDlg : GUIBaseWindow
     void ShowInfo(AppConnectionLogItem item)
     {
         infoDlg.SetData(item);
+        infoDlg.onLockdownClicked = () => AppLogic.AppMainScene.ShowDlg(AppLogic.AppMainScene.EnumSubDlg.SecretLockDlg, null, AppLogic.AppMainScene.EnumSubDlg.ConnectionLogDlg, false);
         infoDlg.gameObject.SetActive(true);
     }
 
