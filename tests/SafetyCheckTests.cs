@@ -112,7 +112,7 @@ public class SafetyCheckTests
     public void TheConnectionLogListsTheLoginRecordsWithTheirRegions()
     {
         TestServer server = TestApp.ConnectBoxServer();
-        AppConnectionLogDlg dlg = Open<AppConnectionLogDlg>("ConnectionLogItem", "logpass1");
+        AppConnectionLogDlg dlg = Open<AppConnectionLogDlg>("ConnectionLogItem", "logpass1", "logpass4");
         Records(server, "logpass1", RecordType.LOGIN,
             Record("10.1.2.3", "魔域一区", DateTime.UtcNow.AddDays(-10), 1),
             Record("10.9.8.7", "魔域盒子", DateTime.UtcNow.AddMinutes(-5), 0));
@@ -141,6 +141,12 @@ public class SafetyCheckTests
         Assert.Equal(AppMainScene.EnumSubDlg.ConnectionLogDlg, AppMainScene.CurrShowDlg);
         TestApp.Click(dlg, "infoDlg/btnReturn");
         Assert.False(dlg.infoDlg.gameObject.activeSelf);
+
+        // Another passport, picked from the passport list, shows its own records.
+        TestApp.Click(dlg, "guiCurrPassportInfo");
+        TestApp.Click(dlg, "guiPassportList/rtListItemTemp");
+        Records(server, "logpass4", RecordType.LOGIN);
+        Assert.True(TestApp.FramesUntil(() => dlg.noRecord.activeSelf));
     }
 
     [Fact]
