@@ -14,6 +14,7 @@ using CppInterface;
 using CppMsg;
 using MyGUI.CommonDlg;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
@@ -70,6 +71,16 @@ public class PassportTests : IDisposable
     }
 
     private const string AddRow = "tfScrollContent/PassportAddItem(Clone)", Menu = "panelOperMenuParent/panelOperMenu/";
+
+    // Presses the passport's row and holds it until its menu opens.
+    private static void LongPress(GuiPassportListDlg list, string passport)
+    {
+        EventTrigger row = list.tfScrollContent.GetComponentsInChildren<GuiPassportListItem>()
+            .First(r => r.gameObject.activeInHierarchy && r.txtPassPortName.text == PassportInfoMgr.TransForShow(passport)).GetComponent<EventTrigger>();
+        row.OnPointerDown(null);
+        Assert.True(TestApp.FramesUntil(() => list.panelOperMenu.gameObject.activeInHierarchy));
+        row.OnPointerUp(null);
+    }
 
     private static GuiPassportListDlg ShowList()
     {
@@ -292,7 +303,7 @@ public class PassportTests : IDisposable
         GuiEvents();
 
         // A long press on a row opens its menu; unbinding is confirmed first.
-        GuiPassportListDlg.ShowOperMenu(PassportInfoMgr.Instance.GetInfo("erin02"));
+        LongPress(list, "erin02");
         TestApp.Click(list, Menu + "btnUnBind");
         Assert.Equal("确定解绑该通行证吗？", GuiCommonDlg.Instance.dlgOkCancel.txtMsg.text);
         TestApp.Click(GuiCommonDlg.Instance.dlgOkCancel, "rectBtnOk");
@@ -346,7 +357,7 @@ public class PassportTests : IDisposable
         GuiEvents();
 
         // An invalid passport's menu offers a rebind, not a switch; a valid one a switch.
-        GuiPassportListDlg.ShowOperMenu(PassportInfoMgr.Instance.GetInfo("hank03"));
+        LongPress(list, "hank03");
         Assert.False(list.btnSwitch.gameObject.activeSelf);
         Assert.True(list.btnRebind.gameObject.activeSelf);
         // Rebinding asks its password again, the name fixed.
@@ -360,7 +371,7 @@ public class PassportTests : IDisposable
             TestApp.Click(add, "btnReturn");
         }
         GuiEvents();
-        GuiPassportListDlg.ShowOperMenu(PassportInfoMgr.Instance.GetInfo("gina02"));
+        LongPress(list, "gina02");
         Assert.True(list.btnSwitch.gameObject.activeSelf);
         TestApp.Click(list, Menu + "btnSwitch");
         AssertEvent(GuiEvents().Single(), CrtlIdDef.AppMain_PassportListDlg, "ChangeDefaultPassport", "gina02");
@@ -372,7 +383,7 @@ public class PassportTests : IDisposable
         Assert.False(GuiCommonDlg.Instance.dlgWait.gameObject.activeSelf);
         Assert.Equal("该通行证已失效", GuiCommonDlg.Instance.dlgOk.txtMsg.text);
 
-        GuiPassportListDlg.ShowOperMenu(PassportInfoMgr.Instance.GetInfo("gina02"));
+        LongPress(list, "gina02");
         TestApp.Click(list, Menu + "btnSwitch");
         GuiMainBottomPanel.myGameLastShowPanel = AppMainScene.EnumSubDlg.GameSocialDlg;
         TestApp.FromCore(CppMsgId.ChangeDefaultPassportResult, TestApp.StrInfo("success"));

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's event system (UnityEngine.EventSystems): the handler interfaces,
-// the pointer event data and UIBehaviour; no input is raycast, a test or the player calls the
+// the pointer event data, UIBehaviour and the event trigger; no input is raycast, a test or the player calls the
 // handlers.
 namespace UnityEngine.EventSystems
 {
@@ -50,6 +50,23 @@ namespace UnityEngine.EventSystems
 
     public class UIBehaviour : MonoBehaviour
     {
+    }
+
+    // The editor's event trigger, in the stand-in's own shape: one event for each pointer event it
+    // answers, whose persistent listeners the prefab stores (EventTrigger.pointerDown=./.Method).
+    public class EventTrigger : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
+    {
+        public class TriggerEvent : Events.UnityEvent<BaseEventData>
+        {
+        }
+
+        public TriggerEvent pointerDown = new TriggerEvent();
+
+        public TriggerEvent pointerUp = new TriggerEvent();
+
+        public void OnPointerDown(PointerEventData eventData) { pointerDown.Invoke(eventData); }
+
+        public void OnPointerUp(PointerEventData eventData) { pointerUp.Invoke(eventData); }
     }
 
     public class EventSystem : UIBehaviour
