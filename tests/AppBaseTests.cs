@@ -124,6 +124,28 @@ public class AppBaseTests
         Assert.Equal(Dlg.AppMainDlg, AppMainScene.CurrShowDlg);
     }
 
+    [Fact]
+    public void TheBackKeyPressedTwiceOnTheMainDialogQuits()
+    {
+        TestApp.Start();
+        AppMainScene.ShowDlg(Dlg.AppMainDlg);
+        try
+        {
+            TestApp.PressKey(UnityEngine.KeyCode.Escape);
+            Assert.True(GuiCommonDlg.Instance.dlgTip.gameObject.activeInHierarchy);
+            Assert.Equal("再按一次返回键退出程序", GuiCommonDlg.Instance.dlgTip.txtMsg.text);
+            Assert.False(UnityEngine.Application.isQuitRequested);
+            TestApp.PressKey(UnityEngine.KeyCode.Escape);
+            Assert.True(UnityEngine.Application.isQuitRequested);
+            Assert.Equal(Dlg.AppMainDlg, AppMainScene.CurrShowDlg);
+        }
+        finally
+        {
+            UnityEngine.Application.isQuitRequested = false;
+            GuiCommonDlg.Instance.dlgTip.Close();
+        }
+    }
+
 }
 
 public class PlayerPrefsTests

@@ -105,6 +105,11 @@ public class ChatTests
         TestApp.Frames();
         ChatPrivateContentItem row = Assert.Single(Rows<ChatPrivateContentItem>(view.contZenteTro));
         Assert.Contains("你好 hi", row.myContent.text);
+
+        // The Return key sends the line too.
+        TestApp.Type(chat, "guiChatPrivateMain/inputField", "再见");
+        TestApp.PressKey(KeyCode.Return);
+        Assert.Equal("再见", Gb(Assert.Single(SentTalks()).szBufs[3]));
     }
 
     [Fact]

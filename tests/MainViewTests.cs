@@ -148,6 +148,17 @@ public class MainViewTests
             Assert.False(offline.gameObject.activeSelf);
             Assert.False(view.chatNormalItem.gameObject.activeSelf);
 
+            // The hero panel's buttons, by their labels, open their dialogs, whose return comes back here.
+            Dictionary<string, Dlg> openers = new Dictionary<string, Dlg> { { "背包", Dlg.GameBackPackageDlg }, { "宠物", Dlg.GameMonsterPackage }, { "合成", Dlg.GameMonsterMergeDlg }, { "聊天", Dlg.GameChatDlg } };
+            foreach (KeyValuePair<string, Dlg> opener in openers)
+            {
+                TestApp.ClickLabel(view.playerPanel, opener.Key);
+                TestApp.Frames();
+                Assert.Equal(opener.Value, AppMainScene.CurrShowDlg);
+                TestApp.Click(AppMainScene.GetDlg(opener.Value), opener.Value == Dlg.GameChatDlg ? "guiChat/btnReturn" : "btnReturn");
+                Assert.Equal(Dlg.GameMainDlg, AppMainScene.CurrShowDlg);
+            }
+
             // Chat lines: the newest of the other channels, and of the world channel with its number.
             TestApp.FromCore(CppMsgId._CppMsg_GameServer_TALK, Talk(2009, "小红", Hero, "在吗"));
             TestApp.FromCore(CppMsgId._CppMsg_GameServer_TALK, Talk(2017, "老王", "大家", "ab123]>大家好"));

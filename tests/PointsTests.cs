@@ -80,14 +80,30 @@ public class PointsTests
         Assert.True(TestApp.FramesUntil(() => Data.iTotalIntegral == total));
     }
 
+    /// <summary>
+    /// Opens the settings over the tool menu from the top bar, and presses the control of their
+    /// points line that shows the label (the balance, or the mall's name), which closes them and
+    /// shows its page.
+    /// </summary>
+    private static T FromSettings<T>(string control) where T : GUIBaseWindow
+    {
+        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
+        TestApp.InfoReply("13812345678");
+        TestApp.Click(TestApp.Shown<AppLogic.MainScene.Common.GuiMainTopPanel>(), "btnSettings");
+        AppSettingsDlg settings = TestApp.Shown<AppSettingsDlg>();
+        TestApp.ClickLabel(settings, control);
+        Assert.False(settings.gameObject.activeSelf);
+        return TestApp.Shown<T>();
+    }
+
     [Fact]
     public void TheMallAsksForItsFirstPageAndListsTheShopItemsOfEveryPage()
     {
         TestServer server = TestApp.ConnectBoxServer();
         Data.ClearAll();
         Sync(server, 800);
-        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.ScoreMall);
-        GUIScoreMall mall = TestApp.Shown<GUIScoreMall>();
+        GUIScoreMall mall = FromSettings<GUIScoreMall>("积分商城");
+        Assert.Equal(AppMainScene.EnumSubDlg.ScoreMall, AppMainScene.CurrShowDlg);
         Assert.Equal("800", mall.scoreNumText.text);
 
         // Opening the mall asks for its first page; each reply refreshes the open mall.
@@ -116,6 +132,8 @@ public class PointsTests
         cells = Cells(mall.scoreMallEnhancedScroller);
         Assert.Equal(new[] { "1001", "1002", "1003" }, cells.Select(c => c.itemNameText.text));
         Assert.Equal("4", cells[0].itemRemainNumberText.text);
+        TestApp.Click(mall, "btnReturn");
+        Assert.Equal(AppMainScene.EnumSubDlg.SecretToolMainDlg, AppMainScene.CurrShowDlg);
     }
 
     [Fact]
@@ -245,8 +263,8 @@ public class PointsTests
     {
         TestServer server = TestApp.ConnectBoxServer();
         Sync(server, 1500);
-        AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.MyScore);
-        GUIMyScore myScore = TestApp.Shown<GUIMyScore>();
+        GUIMyScore myScore = FromSettings<GUIMyScore>("1500");
+        Assert.Equal(AppMainScene.EnumSubDlg.MyScore, AppMainScene.CurrShowDlg);
         Assert.Equal("1500", myScore.scoreNumText.text);
 
         MsgIntegralChange change = new MsgIntegralChange();
@@ -260,5 +278,7 @@ public class PointsTests
         // No history is kept by the client: the list stays empty.
         myScore.SetData();
         Assert.Empty(myScore.scroller.ScrollRect.content.GetComponentsInChildren<ScoreInfoListItemCellView>());
+        TestApp.Click(myScore, "btnReturn");
+        Assert.Equal(AppMainScene.EnumSubDlg.SecretToolMainDlg, AppMainScene.CurrShowDlg);
     }
 }

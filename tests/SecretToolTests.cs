@@ -82,7 +82,7 @@ public class SecretToolTests
         TestApp.FromCore(CppMsgId.ReflashPassportInfo, Passports("badpass", "mainpass", "otherpass"));
         TestApp.Frames(31);
         TestApp.TakeCalls();
-        TestApp.Click(TestApp.Shown<GuiSecretToolMainDlg>(), "tfCenterPanel/SecretLockItem");
+        TestApp.ClickLabel(TestApp.Shown<GuiSecretToolMainDlg>(), "安全锁");
         Assert.Contains(TestApp.TakeCalls(), c => c.Name == "SendReqToCpp" && c.MsgType == (short)CppMsgId.GuiEvent
             && TestApp.Deserialize<CppMsgGuiEvent>(c.Data).infos.Contains("ReqPassportInfo"));
         TestApp.FromCore(CppMsgId.ReflashPassportInfo, Passports("badpass", "mainpass", "otherpass"));

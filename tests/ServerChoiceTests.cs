@@ -147,6 +147,27 @@ public class ServerChoiceTests
     }
 
     [Fact]
+    public void TheBackKeyAndTheReturnButtonStepBackOutOfTheServerChoice()
+    {
+        // The version list's wait box swallows the back key; it closes once the list is fetched.
+        System.Func<bool> listed = () => !GuiCommonDlg.Instance.dlgWait.gameObject.activeInHierarchy;
+        ServerDialogStep1b versions = Versions();
+        Assert.True(TestApp.FramesUntil(listed));
+        TestApp.Click(versions, "buttonList/VersionButton0");
+        ServerDialogStep2 sections = TestApp.Shown<ServerDialogStep2>();
+        TestApp.Click(Cells<ChooseSectionButtonCellView>(sections.myScroller)[0], "");
+        Assert.Equal(AppMainScene.EnumSubDlg.GameChooseServer, AppMainScene.CurrShowDlg);
+
+        TestApp.PressKey(KeyCode.Escape);
+        Assert.Equal(AppMainScene.EnumSubDlg.GameChooseServerSection, AppMainScene.CurrShowDlg);
+        TestApp.Click(sections, "btnReturn");
+        Assert.Equal(AppMainScene.EnumSubDlg.GameChooseServerVersion, AppMainScene.CurrShowDlg);
+        Assert.True(TestApp.FramesUntil(listed));
+        TestApp.PressKey(KeyCode.Escape);
+        Assert.Equal(AppMainScene.EnumSubDlg.GameMainDlg, AppMainScene.CurrShowDlg);
+    }
+
+    [Fact]
     public void APickedServerIsConnectedAndLoggedIn()
     {
         GameManager game = Singleton<GameManager>.Instance;

@@ -102,6 +102,13 @@ public class SocialTests
         // The group opens only with friends in it.
         TestApp.Click(view, "friendListPanel/ctrler1");
         Assert.True(view.ctrler1.listController.gameObject.activeSelf);
+
+        // The chat button shows the chat panel; the return goes back to the game page.
+        TestApp.ClickLabel(view, "聊天");
+        Assert.Equal(AppMainScene.EnumSubDlg.GameChatDlg, AppMainScene.CurrShowDlg);
+        ShowSocialView();
+        TestApp.Click(view, "btnReturn");
+        Assert.Equal(AppMainScene.EnumSubDlg.GameMainDlg, AppMainScene.CurrShowDlg);
     }
 
     [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using CppInterface;
 using CppMsg;
 using Network;
@@ -88,6 +89,15 @@ public static class TestApp
         }
     }
 
+    /// <summary>Presses and releases a key of the device (the phone's back key is Escape), a frame each.</summary>
+    public static void PressKey(KeyCode key)
+    {
+        Input.SetKey(key, true);
+        Frames();
+        Input.SetKey(key, false);
+        Frames();
+    }
+
     /// <summary>Every call the native core got since the last take.</summary>
     public static List<NativeCoreStub.Call> TakeCalls()
     {
@@ -145,6 +155,13 @@ public static class TestApp
         Button button = (path.Length == 0 ? view.transform : view.transform.Find(path)).GetComponent<Button>();
         Xunit.Assert.True(button.gameObject.activeInHierarchy && button.interactable, path + " can't be pressed");
         button.onClick.Invoke();
+    }
+
+    /// <summary>Presses the view's button that is or holds the label, as a user who reads it does.</summary>
+    public static void ClickLabel(Component view, string label)
+    {
+        Transform text = view.GetComponentsInChildren<Text>().Single(t => t.text == label).transform;
+        Click(text.GetComponent<Button>() != null ? text : text.parent, "");
     }
 
     /// <summary>Sets the view's toggle at path, as a user's tap does.</summary>

@@ -128,6 +128,12 @@ public class AppSettingsDlg : GUIBaseWindow {
         FlushVersion();
     }
 
+    // 积分: 点余额显示我的积分, 积分商城按钮显示商城(按钮所存序号); 关闭设置, 返回设置盖住的界面
+    public void ShowScoreDlg(int subDlg) {
+        gameObject.SetActive(false);
+        AppLogic.AppMainScene.ShowDlg((AppLogic.AppMainScene.EnumSubDlg)subDlg, null, AppLogic.AppMainScene.CurrShowDlg);
+    }
+
     // 账号退出
     public void BtnLogoutClick() {
         MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgOkCancel.ShowMsg(Singleton<GameContents>.Instance.strDefConfig.GetStrById(10050),

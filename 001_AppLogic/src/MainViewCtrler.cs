@@ -58,6 +58,14 @@ public class MainViewCtrler : GUIBaseWindow
         RefreshPegionPanel();
     }
 
+    /// <summary>
+    /// 角色面板的按钮(背包, 宠物, 合成, 聊天)打开按钮所存序号的界面, 返回游戏主界面
+    /// </summary>
+    public void OnBtnShowDlg(int subDlg)
+    {
+        AppLogic.AppMainScene.ShowDlg((AppLogic.AppMainScene.EnumSubDlg)subDlg, null, AppLogic.AppMainScene.EnumSubDlg.GameMainDlg, false);
+    }
+
     void RefreshChatPanel()
     {
         ChatHistoryItem historyItem = GetLastNormalChannelItem();

@@ -1,7 +1,9 @@
 // Stand-in for the Unity engine's devices, renderer and small services: Screen, Input, SystemInfo,
 // Camera, Canvas, Renderer, Material, GL, textures and sprites, WebCamTexture, PlayerPrefs, the
 // script attributes and the enums the project names. A renderer and a device are not rebuilt: they
-// keep their values. WebCamTexture.SetFrame hands the camera stand-in the image it shows.
+// keep their values. WebCamTexture.SetFrame hands the camera stand-in the image it shows;
+// Input.SetTouches, SetMouseButton and SetKey are what the device reports (SetKey(KeyCode.Escape, ..)
+// the phone's back key).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -81,13 +83,14 @@ namespace UnityEngine
         public TouchPhase phase { get; internal set; }
     }
 
-    // Reports the touches and mouse buttons a stand-in extra sets, as the device would: the touches
-    // stand until set again, a button press or release for the next frame only. No key is down; the
-    // pointer position is set by whoever drives the stand-in.
+    // Reports the touches, mouse buttons and keys the stand-in extras set, as the device would: the
+    // touches stand until set again, a button's or key's press or release for the next frame only;
+    // the pointer position is set by whoever drives the stand-in.
     public static class Input
     {
         private static Touch[] s_Touches = new Touch[0];
         private static readonly bool[] s_ButtonDown = new bool[3], s_ButtonUp = new bool[3];
+        private static readonly HashSet<KeyCode> s_KeyDown = new HashSet<KeyCode>(), s_KeyUp = new HashSet<KeyCode>();
 
         public static Vector3 mousePosition { get; set; }
 
@@ -114,19 +117,28 @@ namespace UnityEngine
             (down ? s_ButtonDown : s_ButtonUp)[button] = true;
         }
 
+        // Stand-in extra: a key of the device (the phone's back key is Escape) pressed (true) or
+        // released (false), reported in the next frame.
+        public static void SetKey(KeyCode key, bool down)
+        {
+            (down ? s_KeyDown : s_KeyUp).Add(key);
+        }
+
         internal static void EndFrame()
         {
             Array.Clear(s_ButtonDown, 0, s_ButtonDown.Length);
             Array.Clear(s_ButtonUp, 0, s_ButtonUp.Length);
+            s_KeyDown.Clear();
+            s_KeyUp.Clear();
         }
 
         public static bool GetMouseButtonDown(int button) { return s_ButtonDown[button]; }
 
         public static bool GetMouseButtonUp(int button) { return s_ButtonUp[button]; }
 
-        public static bool GetKeyDown(KeyCode key) { return false; }
+        public static bool GetKeyDown(KeyCode key) { return s_KeyDown.Contains(key); }
 
-        public static bool GetKeyUp(KeyCode key) { return false; }
+        public static bool GetKeyUp(KeyCode key) { return s_KeyUp.Contains(key); }
     }
 
     // The player may set the screen size (the default is a 1080x1920 phone).
