@@ -127,7 +127,7 @@ public class AppBaseTests
     [Fact]
     public void TheBackKeyPressedTwiceOnTheMainDialogQuits()
     {
-        TestApp.Start();
+        TestApp.ClosePopups();
         AppMainScene.ShowDlg(Dlg.AppMainDlg);
         try
         {

@@ -114,15 +114,15 @@ public class SafetyCheckTests
         TestServer server = TestApp.ConnectBoxServer();
         AppConnectionLogDlg dlg = Open<AppConnectionLogDlg>("ConnectionLogItem", "logpass1", "logpass4");
         Records(server, "logpass1", RecordType.LOGIN,
-            Record("10.1.2.3", "魔域一区", DateTime.UtcNow.AddDays(-10), 1),
-            Record("10.9.8.7", "魔域盒子", DateTime.UtcNow.AddMinutes(-5), 0));
+            Record("10.1.2.3", "一区", DateTime.UtcNow.AddDays(-10), 1),
+            Record("10.9.8.7", "盒子", DateTime.UtcNow.AddMinutes(-5), 0));
         Assert.True(TestApp.FramesUntil(() => Rows<AppConnectionLogItem>(dlg.contentNode).Count == 2));
 
         List<LoginRecordLog> log = Singleton<AppManager>.Instance.loginRecordData.LogList;
         Assert.Equal(new[] { "福建省福州市", "广东省深圳市" }, log.ConvertAll(r => r.location));
         List<AppConnectionLogItem> rows = Rows<AppConnectionLogItem>(dlg.contentNode);
         // Newest first; the newest login is shown as the one online.
-        Assert.Equal("魔域盒子", rows[0].serverName.text);
+        Assert.Equal("盒子", rows[0].serverName.text);
         Assert.Equal("福建省福州市", rows[0].locationText.text);
         Assert.True(rows[0].pcOnline.gameObject.activeSelf);
         Assert.Equal("广东省深圳市", rows[1].locationText.text);
@@ -132,7 +132,7 @@ public class SafetyCheckTests
         TestApp.Click(rows[1], "btnItem");
         Assert.True(dlg.infoDlg.gameObject.activeSelf);
         Assert.Equal("10.1.2.3 广东省深圳市", dlg.infoDlg.ipText.text);
-        Assert.Equal("魔域一区", dlg.infoDlg.serverText.text);
+        Assert.Equal("一区", dlg.infoDlg.serverText.text);
 
         // The detail's lockdown opens the lock dialog, which returns to the log.
         TestApp.Click(dlg, "infoDlg/btnLockdown");
@@ -155,13 +155,13 @@ public class SafetyCheckTests
         TestServer server = TestApp.ConnectBoxServer();
         AppConnectionLogDlg dlg = Open<AppConnectionLogDlg>("ConnectionLogItem", "logpass2");
         // An address the service can't place is shown as it is.
-        Records(server, "logpass2", RecordType.LOGIN, Record("192.168.7.7", "魔域二区", DateTime.UtcNow.AddDays(-1), 2));
+        Records(server, "logpass2", RecordType.LOGIN, Record("192.168.7.7", "二区", DateTime.UtcNow.AddDays(-1), 2));
         Assert.True(TestApp.FramesUntil(() => Rows<AppConnectionLogItem>(dlg.contentNode).Count == 1));
         Assert.Equal("192.168.7.7", Rows<AppConnectionLogItem>(dlg.contentNode)[0].locationText.text);
 
         // Opened again: the saved record is read back, and a reply of another kind is passed over.
         dlg = Open<AppConnectionLogDlg>("ConnectionLogItem", "logpass2");
-        Records(server, "logpass2", RecordType.LOGOUT, Record("10.1.2.3", "魔域三区", DateTime.UtcNow, 0));
+        Records(server, "logpass2", RecordType.LOGOUT, Record("10.1.2.3", "三区", DateTime.UtcNow, 0));
         TestApp.Frames(5);
         Assert.Empty(Rows<AppConnectionLogItem>(dlg.contentNode));
         Assert.True(Singleton<AppManager>.Instance.loginRecordData.IsReceivingMessage);
@@ -169,7 +169,7 @@ public class SafetyCheckTests
         none.subType = RecordType.LOGIN;
         server.Send(MessageId.MsgQueryLoginRecordS2C, none);
         Assert.True(TestApp.FramesUntil(() => Rows<AppConnectionLogItem>(dlg.contentNode).Count == 1));
-        Assert.Equal("魔域二区", Rows<AppConnectionLogItem>(dlg.contentNode)[0].serverName.text);
+        Assert.Equal("二区", Rows<AppConnectionLogItem>(dlg.contentNode)[0].serverName.text);
         Assert.True(Rows<AppConnectionLogItem>(dlg.contentNode)[0].pcOnline.gameObject.activeSelf);
 
         // Only the newest twenty are kept (each record is taken as newer than the ones before it).

@@ -149,6 +149,7 @@ public class ServerChoiceTests
     [Fact]
     public void TheBackKeyAndTheReturnButtonStepBackOutOfTheServerChoice()
     {
+        TestApp.ClosePopups();
         // The version list's wait box swallows the back key; it closes once the list is fetched.
         System.Func<bool> listed = () => !GuiCommonDlg.Instance.dlgWait.gameObject.activeInHierarchy;
         ServerDialogStep1b versions = Versions();

@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using AppLogic;
 using CppInterface;
 using CppMsg;
+using MyGUI.CommonDlg;
 using Network;
 using UnityEngine;
 using UnityEngine.UI;
@@ -64,6 +66,21 @@ public static class TestApp
             Frames();
         }
         return BoxServer;
+    }
+
+    /// <summary>
+    /// Closes the boxes and the common dialog that another test may have left open (they take the
+    /// back key first), as the scene's start does.
+    /// </summary>
+    public static void ClosePopups()
+    {
+        Start();
+        GuiCommonDlg.Instance.CloseAll();
+        GUIBaseWindow common = AppMainScene.GetAppCommonDlg(AppMainScene.CurrShowDlgAppCommon);
+        if (common != null)
+        {
+            common.gameObject.SetActive(false);
+        }
     }
 
     /// <summary>Runs frames until the condition holds (at most about five seconds).</summary>
