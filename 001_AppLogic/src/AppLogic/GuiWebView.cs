@@ -22,6 +22,7 @@ namespace AppLogic
         private int m_nWebviewTop;
         private UniWebView m_WebView;
         private bool m_BWebViewIsShow = false;
+        private bool m_bWebViewLoaded = false;
 
         public override void Init(CppMsg.CppMsgStrInfo initInfo, bool bIsReturn)
         {
@@ -73,6 +74,8 @@ namespace AppLogic
                 }
 	        }
 
+            m_bWebViewLoaded = false;
+
             // Without a URL, or if creation failed, the page stays blank; the title has already
             // been set.
             if (initInfo == null || initInfo.infos.Count == 0 || m_WebView == null)
@@ -89,6 +92,7 @@ namespace AppLogic
             {
                 m_WebView.url = initInfo.infos[0];
                 m_WebView.Load();
+                m_bWebViewLoaded = true;
                 m_WebView.Show( false, UniWebViewTransitionEdge.None, 0.4f, null);
                 m_BWebViewIsShow = true;
             }
@@ -139,7 +143,7 @@ namespace AppLogic
             }
             else
             {
-                if (!m_BWebViewIsShow && m_WebView != null)
+                if (!m_BWebViewIsShow && m_WebView != null && m_bWebViewLoaded)
                 {
                     m_WebView.Show(false, UniWebViewTransitionEdge.None, 0.4f, null);
                     m_BWebViewIsShow = true;
