@@ -222,7 +222,9 @@ public class SecretToolTests
         server.Send(MessageId._Msg_UnlockGameS2C, unlockReply);
         Assert.True(TestApp.FramesUntil(() => OkDlg().gameObject.activeInHierarchy));
         Assert.Equal(Str(10409, Str(10152)), OkDlg().txtMsg.text);
-        Assert.Equal(CtrlSwitch.EnumSwitchState.Off, dlg.guiGameLockPanel.ctrlSwitch.SwitchState);
+        // A failed unlock asks the lock state again instead of showing the game unlocked.
+        LockStatus(server, "gpass", MsgQueryLockStatusS2C.LockStatus.Unlock, 0, 0);
+        Assert.True(TestApp.FramesUntil(() => dlg.guiGameLockPanel.ctrlSwitch.SwitchState == CtrlSwitch.EnumSwitchState.Off));
         TestApp.Click(OkDlg(), "rectBtnOk");
         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.SecretToolMainDlg);
     }
@@ -270,6 +272,7 @@ public class SecretToolTests
         server.Send(MessageId._Msg_ClearLogonLockS2C, clearReply);
         Assert.True(TestApp.FramesUntil(() => OkDlg().gameObject.activeInHierarchy));
         Assert.Equal(Str(10413, Str(10202)), OkDlg().txtMsg.text);
+        Assert.Equal(CtrlSwitch.EnumSwitchState.On, dlg.guiLogonLockPanel.ctrlSwitch.SwitchState);
         TestApp.Click(OkDlg(), "rectBtnOk");
 
         TestApp.Click(dlg, "guiLogonLockPanel/ctrlSwitch");

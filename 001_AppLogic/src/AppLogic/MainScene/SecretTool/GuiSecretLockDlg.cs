@@ -468,7 +468,7 @@ namespace AppLogic.MainScene.SecretTool
                 }
                 else
                 {
-                    guiGameLockPanel.SetUnLockStatue();
+                    ReflashLockStateInner();
                     string sMsg = string.Format(Singleton<GameContents>.Instance.strDefConfig.GetStrById((uint)EnumNotifyId.解锁前置操作返回), SecretToolErrorCodeTranslate.TranslateUnLockGameErrorCode(msg.rtCode));
                     GuiCommonDlg.Instance.dlgOk.ShowMsg(sMsg);
                 }
@@ -595,8 +595,8 @@ namespace AppLogic.MainScene.SecretTool
                 }
                 else
                 {
-                    // On failure the panel is set to unlocked, whatever state it had before.
-                    guiLogonLockPanel.SetUnLockStatue();
+                    // On failure the panel goes back to locked, since the lock is still on.
+                    guiLogonLockPanel.SetLockStatue();
                     string sMsg = string.Format(Singleton<GameContents>.Instance.strDefConfig.GetStrById((uint)EnumNotifyId.解锁登录苛求返回), SecretToolErrorCodeTranslate.TranslateUnLockLogonLockErrorcode(msg.returnValue.errcode));
                     GuiCommonDlg.Instance.dlgOk.ShowMsg(sMsg);
                 }
