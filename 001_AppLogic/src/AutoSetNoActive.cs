@@ -12,8 +12,12 @@ public class AutoSetNoActive : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        // Start runs only once, so a reactivated object keeps its elapsed time and hides on its
-        // next frame.
+        // Start runs only once; OnEnable resets the elapsed time when the object is reactivated.
+        CurTime = 0;
+    }
+
+    void OnEnable()
+    {
         CurTime = 0;
     }
 
