@@ -28,7 +28,23 @@ namespace Base.Elroria
             {
                 using (Stream responseStream = response.GetResponseStream())
                 {
-                    responseData = new byte[response.ContentLength];
+                    if (response.ContentLength < 0)
+                    {
+                        using (MemoryStream ms = new MemoryStream())
+                        {
+                            byte[] buffer = new byte[4096];
+                            int count;
+                            while ((count = responseStream.Read(buffer, 0, buffer.Length)) > 0)
+                            {
+                                ms.Write(buffer, 0, count);
+                            }
+                            responseData = ms.ToArray();
+                        }
+                    }
+                    else
+                    {
+                        responseData = new byte[response.ContentLength];
+                    }
                     int length = 0;
                     while (length < responseData.Length)
                     {
