@@ -20,7 +20,7 @@ public class BundleUrlInfo
 	public string GetInterpretedDownloadUrl(ResManager.TargetPlatform platform)
 	{
 		// Throws KeyNotFoundException when the platform's name is not a key.
-		return downloadUrls[platform.ToString()];
+		return InterpretPath(downloadUrls[platform.ToString()], platform);
 	}
 
 	public static string InterpretPath(string origPath, ResManager.TargetPlatform platform)
