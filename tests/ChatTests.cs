@@ -302,6 +302,21 @@ public class ChatTests
     }
 
     [Fact]
+    public void AnItemShownInALineIsAskedOfItsOwner()
+    {
+        LogIn();
+        GUIChatArray chat = ShowChat();
+        // "$[type player item name]$" shows the item; its link asks the owner for that item.
+        TestApp.FromCore(CppMsgId._CppMsg_GameServer_TALK, Talk(2017, "老王", "大家", "ab123]>看$[1 2017 3003 宝剑]$"));
+        TestApp.Frames(2);
+        ChatWorldChannelTextItem shown = Assert.Single(Rows<ChatWorldChannelTextItem>(chat.GetComponentInChildren<GUIChatWorldChannel>().contentScrollViewList));
+        TestApp.TakeCalls();
+        shown.textContent.onHrefClick.Invoke("1");
+        NativeCoreStub.Call query = Assert.Single(TestApp.TakeCalls(), c => c.Name == "SendReqToCpp" && c.MsgType == (short)CppMsgId._CppMsg_GameServer_QUERY_INFO);
+        Assert.Equal(3003u, TestApp.Deserialize<CppMsgQueryInfo>(query.Data).dwData);
+    }
+
+    [Fact]
     public void TheWorldViewsUnpostedTabAsksForTheFirstPageAndShowsItsLinesWithTheirCost()
     {
         LogIn();
