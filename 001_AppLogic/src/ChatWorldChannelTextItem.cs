@@ -111,10 +111,14 @@ public class ChatWorldChannelTextItem : MonoBehaviour
 
     public void ResetRectSize()
     {
-        // The row only grows; it is never shrunk back to the initial size here.
+        // The row grows to fit the text, and falls back to the initial size for shorter text.
         if (textContent.preferredHeight > m_InitSize.y)
         {
             m_RectTransform.sizeDelta = new Vector2(m_RectTransform.sizeDelta.x, textContent.preferredHeight);
+        }
+        else
+        {
+            m_RectTransform.sizeDelta = new Vector2(m_RectTransform.sizeDelta.x, m_InitSize.y);
         }
     }
 
