@@ -92,7 +92,7 @@ public class FileUtils
         if (Directory.Exists(srcPath))
         {
             //检查目标路径是否存在，不存在则创建
-            CheckTargetPath(distPath);
+            CheckTargetDirectory(distPath);
 
             // Only files at the top level are copied; subfolders are not followed, and files
             // already at the destination are overwritten.
