@@ -19,6 +19,7 @@ public class GUIBaseWindow : MonoBehaviour
     private bool m_BQuitFlag = false;
     private float m_FQuitDeltaTime = 2f;
     private float m_FTime = 0;
+    private static int s_EscapeHandledFrame = -1;
 
     // 窗口显示延后到Update中处理
     private bool m_WillShow = false;
@@ -80,7 +81,7 @@ public class GUIBaseWindow : MonoBehaviour
 
     /// <summary>
     /// Showing is deferred to the next Update, so OnShow(true) runs after Unity finishes enabling;
-    /// if the object is inactive, the window is reported hidden at once.
+    /// when the object is disabled, OnDisable reports the window hidden at once.
     /// </summary>
     private void OnEnable()
     {
@@ -93,6 +94,13 @@ public class GUIBaseWindow : MonoBehaviour
             IsShow = false;
             OnShow(false);
         }     
+    }
+
+    private void OnDisable()
+    {
+        m_WillShow = false;
+        IsShow = false;
+        OnShow(false);
     }
 
     private void Update()
@@ -133,8 +141,9 @@ public class GUIBaseWindow : MonoBehaviour
             }
         }
 
-        if (Input.GetKeyUp(KeyCode.Escape))
+        if (Input.GetKeyUp(KeyCode.Escape) && s_EscapeHandledFrame != Time.frameCount)
         {
+            s_EscapeHandledFrame = Time.frameCount;
             // 提示框二级弹窗特殊处理
             if (GuiCommonDlg.Instance != null)
             {
