@@ -41,11 +41,10 @@ public class GUIChatPrivateChannelPlayerView : GUIBaseWindow
         for (int i = PrivateHistories.Count - 1; i >= 0; i--)
         {
             ChatHistory.ChatPrivateHistory historyItem = PrivateHistories[i];
-            // A null or empty history ends the whole rebuild, so partners after it in the walk are
-            // not listed.
+            // A null or empty history is skipped, and the walk goes on to the partners after it.
             if (historyItem==null || historyItem.chatPrivateHistory.Count == 0)
             {
-                return;
+                continue;
             }
 
             // Only histories owned by the current hero are listed, so records from another
