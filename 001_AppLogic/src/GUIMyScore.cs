@@ -19,6 +19,11 @@ public class GUIMyScore : GUIBaseWindow, EnhancedUI.EnhancedScroller.IEnhancedSc
         MessageHelper.AddListener(MessageName.IntegralChange, RefreshScore);
     }
 
+    void OnDestroy()
+    {
+        MessageHelper.RemoveListener(MessageName.IntegralChange, RefreshScore);
+    }
+
     void Start()
     {
     }
