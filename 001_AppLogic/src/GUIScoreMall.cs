@@ -22,6 +22,11 @@ public class GUIScoreMall : GUIBaseWindow, EnhancedUI.EnhancedScroller.IEnhanced
         MessageHelper.AddListener(MessageName.IntegralChange, RefreshScore);
     }
 
+    void OnDestroy()
+    {
+        MessageHelper.RemoveListener(MessageName.IntegralChange, RefreshScore);
+    }
+
     void Start()
     {
     }
