@@ -24,11 +24,15 @@ namespace GameLogic.LogicObj
                 friendList.Sort(delegate(Friend left, Friend right)
                 {
                     int tempNum = 0;
-                    // The comparer never returns 1 for the reverse pair, so the comparison is not
-                    // symmetric and the result may still mix online and offline.
+                    // The comparer returns 1 for the reverse pair, so the comparison is
+                    // symmetric and online friends come before offline ones.
                     if (left.ucOnlineFlag > 0 && right.ucOnlineFlag <= 0)
                     {
                         tempNum = -1;
+                    }
+                    else if (left.ucOnlineFlag <= 0 && right.ucOnlineFlag > 0)
+                    {
+                        tempNum = 1;
                     }
                     return tempNum;
                 });
