@@ -31,6 +31,10 @@ namespace GameLogic.LogicObj
                     {
                         ret = -1;
                     }
+                    else if (left.bOnline == false && right.bOnline == true)
+                    {
+                        ret = 1;
+                    }
                     return ret;
                 });
             }
