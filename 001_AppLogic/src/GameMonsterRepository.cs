@@ -133,7 +133,8 @@ public class GameMonsterRepository : MonoBehaviour
         // InitInfo runs first for the current page. ToggleStorage1 then reloads only if the page
         // was not already CHECK_1.
         InitInfo();
-        ToggleStorage1(true);
+        if (toggles != null && toggles.Length > 0)
+            ToggleStorage1(true);
         CloseTip();
     }
 
