@@ -877,16 +877,17 @@ public class GuiQRCodeLoginDlg : GUIBaseWindow
             this.m_NCurrSelectIndex = 0;
 
             float fItemWidth = this.leListItems[0].preferredWidth;
-            // This branch and the next return without calling SelectPassportItem, so the index
-            // changes but the list is not snapped and the camera is not touched.
+            // This branch and the next snap straight to the first or last item.
             if (this.rtScrollContent.anchoredPosition.x >= 0)
             {
                 this.m_NCurrSelectIndex = 0;
+                SelectPassportItem(m_NCurrSelectIndex);
                 return;
             }
-            else if (this.rtScrollContent.anchoredPosition.x < -(fItemWidth * this.m_NActiveItemCount))
+            else if (this.rtScrollContent.anchoredPosition.x <= -(fItemWidth * (this.m_NActiveItemCount - 1)))
             {
                 this.m_NCurrSelectIndex = this.m_NActiveItemCount - 1;
+                SelectPassportItem(m_NCurrSelectIndex);
                 return;
             }
             else
