@@ -61,11 +61,11 @@ public class MainViewChatNormalChannelContentItem : ChatNormalChannelContentItem
             string content = ChatHistoryItem.ParseText(ChatHistoryItem.DisplayContentStyleType.MainViewNormalChannelItemContent,historyItem,ref specialTextIndexInfos, "");
 
             ChatHistoryItem.TransToTextRich(textContent, content, 0, textContent.fontSize, 64, specialTextIndexInfos, ChatHistoryItem.DisplayContentStyleType.MainViewNormalChannelItemContent);
-            // Link info is copied from the item's own SpecialTextIndexInfos, so its start and end
-            // positions are taken as they are, not recomputed for the parsed text.
-            for (int loop = 0; loop < historyItem.SpecialTextIndexInfos.Count; ++loop)
+            // Link info is copied from the parsed list, so its start and end positions match the
+            // rendered text.
+            for (int loop = 0; loop < specialTextIndexInfos.Count; ++loop)
             {
-                ChatHistoryItem.SpecialTextIndexInfo specialTextIndexInfo = historyItem.SpecialTextIndexInfos[loop];
+                ChatHistoryItem.SpecialTextIndexInfo specialTextIndexInfo = specialTextIndexInfos[loop];
 
                 if (specialTextIndexInfo is ChatHistoryItem.LinkIndexInfo)
                 {
