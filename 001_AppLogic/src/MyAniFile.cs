@@ -64,11 +64,11 @@ class MyAniFile
                 while ((tempText = sr.ReadLine()) != null)
                 {
                     index = tempText.IndexOf('[');
-                    if (-1 != index)
+                    if (-1 != index && -1 != tempText.IndexOf(']', index))
                     {
                         bfindSection = true;
 
-                        int nameLastPos = tempText.IndexOf(']');
+                        int nameLastPos = tempText.IndexOf(']', index);
                         //到这里的时候strsectionname就是我们的层级节点，或PartName如‘A’
                         strsectionname = tempText.Substring(index + 1, nameLastPos - index - 1);
                         //添加到hashtable容器
