@@ -247,14 +247,15 @@ namespace MyGUI.CommonDlg
         {
             //如果出现错误则不关闭对话框
            
-            if (SaveChangeToIniFile())
+            bool bSaved = SaveChangeToIniFile();
+            if (bSaved)
             {
                 Close();
                 DetectFingers.isReady = true;
             }
 
             //返回对话框选项Ok
-            if (m_DelCallBack != null)
+            if (bSaved && m_DelCallBack != null)
             {
                 m_DelCallBack(GuiCommonDlg.EnumCommonDlgResult.Ok);
             }
