@@ -62,7 +62,7 @@ namespace MyGUI.GUICtrl
         {
             // Image clamps fillAmount to 1, so the bar stops once full. In VerySlow it only
             // reaches 1 when FinishPg is called.
-            if (imgPg != null && imgPg.fillAmount < 1)
+            if (imgPg != null && (imgPg.fillAmount < 1 || m_PgState == PgState.QuickFinish))
             {
                 switch (m_PgState)
                 { 
