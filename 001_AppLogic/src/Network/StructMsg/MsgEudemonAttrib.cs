@@ -389,9 +389,8 @@ namespace Network.StructMsg
                             long num11 = msg.setEudemonAttrib[index].dwData;
                             num11 = num11 << 0x20;
                             num = num11 | num;
-                            // Only the raw EXP2 word is passed to SetMonsterExp. The combined
-                            // 64-bit value in num is not passed to any call shown here.
-                            item.SetMonsterExp(msg.setEudemonAttrib[index].dwData);
+                            // The combined 64-bit value in num is passed to SetMonsterExp.
+                            item.SetMonsterExp(num);
                             break;
                         }
                         case eEUDATTR.EUDATTR_EXP_TYPE:
