@@ -71,12 +71,13 @@ namespace Network.StructMsg
                 return;
             }
 
-            // Gift items are sent as normal feed unless IsDemonItem marks them as demon feed. God
+            // Gift items are sent as normal feed unless IsDemonItem marks the pet as demon. God
             // feed is never chosen here.
             uint uiFlag = (uint)FEED_FOOD_MONSTER_TYPE.FFMT_NORMAL_MONSTER;
             if (item != null)
             {
-                if (item.IsDemonItem())
+                Item petItem = gameManager.heroDataPool.GetItem(idPetItem);
+                if (petItem != null && petItem.IsDemonItem())
                 {
                     uiFlag = (uint)FEED_FOOD_MONSTER_TYPE.FFMT_DEMON_MONSTER;
                 }
