@@ -437,7 +437,7 @@ public class PackageManager : MonoBehaviour
 			httprep.Close();
 			if( callBack != null )
 			{
-				callBack(FileLength, FileLength);
+				callBack(count, FileLength);
 			}
 
 		}
