@@ -27,12 +27,10 @@ public class SocialFriendGroupButton : SocialGroupButtonBase
         // The total is taken from the list after adding, so a name added again is not counted
         // twice.
         this.total = this.listController.GetTotalNum();
-        // The online count goes up on every call, including updates of an existing name.
-        // ChangeOnlineState recounts it from the list.
-        if (friendData.ucOnlineFlag > 0)
-            this.online++;
-        this.Refresh();
+        // The online count is recounted from the list, so an existing name is not counted twice.
         this.listController.SetOnlineState(friendData);
+        RefreshOnlineNumState();
+        this.Refresh();
     }
 
     public void ChangeOnlineState(Friend friendData)
