@@ -127,6 +127,11 @@ public class SocialTests
 
         FromCore(CppMsgId._CppMsg_GameServer_FRIEND, Friend(95011, "丁", 12, 1));
         Assert.Equal("2/2", Counts(view.ctrler1));
+
+        // A friend sent again is listed and counted once.
+        FromCore(CppMsgId._CppMsg_GameServer_FRIEND, Friend(95012, "戊", 15, 1));
+        Assert.Equal("2/2", Counts(view.ctrler1));
+        Assert.Equal(2, Buttons(view.ctrler1.listController).Count);
     }
 
     [Fact]

@@ -15,6 +15,12 @@ public partial class SocialFriendListGroupCtrler : SocialListGroupCtrlerBase
 
     public void Add(GameLogic.LogicObj.Friend fdata)
     {
+        // A friend already listed is updated in place, so a repeated add makes no second row.
+        if (base.dic.ContainsKey(fdata.id))
+        {
+            this.SetOnlineState(fdata);
+            return;
+        }
         GameObject obj2 = this.AddObj(fdata.szName);
         SocialFriendButton component = obj2.GetComponent<SocialFriendButton>();
         if (component != null)
@@ -51,7 +57,10 @@ public partial class SocialFriendListGroupCtrler : SocialListGroupCtrlerBase
     {
         GameLogic.LogicObj.Friend friend = this.data.Find(item => item.id.Equals (fdata.id));
         // Update the stored entry so GetOnlineNum reflects the new state.
-        friend.ucOnlineFlag = fdata.ucOnlineFlag;
+        if (friend != null)
+        {
+            friend.ucOnlineFlag = fdata.ucOnlineFlag;
+        }
         SocialFriendButton button = null;
         if (base.dic.TryGetValue(fdata.id, out button))
         {
