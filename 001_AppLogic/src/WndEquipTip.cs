@@ -68,7 +68,7 @@ public class WndEquipTip : MonoBehaviour, IPointerClickHandler
         // downward shift, and Min(0) keeps the panel from rising above its anchor. Example: window
         // 600, button y 100, text 560 gives left -60, so the panel moves to y -20.
         float left = (trans.rect.height - m_BtnReturn.anchoredPosition.y) - height;
-        left = -left / 3;
+        left = left / 3;
         left = Mathf.Min(0, left);
         m_Panel.anchoredPosition = new Vector2(m_Panel.anchoredPosition.x, left);
     }
