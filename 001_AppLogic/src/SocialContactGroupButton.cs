@@ -39,14 +39,10 @@ public class SocialContactGroupButton : SocialGroupButtonBase {
     {
         listController.Add(contactData);
         total = listController.GetTotalNum();
-
-        if (contactData.bOnline)
-        {
-            ++online;
-        }
-        Refresh();
-
+        // The online count is recounted from the list, so an existing name is not counted twice.
         listController.SetOnlineState(contactData);
+        RefreshOnlineNumState();
+        Refresh();
     }
     public void ChangeOnlineState(GameLogic.LogicObj.Contact contactData)
     {

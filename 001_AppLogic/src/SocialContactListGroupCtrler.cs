@@ -22,13 +22,18 @@ public class SocialContactListGroupCtrler : SocialListGroupCtrlerBase
     /// </summary>
     public void Add(Contact cdata)
     {
+        // An entry already listed is updated in place, so a repeated add makes no second row.
+        if (dic.ContainsKey(cdata.id))
+        {
+            SetOnlineState(cdata);
+            return;
+        }
         GameObject objbtn = AddObj(cdata.szName);
         SocialFriendButton btn = objbtn.GetComponent<SocialFriendButton>();
         if (btn)
         {
             btn.SetData(cdata);
             data.Add(cdata);
-            // A repeated id replaces the button in dic, but data keeps both entries.
             dic[cdata.id] = btn;
             if (cdata.bOnline)
             {

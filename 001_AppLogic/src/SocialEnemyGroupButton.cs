@@ -22,14 +22,10 @@ public class SocialEnemyGroupButton : SocialGroupButtonBase
     {
         listController.Add(enemyData);
         total = listController.GetTotalNum();
-
-        if (enemyData.bFlagOnline)
-        {
-            ++online;
-        }
-        Refresh();
-
+        // The online count is recounted from the list, so an existing name is not counted twice.
         listController.SetOnlineState(enemyData);
+        RefreshOnlineNumState();
+        Refresh();
     }
     public void ChangeOnlineState(GameLogic.LogicObj.Enemy enemyData)
     {

@@ -34,13 +34,18 @@ public class SocialEnemyListGroupCtrler : SocialListGroupCtrlerBase
     /// </summary>
     public void Add(Enemy fdata)
     {
+        // An entry already listed is updated in place, so a repeated add makes no second row.
+        if (dic.ContainsKey(fdata.id))
+        {
+            SetOnlineState(fdata);
+            return;
+        }
         GameObject objbtn = AddObj(fdata.szName);
         SocialFriendButton btn = objbtn.GetComponent<SocialFriendButton>();
         if (btn)
         {
             btn.SetData(fdata);
             data.Add(fdata);
-            // A repeated id replaces the button in dic, while data keeps both entries.
             dic[fdata.id] = btn;
             if (fdata.bFlagOnline)
             {

@@ -21,14 +21,10 @@ public class SocialPartnerGroupButton : SocialGroupButtonBase
     {
         listController.Add(partnerData);
         total = listController.GetTotalNum();
-
-        if (partnerData.bOnline)
-        {
-            ++online;
-        }
-        Refresh();
-
+        // The online count is recounted from the list, so an existing name is not counted twice.
         listController.SetOnlineState(partnerData);
+        RefreshOnlineNumState();
+        Refresh();
     }
     public void ChangeOnlineState(GameLogic.LogicObj.Partner partnerData)
     {

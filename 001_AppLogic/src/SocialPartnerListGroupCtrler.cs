@@ -21,6 +21,12 @@ public class SocialPartnerListGroupCtrler : SocialListGroupCtrlerBase
     /// </summary>
     public void Add(Partner pdata)
     {
+        // An entry already listed is updated in place, so a repeated add makes no second row.
+        if (dic.ContainsKey(pdata.idUser))
+        {
+            SetOnlineState(pdata);
+            return;
+        }
         GameObject objbtn = AddObj(pdata.szName);
         SocialFriendButton btn = objbtn.GetComponent<SocialFriendButton>();
         // Nothing is recorded unless the object has a SocialFriendButton, so the counts cover only

@@ -21,14 +21,10 @@ public class SocialSchoolMemberGroupButton:SocialGroupButtonBase
     {
         listController.Add(memberData);
         total = listController.GetTotalNum();
-
-        if (memberData.ucStatus > 0)
-        {
-            ++online;
-        }
-        Refresh();
-
+        // The online count is recounted from the list, so an existing name is not counted twice.
         listController.SetOnlineState(memberData);
+        RefreshOnlineNumState();
+        Refresh();
     }
     public void ChangeOnlineState(GameLogic.LogicObj.SchoolMember memberData)
     {

@@ -33,6 +33,12 @@ public class SocialSchoolMemberListGroupCtrler : SocialListGroupCtrlerBase
     /// </summary>
     public void Add(SchoolMember mdata)
     {
+        // An entry already listed is updated in place, so a repeated add makes no second row.
+        if (dic.ContainsKey(mdata.id))
+        {
+            SetOnlineState(mdata);
+            return;
+        }
         GameObject objbtn = AddObj(mdata.szName);
         SocialFriendButton btn = objbtn.GetComponent<SocialFriendButton>();
         // Nothing is recorded without a SocialFriendButton, so GetTotalNum counts only entries
@@ -41,7 +47,6 @@ public class SocialSchoolMemberListGroupCtrler : SocialListGroupCtrlerBase
         {
             btn.SetData(mdata);
             data.Add(mdata);
-            // A repeated id replaces the button in dic, while data keeps both entries.
             dic[mdata.id] = btn;
             if (mdata.ucStatus > 0)
             {
