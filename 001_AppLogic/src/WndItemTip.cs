@@ -42,7 +42,7 @@ public class WndItemTip : MonoBehaviour, IPointerClickHandler
         // Same overflow rule as the equip tip: a third of any overflow past the return button
         // becomes a downward shift, clamped at 0.
         float left = (trans.rect.height - m_BtnReturn.anchoredPosition.y) - height;
-        left = -left / 3;
+        left = left / 3;
         left = Mathf.Min(0, left);
         m_Panel.anchoredPosition = new Vector2(m_Panel.anchoredPosition.x, left);
     }

@@ -29,6 +29,10 @@ namespace GameLogic.LogicObj
                     {
                         ret = -1;
                     }
+                    else if (left.bOnline == false && right.bOnline == true)
+                    {
+                        ret = 1;
+                    }
                     return ret;
                 });
             }
@@ -188,6 +192,10 @@ namespace GameLogic.LogicObj
                     if (left.bFlagOnline == true && right.bFlagOnline == false)
                     {
                         ret = -1;
+                    }
+                    else if (left.bFlagOnline == false && right.bFlagOnline == true)
+                    {
+                        ret = 1;
                     }
                     return ret;
                 });

@@ -29,6 +29,10 @@ namespace GameLogic.LogicObj
                     {
                         ret = -1;
                     }
+                    else if (left.ucStatus <= 0 && right.ucStatus > 0)
+                    {
+                        ret = 1;
+                    }
                     return ret;
                 });
             }
@@ -239,15 +243,17 @@ namespace GameLogic.LogicObj
         {
             if (ListSynMember != null)
             {
-                // The comparer returns -1 only when left is online and right is not, and never
-                // returns 1, so it is not a consistent ordering and List.Sort gives no guaranteed
-                // result.
+                // Online members come before offline ones.
                 ListSynMember.Sort((left, right) =>
                 {
                     int ret = 0;
                     if (left.nOnline > 0 && right.nOnline <= 0)
                     {
                         ret = -1;
+                    }
+                    else if (left.nOnline <= 0 && right.nOnline > 0)
+                    {
+                        ret = 1;
                     }
                     return ret;
                 });
