@@ -9,7 +9,7 @@ namespace AppLogic
         public static void RegisterHandler()
         {
             // 显示文字消息
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<NetMsg.MsgDialogBox>(109,
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<NetMsg.MsgDialogBox>((int)Network.MessageId.MsgDialogBox,
                                                                                           HandleStructMsg);
         }
 

@@ -29,7 +29,7 @@ namespace AppLogic
         public static void RegisterHandler()
         {
             // 安全服通知
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<NetMsg.MsgSecureNotifyS2C>(106,
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<NetMsg.MsgSecureNotifyS2C>((int)Network.MessageId._MsgSecureNotifyS2C,
                                                                                           HandleStructMsg);
         }
 

@@ -60,7 +60,7 @@ namespace GameLogic
             MessageHelper.AddListener<string, string>(MessageName.LoginGameServerFail, OnLoginGameServerFail);
 
             //连接服务器结果返回
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>(114, OnConnectGameServerReqResult);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((int)CppMsgId.GameLoginResult, OnConnectGameServerReqResult);
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace GameLogic
             MessageHelper.RemoveListener<string>(MessageName.SelectGameServerFinish, OnGameServerSelected);
             MessageHelper.RemoveListener<int, bool, string>(MessageName.NetworkConnectServerResult, OnConnectServerFinish);
 
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>(114, OnConnectGameServerReqResult);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.GameLoginResult, OnConnectGameServerReqResult);
         }
 
         /// <summary>

@@ -54,7 +54,7 @@ namespace Network.StructMsg
 		public static void RegisterHandler()
 		{
 			CppMsgReceiver instance = MySingleton<CppMsgReceiver>.Instance;
-			instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgMsgAction>(1010, new HandleMsgDelegate<CppMsg.CppMsgMsgAction>(MsgAction.HandleStructMsg));
+			instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgMsgAction>((int)CppMsgId._CppMsg_GameServer_ACTION, new HandleMsgDelegate<CppMsg.CppMsgMsgAction>(MsgAction.HandleStructMsg));
 		}
 		/// <summary>
 		/// Every argument is copied as-is into the message. undir is widened from ushort to the

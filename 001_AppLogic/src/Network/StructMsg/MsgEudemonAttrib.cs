@@ -106,7 +106,7 @@ namespace Network.StructMsg
         {
             // Binds message id 0x7f5 to HandleStructMsg. The id has to match what the server sends
             // for this message, or the handler never runs.
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgEudemonAttrib>(0x7f5, new HandleMsgDelegate<CppMsgEudemonAttrib>(MsgEudemonAttrib.HandleStructMsg));
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgEudemonAttrib>((int)CppInterface.CppMsgId._CppMsg_GameServer_EUDEMONATTRIB, new HandleMsgDelegate<CppMsgEudemonAttrib>(MsgEudemonAttrib.HandleStructMsg));
         }
 
         public static void SendMsg()

@@ -66,7 +66,7 @@ namespace Network.StructMsg
 
         public static void RegisterHandler()
         {
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgFriend>(1019, HandleStructMsg);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgFriend>((int)CppMsgId._CppMsg_GameServer_FRIEND, HandleStructMsg);
         }
 
         /// 从客户端消息队列取出消息后的操作

@@ -43,7 +43,7 @@ namespace Network.StructMsg
 
         public static void RegisterHandler()
         {
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgItem>(1009, HandleStructMsg);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgItem>((int)CppMsgId._CppMsg_GameServer_ITEM, HandleStructMsg);
         }
 
         //丹药升级

@@ -36,7 +36,7 @@ namespace Network.StructMsg
 
         public static void RegisterHandler()
         {
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgItemAttrib>(2045, HandleStructMsg);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgItemAttrib>((int)CppMsgId._CppMsg_GameServer_ITEMATTRIB, HandleStructMsg);
         }
 
         public static void SendMsg()

@@ -50,7 +50,7 @@ namespace Network.StructMsg
         {
             // 1008 is the message id this handler answers. Registering twice, or under another id,
             // would dispatch CppMsgItemInfo packets to the wrong place or more than once.
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgItemInfo>(1008, HandleStructMsg);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgItemInfo>((int)CppMsgId._CppMsg_GameServer_ITEMINFO, HandleStructMsg);
         }
 
         /// <summary>

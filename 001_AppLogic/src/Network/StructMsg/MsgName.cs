@@ -62,7 +62,7 @@ namespace Network.StructMsg
         /// </summary>
         public static void RegisterHandler()
         {
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgName>(1015, HandleStructMsg);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgName>((int)CppMsgId._CppMsg_GameServer_NAME, HandleStructMsg);
         }
 
         /// <summary>

@@ -41,7 +41,7 @@ namespace Network.StructMsg
         {
             // delegate方式进行消息处理能力的添加.
             MySingleton<CppInterface.CppMsgReceiver>.Instance.msgHandlerMgr.
-                RegisterDelegate<CppMsg.CppMsgPackage>(1102, HandleStructMsg);
+                RegisterDelegate<CppMsg.CppMsgPackage>((int)CppInterface.CppMsgId._CppMsg_GameServer_PACKAGE, HandleStructMsg);
             
         }
         

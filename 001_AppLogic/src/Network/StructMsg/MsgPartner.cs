@@ -29,7 +29,7 @@ namespace Network.StructMsg
         {
             // 添加delegate消息接收.
             MySingleton<CppInterface.CppMsgReceiver>.Instance.msgHandlerMgr.
-                RegisterDelegate<CppMsg.CppMsgPartner>(2059, HandleStructMsg);
+                RegisterDelegate<CppMsg.CppMsgPartner>((int)CppInterface.CppMsgId._CppMsg_GameServer_PARTNER, HandleStructMsg);
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace Network.StructMsg
         public static void RegisterHandler()
         {
             MySingleton<CppInterface.CppMsgReceiver>.Instance.msgHandlerMgr.
-                  RegisterDelegate<CppMsg.CppMsgResumePlayer>(1053, 
+                  RegisterDelegate<CppMsg.CppMsgResumePlayer>((int)CppInterface.CppMsgId._CppMsg_GameServer_ROLE_RESUME, 
                   HandleStructMsg);
         }
 

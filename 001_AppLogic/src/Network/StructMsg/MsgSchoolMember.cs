@@ -45,7 +45,7 @@ namespace Network.StructMsg
         {
             // delegate消息处理方式,替换原来的统一接收消息处理.
             MySingleton<CppInterface.CppMsgReceiver>.Instance.msgHandlerMgr.
-                 RegisterDelegate<CppMsg.CppMsgSchoolMember>(2038, HandleStructMsg);
+                 RegisterDelegate<CppMsg.CppMsgSchoolMember>((int)CppInterface.CppMsgId._CppMsg_GameServer_MESSAGESCHOOLMEMBER, HandleStructMsg);
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace Network.StructMsg
         public static void RegisterHandler()
         {
             MySingleton<CppInterface.CppMsgReceiver>.Instance.msgHandlerMgr.
-                RegisterDelegate<CppMsg.CppMsgServerInfo>(1123,HandleStructMsg);
+                RegisterDelegate<CppMsg.CppMsgServerInfo>((int)CppInterface.CppMsgId._CppMsg_GameServer_SERVERINFO,HandleStructMsg);
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace Network.StructMsg
     {
         public static void RegisterHandler()
         {
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgSynMemberInfo>(1112, HandleStructMsg);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgSynMemberInfo>((int)CppMsgId._CppMsg_GameServer_SYNMEMBERINFO, HandleStructMsg);
         }
 
         public static void SendQuery(string name)

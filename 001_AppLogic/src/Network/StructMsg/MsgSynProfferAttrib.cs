@@ -13,7 +13,7 @@ namespace Network.StructMsg
     {
         public static void RegisterHandler()
         {
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgSynProfferAttrib>(2056, HandleStructMsg);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgSynProfferAttrib>((int)CppMsgId._CppMsg_GameServer_SYNPROFFERATTRIB, HandleStructMsg);
         }
 
         private static void HandleStructMsg(CppMsg.CppMsgSynProfferAttrib msg)

@@ -11,7 +11,7 @@ namespace Network.StructMsg
         public static void RegisterHandler()
         {
             MySingleton<CppInterface.CppMsgReceiver>.Instance.msgHandlerMgr.
-                RegisterDelegate<CppMsg.CppMsgSyndicate>(1107, HandleStructMsg);
+                RegisterDelegate<CppMsg.CppMsgSyndicate>((int)CppInterface.CppMsgId._CppMsg_GameServer_SYNDICATE, HandleStructMsg);
         }
 
         /// <summary>

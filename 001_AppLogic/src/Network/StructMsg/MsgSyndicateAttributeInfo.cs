@@ -11,7 +11,7 @@ namespace Network.StructMsg
         public static void RegisterHandler()
         {
             MySingleton<CppInterface.CppMsgReceiver>.Instance.msgHandlerMgr.
-                RegisterDelegate<CppMsg.CppMsgSyndicateAttributeInfo>(1106,
+                RegisterDelegate<CppMsg.CppMsgSyndicateAttributeInfo>((int)CppInterface.CppMsgId._CppMsg_GameServer_SYNATTRINFO,
                 HandleStructMsg);
         }
 

@@ -27,7 +27,7 @@ namespace Network.StructMsg
 		public static void RegisterHandler()
 		{
 			CppMsgReceiver instance = MySingleton<CppMsgReceiver>.Instance;
-			instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgTalk>(1004, new HandleMsgDelegate<CppMsg.CppMsgTalk>(MsgTalk.HandleStructMsg));
+			instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgTalk>((int)CppMsgId._CppMsg_GameServer_TALK, new HandleMsgDelegate<CppMsg.CppMsgTalk>(MsgTalk.HandleStructMsg));
 		}
 
 		/// <summary>

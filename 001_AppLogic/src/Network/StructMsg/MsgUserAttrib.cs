@@ -25,7 +25,7 @@ namespace Network.StructMsg
         
         public static void RegisterHandler()
         {            
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgUserAttrib>(1017, HandleStructMsg);        
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgUserAttrib>((int)CppMsgId._CppMsg_GameServer_USERATTRIB, HandleStructMsg);        
         }
 
         public static void SendMsg()

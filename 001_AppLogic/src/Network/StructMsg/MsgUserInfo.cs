@@ -16,7 +16,7 @@ namespace Network.StructMsg
 		public static void RegisterHandler()
 		{
 			CppMsgReceiver instance = MySingleton<CppMsgReceiver>.Instance;
-			instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgUserInfo>(1006, new HandleMsgDelegate<CppMsg.CppMsgUserInfo>(MsgUserInfo.HandleStructMsg));
+			instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgUserInfo>((int)CppMsgId._CppMsg_GameServer_USERINFO, new HandleMsgDelegate<CppMsg.CppMsgUserInfo>(MsgUserInfo.HandleStructMsg));
 		}
 
 		private static void HandleStructMsg(CppMsg.CppMsgUserInfo msg)

@@ -45,14 +45,14 @@ namespace AppLogic.MainScene.AppMain
         {
             // The handler registered under message id 108 must be removed with the same id in
             // OnDestroy.
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<NetMsg.MsgQueryLoginRecordS2C>(108, HandleLoginRecordMsg);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<NetMsg.MsgQueryLoginRecordS2C>((int)Network.MessageId.MsgQueryLoginRecordS2C, HandleLoginRecordMsg);
 
             MessageHelper.AddListener<string>(MessageName.PassportExamHadReflash, ReflashPassportExamResult);
         }
 
         void OnDestroy()
         {
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RemoveDelegate<NetMsg.MsgQueryLoginRecordS2C>(108, HandleLoginRecordMsg);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RemoveDelegate<NetMsg.MsgQueryLoginRecordS2C>((int)Network.MessageId.MsgQueryLoginRecordS2C, HandleLoginRecordMsg);
 
             MessageHelper.RemoveListener<string>(MessageName.PassportExamHadReflash, ReflashPassportExamResult);
         }

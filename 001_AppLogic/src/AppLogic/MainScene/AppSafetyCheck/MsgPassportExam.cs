@@ -11,7 +11,7 @@ namespace AppLogic.MainScene.AppSafetyCheck
     {
         public static void RegisterHandler()
         {
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<NetMsg.MsgPassportExamS2C>(51, HandleStructMsg);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<NetMsg.MsgPassportExamS2C>((int)Network.MessageId.MsgPassportExamS2C, HandleStructMsg);
         }
 
         private static void HandleStructMsg(NetMsg.MsgPassportExamS2C msg)

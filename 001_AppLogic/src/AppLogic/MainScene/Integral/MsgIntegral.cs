@@ -21,19 +21,19 @@ namespace AppLogic.MainScene.Integral
         /// </summary>
         public static void RegisterHandler()
         {
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgTotalIntegral>(110, HandleTotalIntegralStructMsg);   //总的积分通知消息
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgIntegralChange>(111, HandleIntegralChangeStructMsg);   //积分变化通知消息
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgTotalIntegral>((int)MessageId.MsgTotalIntegral, HandleTotalIntegralStructMsg);   //总的积分通知消息
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgIntegralChange>((int)MessageId.MsgIntegralChange, HandleIntegralChangeStructMsg);   //积分变化通知消息
 
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgQueryIntegralShopItemS2C>(113, HandleQueryIntegralShopItemS2C);       //积分商城商品信息返回消息
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgAddIntegralConsigneeRealS2C>(115, HandleAddIntegralConsigneeRealS2C);     //增加积分收货人返回
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgModifyIntegralConsigneeRealS2C>(117, HandleModifyIntegralConsigneeRealS2C);   //修改积分收货人返回
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgAddIntegralConsigneeVirtualS2C>(119, HandleAddIntegralConsigneeVirtualS2C);     //增加虚拟道具收货人返回
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgModifyIntegralConsigneeVirtualS2C>(121, HandleModifyIntegralConsigneeVirtualS2C);   //修改虚拟道具收货人返回
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgQueryIntegralShopItemS2C>((int)MessageId.MsgQueryIntegralShopItemS2C, HandleQueryIntegralShopItemS2C);       //积分商城商品信息返回消息
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgAddIntegralConsigneeRealS2C>((int)MessageId.MsgAddIntegralConsigneeRealS2C, HandleAddIntegralConsigneeRealS2C);     //增加积分收货人返回
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgModifyIntegralConsigneeRealS2C>((int)MessageId.MsgModifyIntegralConsigneeRealS2C, HandleModifyIntegralConsigneeRealS2C);   //修改积分收货人返回
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgAddIntegralConsigneeVirtualS2C>((int)MessageId.MsgAddIntegralConsigneeVirtualS2C, HandleAddIntegralConsigneeVirtualS2C);     //增加虚拟道具收货人返回
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgModifyIntegralConsigneeVirtualS2C>((int)MessageId.MsgModifyIntegralConsigneeVirtualS2C, HandleModifyIntegralConsigneeVirtualS2C);   //修改虚拟道具收货人返回
 
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgExchangeIntegralItemS2C>(123, HandleExchangeIntegralItemS2C);             //积分兑换商品消息返回
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgQueryRoleInfoS2C>(127, HandleQueryRoleInfoS2C);                        //查询虚拟道具收货人角色信息
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgQueryIntegralConsigneeVirtual>(124, HandleQueryIntegralConsigneeVirtual);
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgQueryIntegralConsigneeReal>(125, HandleQueryIntegralConsigneeReal);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgExchangeIntegralItemS2C>((int)MessageId.MsgExchangeIntegralItemS2C, HandleExchangeIntegralItemS2C);             //积分兑换商品消息返回
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgQueryRoleInfoS2C>((int)MessageId.MsgQueryRoleInfoS2C, HandleQueryRoleInfoS2C);                        //查询虚拟道具收货人角色信息
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgQueryIntegralConsigneeVirtual>((int)MessageId.MsgQueryIntegralConsigneeVirtual, HandleQueryIntegralConsigneeVirtual);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgQueryIntegralConsigneeReal>((int)MessageId.MsgQueryIntegralConsigneeReal, HandleQueryIntegralConsigneeReal);
         }
 
         //请求积分商城道具数据

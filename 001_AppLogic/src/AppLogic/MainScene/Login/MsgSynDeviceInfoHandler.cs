@@ -7,7 +7,7 @@ namespace AppLogic.MainScene.Login
     {
         public static void RegisterHandler()
         {
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgSynDeviceInfo>(150, HandleNetMsg);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgSynDeviceInfo>((int)MessageId.MsgSynDeviceInfo, HandleNetMsg);
         }
 
         /// <summary>

@@ -20,16 +20,16 @@ namespace AppLogic.MainScene.Passport
             // Message 105 carries the result of the bind request and 107 the result of a
             // verification-code request. Both must be removed in OnDestroy or the receiver keeps
             // calling a destroyed dialog.
-            MySingleton<CppInterface.CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate(105, new Network.HandleMsgDelegate<CppMsg.CppMsgStrInfo>(this.OnPassportLogin));
-            MySingleton<CppInterface.CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate(107, new Network.HandleMsgDelegate<CppMsg.CppMsgStrInfo>(this.OnReqVeriCode));
+            MySingleton<CppInterface.CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate((int)CppInterface.CppMsgId.PassportLoginResult, new Network.HandleMsgDelegate<CppMsg.CppMsgStrInfo>(this.OnPassportLogin));
+            MySingleton<CppInterface.CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate((int)CppInterface.CppMsgId.PassportReqVericodeResult, new Network.HandleMsgDelegate<CppMsg.CppMsgStrInfo>(this.OnReqVeriCode));
         }
 
         void OnDestroy()
         {
             // Removal is by a new delegate of the same target and method, which compares equal to
             // the one registered in Awake.
-            MySingleton<CppInterface.CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate(105, new Network.HandleMsgDelegate<CppMsg.CppMsgStrInfo>(this.OnPassportLogin));
-            MySingleton<CppInterface.CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate(107, new Network.HandleMsgDelegate<CppMsg.CppMsgStrInfo>(this.OnReqVeriCode));
+            MySingleton<CppInterface.CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate((int)CppInterface.CppMsgId.PassportLoginResult, new Network.HandleMsgDelegate<CppMsg.CppMsgStrInfo>(this.OnPassportLogin));
+            MySingleton<CppInterface.CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate((int)CppInterface.CppMsgId.PassportReqVericodeResult, new Network.HandleMsgDelegate<CppMsg.CppMsgStrInfo>(this.OnReqVeriCode));
         }
 
         protected override void OnUpdate()

@@ -39,14 +39,14 @@ namespace AppLogic.MainScene.Passport
         {
             // Handlers are added in Awake and removed in OnDestroy, so they live as long as the
             // object does.
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>(109, OnVericodeCheck);
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>(110, OnReqVeriCode);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((int)CppMsgId.PassportUnBindVericodeResult, OnVericodeCheck);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((int)CppMsgId.PassportUnBindReqVericodeResult, OnReqVeriCode);
         }
 
         void OnDestroy()
         {
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>(109, OnVericodeCheck);
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>(110, OnReqVeriCode);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.PassportUnBindVericodeResult, OnVericodeCheck);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.PassportUnBindReqVericodeResult, OnReqVeriCode);
         }
 
         public override void Init(CppMsg.CppMsgStrInfo initInfo, bool bIsReturn)

@@ -55,9 +55,9 @@ namespace AppLogic.MainScene.Passport
 
         public void Init()
         {
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgPassportInfoList>(104, ReflashPassportInfo);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgPassportInfoList>((int)CppMsgId.ReflashPassportInfo, ReflashPassportInfo);
 
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>(115, OnChangeDefaultPassportResult);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((int)CppMsgId.ChangeDefaultPassportResult, OnChangeDefaultPassportResult);
         }
 
         public void OnUpdate()

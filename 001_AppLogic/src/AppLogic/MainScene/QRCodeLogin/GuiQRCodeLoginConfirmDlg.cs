@@ -32,14 +32,14 @@ namespace AppLogic.MainScene.QRCodeLogin
 
         void Awake()
         {
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>(117, OnQrCodeLoginConfirm);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((int)CppMsgId.QrCodeLoginConfirmResult, OnQrCodeLoginConfirm);
         }
 
         void OnDestroy()
         {
             // The delegate must be removed here. Without that, the receiver keeps calling a
             // destroyed dialog.
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>(117, OnQrCodeLoginConfirm);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.QrCodeLoginConfirmResult, OnQrCodeLoginConfirm);
         }
 
         public override void Init(CppMsgStrInfo initInfo, bool bIsReturn)
