@@ -29,7 +29,7 @@ namespace AppLogic.MainScene.AppSafetyCheck
         {
             NetMsg.MsgPassportExamC2S msg = new NetMsg.MsgPassportExamC2S();
             msg.passport = passport;
-            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, 50);
+            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, (int)Network.MessageId.MsgPassportExamC2S);
         }
     }
 }

@@ -296,7 +296,7 @@ namespace AppLogic.MainScene.ConnectionLog
             NetMsg.MsgQueryLoginRecordC2S msg = new NetMsg.MsgQueryLoginRecordC2S();
             msg.passportName = name;
             msg.subType = type;
-            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, 107);
+            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, (int)Network.MessageId.MsgQueryLoginRecordC2S);
         }
     }
 }

@@ -44,7 +44,7 @@ namespace AppLogic.MainScene.Integral
             msg.countPerPage = countPerPage;
 
             // 112 is the send id for a shop item query; its reply arrives on 113.
-            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, 112);
+            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, (int)MessageId.MsgQueryIntegralShopItemC2S);
         }
 
         //请求添加实物商品收货人信息
@@ -61,7 +61,7 @@ namespace AppLogic.MainScene.Integral
 
             // No id is set on a new contact; the server assigns it and returns the stored record
             // on reply 115.
-            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, 114);
+            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, (int)MessageId.MsgAddIntegralConsigneeRealC2S);
         }
 
         //请求修改实物商品收货人信息
@@ -78,7 +78,7 @@ namespace AppLogic.MainScene.Integral
             MsgModifyIntegralConsigneeRealC2S msg = new MsgModifyIntegralConsigneeRealC2S();
             msg.consigneddInfo = info;
 
-            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, 116);
+            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, (int)MessageId.MsgModifyIntegralConsigneeRealC2S);
         }
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace AppLogic.MainScene.Integral
             }
             msg.consigneddInfo = info;
 
-            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, 120);
+            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, (int)MessageId.MsgModifyIntegralConsigneeVirtualC2S);
         }
 
         //发送积分商品兑换请求
@@ -112,7 +112,7 @@ namespace AppLogic.MainScene.Integral
 
             // The result comes back on 123. No balance or stock update happens here; the balance
             // changes only through messages 110 and 111.
-            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, 122);
+            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, (int)MessageId.MsgExchangeIntegralItemC2S);
         }
 
         //请求虚拟道具收货人信息
@@ -122,7 +122,7 @@ namespace AppLogic.MainScene.Integral
             
             // The reply uses the same id, 124, and is handled by
             // HandleQueryIntegralConsigneeVirtual.
-            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, 124);
+            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, (int)MessageId.MsgQueryIntegralConsigneeVirtual);
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace AppLogic.MainScene.Integral
             msg.consigneddInfo = info;
 
             // No id is set; the server assigns it and returns it on reply 119.
-            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, 118);
+            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, (int)MessageId.MsgAddIntegralConsigneeVirtualC2S);
         }
 
         //收到服务器通知，更新当前积分数据

@@ -18,7 +18,7 @@ namespace AppLogic.MainScene.Login
         {
             msg.deviceModel = SystemInfo.deviceModel;
             msg.deviceOS = SystemInfo.operatingSystem;
-            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg,150);
+            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg,(int)MessageId.MsgSynDeviceInfo);
         }
     }
 }
