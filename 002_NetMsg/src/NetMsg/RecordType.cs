@@ -5,7 +5,7 @@ namespace NetMsg
 {
     /// <summary>
     /// The subType of the login record query and its reply, as the precompiled serializer maps it
-    /// (AOTDataConfig.16.cs): LOGIN is 1, LOGOUT 2 and REGISTER 3. 0 is not a valid value on the
+    /// (AOTDataConfig.LoginRecordSecureNotify.cs): LOGIN is 1, LOGOUT 2 and REGISTER 3. 0 is not a valid value on the
     /// wire.
     /// </summary>
     [global::ProtoBuf.ProtoContract(Name = @"RecordType")]

@@ -243,7 +243,7 @@ public sealed partial class AOTDataConfig : TypeModel
 	}
 
 	/// <summary>
-	/// The counterpart of Read(IntegralConsigneeVirtual) in AOTDataConfig.13.cs: id (1) as a 64-bit
+	/// The counterpart of Read(IntegralConsigneeVirtual) in AOTDataConfig.IntegralConsignee.cs: id (1) as a 64-bit
 	/// varint, game_type, region_id and server_id (3 to 5) as 32-bit varints, each left out when 0,
 	/// and passport_account (2) left out when null or empty.
 	/// </summary>
