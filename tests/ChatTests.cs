@@ -75,7 +75,7 @@ public class ChatTests
         return TestApp.Shown<GUIChatArray>();
     }
 
-    private static List<T> Rows<T>(ZenteTro list) where T : Component
+    private static List<T> Rows<T>(ScrollViewList list) where T : Component
     {
         List<T> rows = new List<T>();
         foreach (T row in list.scrollRect.content.GetComponentsInChildren<T>())
@@ -103,7 +103,7 @@ public class ChatTests
         Assert.Equal(new[] { Hero, "小明", "", "你好 hi" }, sent.szBufs.ConvertAll(Gb));
         Assert.Equal("", view.inputField.text);
         TestApp.Frames();
-        ChatPrivateContentItem row = Assert.Single(Rows<ChatPrivateContentItem>(view.contZenteTro));
+        ChatPrivateContentItem row = Assert.Single(Rows<ChatPrivateContentItem>(view.contScrollViewList));
         Assert.Contains("你好 hi", row.myContent.text);
 
         // The Return key sends the line too.
@@ -214,7 +214,7 @@ public class ChatTests
         // stays with its unread badge hidden.
         TestApp.Click(partner, "");
         TestApp.Frames(2);
-        ChatPrivateContentItem bubble = Assert.Single(Rows<ChatPrivateContentItem>(chat.guiChatPrivateMain.contZenteTro));
+        ChatPrivateContentItem bubble = Assert.Single(Rows<ChatPrivateContentItem>(chat.guiChatPrivateMain.contScrollViewList));
         Assert.Contains("在吗", bubble.otherContent.text);
         Assert.Equal(0, GameDataPool.Instance.chatHistory.GetUnReadAmountPrivateChannelMsg("小红"));
         TestApp.Click(chat, "guiChatPrivateMain/btnReturn");
@@ -321,7 +321,7 @@ public class ChatTests
     {
         LogIn();
         GUIChatArray chat = ShowChat();
-        ZenteTro list = chat.GetComponentInChildren<GUIChatWorldChannel>().contentScrollViewList;
+        ScrollViewList list = chat.GetComponentInChildren<GUIChatWorldChannel>().contentScrollViewList;
         TestApp.TakeCalls();
         TestApp.Click(chat, "guiChat/worldView/btnUnPost");
         CppMsgMsgAction ask = TestApp.Deserialize<CppMsgMsgAction>(TestApp.TakeCalls().Single(c => c.MsgType == (short)CppMsgId._CppMsg_GameServer_ACTION).Data);

@@ -6,7 +6,7 @@ public class GUIChatPrivateChannelPlayerView : GUIBaseWindow
 {
     public GUIChatArray guiChatArray;
     public static ulong testID = 999;
-    public ZenteTro contentScrollViewList;
+    public ScrollViewList contentScrollViewList;
 
     void Awake()
     {
@@ -64,7 +64,7 @@ public class GUIChatPrivateChannelPlayerView : GUIBaseWindow
                     }
                     return goPrivateChannelPlayerItem.GetComponent<RectTransform>();
 
-                }, historyItem, ZenteTro.DisplayPositionType.First);
+                }, historyItem, ScrollViewList.DisplayPositionType.First);
             }
         }
     }

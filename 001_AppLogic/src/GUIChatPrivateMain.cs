@@ -17,7 +17,7 @@ public class GUIChatPrivateMain : GUIBaseWindow
     public InputField inputField;
 
 
-    public ZenteTro contZenteTro;
+    public ScrollViewList contScrollViewList;
 
     private string m_PlayerName;
 
@@ -195,7 +195,7 @@ public class GUIChatPrivateMain : GUIBaseWindow
         // incoming messages.
         GameDataPool.Instance.chatHistory.ClearUnReadAmountPrivateChannelMsg(m_PlayerName);
 
-        contZenteTro.DeleteAll();
+        contScrollViewList.DeleteAll();
         List<ChatHistoryItem> privateHistory = GameDataPool.Instance.chatHistory.GetPrivateRecordByPlayerName(m_PlayerName);
         if (privateHistory == null)
         {
@@ -212,7 +212,7 @@ public class GUIChatPrivateMain : GUIBaseWindow
             {
                 object objParm = new object();
                 objParm = TimeTick;
-                contZenteTro.AddItemAsyc(objParm1 =>
+                contScrollViewList.AddItemAsyc(objParm1 =>
                 {
                     object[] itemParms = objParm1 as object[];
                     // The callback expects exactly [item, previous TimeTick]; any other shape
@@ -224,7 +224,7 @@ public class GUIChatPrivateMain : GUIBaseWindow
 
                     ChatHistoryItem ChatItem = itemParms[0] as ChatHistoryItem;
 
-                    UnityEngine.RectTransform goItem = contZenteTro.GetItemObj("Prefab/GUI/Chat/PrivateContentItem.prefab");
+                    UnityEngine.RectTransform goItem = contScrollViewList.GetItemObj("Prefab/GUI/Chat/PrivateContentItem.prefab");
                     goItem.gameObject.SetActive(true);
 
                     ChatPrivateContentItem controller = goItem.GetComponent<ChatPrivateContentItem>();
@@ -234,7 +234,7 @@ public class GUIChatPrivateMain : GUIBaseWindow
                     }
                     return goItem.GetComponent<RectTransform>();
 
-                }, new object[] { historyItem, objParm }, ZenteTro.DisplayPositionType.Last);
+                }, new object[] { historyItem, objParm }, ScrollViewList.DisplayPositionType.Last);
 
                 // 每一次都要记录着这个TimeTick,用于比较
                 TimeTick = historyItem.TimeTick;

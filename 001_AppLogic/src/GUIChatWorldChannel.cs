@@ -24,7 +24,7 @@ public class GUIChatWorldChannel : GUIBaseWindow
     public Transform btnUnPostLine;
     public Transform btnPostLine;
 
-    public ZenteTro contentScrollViewList;
+    public ScrollViewList contentScrollViewList;
     private PostType m_PostType = PostType.posted;
 
     /// <summary>
@@ -195,7 +195,7 @@ public class GUIChatWorldChannel : GUIBaseWindow
             {
                 // Global index assumes 10 messages per page, e.g. page 3, row 4 gives 24.
                 controller.SetChatHistoryItem(historyItem, (m_CurPage - 1) * 10 + i);
-                contentScrollViewList.AddItem(goItem, ZenteTro.DisplayPositionType.First);
+                contentScrollViewList.AddItem(goItem, ScrollViewList.DisplayPositionType.First);
             }
         }
     }

@@ -1,11 +1,11 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
 
-namespace ZentaTro
+namespace ScrollView
 {
     /// <summary>
-    /// Builds one ZenteTro entry from its parameter when the entry is to be shown; ZenteTro takes
-    /// the result as a RectTransform.
+    /// Builds one ScrollViewList entry from its parameter when the entry is to be shown;
+    /// ScrollViewList takes the result as a RectTransform.
     /// </summary>
     public delegate object ActionScrollView<T>(T param);
 

@@ -3,14 +3,14 @@ using System;
 using UnityEngine.UI;
 using UnityEngine;
 using UnityEngine.EventSystems;
-using ZentaTro;
+using ScrollView;
 
 /// <summary>
 ///  <remarks>由于Update不能正常工作，使用重新加载子节点方式代替，所有滑动之后会有一个延迟加载</remarks>
 /// </summary>
 [RequireComponent(typeof(Mask))]
 [RequireComponent(typeof(ScrollRect))]
-public class ZenteTro : MonoBehaviour,IEndDragHandler
+public class ScrollViewList : MonoBehaviour,IEndDragHandler
 {
     /// <summary>
     /// A deferred entry: the factory delegate and its argument, called only when the entry is to be
