@@ -372,7 +372,7 @@ public class AppSafetyCheckDlg : GUIBaseWindow
         {
             // If nNotPasscont ever reaches 7, the divisor is zero and the float result is infinity
             // or NaN. ChangeLevel then clamps whatever value arrives.
-            float fNewLevelValue = ((float)checkedPassCount) / ((float)(TotalCheckCount - currentPassportExamData.nNotPasscont));
+            float fNewLevelValue = checkedPassCount / ((float)(TotalCheckCount - currentPassportExamData.nNotPasscont));
 
             float fTotalLevel = 1.0f;
 

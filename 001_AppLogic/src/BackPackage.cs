@@ -506,7 +506,7 @@ public class BackPackage : GUIBaseWindow
                             && (m_pCurrentItem.GetOwnMonopolyType() == pTempItem.GetOwnMonopolyType())
                             && (m_pCurrentItem.GetEquipmentLockedStatus() == pTempItem.GetEquipmentLockedStatus())
                             && (m_pCurrentItem.GetDeadLineTimes() == pTempItem.GetDeadLineTimes())
-                            && (m_pCurrentItem.GetStatus() == (uint)pTempItem.GetStatus()))
+                            && (m_pCurrentItem.GetStatus() == pTempItem.GetStatus()))
                         {
 
                             if (m_pCurrentItem == null || pTempItem == null)

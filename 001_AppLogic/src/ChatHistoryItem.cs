@@ -567,7 +567,7 @@ public class ChatHistoryItem
                             longData = Convert.ToInt32(match.Groups[2].Value),
                             itemtype = short.TryParse(match.Groups[1].ToString(), out tempr) ? tempr : (short)0,
                             strOwner = historyItem.SenderName,
-                            unItemId = uint.TryParse(match.Groups[3].ToString(), out tempr2) ? tempr2 : (uint)(0),
+                            unItemId = uint.TryParse(match.Groups[3].ToString(), out tempr2) ? tempr2 : 0,
                             strItemName = match.Groups[4].ToString(),
                         };
                         specialTextIndex.Add(item);

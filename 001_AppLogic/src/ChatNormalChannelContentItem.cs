@@ -63,7 +63,7 @@ public class ChatNormalChannelContentItem : MonoBehaviour
         // The item is stored before the click handlers use it; before the first set they would see
         // null.
         m_ChatHistoryItem = historyItem;
-        DateTime time = DateTimeEx.GetTime((ulong)historyItem.TimeTick);
+        DateTime time = DateTimeEx.GetTime(historyItem.TimeTick);
         string strTimeText = string.Empty;
         DateTime now = DateTime.Now;
         // The text is chosen by whole days elapsed: more than 2 shows month and day, exactly 2

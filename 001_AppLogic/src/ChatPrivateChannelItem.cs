@@ -66,7 +66,7 @@ public class ChatPrivateChannelPlayerItem : MonoBehaviour
             textPlayerName.text = historyItem.SenderName;
         }
 
-        DateTime timeTick = DateTimeEx.GetTime((ulong)historyItem.TimeTick);
+        DateTime timeTick = DateTimeEx.GetTime(historyItem.TimeTick);
         string sendTimerStr=string.Empty;
 
         System.DateTime dtNow = System.DateTime.Now;
@@ -214,7 +214,7 @@ public class ChatPrivateContentItem : MonoBehaviour
 
         //按照内容大小设置自身大小
         DateTime timeTamp = DateTimeEx.GetTime(timeTick);
-        DateTime dtime = DateTimeEx.GetTime((ulong)historyItem.TimeTick);
+        DateTime dtime = DateTimeEx.GetTime(historyItem.TimeTick);
 
         //超过三分钟的信息才显示时间
         TimeSpan timeSp = dtime - timeTamp;

@@ -74,20 +74,20 @@ public class GuiQRCodeLoginDlg : GUIBaseWindow
 
     protected void Awake()
     {
-        MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((enMsgType)(enMsgType.ProtocolOffset + (int)CppMsg.enMsgType.MSG_TYPE_COWBOY_SUB_REFRESH_SECOND_PASSPORT_STATE), OnQrCodeLoginFinish);
+        MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>(enMsgType.ProtocolOffset + (int)CppMsg.enMsgType.MSG_TYPE_COWBOY_SUB_REFRESH_SECOND_PASSPORT_STATE, OnQrCodeLoginFinish);
         MessageHelper.AddListener(MessageName.PassportInfoHadReflash,ReflashPassportInfo);
 
         m_FMaxScanTime = Singleton<GameContents>.Instance.commonConfig.GetNValue("MaxQrCodeScanTime");
 
-        MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((enMsgType)(enMsgType.ProtocolOffset + (int)CppMsg.enMsgType.MSG_TYPE_COWBY_SUB_KICK_BIND), OnPassportKickBind);
+        MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>(enMsgType.ProtocolOffset + (int)CppMsg.enMsgType.MSG_TYPE_COWBY_SUB_KICK_BIND, OnPassportKickBind);
 
     }
 
     protected void OnDestroy()
     {
-        MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((enMsgType)(enMsgType.ProtocolOffset + (int)CppMsg.enMsgType.MSG_TYPE_COWBOY_SUB_REFRESH_SECOND_PASSPORT_STATE), OnQrCodeLoginFinish);
+        MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>(enMsgType.ProtocolOffset + (int)CppMsg.enMsgType.MSG_TYPE_COWBOY_SUB_REFRESH_SECOND_PASSPORT_STATE, OnQrCodeLoginFinish);
         MessageHelper.RemoveListener(MessageName.PassportInfoHadReflash, ReflashPassportInfo);
-        MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((enMsgType)(enMsgType.ProtocolOffset + (int)CppMsg.enMsgType.MSG_TYPE_COWBY_SUB_KICK_BIND), OnPassportKickBind);
+        MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>(enMsgType.ProtocolOffset + (int)CppMsg.enMsgType.MSG_TYPE_COWBY_SUB_KICK_BIND, OnPassportKickBind);
 
     }
 
@@ -668,7 +668,7 @@ public class GuiQRCodeLoginDlg : GUIBaseWindow
             else
             {
                 String sErrTip = String.Format(Singleton<GameContents>.Instance.strDefConfig.GetStrById(10231), TranslateErrorCode.TranslateQrCodeLoginErrCode(msg.infos[0]));
-                MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgOk.ShowMsg((string)sErrTip, new MyGUI.CommonDlg.GuiCommonDlg.CommonDlgCallBack(this.OnQrCodeLoginFail), Singleton<GameContents>.Instance.strDefConfig.GetStrById(10239));
+                MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgOk.ShowMsg(sErrTip, new MyGUI.CommonDlg.GuiCommonDlg.CommonDlgCallBack(this.OnQrCodeLoginFail), Singleton<GameContents>.Instance.strDefConfig.GetStrById(10239));
             }
         }
 

@@ -77,7 +77,7 @@ public class ItemInfo : MonoBehaviour {
             // other items, amounts are shown only when the stack limit is above 1.
             if (pItem.IsXoMonsterCoupons())//水晶图标特殊处理
             {
-                  float taoi = (float)(pItem.Amount) / 2.0f;
+                  float taoi = pItem.Amount / 2.0f;
                   strInfo += string.Format(ND.GET_STR(30141u),taoi, pItem.AmountLimit);
                    strInfo += "\n";
             }

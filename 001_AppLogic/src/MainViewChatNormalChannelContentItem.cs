@@ -31,7 +31,7 @@ public class MainViewChatNormalChannelContentItem : ChatNormalChannelContentItem
 
             // The label depends on whole days elapsed: 3 or more days shows month and day, exactly
             // 2 shows the yesterday label, and 0 or 1 show hour and minute.
-            DateTime time = DateTimeEx.GetTime((ulong)historyItem.TimeTick);
+            DateTime time = DateTimeEx.GetTime(historyItem.TimeTick);
             string strTimeShow = string.Empty;
             DateTime dtNow = DateTime.Now;
             // TimeSpan.Days truncates, so 47 hours gives 1 and still shows a clock time; a future

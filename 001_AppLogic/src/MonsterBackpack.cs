@@ -160,8 +160,8 @@ public class MonsterBackpack : GUIBaseWindow
 		int constraintCount = this.m_Group.constraintCount;
 		// The cell width fills the scroll view exactly. For example, a width of 500, padding of 10
 		// and 10, spacing 5 and 4 columns gives (500-20-15)/4 = 116.25.
-		float num = vector.x - this.m_Group.padding.left - this.m_Group.padding.right - this.m_Group.spacing.x * (float)(constraintCount - 1);
-		num /= (float)constraintCount;
+		float num = vector.x - this.m_Group.padding.left - this.m_Group.padding.right - this.m_Group.spacing.x * (constraintCount - 1);
+		num /= constraintCount;
 		RectTransform rectTransform2 = this.m_Group.transform as RectTransform;
 		// Scrolls the content back to the top row after every refresh.
 		rectTransform2.anchoredPosition = new Vector2(rectTransform2.anchoredPosition.x, 0f);

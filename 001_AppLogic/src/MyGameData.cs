@@ -535,7 +535,7 @@ public class MyGameData
                     info.nDodge = Convert.ToInt32(szSplits[11]);
                     info.nTrumpEffect = Convert.ToInt32(szSplits[12]);
 
-                    long nKey = (long)itemId;
+                    long nKey = itemId;
                     nKey = (nKey << 32) + (addType << 16) + addValue;
                     m_mapItemAdditional.Add(nKey, info);
 
@@ -577,7 +577,7 @@ public class MyGameData
         }
 
         int nUseGod = Convert.ToInt32(bGod);
-        long nKey = (long)idType;
+        long nKey = idType;
         // The type half of the key is 1 for a god addition and 0 otherwise, matching the
         // element-type column in the file.
         nKey = (nKey << 32) + (nUseGod << 16) + nAdd;

@@ -101,11 +101,11 @@ public class SocialLegionPanel : MonoBehaviour {
         }
         else
         {
-            ucMemberTitle = (int)Singleton<GameManager>.Instance.syndicateData.synAttrInfo.ucMemberTitle;
+            ucMemberTitle = Singleton<GameManager>.Instance.syndicateData.synAttrInfo.ucMemberTitle;
         }
         int ucMemberTitle2 = ucMemberTitle;
         // The displayed rank text depends on both the member title and usRank.
-        statMyRank.text = SynMemberTitleResource.GetInstance().GetTitle(ucMemberTitle2, (int)Singleton<GameManager>.Instance.syndicateData.synAttrInfo.usRank);
+        statMyRank.text = SynMemberTitleResource.GetInstance().GetTitle(ucMemberTitle2, Singleton<GameManager>.Instance.syndicateData.synAttrInfo.usRank);
         UpdateProffer();
     }
 

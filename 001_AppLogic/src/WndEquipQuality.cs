@@ -21,7 +21,7 @@ public class WndEquipQuality : MonoBehaviour
 
 		if ( pItem != null )
 		{
-			switch((uint)pItem.GetQuality())
+			switch(pItem.GetQuality())
 			{
 			case 5:
 				{

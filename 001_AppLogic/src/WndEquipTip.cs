@@ -604,7 +604,7 @@ public class WndEquipTip : MonoBehaviour, IPointerClickHandler
                 m_Process.gameObject.SetActive(true);
             // The bar fill is the ratio exp1 / exp2; if exp2 is 0, the float division gives
             // infinity or NaN instead of throwing.
-            m_Process.value =(float)(exp1)/ (float)exp2 ;
+            m_Process.value = exp1 / (float)exp2 ;
             m_TxtValue.text = string.Format(ND.GET_STR(30284), exp1,exp2);
         }
         else

@@ -43,9 +43,9 @@ public class WndMonsterTipGodInfo: MonoBehaviour
 
         // Sec-kill is stored in hundredths and the other two stats in thousandths, so 250 shows as
         // 2.5 and 1500 as 1.5.
-        m_TxtGodChaoSha.text = string.Format(ND.GET_STR(30303), (float)pItem.GetSecKill() / 100.0f);
-        m_TxtLin.text = string.Format(ND.GET_STR(30304), (float)pItem.GetSagacity() / 1000.0f);
-        m_TxtZhihui.text = string.Format(ND.GET_STR(30305), (float)pItem.GetWisdom() / 1000.0f);
+        m_TxtGodChaoSha.text = string.Format(ND.GET_STR(30303), pItem.GetSecKill() / 100.0f);
+        m_TxtLin.text = string.Format(ND.GET_STR(30304), pItem.GetSagacity() / 1000.0f);
+        m_TxtZhihui.text = string.Format(ND.GET_STR(30305), pItem.GetWisdom() / 1000.0f);
 
         // Zero or negative soul shows the fixed text in place of current and needed values.
         if(pItem.GodRankSoul <= 0)

@@ -30,7 +30,7 @@ public sealed partial class AOTDataConfig : TypeModel
                     obj = obj1;
                 }
                 int num1 = source.ReadInt32();
-                ((DataConfig.Audio)obj).clipID = num1;
+                obj.clipID = num1;
             }
             else if (num == 2)
             {
@@ -44,7 +44,7 @@ public sealed partial class AOTDataConfig : TypeModel
                 string str = source.ReadString();
                 if (str != null)
                 {
-                    ((DataConfig.Audio)obj).name = str;
+                    obj.name = str;
                 }
             }
             else if (num == 3)
@@ -58,7 +58,7 @@ public sealed partial class AOTDataConfig : TypeModel
                 string str1 = source.ReadString();
                 if (str1 != null)
                 {
-                    ((DataConfig.Audio)obj).path = str1;
+                    obj.path = str1;
                 }
             }
             else if (num == 4)
@@ -71,7 +71,7 @@ public sealed partial class AOTDataConfig : TypeModel
                 }
                 // Wire type Fixed32: always four bytes, whatever the value.
                 float single = source.ReadSingle();
-                ((DataConfig.Audio)obj).volume = single;
+                obj.volume = single;
             }
             else if (num == 5)
             {
@@ -82,7 +82,7 @@ public sealed partial class AOTDataConfig : TypeModel
                     obj = obj5;
                 }
                 float single1 = source.ReadSingle();
-                ((DataConfig.Audio)obj).delay = single1;
+                obj.delay = single1;
             }
             else if (num == 6)
             {
@@ -94,7 +94,7 @@ public sealed partial class AOTDataConfig : TypeModel
                 }
                 // Read as a uint varint, so any non-negative value is kept, not only 0 and 1.
                 uint num2 = source.ReadUInt32();
-                ((DataConfig.Audio)obj).isLoop = num2;
+                obj.isLoop = num2;
             }
             else if (num != 7)
             {
@@ -118,7 +118,7 @@ public sealed partial class AOTDataConfig : TypeModel
                     obj = obj8;
                 }
                 uint num3 = source.ReadUInt32();
-                ((DataConfig.Audio)obj).curMaxPlayCount = num3;
+                obj.curMaxPlayCount = num3;
             }
         }
         // An empty message has no fields, and still yields a fresh instance rather than null.
@@ -128,7 +128,7 @@ public sealed partial class AOTDataConfig : TypeModel
             ProtoReader.NoteObject(obj9, source);
             obj = obj9;
         }
-        return (DataConfig.Audio)obj;
+        return obj;
     }
 
     /// <summary>
@@ -139,9 +139,9 @@ public sealed partial class AOTDataConfig : TypeModel
     {
         // Only the exact type is accepted. A subclass would have members this fixed layout cannot
         // write, so it throws instead of silently dropping them.
-        if ((object)(((DataConfig.AudioArray)obj).GetType()) != typeof(DataConfig.AudioArray))
+        if ((object)(obj.GetType()) != typeof(DataConfig.AudioArray))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(DataConfig.AudioArray), ((DataConfig.AudioArray)obj).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(DataConfig.AudioArray), obj.GetType());
         }
         List<DataConfig.Audio> audio_s = obj.items;
         if (audio_s != null)
@@ -178,7 +178,7 @@ public sealed partial class AOTDataConfig : TypeModel
                     ProtoReader.NoteObject(obj1, source);
                     obj = obj1;
                 }
-                List<DataConfig.Audio> audios = ((DataConfig.AudioArray)obj).items;
+                List<DataConfig.Audio> audios = obj.items;
                 if (audios == null)
                 {
                     audios = new List<DataConfig.Audio>();
@@ -220,7 +220,7 @@ public sealed partial class AOTDataConfig : TypeModel
             ProtoReader.NoteObject(obj3, source);
             obj = obj3;
         }
-        return (DataConfig.AudioArray)obj;
+        return obj;
     }
 
     /// <summary>
@@ -229,9 +229,9 @@ public sealed partial class AOTDataConfig : TypeModel
     /// </summary>
     private static void Write(DataConfig.CommonConfig obj, ProtoWriter dest)
     {
-        if ((object)(((DataConfig.CommonConfig)obj).GetType()) != typeof(DataConfig.CommonConfig))
+        if ((object)(obj.GetType()) != typeof(DataConfig.CommonConfig))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(DataConfig.CommonConfig), ((DataConfig.CommonConfig)obj).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(DataConfig.CommonConfig), obj.GetType());
         }
         // The key is written whenever it is non-null, even when empty. Only the values are skipped
         // on default.
@@ -281,7 +281,7 @@ public sealed partial class AOTDataConfig : TypeModel
                 string str = source.ReadString();
                 if (str != null)
                 {
-                    ((DataConfig.CommonConfig)obj).ConfigKey = str;
+                    obj.ConfigKey = str;
                 }
             }
             else if (num == 2)
@@ -293,7 +293,7 @@ public sealed partial class AOTDataConfig : TypeModel
                     obj = obj2;
                 }
                 int num1 = source.ReadInt32();
-                ((DataConfig.CommonConfig)obj).nValue = num1;
+                obj.nValue = num1;
             }
             else if (num == 3)
             {
@@ -306,7 +306,7 @@ public sealed partial class AOTDataConfig : TypeModel
                 string str1 = source.ReadString();
                 if (str1 != null)
                 {
-                    ((DataConfig.CommonConfig)obj).strValue = str1;
+                    obj.strValue = str1;
                 }
             }
             else
@@ -327,7 +327,7 @@ public sealed partial class AOTDataConfig : TypeModel
             ProtoReader.NoteObject(obj5, source);
             obj = obj5;
         }
-        return (DataConfig.CommonConfig)obj;
+        return obj;
     }
 
     /// <summary>
@@ -335,9 +335,9 @@ public sealed partial class AOTDataConfig : TypeModel
     /// </summary>
     private static void Write(DataConfig.CommonConfigArray obj, ProtoWriter dest)
     {
-        if ((object)(((DataConfig.CommonConfigArray)obj).GetType()) != typeof(DataConfig.CommonConfigArray))
+        if ((object)(obj.GetType()) != typeof(DataConfig.CommonConfigArray))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(DataConfig.CommonConfigArray), ((DataConfig.CommonConfigArray)obj).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(DataConfig.CommonConfigArray), obj.GetType());
         }
         List<DataConfig.CommonConfig> commonConfigs = obj.items;
         if (commonConfigs != null)
@@ -369,7 +369,7 @@ public sealed partial class AOTDataConfig : TypeModel
                     ProtoReader.NoteObject(obj1, source);
                     obj = obj1;
                 }
-                List<DataConfig.CommonConfig> commonConfigs = ((DataConfig.CommonConfigArray)obj).items;
+                List<DataConfig.CommonConfig> commonConfigs = obj.items;
                 if (commonConfigs == null)
                 {
                     commonConfigs = new List<DataConfig.CommonConfig>();
@@ -404,7 +404,7 @@ public sealed partial class AOTDataConfig : TypeModel
             ProtoReader.NoteObject(obj3, source);
             obj = obj3;
         }
-        return (DataConfig.CommonConfigArray)obj;
+        return obj;
     }
 
     /// <summary>
@@ -413,9 +413,9 @@ public sealed partial class AOTDataConfig : TypeModel
     /// </summary>
     private static void Write(DataConfig.GameMainCharacterPositionConfig obj, ProtoWriter dest)
     {
-        if ((object)(((DataConfig.GameMainCharacterPositionConfig)obj).GetType()) != typeof(DataConfig.GameMainCharacterPositionConfig))
+        if ((object)(obj.GetType()) != typeof(DataConfig.GameMainCharacterPositionConfig))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(DataConfig.GameMainCharacterPositionConfig), ((DataConfig.GameMainCharacterPositionConfig)obj).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(DataConfig.GameMainCharacterPositionConfig), obj.GetType());
         }
         // Written with no default check, so a reader always receives field 1.
         uint profession_Key = obj.ProfessionKey;
@@ -456,7 +456,7 @@ public sealed partial class AOTDataConfig : TypeModel
                     obj = obj1;
                 }
                 uint num1 = source.ReadUInt32();
-                ((DataConfig.GameMainCharacterPositionConfig)obj).ProfessionKey = num1;
+                obj.ProfessionKey = num1;
             }
             else if (num == 2)
             {
@@ -469,7 +469,7 @@ public sealed partial class AOTDataConfig : TypeModel
                 // A missing xPos or yPos on the wire leaves the field as the constructor set it,
                 // which matches what the writer skips at 0.
                 float single = source.ReadSingle();
-                ((DataConfig.GameMainCharacterPositionConfig)obj).xPos = single;
+                obj.xPos = single;
             }
             else if (num != 3)
             {
@@ -490,7 +490,7 @@ public sealed partial class AOTDataConfig : TypeModel
                     obj = obj4;
                 }
                 float single1 = source.ReadSingle();
-                ((DataConfig.GameMainCharacterPositionConfig)obj).yPos = single1;
+                obj.yPos = single1;
             }
         }
         if (obj == null)
@@ -499,7 +499,7 @@ public sealed partial class AOTDataConfig : TypeModel
             ProtoReader.NoteObject(obj5, source);
             obj = obj5;
         }
-        return (DataConfig.GameMainCharacterPositionConfig)obj;
+        return obj;
     }
 
     /// <summary>
@@ -507,9 +507,9 @@ public sealed partial class AOTDataConfig : TypeModel
     /// </summary>
     private static void Write(DataConfig.GameMainCharacterPositionConfigArray obj, ProtoWriter dest)
     {
-        if ((object)(((DataConfig.GameMainCharacterPositionConfigArray)obj).GetType()) != typeof(DataConfig.GameMainCharacterPositionConfigArray))
+        if ((object)(obj.GetType()) != typeof(DataConfig.GameMainCharacterPositionConfigArray))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(DataConfig.GameMainCharacterPositionConfigArray), ((DataConfig.GameMainCharacterPositionConfigArray)obj).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(DataConfig.GameMainCharacterPositionConfigArray), obj.GetType());
         }
         List<DataConfig.GameMainCharacterPositionConfig> gameMainCharacterPositionConfigs = obj.items;
         if (gameMainCharacterPositionConfigs != null)
@@ -541,7 +541,7 @@ public sealed partial class AOTDataConfig : TypeModel
                     ProtoReader.NoteObject(obj1, source);
                     obj = obj1;
                 }
-                List<DataConfig.GameMainCharacterPositionConfig> gameMainCharacterPositionConfigs = ((DataConfig.GameMainCharacterPositionConfigArray)obj).items;
+                List<DataConfig.GameMainCharacterPositionConfig> gameMainCharacterPositionConfigs = obj.items;
                 if (gameMainCharacterPositionConfigs == null)
                 {
                     gameMainCharacterPositionConfigs = new List<DataConfig.GameMainCharacterPositionConfig>();
@@ -574,7 +574,7 @@ public sealed partial class AOTDataConfig : TypeModel
             ProtoReader.NoteObject(obj3, source);
             obj = obj3;
         }
-        return (DataConfig.GameMainCharacterPositionConfigArray)obj;
+        return obj;
     }
 
     /// <summary>
@@ -583,9 +583,9 @@ public sealed partial class AOTDataConfig : TypeModel
     /// </summary>
     private static void Write(DataConfig.Item obj, ProtoWriter dest)
     {
-        if ((object)(((DataConfig.Item)obj).GetType()) != typeof(DataConfig.Item))
+        if ((object)(obj.GetType()) != typeof(DataConfig.Item))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(DataConfig.Item), ((DataConfig.Item)obj).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(DataConfig.Item), obj.GetType());
         }
         // Field 1 is always present in the output, so a reader can rely on it being on the wire.
         uint id = obj.id;
@@ -666,7 +666,7 @@ public sealed partial class AOTDataConfig : TypeModel
                             obj = obj1;
                         }
                         uint num1 = source.ReadUInt32();
-                        ((DataConfig.Item)obj).id = num1;
+                        obj.id = num1;
                         break;
                     }
                 case 2:
@@ -681,7 +681,7 @@ public sealed partial class AOTDataConfig : TypeModel
                         string str = source.ReadString();
                         if (str != null)
                         {
-                            ((DataConfig.Item)obj).name = str;
+                            obj.name = str;
                         }
                         break;
                     }
@@ -696,7 +696,7 @@ public sealed partial class AOTDataConfig : TypeModel
                         string str1 = source.ReadString();
                         if (str1 != null)
                         {
-                            ((DataConfig.Item)obj).desc = str1;
+                            obj.desc = str1;
                         }
                         break;
                     }
@@ -709,7 +709,7 @@ public sealed partial class AOTDataConfig : TypeModel
                             obj = obj4;
                         }
                         uint num2 = source.ReadUInt32();
-                        ((DataConfig.Item)obj).monopoly = num2;
+                        obj.monopoly = num2;
                         break;
                     }
                 case 5:
@@ -721,7 +721,7 @@ public sealed partial class AOTDataConfig : TypeModel
                             obj = obj5;
                         }
                         uint num3 = source.ReadUInt32();
-                        ((DataConfig.Item)obj).requiredProf = num3;
+                        obj.requiredProf = num3;
                         break;
                     }
                 case 6:
@@ -733,7 +733,7 @@ public sealed partial class AOTDataConfig : TypeModel
                             obj = obj6;
                         }
                         uint num4 = source.ReadUInt32();
-                        ((DataConfig.Item)obj).requiredLevel = num4;
+                        obj.requiredLevel = num4;
                         break;
                     }
                 case 7:
@@ -745,7 +745,7 @@ public sealed partial class AOTDataConfig : TypeModel
                             obj = obj7;
                         }
                         uint num5 = source.ReadUInt32();
-                        ((DataConfig.Item)obj).requiredSex = num5;
+                        obj.requiredSex = num5;
                         break;
                     }
                 case 8:
@@ -757,7 +757,7 @@ public sealed partial class AOTDataConfig : TypeModel
                             obj = obj8;
                         }
                         uint num6 = source.ReadUInt32();
-                        ((DataConfig.Item)obj).canUse = num6;
+                        obj.canUse = num6;
                         break;
                     }
                 case 9:
@@ -769,7 +769,7 @@ public sealed partial class AOTDataConfig : TypeModel
                             obj = obj9;
                         }
                         uint num7 = source.ReadUInt32();
-                        ((DataConfig.Item)obj).canSell = num7;
+                        obj.canSell = num7;
                         break;
                     }
                 case 10:
@@ -781,7 +781,7 @@ public sealed partial class AOTDataConfig : TypeModel
                             obj = obj10;
                         }
                         uint num8 = source.ReadUInt32();
-                        ((DataConfig.Item)obj).canThrow = num8;
+                        obj.canThrow = num8;
                         break;
                     }
                 case 11:
@@ -793,7 +793,7 @@ public sealed partial class AOTDataConfig : TypeModel
                             obj = obj11;
                         }
                         uint num9 = source.ReadUInt32();
-                        ((DataConfig.Item)obj).price = num9;
+                        obj.price = num9;
                         break;
                     }
                 case 12:
@@ -805,7 +805,7 @@ public sealed partial class AOTDataConfig : TypeModel
                             obj = obj12;
                         }
                         uint num10 = source.ReadUInt32();
-                        ((DataConfig.Item)obj).priceE = num10;
+                        obj.priceE = num10;
                         break;
                     }
                 case 13:
@@ -817,7 +817,7 @@ public sealed partial class AOTDataConfig : TypeModel
                             obj = obj13;
                         }
                         uint num11 = source.ReadUInt32();
-                        ((DataConfig.Item)obj).priceBind = num11;
+                        obj.priceBind = num11;
                         break;
                     }
                 case 14:
@@ -829,7 +829,7 @@ public sealed partial class AOTDataConfig : TypeModel
                             obj = obj14;
                         }
                         uint num12 = source.ReadUInt32();
-                        ((DataConfig.Item)obj).maxStackSize = num12;
+                        obj.maxStackSize = num12;
                         break;
                     }
                 default:
@@ -854,7 +854,7 @@ public sealed partial class AOTDataConfig : TypeModel
             ProtoReader.NoteObject(obj16, source);
             obj = obj16;
         }
-        return (DataConfig.Item)obj;
+        return obj;
     }
 
     /// <summary>
@@ -862,9 +862,9 @@ public sealed partial class AOTDataConfig : TypeModel
     /// </summary>
     private static void Write(DataConfig.ItemArray obj, ProtoWriter dest)
     {
-        if ((object)(((DataConfig.ItemArray)obj).GetType()) != typeof(DataConfig.ItemArray))
+        if ((object)(obj.GetType()) != typeof(DataConfig.ItemArray))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(DataConfig.ItemArray), ((DataConfig.ItemArray)obj).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(DataConfig.ItemArray), obj.GetType());
         }
         List<DataConfig.Item> items = obj.items;
         if (items != null)
@@ -896,7 +896,7 @@ public sealed partial class AOTDataConfig : TypeModel
                     ProtoReader.NoteObject(obj1, source);
                     obj = obj1;
                 }
-                List<DataConfig.Item> items = ((DataConfig.ItemArray)obj).items;
+                List<DataConfig.Item> items = obj.items;
                 if (items == null)
                 {
                     items = new List<DataConfig.Item>();
@@ -930,6 +930,6 @@ public sealed partial class AOTDataConfig : TypeModel
             ProtoReader.NoteObject(obj3, source);
             obj = obj3;
         }
-        return (DataConfig.ItemArray)obj;
+        return obj;
     }
 }

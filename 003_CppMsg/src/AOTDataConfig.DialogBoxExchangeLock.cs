@@ -23,7 +23,7 @@ public sealed partial class AOTDataConfig : TypeModel
                         // The instance is created lazily on the first field. It is registered with
                         // NoteObject before any member is set, so the reader's object tracking
                         // knows it from the start.
-                        if ((object)obj == null) { global::NetMsg.MsgClearLogonLockC2S created = new global::NetMsg.MsgClearLogonLockC2S(); ProtoReader.NoteObject(created, reader); obj = created; }
+                        if (obj == null) { global::NetMsg.MsgClearLogonLockC2S created = new global::NetMsg.MsgClearLogonLockC2S(); ProtoReader.NoteObject(created, reader); obj = created; }
                         string passport = reader.ReadString();
                         // A null string leaves the current value in place instead of clearing it.
                         if (passport != null) { obj.passport = passport; }
@@ -32,7 +32,7 @@ public sealed partial class AOTDataConfig : TypeModel
                     break;
                 default:
                     {
-                        if ((object)obj == null) { global::NetMsg.MsgClearLogonLockC2S created = new global::NetMsg.MsgClearLogonLockC2S(); ProtoReader.NoteObject(created, reader); obj = created; }
+                        if (obj == null) { global::NetMsg.MsgClearLogonLockC2S created = new global::NetMsg.MsgClearLogonLockC2S(); ProtoReader.NoteObject(created, reader); obj = created; }
                         // Unknown field numbers are kept as extension data, not dropped. Write
                         // emits them again, so fields this build does not know survive a
                         // read-write round trip.
@@ -44,7 +44,7 @@ public sealed partial class AOTDataConfig : TypeModel
         }
         // Covers a message with no fields. Zero bytes still decode to a new default instance,
         // never to null.
-        if ((object)obj == null) { global::NetMsg.MsgClearLogonLockC2S created = new global::NetMsg.MsgClearLogonLockC2S(); ProtoReader.NoteObject(created, reader); obj = created; }
+        if (obj == null) { global::NetMsg.MsgClearLogonLockC2S created = new global::NetMsg.MsgClearLogonLockC2S(); ProtoReader.NoteObject(created, reader); obj = created; }
         return obj;
     }
     /// <summary>
@@ -57,7 +57,7 @@ public sealed partial class AOTDataConfig : TypeModel
         global::NetMsg.ErrorMsg returnValue = obj.returnValue;
         // A null returnValue emits nothing, so the reader keeps whatever returnValue its target
         // already holds.
-        if ((object)returnValue != null)
+        if (returnValue != null)
         {
             // This is a nested message. The header byte is (1 << 3) | 2 = 0x0A, followed by a
             // length that StartSubItem reserves and EndSubItem fills in once the body size is
@@ -99,7 +99,7 @@ public sealed partial class AOTDataConfig : TypeModel
             {
                 case 1:
                     {
-                        if ((object)obj == null) { global::NetMsg.MsgClearLogonLockS2C created = new global::NetMsg.MsgClearLogonLockS2C(); ProtoReader.NoteObject(created, reader); obj = created; }
+                        if (obj == null) { global::NetMsg.MsgClearLogonLockS2C created = new global::NetMsg.MsgClearLogonLockS2C(); ProtoReader.NoteObject(created, reader); obj = created; }
                         // Passing the existing returnValue means a repeated field 1 merges into
                         // the same ErrorMsg instead of replacing it, as protobuf merge rules
                         // require.
@@ -111,13 +111,13 @@ public sealed partial class AOTDataConfig : TypeModel
                         global::NetMsg.ErrorMsg read = Read(existing, reader);
                         ProtoReader.EndSubItem(token, reader);
                         global::NetMsg.ErrorMsg returnValue = read;
-                        if ((object)returnValue != null) { obj.returnValue = returnValue; }
+                        if (returnValue != null) { obj.returnValue = returnValue; }
                     }
 
                     break;
                 case 2:
                     {
-                        if ((object)obj == null) { global::NetMsg.MsgClearLogonLockS2C created = new global::NetMsg.MsgClearLogonLockS2C(); ProtoReader.NoteObject(created, reader); obj = created; }
+                        if (obj == null) { global::NetMsg.MsgClearLogonLockS2C created = new global::NetMsg.MsgClearLogonLockS2C(); ProtoReader.NoteObject(created, reader); obj = created; }
                         string passport = reader.ReadString();
                         if (passport != null) { obj.passport = passport; }
                     }
@@ -125,7 +125,7 @@ public sealed partial class AOTDataConfig : TypeModel
                     break;
                 case 3:
                     {
-                        if ((object)obj == null) { global::NetMsg.MsgClearLogonLockS2C created = new global::NetMsg.MsgClearLogonLockS2C(); ProtoReader.NoteObject(created, reader); obj = created; }
+                        if (obj == null) { global::NetMsg.MsgClearLogonLockS2C created = new global::NetMsg.MsgClearLogonLockS2C(); ProtoReader.NoteObject(created, reader); obj = created; }
                         // Assigned unconditionally, so a field present with value 0 still
                         // overwrites.
                         long timestamp = reader.ReadInt64();
@@ -135,14 +135,14 @@ public sealed partial class AOTDataConfig : TypeModel
                     break;
                 default:
                     {
-                        if ((object)obj == null) { global::NetMsg.MsgClearLogonLockS2C created = new global::NetMsg.MsgClearLogonLockS2C(); ProtoReader.NoteObject(created, reader); obj = created; }
+                        if (obj == null) { global::NetMsg.MsgClearLogonLockS2C created = new global::NetMsg.MsgClearLogonLockS2C(); ProtoReader.NoteObject(created, reader); obj = created; }
                         reader.AppendExtensionData(obj);
                     }
 
                     break;
             }
         }
-        if ((object)obj == null) { global::NetMsg.MsgClearLogonLockS2C created = new global::NetMsg.MsgClearLogonLockS2C(); ProtoReader.NoteObject(created, reader); obj = created; }
+        if (obj == null) { global::NetMsg.MsgClearLogonLockS2C created = new global::NetMsg.MsgClearLogonLockS2C(); ProtoReader.NoteObject(created, reader); obj = created; }
         return obj;
     }
     /// <summary>
@@ -284,7 +284,7 @@ public sealed partial class AOTDataConfig : TypeModel
             {
                 case 1:
                     {
-                        if ((object)obj == null) { global::NetMsg.MsgDialogBox created = new global::NetMsg.MsgDialogBox(); ProtoReader.NoteObject(created, reader); obj = created; }
+                        if (obj == null) { global::NetMsg.MsgDialogBox created = new global::NetMsg.MsgDialogBox(); ProtoReader.NoteObject(created, reader); obj = created; }
                         string content = reader.ReadString();
                         if (content != null) { obj.content = content; }
                     }
@@ -292,7 +292,7 @@ public sealed partial class AOTDataConfig : TypeModel
                     break;
                 case 2:
                     {
-                        if ((object)obj == null) { global::NetMsg.MsgDialogBox created = new global::NetMsg.MsgDialogBox(); ProtoReader.NoteObject(created, reader); obj = created; }
+                        if (obj == null) { global::NetMsg.MsgDialogBox created = new global::NetMsg.MsgDialogBox(); ProtoReader.NoteObject(created, reader); obj = created; }
                         int raw = reader.ReadInt32();
                         // An unknown dialog type throws and aborts the whole read, not just this
                         // field.
@@ -331,7 +331,7 @@ public sealed partial class AOTDataConfig : TypeModel
                     break;
                 case 3:
                     {
-                        if ((object)obj == null) { global::NetMsg.MsgDialogBox created = new global::NetMsg.MsgDialogBox(); ProtoReader.NoteObject(created, reader); obj = created; }
+                        if (obj == null) { global::NetMsg.MsgDialogBox created = new global::NetMsg.MsgDialogBox(); ProtoReader.NoteObject(created, reader); obj = created; }
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
@@ -354,14 +354,14 @@ public sealed partial class AOTDataConfig : TypeModel
                     break;
                 default:
                     {
-                        if ((object)obj == null) { global::NetMsg.MsgDialogBox created = new global::NetMsg.MsgDialogBox(); ProtoReader.NoteObject(created, reader); obj = created; }
+                        if (obj == null) { global::NetMsg.MsgDialogBox created = new global::NetMsg.MsgDialogBox(); ProtoReader.NoteObject(created, reader); obj = created; }
                         reader.AppendExtensionData(obj);
                     }
 
                     break;
             }
         }
-        if ((object)obj == null) { global::NetMsg.MsgDialogBox created = new global::NetMsg.MsgDialogBox(); ProtoReader.NoteObject(created, reader); obj = created; }
+        if (obj == null) { global::NetMsg.MsgDialogBox created = new global::NetMsg.MsgDialogBox(); ProtoReader.NoteObject(created, reader); obj = created; }
         return obj;
     }
     /// <summary>
@@ -503,7 +503,7 @@ public sealed partial class AOTDataConfig : TypeModel
             {
                 case 1:
                     {
-                        if ((object)obj == null) { global::NetMsg.MsgExchangeIntegralItemC2S created = new global::NetMsg.MsgExchangeIntegralItemC2S(); ProtoReader.NoteObject(created, reader); obj = created; }
+                        if (obj == null) { global::NetMsg.MsgExchangeIntegralItemC2S created = new global::NetMsg.MsgExchangeIntegralItemC2S(); ProtoReader.NoteObject(created, reader); obj = created; }
                         // type has no range check; any int32 is stored.
                         int type = reader.ReadInt32();
                         obj.type = type;
@@ -512,7 +512,7 @@ public sealed partial class AOTDataConfig : TypeModel
                     break;
                 case 2:
                     {
-                        if ((object)obj == null) { global::NetMsg.MsgExchangeIntegralItemC2S created = new global::NetMsg.MsgExchangeIntegralItemC2S(); ProtoReader.NoteObject(created, reader); obj = created; }
+                        if (obj == null) { global::NetMsg.MsgExchangeIntegralItemC2S created = new global::NetMsg.MsgExchangeIntegralItemC2S(); ProtoReader.NoteObject(created, reader); obj = created; }
                         long itemId = reader.ReadInt64();
                         obj.itemId = itemId;
                     }
@@ -520,7 +520,7 @@ public sealed partial class AOTDataConfig : TypeModel
                     break;
                 case 3:
                     {
-                        if ((object)obj == null) { global::NetMsg.MsgExchangeIntegralItemC2S created = new global::NetMsg.MsgExchangeIntegralItemC2S(); ProtoReader.NoteObject(created, reader); obj = created; }
+                        if (obj == null) { global::NetMsg.MsgExchangeIntegralItemC2S created = new global::NetMsg.MsgExchangeIntegralItemC2S(); ProtoReader.NoteObject(created, reader); obj = created; }
                         long consigneeId = reader.ReadInt64();
                         obj.consigneeId = consigneeId;
                     }
@@ -528,14 +528,14 @@ public sealed partial class AOTDataConfig : TypeModel
                     break;
                 default:
                     {
-                        if ((object)obj == null) { global::NetMsg.MsgExchangeIntegralItemC2S created = new global::NetMsg.MsgExchangeIntegralItemC2S(); ProtoReader.NoteObject(created, reader); obj = created; }
+                        if (obj == null) { global::NetMsg.MsgExchangeIntegralItemC2S created = new global::NetMsg.MsgExchangeIntegralItemC2S(); ProtoReader.NoteObject(created, reader); obj = created; }
                         reader.AppendExtensionData(obj);
                     }
 
                     break;
             }
         }
-        if ((object)obj == null) { global::NetMsg.MsgExchangeIntegralItemC2S created = new global::NetMsg.MsgExchangeIntegralItemC2S(); ProtoReader.NoteObject(created, reader); obj = created; }
+        if (obj == null) { global::NetMsg.MsgExchangeIntegralItemC2S created = new global::NetMsg.MsgExchangeIntegralItemC2S(); ProtoReader.NoteObject(created, reader); obj = created; }
         return obj;
     }
     private static void Write(global::NetMsg.MsgExchangeIntegralItemS2C obj, ProtoWriter writer)
@@ -598,7 +598,7 @@ public sealed partial class AOTDataConfig : TypeModel
             {
                 case 1:
                     {
-                        if ((object)obj == null) { global::NetMsg.MsgExchangeIntegralItemS2C created = new global::NetMsg.MsgExchangeIntegralItemS2C(); ProtoReader.NoteObject(created, reader); obj = created; }
+                        if (obj == null) { global::NetMsg.MsgExchangeIntegralItemS2C created = new global::NetMsg.MsgExchangeIntegralItemS2C(); ProtoReader.NoteObject(created, reader); obj = created; }
                         int raw = reader.ReadInt32();
                         switch (raw)
                         {
@@ -647,14 +647,14 @@ public sealed partial class AOTDataConfig : TypeModel
                     break;
                 default:
                     {
-                        if ((object)obj == null) { global::NetMsg.MsgExchangeIntegralItemS2C created = new global::NetMsg.MsgExchangeIntegralItemS2C(); ProtoReader.NoteObject(created, reader); obj = created; }
+                        if (obj == null) { global::NetMsg.MsgExchangeIntegralItemS2C created = new global::NetMsg.MsgExchangeIntegralItemS2C(); ProtoReader.NoteObject(created, reader); obj = created; }
                         reader.AppendExtensionData(obj);
                     }
 
                     break;
             }
         }
-        if ((object)obj == null) { global::NetMsg.MsgExchangeIntegralItemS2C created = new global::NetMsg.MsgExchangeIntegralItemS2C(); ProtoReader.NoteObject(created, reader); obj = created; }
+        if (obj == null) { global::NetMsg.MsgExchangeIntegralItemS2C created = new global::NetMsg.MsgExchangeIntegralItemS2C(); ProtoReader.NoteObject(created, reader); obj = created; }
         return obj;
     }
     private static void Write(global::NetMsg.MsgExchangeIntegralItemS2C.returnCode value, ProtoWriter writer)
@@ -774,7 +774,7 @@ public sealed partial class AOTDataConfig : TypeModel
             {
                 case 1:
                     {
-                        if ((object)obj == null) { global::NetMsg.MsgIntegralChange created = new global::NetMsg.MsgIntegralChange(); ProtoReader.NoteObject(created, reader); obj = created; }
+                        if (obj == null) { global::NetMsg.MsgIntegralChange created = new global::NetMsg.MsgIntegralChange(); ProtoReader.NoteObject(created, reader); obj = created; }
                         int actionType = reader.ReadInt32();
                         obj.actionType = actionType;
                     }
@@ -782,7 +782,7 @@ public sealed partial class AOTDataConfig : TypeModel
                     break;
                 case 2:
                     {
-                        if ((object)obj == null) { global::NetMsg.MsgIntegralChange created = new global::NetMsg.MsgIntegralChange(); ProtoReader.NoteObject(created, reader); obj = created; }
+                        if (obj == null) { global::NetMsg.MsgIntegralChange created = new global::NetMsg.MsgIntegralChange(); ProtoReader.NoteObject(created, reader); obj = created; }
                         long integral = reader.ReadInt64();
                         obj.integral = integral;
                     }
@@ -790,7 +790,7 @@ public sealed partial class AOTDataConfig : TypeModel
                     break;
                 case 3:
                     {
-                        if ((object)obj == null) { global::NetMsg.MsgIntegralChange created = new global::NetMsg.MsgIntegralChange(); ProtoReader.NoteObject(created, reader); obj = created; }
+                        if (obj == null) { global::NetMsg.MsgIntegralChange created = new global::NetMsg.MsgIntegralChange(); ProtoReader.NoteObject(created, reader); obj = created; }
                         long totalIntegral = reader.ReadInt64();
                         obj.totalIntegral = totalIntegral;
                     }
@@ -798,14 +798,14 @@ public sealed partial class AOTDataConfig : TypeModel
                     break;
                 default:
                     {
-                        if ((object)obj == null) { global::NetMsg.MsgIntegralChange created = new global::NetMsg.MsgIntegralChange(); ProtoReader.NoteObject(created, reader); obj = created; }
+                        if (obj == null) { global::NetMsg.MsgIntegralChange created = new global::NetMsg.MsgIntegralChange(); ProtoReader.NoteObject(created, reader); obj = created; }
                         reader.AppendExtensionData(obj);
                     }
 
                     break;
             }
         }
-        if ((object)obj == null) { global::NetMsg.MsgIntegralChange created = new global::NetMsg.MsgIntegralChange(); ProtoReader.NoteObject(created, reader); obj = created; }
+        if (obj == null) { global::NetMsg.MsgIntegralChange created = new global::NetMsg.MsgIntegralChange(); ProtoReader.NoteObject(created, reader); obj = created; }
         return obj;
     }
     /// <summary>
@@ -835,7 +835,7 @@ public sealed partial class AOTDataConfig : TypeModel
             {
                 case 1:
                     {
-                        if ((object)obj == null) { global::NetMsg.MsgLockGameC2S created = new global::NetMsg.MsgLockGameC2S(); ProtoReader.NoteObject(created, reader); obj = created; }
+                        if (obj == null) { global::NetMsg.MsgLockGameC2S created = new global::NetMsg.MsgLockGameC2S(); ProtoReader.NoteObject(created, reader); obj = created; }
                         string passportName = reader.ReadString();
                         if (passportName != null) { obj.passportName = passportName; }
                     }
@@ -843,14 +843,14 @@ public sealed partial class AOTDataConfig : TypeModel
                     break;
                 default:
                     {
-                        if ((object)obj == null) { global::NetMsg.MsgLockGameC2S created = new global::NetMsg.MsgLockGameC2S(); ProtoReader.NoteObject(created, reader); obj = created; }
+                        if (obj == null) { global::NetMsg.MsgLockGameC2S created = new global::NetMsg.MsgLockGameC2S(); ProtoReader.NoteObject(created, reader); obj = created; }
                         reader.AppendExtensionData(obj);
                     }
 
                     break;
             }
         }
-        if ((object)obj == null) { global::NetMsg.MsgLockGameC2S created = new global::NetMsg.MsgLockGameC2S(); ProtoReader.NoteObject(created, reader); obj = created; }
+        if (obj == null) { global::NetMsg.MsgLockGameC2S created = new global::NetMsg.MsgLockGameC2S(); ProtoReader.NoteObject(created, reader); obj = created; }
         return obj;
     }
     /// <summary>

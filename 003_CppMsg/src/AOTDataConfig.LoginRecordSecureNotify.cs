@@ -48,9 +48,9 @@ public sealed partial class AOTDataConfig : TypeModel
     {
         // Only the exact type is accepted. A derived instance is rejected because this method
         // writes only the base fields, so any extra data on a subclass would be silently lost.
-        if ((object)((object)message).GetType() != (object)typeof(MsgQueryLoginRecordC2S))
+        if (message.GetType() != (object)typeof(MsgQueryLoginRecordC2S))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(MsgQueryLoginRecordC2S), ((object)message).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(MsgQueryLoginRecordC2S), message.GetType());
         }
 
         string passportName = message.passportName;
@@ -81,7 +81,7 @@ public sealed partial class AOTDataConfig : TypeModel
                 global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                 break;
             default:
-                global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, (object)subType);
+                global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, subType);
                 break;
         }
 
@@ -110,10 +110,10 @@ public sealed partial class AOTDataConfig : TypeModel
                     // The instance is created only when the first field arrives. NoteObject
                     // registers it with the reader before any field is filled in, which the reader
                     // needs for reference tracking.
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgQueryLoginRecordC2S created = new global::NetMsg.MsgQueryLoginRecordC2S();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -127,10 +127,10 @@ public sealed partial class AOTDataConfig : TypeModel
                 }
                 case 2:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgQueryLoginRecordC2S created = new global::NetMsg.MsgQueryLoginRecordC2S();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -160,10 +160,10 @@ public sealed partial class AOTDataConfig : TypeModel
                 // than skipped, so Write can emit them again.
                 default:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgQueryLoginRecordC2S created = new global::NetMsg.MsgQueryLoginRecordC2S();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -175,10 +175,10 @@ public sealed partial class AOTDataConfig : TypeModel
 
         // An empty input with no fields still yields a new instance, so callers never receive null
         // from this method.
-        if ((object)message == null)
+        if (message == null)
         {
             global::NetMsg.MsgQueryLoginRecordC2S created = new global::NetMsg.MsgQueryLoginRecordC2S();
-            global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+            global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             message = created;
         }
 
@@ -191,9 +191,9 @@ public sealed partial class AOTDataConfig : TypeModel
     /// </summary>
     private static void Write(MsgQueryLoginRecordS2C message, global::ProtoBuf.ProtoWriter writer)
     {
-        if ((object)((object)message).GetType() != (object)typeof(MsgQueryLoginRecordS2C))
+        if (message.GetType() != (object)typeof(MsgQueryLoginRecordS2C))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(MsgQueryLoginRecordS2C), ((object)message).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(MsgQueryLoginRecordS2C), message.GetType());
         }
 
         string passportName = message.passportName;
@@ -217,7 +217,7 @@ public sealed partial class AOTDataConfig : TypeModel
                 global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                 break;
             default:
-                global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, (object)subType);
+                global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, subType);
                 break;
         }
 
@@ -233,7 +233,7 @@ public sealed partial class AOTDataConfig : TypeModel
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
                 // StartSubItem and EndSubItem bracket the nested message so the writer can fill in
                 // its length prefix. Every start needs a matching end, or the output is corrupt.
-                global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object)item, writer);
+                global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(item, writer);
                 Write(item, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
@@ -256,10 +256,10 @@ public sealed partial class AOTDataConfig : TypeModel
             {
                 case 1:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgQueryLoginRecordS2C created = new global::NetMsg.MsgQueryLoginRecordS2C();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -273,10 +273,10 @@ public sealed partial class AOTDataConfig : TypeModel
                 }
                 case 2:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgQueryLoginRecordS2C created = new global::NetMsg.MsgQueryLoginRecordS2C();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -302,10 +302,10 @@ public sealed partial class AOTDataConfig : TypeModel
                 }
                 case 3:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgQueryLoginRecordS2C created = new global::NetMsg.MsgQueryLoginRecordS2C();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -334,10 +334,10 @@ public sealed partial class AOTDataConfig : TypeModel
                 }
                 default:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgQueryLoginRecordS2C created = new global::NetMsg.MsgQueryLoginRecordS2C();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -347,10 +347,10 @@ public sealed partial class AOTDataConfig : TypeModel
             }
         }
 
-        if ((object)message == null)
+        if (message == null)
         {
             global::NetMsg.MsgQueryLoginRecordS2C created = new global::NetMsg.MsgQueryLoginRecordS2C();
-            global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+            global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             message = created;
         }
 
@@ -363,9 +363,9 @@ public sealed partial class AOTDataConfig : TypeModel
     /// </summary>
     private static void Write(MsgQueryRoleInfoC2S message, global::ProtoBuf.ProtoWriter writer)
     {
-        if ((object)((object)message).GetType() != (object)typeof(MsgQueryRoleInfoC2S))
+        if (message.GetType() != (object)typeof(MsgQueryRoleInfoC2S))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(MsgQueryRoleInfoC2S), ((object)message).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(MsgQueryRoleInfoC2S), message.GetType());
         }
 
         int gameVersion = message.gameVersion;
@@ -399,10 +399,10 @@ public sealed partial class AOTDataConfig : TypeModel
             {
                 case 1:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgQueryRoleInfoC2S created = new global::NetMsg.MsgQueryRoleInfoC2S();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -412,10 +412,10 @@ public sealed partial class AOTDataConfig : TypeModel
                 }
                 case 2:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgQueryRoleInfoC2S created = new global::NetMsg.MsgQueryRoleInfoC2S();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -425,10 +425,10 @@ public sealed partial class AOTDataConfig : TypeModel
                 }
                 case 3:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgQueryRoleInfoC2S created = new global::NetMsg.MsgQueryRoleInfoC2S();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -442,10 +442,10 @@ public sealed partial class AOTDataConfig : TypeModel
                 }
                 default:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgQueryRoleInfoC2S created = new global::NetMsg.MsgQueryRoleInfoC2S();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -455,10 +455,10 @@ public sealed partial class AOTDataConfig : TypeModel
             }
         }
 
-        if ((object)message == null)
+        if (message == null)
         {
             global::NetMsg.MsgQueryRoleInfoC2S created = new global::NetMsg.MsgQueryRoleInfoC2S();
-            global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+            global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             message = created;
         }
 
@@ -470,9 +470,9 @@ public sealed partial class AOTDataConfig : TypeModel
     /// </summary>
     private static void Write(MsgQueryRoleInfoS2C message, global::ProtoBuf.ProtoWriter writer)
     {
-        if ((object)((object)message).GetType() != (object)typeof(MsgQueryRoleInfoS2C))
+        if (message.GetType() != (object)typeof(MsgQueryRoleInfoS2C))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(MsgQueryRoleInfoS2C), ((object)message).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(MsgQueryRoleInfoS2C), message.GetType());
         }
 
         string result = message.result;
@@ -494,10 +494,10 @@ public sealed partial class AOTDataConfig : TypeModel
             {
                 case 1:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgQueryRoleInfoS2C created = new global::NetMsg.MsgQueryRoleInfoS2C();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -511,10 +511,10 @@ public sealed partial class AOTDataConfig : TypeModel
                 }
                 default:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgQueryRoleInfoS2C created = new global::NetMsg.MsgQueryRoleInfoS2C();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -524,10 +524,10 @@ public sealed partial class AOTDataConfig : TypeModel
             }
         }
 
-        if ((object)message == null)
+        if (message == null)
         {
             global::NetMsg.MsgQueryRoleInfoS2C created = new global::NetMsg.MsgQueryRoleInfoS2C();
-            global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+            global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             message = created;
         }
 
@@ -539,9 +539,9 @@ public sealed partial class AOTDataConfig : TypeModel
     /// </summary>
     private static void Write(MsgSecureNotifyS2C message, global::ProtoBuf.ProtoWriter writer)
     {
-        if ((object)((object)message).GetType() != (object)typeof(MsgSecureNotifyS2C))
+        if (message.GetType() != (object)typeof(MsgSecureNotifyS2C))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(MsgSecureNotifyS2C), ((object)message).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(MsgSecureNotifyS2C), message.GetType());
         }
 
         List<SecureNotifyInfo> info = message.info;
@@ -550,7 +550,7 @@ public sealed partial class AOTDataConfig : TypeModel
             foreach (SecureNotifyInfo item in info)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
-                global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object)item, writer);
+                global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(item, writer);
                 Write(item, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
@@ -572,10 +572,10 @@ public sealed partial class AOTDataConfig : TypeModel
             {
                 case 1:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgSecureNotifyS2C created = new global::NetMsg.MsgSecureNotifyS2C();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -600,10 +600,10 @@ public sealed partial class AOTDataConfig : TypeModel
                 }
                 default:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgSecureNotifyS2C created = new global::NetMsg.MsgSecureNotifyS2C();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -613,10 +613,10 @@ public sealed partial class AOTDataConfig : TypeModel
             }
         }
 
-        if ((object)message == null)
+        if (message == null)
         {
             global::NetMsg.MsgSecureNotifyS2C created = new global::NetMsg.MsgSecureNotifyS2C();
-            global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+            global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             message = created;
         }
 
@@ -629,9 +629,9 @@ public sealed partial class AOTDataConfig : TypeModel
     /// </summary>
     private static void Write(MsgSetLogonLockC2S message, global::ProtoBuf.ProtoWriter writer)
     {
-        if ((object)((object)message).GetType() != (object)typeof(MsgSetLogonLockC2S))
+        if (message.GetType() != (object)typeof(MsgSetLogonLockC2S))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(MsgSetLogonLockC2S), ((object)message).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(MsgSetLogonLockC2S), message.GetType());
         }
 
         string text = message.passport;
@@ -661,10 +661,10 @@ public sealed partial class AOTDataConfig : TypeModel
             {
                 case 1:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgSetLogonLockC2S created = new global::NetMsg.MsgSetLogonLockC2S();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -678,10 +678,10 @@ public sealed partial class AOTDataConfig : TypeModel
                 }
                 default:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgSetLogonLockC2S created = new global::NetMsg.MsgSetLogonLockC2S();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -691,10 +691,10 @@ public sealed partial class AOTDataConfig : TypeModel
             }
         }
 
-        if ((object)message == null)
+        if (message == null)
         {
             global::NetMsg.MsgSetLogonLockC2S created = new global::NetMsg.MsgSetLogonLockC2S();
-            global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+            global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             message = created;
         }
 
@@ -707,9 +707,9 @@ public sealed partial class AOTDataConfig : TypeModel
     /// </summary>
     private static void Write(MsgSetLogonLockS2C message, global::ProtoBuf.ProtoWriter writer)
     {
-        if ((object)((object)message).GetType() != (object)typeof(MsgSetLogonLockS2C))
+        if (message.GetType() != (object)typeof(MsgSetLogonLockS2C))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(MsgSetLogonLockS2C), ((object)message).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(MsgSetLogonLockS2C), message.GetType());
         }
 
         ErrorMsg returnValue = message.returnValue;
@@ -718,7 +718,7 @@ public sealed partial class AOTDataConfig : TypeModel
         if (returnValue != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
-            global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object)returnValue, writer);
+            global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(returnValue, writer);
             Write(returnValue, writer);
             global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
@@ -761,10 +761,10 @@ public sealed partial class AOTDataConfig : TypeModel
             {
                 case 1:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgSetLogonLockS2C created = new global::NetMsg.MsgSetLogonLockS2C();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -786,10 +786,10 @@ public sealed partial class AOTDataConfig : TypeModel
                 }
                 case 2:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgSetLogonLockS2C created = new global::NetMsg.MsgSetLogonLockS2C();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -803,10 +803,10 @@ public sealed partial class AOTDataConfig : TypeModel
                 }
                 case 3:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgSetLogonLockS2C created = new global::NetMsg.MsgSetLogonLockS2C();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -818,10 +818,10 @@ public sealed partial class AOTDataConfig : TypeModel
                 }
                 default:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgSetLogonLockS2C created = new global::NetMsg.MsgSetLogonLockS2C();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -831,10 +831,10 @@ public sealed partial class AOTDataConfig : TypeModel
             }
         }
 
-        if ((object)message == null)
+        if (message == null)
         {
             global::NetMsg.MsgSetLogonLockS2C created = new global::NetMsg.MsgSetLogonLockS2C();
-            global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+            global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             message = created;
         }
 
@@ -860,7 +860,7 @@ public sealed partial class AOTDataConfig : TypeModel
                 global::ProtoBuf.ProtoWriter.WriteInt32(13, writer);
                 break;
             default:
-                global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, (object)value);
+                global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
                 break;
         }
     }
@@ -897,9 +897,9 @@ public sealed partial class AOTDataConfig : TypeModel
     /// </summary>
     private static void Write(MsgSynDeviceInfo message, global::ProtoBuf.ProtoWriter writer)
     {
-        if ((object)((object)message).GetType() != (object)typeof(MsgSynDeviceInfo))
+        if (message.GetType() != (object)typeof(MsgSynDeviceInfo))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(MsgSynDeviceInfo), ((object)message).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(MsgSynDeviceInfo), message.GetType());
         }
 
         string text = message.deviceModel;
@@ -942,10 +942,10 @@ public sealed partial class AOTDataConfig : TypeModel
             {
                 case 1:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgSynDeviceInfo created = new global::NetMsg.MsgSynDeviceInfo();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -959,10 +959,10 @@ public sealed partial class AOTDataConfig : TypeModel
                 }
                 case 2:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgSynDeviceInfo created = new global::NetMsg.MsgSynDeviceInfo();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -976,10 +976,10 @@ public sealed partial class AOTDataConfig : TypeModel
                 }
                 default:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgSynDeviceInfo created = new global::NetMsg.MsgSynDeviceInfo();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -989,10 +989,10 @@ public sealed partial class AOTDataConfig : TypeModel
             }
         }
 
-        if ((object)message == null)
+        if (message == null)
         {
             global::NetMsg.MsgSynDeviceInfo created = new global::NetMsg.MsgSynDeviceInfo();
-            global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+            global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             message = created;
         }
 
@@ -1005,9 +1005,9 @@ public sealed partial class AOTDataConfig : TypeModel
     /// </summary>
     private static void Write(MsgTotalIntegral message, global::ProtoBuf.ProtoWriter writer)
     {
-        if ((object)((object)message).GetType() != (object)typeof(MsgTotalIntegral))
+        if (message.GetType() != (object)typeof(MsgTotalIntegral))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(MsgTotalIntegral), ((object)message).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(MsgTotalIntegral), message.GetType());
         }
 
         long value = message.totalIntegral;
@@ -1029,10 +1029,10 @@ public sealed partial class AOTDataConfig : TypeModel
             {
                 case 1:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgTotalIntegral created = new global::NetMsg.MsgTotalIntegral();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -1042,10 +1042,10 @@ public sealed partial class AOTDataConfig : TypeModel
                 }
                 default:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgTotalIntegral created = new global::NetMsg.MsgTotalIntegral();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -1055,10 +1055,10 @@ public sealed partial class AOTDataConfig : TypeModel
             }
         }
 
-        if ((object)message == null)
+        if (message == null)
         {
             global::NetMsg.MsgTotalIntegral created = new global::NetMsg.MsgTotalIntegral();
-            global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+            global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             message = created;
         }
 
@@ -1071,9 +1071,9 @@ public sealed partial class AOTDataConfig : TypeModel
     /// </summary>
     private static void Write(MsgUnlockGameC2S message, global::ProtoBuf.ProtoWriter writer)
     {
-        if ((object)((object)message).GetType() != (object)typeof(MsgUnlockGameC2S))
+        if (message.GetType() != (object)typeof(MsgUnlockGameC2S))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(MsgUnlockGameC2S), ((object)message).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(MsgUnlockGameC2S), message.GetType());
         }
 
         string passportName = message.passportName;
@@ -1114,10 +1114,10 @@ public sealed partial class AOTDataConfig : TypeModel
             {
                 case 1:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgUnlockGameC2S created = new global::NetMsg.MsgUnlockGameC2S();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -1131,10 +1131,10 @@ public sealed partial class AOTDataConfig : TypeModel
                 }
                 case 2:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgUnlockGameC2S created = new global::NetMsg.MsgUnlockGameC2S();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -1148,10 +1148,10 @@ public sealed partial class AOTDataConfig : TypeModel
                 }
                 default:
                 {
-                    if ((object)message == null)
+                    if (message == null)
                     {
                         global::NetMsg.MsgUnlockGameC2S created = new global::NetMsg.MsgUnlockGameC2S();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
 
@@ -1161,10 +1161,10 @@ public sealed partial class AOTDataConfig : TypeModel
             }
         }
 
-        if ((object)message == null)
+        if (message == null)
         {
             global::NetMsg.MsgUnlockGameC2S created = new global::NetMsg.MsgUnlockGameC2S();
-            global::ProtoBuf.ProtoReader.NoteObject((object)created, reader);
+            global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             message = created;
         }
 

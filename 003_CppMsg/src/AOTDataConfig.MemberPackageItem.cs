@@ -297,8 +297,8 @@ public sealed partial class AOTDataConfig : TypeModel {
         // Only the exact type is accepted. A derived instance throws through
         // ThrowUnexpectedSubtype rather than being written as its base type and silently losing
         // the derived data.
-        if(((object)obj).GetType() != typeof(global::CppMsg.CppMsgST_MsgPackageItemInfo)) {
-            ThrowUnexpectedSubtype(typeof(global::CppMsg.CppMsgST_MsgPackageItemInfo), ((object)obj).GetType());
+        if(obj.GetType() != typeof(global::CppMsg.CppMsgST_MsgPackageItemInfo)) {
+            ThrowUnexpectedSubtype(typeof(global::CppMsg.CppMsgST_MsgPackageItemInfo), obj.GetType());
         }
 
         // Zero values are not written at all. The reader then leaves the field at its default, so
@@ -881,8 +881,8 @@ public sealed partial class AOTDataConfig : TypeModel {
     private static void Write(global::CppMsg.CppMsgST_SYNPROFFERATTRIB obj, ProtoWriter writer){
         // An exact type match is required, as with the item writer. A subtype throws instead of
         // being truncated to the base fields.
-        if(((object)obj).GetType() != typeof(global::CppMsg.CppMsgST_SYNPROFFERATTRIB)) {
-            ThrowUnexpectedSubtype(typeof(global::CppMsg.CppMsgST_SYNPROFFERATTRIB), ((object)obj).GetType());
+        if(obj.GetType() != typeof(global::CppMsg.CppMsgST_SYNPROFFERATTRIB)) {
+            ThrowUnexpectedSubtype(typeof(global::CppMsg.CppMsgST_SYNPROFFERATTRIB), obj.GetType());
         }
 
         uint usAttributeType = obj.usAttributeType;

@@ -30,7 +30,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			data = source.ReadUInt32();
-			((CppMsg.CppMsgName)instance).dwData = data;
+                instance.dwData = data;
 		}
 		else if (num == 2)
 		{
@@ -41,7 +41,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			data = source.ReadUInt32();
-			((CppMsg.CppMsgName)instance).usPosX = data;
+                instance.usPosX = data;
 		}
 		else if (num == 3)
 		{
@@ -52,7 +52,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			data = source.ReadUInt32();
-			((CppMsg.CppMsgName)instance).usPosY = data;
+                instance.usPosY = data;
 		}
 		else if (num == 4)
 		{
@@ -63,7 +63,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			data = source.ReadUInt32();
-			((CppMsg.CppMsgName)instance).usType = data;
+                instance.usType = data;
 		}
 		else if (num == 5)
 		{
@@ -75,7 +75,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 			}
 			// Field 5 is a repeated bytes field. Each occurrence on the wire carries one buffer,
 			// and consecutive occurrences with the same field number are read in a single pass.
-			var list = ((CppMsg.CppMsgName)instance).szBufs;
+			var list = instance.szBufs;
 			if (list == null)
 			{
 				list = new List<byte[]>();
@@ -101,7 +101,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			data = source.ReadUInt32();
-			((CppMsg.CppMsgName)instance).idTarget = data;
+                instance.idTarget = data;
 		}
 		else
 		{
@@ -113,7 +113,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 			}
 			// Unrecognised field numbers are stored rather than skipped, which lets a later Write
 			// emit them again through AppendExtensionData.
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 	  }
 	  // An empty message still yields a non-null instance whose fields are all defaults.
@@ -140,7 +140,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 
 	{
-		var prop = ((CppMsg.CppMsgPackage)instance).id;
+		var prop = instance.id;
 		// Zero is the default and is not written. A reader therefore cannot tell an explicit 0
 		// from an absent field.
 		if (prop != default(uint))
@@ -153,7 +153,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	}
 	{
-		var prop = ((CppMsg.CppMsgPackage)instance).ucAction;
+		var prop = instance.ucAction;
 		if (prop != default(uint))
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
@@ -164,7 +164,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	}
 	{
-		var prop = ((CppMsg.CppMsgPackage)instance).ucType;
+		var prop = instance.ucType;
 		if (prop != default(uint))
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
@@ -175,7 +175,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	}
 	{
-		var prop = ((CppMsg.CppMsgPackage)instance).dwData;
+		var prop = instance.dwData;
 		if (prop != default(uint))
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
@@ -186,7 +186,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	}
 	{
-		var prop = ((CppMsg.CppMsgPackage)instance).idPlayer;
+		var prop = instance.idPlayer;
 		if (prop != default(uint))
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
@@ -197,7 +197,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	}
 	{
-		var prop = ((CppMsg.CppMsgPackage)instance).iPageIndex;
+		var prop = instance.iPageIndex;
 		if (prop != default(uint))
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
@@ -208,7 +208,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	}
 	{
-		var prop = ((CppMsg.CppMsgPackage)instance).usItemAmount;
+		var prop = instance.usItemAmount;
 		if (prop != default(uint))
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
@@ -219,7 +219,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	}
 	{
-		var prop = ((CppMsg.CppMsgPackage)instance).idItem;
+		var prop = instance.idItem;
 		if (prop != default(uint))
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
@@ -231,9 +231,9 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 	}
 	// A null list writes nothing. Each element gets its own field-9 header, so an empty list also
 	// writes nothing.
-	if (((CppMsg.CppMsgPackage)instance).setItemInfo != null)
+	if (instance.setItemInfo != null)
 	{
-		var list = ((CppMsg.CppMsgPackage)instance).setItemInfo;
+		var list = instance.setItemInfo;
 		foreach (var item in list)
 		{
 			// WireType.String marks the element as length-prefixed. StartSubItem reserves the
@@ -249,7 +249,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	{
 		// Extension data captured during a read is written last, after all known fields.
-		global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
 	}
 
@@ -272,7 +272,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			data = source.ReadUInt32();
-			((CppMsg.CppMsgPackage)instance).id = data;
+                instance.id = data;
 		}
 		else if (num == 2)
 		{
@@ -283,7 +283,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			data = source.ReadUInt32();
-			((CppMsg.CppMsgPackage)instance).ucAction = data;
+                instance.ucAction = data;
 		}
 		else if (num == 3)
 		{
@@ -294,7 +294,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			data = source.ReadUInt32();
-			((CppMsg.CppMsgPackage)instance).ucType = data;
+                instance.ucType = data;
 		}
 		else if (num == 4)
 		{
@@ -305,7 +305,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			data = source.ReadUInt32();
-			((CppMsg.CppMsgPackage)instance).dwData = data;
+                instance.dwData = data;
 		}
 		else if (num == 5)
 		{
@@ -316,7 +316,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			data = source.ReadUInt32();
-			((CppMsg.CppMsgPackage)instance).idPlayer = data;
+                instance.idPlayer = data;
 		}
 		else if (num == 6)
 		{
@@ -327,7 +327,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			data = source.ReadUInt32();
-			((CppMsg.CppMsgPackage)instance).iPageIndex = data;
+                instance.iPageIndex = data;
 		}
 		else if (num == 7)
 		{
@@ -338,7 +338,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			data = source.ReadUInt32();
-			((CppMsg.CppMsgPackage)instance).usItemAmount = data;
+                instance.usItemAmount = data;
 		}
 		else if (num == 8)
 		{
@@ -349,7 +349,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			data = source.ReadUInt32();
-			((CppMsg.CppMsgPackage)instance).idItem = data;
+                instance.idItem = data;
 		}
 		else if (num == 9)
 		{
@@ -361,7 +361,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 			}
 			// Field 9 holds repeated length-prefixed sub-messages. Runs of consecutive field-9
 			// headers are drained here, and each element is read into a fresh object.
-			var list = ((CppMsg.CppMsgPackage)instance).setItemInfo;
+			var list = instance.setItemInfo;
 			if (list == null)
 			{
 				list = new List<CppMsg.CppMsgST_MsgPackageItemInfo>();
@@ -389,7 +389,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				global::ProtoBuf.ProtoReader.NoteObject(newObject, source);
 				instance = newObject;
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 	  }
 	  if (instance == null)
@@ -413,7 +413,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 
 	{
-		var prop = ((CppMsg.CppMsgPartner)instance).idSubUser;
+		var prop = instance.idSubUser;
 		if (prop != default(uint))
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
@@ -424,7 +424,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	}
 	{
-		var prop = ((CppMsg.CppMsgPartner)instance).idTarget;
+		var prop = instance.idTarget;
 		if (prop != default(uint))
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
@@ -435,18 +435,18 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	}
 	// A null infoPartner writes no field 3 at all, not an empty sub-message.
-	if (((CppMsg.CppMsgPartner)instance).infoPartner != null)
+	if (instance.infoPartner != null)
 	{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-			var t = global::ProtoBuf.ProtoWriter.StartSubItem(((CppMsg.CppMsgPartner)instance).infoPartner, dest);
-			Write(((CppMsg.CppMsgPartner)instance).infoPartner, dest);
+			var t = global::ProtoBuf.ProtoWriter.StartSubItem(instance.infoPartner, dest);
+			Write(instance.infoPartner, dest);
 			global::ProtoBuf.ProtoWriter.EndSubItem(t, dest);
 		}
 		else
 		{
 		}
 	{
-		var prop = ((CppMsg.CppMsgPartner)instance).usAction;
+		var prop = instance.usAction;
 		if (prop != default(uint))
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
@@ -457,7 +457,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	}
 	{
-		global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
 	}
 
@@ -479,7 +479,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			data = source.ReadUInt32();
-			((CppMsg.CppMsgPartner)instance).idSubUser = data;
+                instance.idSubUser = data;
 		}
 		else if (num == 2)
 		{
@@ -490,7 +490,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			data = source.ReadUInt32();
-			((CppMsg.CppMsgPartner)instance).idTarget = data;
+                instance.idTarget = data;
 		}
 		else if (num == 3)
 		{
@@ -503,13 +503,13 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 			// Field 3 is a single embedded message. The existing infoPartner is passed in so that
 			// repeated occurrences of field 3 merge into one object instead of replacing it.
 			var t = global::ProtoBuf.ProtoReader.StartSubItem(source);
-			var object1 = Read(((CppMsg.CppMsgPartner)instance).infoPartner, source);
+			var object1 = Read(instance.infoPartner, source);
 			global::ProtoBuf.ProtoReader.EndSubItem(t, source);
 			// The current value is only replaced when the nested read produced an object, so an
 			// existing infoPartner is never cleared to null here.
 			if (object1 != null)
 			{
-				((CppMsg.CppMsgPartner)instance).infoPartner = object1;
+                    instance.infoPartner = object1;
 			}
 		}
 		else if (num == 4)
@@ -521,7 +521,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			data = source.ReadUInt32();
-			((CppMsg.CppMsgPartner)instance).usAction = data;
+                instance.usAction = data;
 		}
 		else
 		{
@@ -531,7 +531,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				global::ProtoBuf.ProtoReader.NoteObject(newObject, source);
 				instance = newObject;
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 	  }
 	  if (instance == null)
@@ -555,7 +555,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 
 	{
-		var prop = ((CppMsg.CppMsgPartnerInfo_t)instance).idUser;
+		var prop = instance.idUser;
 		if (prop != default(uint))
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
@@ -566,7 +566,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	}
 	{
-		var prop = ((CppMsg.CppMsgPartnerInfo_t)instance).nRemainHour;
+		var prop = instance.nRemainHour;
 		// Signed values are written with WriteInt32, so a negative nRemainHour takes the full
 		// ten-byte varint form on the wire.
 		if (prop != default(int))
@@ -579,7 +579,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	}
 	{
-		var prop = ((CppMsg.CppMsgPartnerInfo_t)instance).dwLookFace;
+		var prop = instance.dwLookFace;
 		if (prop != default(uint))
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
@@ -591,16 +591,16 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 	}
 	// The name is sent as raw bytes with no text encoding applied. A zero-length array is still
 	// written, because only null is skipped.
-	if (((CppMsg.CppMsgPartnerInfo_t)instance).szName != null)
+	if (instance.szName != null)
 	{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-			global::ProtoBuf.ProtoWriter.WriteBytes(((CppMsg.CppMsgPartnerInfo_t)instance).szName, dest);
+			global::ProtoBuf.ProtoWriter.WriteBytes(instance.szName, dest);
 		}
 		else
 		{
 		}
 	{
-		var prop = ((CppMsg.CppMsgPartnerInfo_t)instance).bOnline;
+		var prop = instance.bOnline;
 		if (prop != default(int))
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
@@ -611,7 +611,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	}
 	{
-		var prop = ((CppMsg.CppMsgPartnerInfo_t)instance).bSell;
+		var prop = instance.bSell;
 		if (prop != default(int))
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
@@ -622,7 +622,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	}
 	{
-		var prop = ((CppMsg.CppMsgPartnerInfo_t)instance).id;
+		var prop = instance.id;
 		if (prop != default(uint))
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
@@ -633,7 +633,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	}
 	{
-		var prop = ((CppMsg.CppMsgPartnerInfo_t)instance).bBox;
+		var prop = instance.bBox;
 		if (prop != default(uint))
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
@@ -644,7 +644,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	}
 	{
-		global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
 	}
 
@@ -668,7 +668,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			data = source.ReadUInt32();
-			((CppMsg.CppMsgPartnerInfo_t)instance).idUser = data;
+                instance.idUser = data;
 		}
 		else if (num == 2)
 		{
@@ -679,7 +679,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			num2 = source.ReadInt32();
-			((CppMsg.CppMsgPartnerInfo_t)instance).nRemainHour = num2;
+                instance.nRemainHour = num2;
 		}
 		else if (num == 3)
 		{
@@ -690,7 +690,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			data = source.ReadUInt32();
-			((CppMsg.CppMsgPartnerInfo_t)instance).dwLookFace = data;
+                instance.dwLookFace = data;
 		}
 		else if (num == 4)
 		{
@@ -703,10 +703,10 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 			// Bytes for field 4 are appended to any name already present. Two occurrences of field
 			// 4 therefore yield their concatenation, for example 3 bytes followed by 2 bytes gives
 			// a 5-byte name.
-			var object1 = global::ProtoBuf.ProtoReader.AppendBytes(((CppMsg.CppMsgPartnerInfo_t)instance).szName, source);
+			var object1 = global::ProtoBuf.ProtoReader.AppendBytes(instance.szName, source);
 			if (object1 != null)
 			{
-				((CppMsg.CppMsgPartnerInfo_t)instance).szName = object1;
+                    instance.szName = object1;
 			}
 		}
 		else if (num == 5)
@@ -718,7 +718,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			num2 = source.ReadInt32();
-			((CppMsg.CppMsgPartnerInfo_t)instance).bOnline = num2;
+                instance.bOnline = num2;
 		}
 		else if (num == 6)
 		{
@@ -729,7 +729,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			num2 = source.ReadInt32();
-			((CppMsg.CppMsgPartnerInfo_t)instance).bSell = num2;
+                instance.bSell = num2;
 		}
 		else if (num == 7)
 		{
@@ -740,7 +740,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			data = source.ReadUInt32();
-			((CppMsg.CppMsgPartnerInfo_t)instance).id = data;
+                instance.id = data;
 		}
 		else if (num == 8)
 		{
@@ -751,7 +751,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			data = source.ReadUInt32();
-			((CppMsg.CppMsgPartnerInfo_t)instance).bBox = data;
+                instance.bBox = data;
 		}
 		else
 		{
@@ -761,7 +761,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				global::ProtoBuf.ProtoReader.NoteObject(newObject, source);
 				instance = newObject;
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 	  }
 	  if (instance == null)
@@ -785,16 +785,16 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 
 	// Both null and the empty string are skipped, so an empty name never reaches the wire and
 	// reads back as the type's default.
-	if (((CppMsg.CppMsgPassportInfo)instance).passportName != default(string) && ((CppMsg.CppMsgPassportInfo)instance).passportName != "")
+	if (instance.passportName != default(string) && instance.passportName != "")
 	{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-			global::ProtoBuf.ProtoWriter.WriteString(((CppMsg.CppMsgPassportInfo)instance).passportName, dest);
+			global::ProtoBuf.ProtoWriter.WriteString(instance.passportName, dest);
 		}
 		else
 		{
 		}
 	{
-		var prop = ((CppMsg.CppMsgPassportInfo)instance).state;
+		var prop = instance.state;
 		// NORMAL is the enum default and is omitted from the output. It reads back as the default
 		// because field 2 is then absent.
 		if (prop != default(CppMsg.CppMsgPassportInfo.PassportState))
@@ -807,10 +807,10 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 			switch (value)
 			{
 				case CppMsg.CppMsgPassportInfo.PassportState.NORMAL:
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)(0), dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 					break;
 				case CppMsg.CppMsgPassportInfo.PassportState.UNVALID:
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)(1), dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 					break;
 				default:
 					global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
@@ -823,7 +823,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	}
 	{
-		var prop = ((CppMsg.CppMsgPassportInfo)instance).bIsCurrPassport;
+		var prop = instance.bIsCurrPassport;
 		// Booleans are written only when true. False is the implicit default, which keeps the
 		// message shorter.
 		if (prop)
@@ -836,7 +836,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	}
 	{
-		var prop = ((CppMsg.CppMsgPassportInfo)instance).bHadSecurityKey;
+		var prop = instance.bHadSecurityKey;
 		if (prop)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
@@ -847,7 +847,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	}
 	{
-		var prop = ((CppMsg.CppMsgPassportInfo)instance).bGameLock;
+		var prop = instance.bGameLock;
 		if (prop)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
@@ -858,7 +858,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	}
 	{
-		global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
 	}
 
@@ -886,7 +886,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 			// A null string from the reader leaves the previous passportName in place.
 			if (text != null)
 			{
-				((CppMsg.CppMsgPassportInfo)instance).passportName = text;
+                    instance.passportName = text;
 			}
 		}
 		else if (num == 2)
@@ -915,7 +915,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 					source.ThrowEnumException(typeof(CppMsg.CppMsgPassportInfo.PassportState), num2);
 					break;
 			}
-				((CppMsg.CppMsgPassportInfo)instance).state = pass_value;
+                    instance.state = pass_value;
 			}
 		}
 		else if (num == 3)
@@ -927,7 +927,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			flag = source.ReadBoolean();
-			((CppMsg.CppMsgPassportInfo)instance).bIsCurrPassport = flag;
+                instance.bIsCurrPassport = flag;
 		}
 		else if (num == 4)
 		{
@@ -938,7 +938,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			flag = source.ReadBoolean();
-			((CppMsg.CppMsgPassportInfo)instance).bHadSecurityKey = flag;
+                instance.bHadSecurityKey = flag;
 		}
 		else if (num == 5)
 		{
@@ -949,7 +949,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				instance = newObject;
 			}
 			flag = source.ReadBoolean();
-			((CppMsg.CppMsgPassportInfo)instance).bGameLock = flag;
+                instance.bGameLock = flag;
 		}
 		else
 		{
@@ -959,7 +959,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				global::ProtoBuf.ProtoReader.NoteObject(newObject, source);
 				instance = newObject;
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 	  }
 	  if (instance == null)
@@ -983,10 +983,10 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		switch (value)
 		{
 			case CppMsg.CppMsgPassportInfo.PassportState.NORMAL:
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)(0), dest);
+				global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 				break;
 			case CppMsg.CppMsgPassportInfo.PassportState.UNVALID:
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)(1), dest);
+				global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
 			default:
 				global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
@@ -1035,9 +1035,9 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CppMsg.CppMsgPassportInfoList), instance.GetType());
 		}
 
-	if (((CppMsg.CppMsgPassportInfoList)instance).infos != null)
+	if (instance.infos != null)
 	{
-		var list = ((CppMsg.CppMsgPassportInfoList)instance).infos;
+		var list = instance.infos;
 		foreach (var item in list)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
@@ -1050,7 +1050,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		{
 		}
 	{
-		global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
 	}
 
@@ -1070,7 +1070,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				global::ProtoBuf.ProtoReader.NoteObject(newObject, source);
 				instance = newObject;
 			}
-			List<CppMsg.CppMsgPassportInfo> list = ((CppMsg.CppMsgPassportInfoList)instance).infos;
+			List<CppMsg.CppMsgPassportInfo> list = instance.infos;
 			if (list == null)
 			{
 				list = new List<CppMsg.CppMsgPassportInfo>();
@@ -1095,7 +1095,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 				global::ProtoBuf.ProtoReader.NoteObject(newObject, source);
 				instance = newObject;
 			}
-			source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 	  }
 	  if (instance == null)
@@ -1119,7 +1119,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 
 	{
-		var prop = ((CppMsg.CppMsgQueryBuiFriend)instance).usAction;
+		var prop = instance.usAction;
 		if (prop != default(uint))
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
@@ -1130,7 +1130,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	}
 	{
-		var prop = ((CppMsg.CppMsgQueryBuiFriend)instance).idTarget;
+		var prop = instance.idTarget;
 		if (prop != default(uint))
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
@@ -1141,7 +1141,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	}
 	{
-		var prop = ((CppMsg.CppMsgQueryBuiFriend)instance).idSubUser;
+		var prop = instance.idSubUser;
 		if (prop != default(uint))
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
@@ -1152,7 +1152,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
 		}
 	}
 	{
-		global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
 	}
 

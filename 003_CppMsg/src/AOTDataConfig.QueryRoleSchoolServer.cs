@@ -42,7 +42,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 				// Unknown field numbers are stored as extension data rather than dropped. The
 				// Write method appends them again, so fields this model does not know survive a
 				// read and write round trip.
-				source.AppendExtensionData((ProtoBuf.IExtensible) obj);
+				source.AppendExtensionData(obj);
 				break;
 			}
 		}
@@ -57,8 +57,8 @@ public sealed partial class AOTDataConfig : TypeModel {
 	private static void Write(CppMsg.CppMsgQueryInfo obj, ProtoBuf.ProtoWriter dest) {
 		// This writer only knows this exact field layout, so a derived instance is rejected
 		// instead of being written without its extra members.
-		if (((object) obj).GetType() != typeof(CppMsg.CppMsgQueryInfo))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CppMsg.CppMsgQueryInfo), ((object) obj).GetType());
+		if (obj.GetType() != typeof(CppMsg.CppMsgQueryInfo))
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CppMsg.CppMsgQueryInfo), obj.GetType());
 		// Zero is never written. A reader that sees no field 1 keeps the default, so zero still
 		// round-trips only while the member's default is zero. Worked example: idTarget 300 is
 		// written as header byte 0x08 (field 1 shifted left by three, wire type 0), then the
@@ -118,7 +118,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		}
 		// Extension data goes after all known fields. Unknown fields therefore come last on output
 		// even if they came earlier in the input.
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static CppMsg.CppMsgQueryInfo Read(CppMsg.CppMsgQueryInfo obj, ProtoBuf.ProtoReader source)  {
 		while (source.ReadFieldHeader() > 0)
@@ -175,7 +175,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 				{
 					ProtoBuf.ProtoReader.NoteObject(obj = new CppMsg.CppMsgQueryInfo(), source);
 				}
-				source.AppendExtensionData((ProtoBuf.IExtensible) obj);
+				source.AppendExtensionData(obj);
 				break;
 			}
 		}
@@ -190,8 +190,8 @@ public sealed partial class AOTDataConfig : TypeModel {
 	/// zero, so a level-zero player has no field 2 on the wire.
 	/// </summary>
 	private static void Write(CppMsg.CppMsgResumePlayer obj, ProtoBuf.ProtoWriter dest) {
-		if (((object) obj).GetType() != typeof(CppMsg.CppMsgResumePlayer))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CppMsg.CppMsgResumePlayer), ((object) obj).GetType());
+		if (obj.GetType() != typeof(CppMsg.CppMsgResumePlayer))
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CppMsg.CppMsgResumePlayer), obj.GetType());
 		uint val0 = obj.idAccount;
 		if (val0 != 0)
 		{
@@ -239,7 +239,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
 			ProtoBuf.ProtoWriter.WriteBytes(val4, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static CppMsg.CppMsgResumePlayer Read(CppMsg.CppMsgResumePlayer obj, ProtoBuf.ProtoReader source)  {
 		while (source.ReadFieldHeader() > 0)
@@ -293,7 +293,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 				{
 					ProtoBuf.ProtoReader.NoteObject(obj = new CppMsg.CppMsgResumePlayer(), source);
 				}
-				source.AppendExtensionData((ProtoBuf.IExtensible) obj);
+				source.AppendExtensionData(obj);
 				break;
 			}
 		}
@@ -308,8 +308,8 @@ public sealed partial class AOTDataConfig : TypeModel {
 	/// serializes to its extension data alone.
 	/// </summary>
 	private static void Write(CppMsg.CppMsgRoleSelect obj, ProtoBuf.ProtoWriter dest) {
-		if (((object) obj).GetType() != typeof(CppMsg.CppMsgRoleSelect))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CppMsg.CppMsgRoleSelect), ((object) obj).GetType());
+		if (obj.GetType() != typeof(CppMsg.CppMsgRoleSelect))
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CppMsg.CppMsgRoleSelect), obj.GetType());
 		uint val0 = obj.idAccount;
 		if (val0 != 0)
 		{
@@ -328,7 +328,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		else
 		{
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static CppMsg.CppMsgRoleSelect Read(CppMsg.CppMsgRoleSelect obj, ProtoBuf.ProtoReader source)  {
 		while (source.ReadFieldHeader() > 0)
@@ -354,7 +354,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 				{
 					ProtoBuf.ProtoReader.NoteObject(obj = new CppMsg.CppMsgRoleSelect(), source);
 				}
-				source.AppendExtensionData((ProtoBuf.IExtensible) obj);
+				source.AppendExtensionData(obj);
 				break;
 			}
 		}
@@ -368,8 +368,8 @@ public sealed partial class AOTDataConfig : TypeModel {
 	/// ucAmount is written independently of the member list and is not checked against its count.
 	/// </summary>
 	private static void Write(CppMsg.CppMsgSchoolMember obj, ProtoBuf.ProtoWriter dest) {
-		if (((object) obj).GetType() != typeof(CppMsg.CppMsgSchoolMember))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CppMsg.CppMsgSchoolMember), ((object) obj).GetType());
+		if (obj.GetType() != typeof(CppMsg.CppMsgSchoolMember))
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CppMsg.CppMsgSchoolMember), obj.GetType());
 		uint val4 = obj.ucAmount;
 		if (val4 != 0)
 		{
@@ -410,7 +410,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		else
 		{
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static CppMsg.CppMsgSchoolMember Read(CppMsg.CppMsgSchoolMember obj, ProtoBuf.ProtoReader source)  {
 		while (source.ReadFieldHeader() > 0)
@@ -461,7 +461,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 				{
 					ProtoBuf.ProtoReader.NoteObject(obj = new CppMsg.CppMsgSchoolMember(), source);
 				}
-				source.AppendExtensionData((ProtoBuf.IExtensible) obj);
+				source.AppendExtensionData(obj);
 				break;
 			}
 		}
@@ -472,8 +472,8 @@ public sealed partial class AOTDataConfig : TypeModel {
 		return obj;
 	}
 	private static void Write(CppMsg.CppMsgServerInfo obj, ProtoBuf.ProtoWriter dest) {
-		if (((object) obj).GetType() != typeof(CppMsg.CppMsgServerInfo))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CppMsg.CppMsgServerInfo), ((object) obj).GetType());
+		if (obj.GetType() != typeof(CppMsg.CppMsgServerInfo))
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CppMsg.CppMsgServerInfo), obj.GetType());
 		uint val0 = obj.unActionType;
 		if (val0 != 0)
 		{
@@ -503,7 +503,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		else
 		{
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static CppMsg.CppMsgServerInfo Read(CppMsg.CppMsgServerInfo obj, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0)
@@ -538,7 +538,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 				{
 					ProtoBuf.ProtoReader.NoteObject(obj = new CppMsg.CppMsgServerInfo(), source);
 				}
-				source.AppendExtensionData((ProtoBuf.IExtensible) obj);
+				source.AppendExtensionData(obj);
 				break;
 			}
 		}
@@ -553,8 +553,8 @@ public sealed partial class AOTDataConfig : TypeModel {
 	/// types with their own field numbers, so they cannot be exchanged on the wire.
 	/// </summary>
 	private static void Write(CppMsg.CppMsgST_EudemonAttribInfo obj, ProtoBuf.ProtoWriter dest) {
-		if (((object) obj).GetType() != typeof(CppMsg.CppMsgST_EudemonAttribInfo))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CppMsg.CppMsgST_EudemonAttribInfo), ((object) obj).GetType());
+		if (obj.GetType() != typeof(CppMsg.CppMsgST_EudemonAttribInfo))
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CppMsg.CppMsgST_EudemonAttribInfo), obj.GetType());
 		uint val0 = obj.dwType;
 		if (val0 != 0)
 		{
@@ -573,7 +573,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		else
 		{
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static CppMsg.CppMsgST_EudemonAttribInfo Read(CppMsg.CppMsgST_EudemonAttribInfo obj, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0)
@@ -599,7 +599,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 				{
 					ProtoBuf.ProtoReader.NoteObject(obj = new CppMsg.CppMsgST_EudemonAttribInfo(), source);
 				}
-				source.AppendExtensionData((ProtoBuf.IExtensible) obj);
+				source.AppendExtensionData(obj);
 				break;
 			}
 		}
@@ -610,8 +610,8 @@ public sealed partial class AOTDataConfig : TypeModel {
 		return obj;
 	}
 	private static void Write(CppMsg.CppMsgST_ITEMATTRIB obj, ProtoBuf.ProtoWriter dest) {
-		if (((object) obj).GetType() != typeof(CppMsg.CppMsgST_ITEMATTRIB))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CppMsg.CppMsgST_ITEMATTRIB), ((object) obj).GetType());
+		if (obj.GetType() != typeof(CppMsg.CppMsgST_ITEMATTRIB))
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CppMsg.CppMsgST_ITEMATTRIB), obj.GetType());
 		uint val0 = obj.ucAttributeType;
 		if (val0 != 0)
 		{
@@ -630,7 +630,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 		else
 		{
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static CppMsg.CppMsgST_ITEMATTRIB Read(CppMsg.CppMsgST_ITEMATTRIB obj, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0)
@@ -656,7 +656,7 @@ public sealed partial class AOTDataConfig : TypeModel {
 				{
 					ProtoBuf.ProtoReader.NoteObject(obj = new CppMsg.CppMsgST_ITEMATTRIB(), source);
 				}
-				source.AppendExtensionData((ProtoBuf.IExtensible) obj);
+				source.AppendExtensionData(obj);
 				break;
 			}
 		}
@@ -671,8 +671,8 @@ public sealed partial class AOTDataConfig : TypeModel {
 	/// when null, and the numeric fields are skipped when zero.
 	/// </summary>
 	private static void Write(CppMsg.CppMsgST_MEMBERINFO obj, ProtoBuf.ProtoWriter dest) {
-		if (((object) obj).GetType() != typeof(CppMsg.CppMsgST_MEMBERINFO))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CppMsg.CppMsgST_MEMBERINFO), ((object) obj).GetType());
+		if (obj.GetType() != typeof(CppMsg.CppMsgST_MEMBERINFO))
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CppMsg.CppMsgST_MEMBERINFO), obj.GetType());
 		byte[] val0 = obj.szName;
 		if (val0 == null)
 		{
@@ -857,6 +857,6 @@ public sealed partial class AOTDataConfig : TypeModel {
 		else
 		{
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 }

@@ -302,7 +302,7 @@ public sealed partial class AOTDataConfig : TypeModel
 				global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
 	private static DataConfig.SafetyCheckItemDefArray Read(DataConfig.SafetyCheckItemDefArray instance, global::ProtoBuf.ProtoReader source) {
@@ -324,7 +324,7 @@ public sealed partial class AOTDataConfig : TypeModel
 				}
 				default: {
 					if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new DataConfig.SafetyCheckItemDefArray(), source);
-					source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+					source.AppendExtensionData(instance);
 					break;
 				}
 			}
@@ -371,7 +371,7 @@ public sealed partial class AOTDataConfig : TypeModel
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(val7, dest);
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
 	private static DataConfig.Scene Read(DataConfig.Scene instance, global::ProtoBuf.ProtoReader source) {
@@ -422,7 +422,7 @@ public sealed partial class AOTDataConfig : TypeModel
 				}
 				default: {
 					if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new DataConfig.Scene(), source);
-					source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+					source.AppendExtensionData(instance);
 					break;
 				}
 			}
@@ -443,7 +443,7 @@ public sealed partial class AOTDataConfig : TypeModel
 				global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
 	private static DataConfig.SceneArray Read(DataConfig.SceneArray instance, global::ProtoBuf.ProtoReader source) {
@@ -465,7 +465,7 @@ public sealed partial class AOTDataConfig : TypeModel
 				}
 				default: {
 					if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new DataConfig.SceneArray(), source);
-					source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+					source.AppendExtensionData(instance);
 					break;
 				}
 			}
@@ -488,7 +488,7 @@ public sealed partial class AOTDataConfig : TypeModel
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
 			global::ProtoBuf.ProtoWriter.WriteString(val1, dest);
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
 	private static DataConfig.StrDef Read(DataConfig.StrDef instance, global::ProtoBuf.ProtoReader source) {
@@ -508,7 +508,7 @@ public sealed partial class AOTDataConfig : TypeModel
 				}
 				default: {
 					if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new DataConfig.StrDef(), source);
-					source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+					source.AppendExtensionData(instance);
 					break;
 				}
 			}
@@ -529,7 +529,7 @@ public sealed partial class AOTDataConfig : TypeModel
 				global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
 	private static DataConfig.StrDefArray Read(DataConfig.StrDefArray instance, global::ProtoBuf.ProtoReader source) {
@@ -551,7 +551,7 @@ public sealed partial class AOTDataConfig : TypeModel
 				}
 				default: {
 					if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new DataConfig.StrDefArray(), source);
-					source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+					source.AppendExtensionData(instance);
 					break;
 				}
 			}
@@ -574,7 +574,7 @@ public sealed partial class AOTDataConfig : TypeModel
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
 			global::ProtoBuf.ProtoWriter.WriteString(val1, dest);
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
 	private static DataConfig.SynRankDef Read(DataConfig.SynRankDef instance, global::ProtoBuf.ProtoReader source) {
@@ -594,7 +594,7 @@ public sealed partial class AOTDataConfig : TypeModel
 				}
 				default: {
 					if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new DataConfig.SynRankDef(), source);
-					source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+					source.AppendExtensionData(instance);
 					break;
 				}
 			}
@@ -615,7 +615,7 @@ public sealed partial class AOTDataConfig : TypeModel
 				global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
 	private static DataConfig.SynRankDefArray Read(DataConfig.SynRankDefArray instance, global::ProtoBuf.ProtoReader source) {
@@ -637,7 +637,7 @@ public sealed partial class AOTDataConfig : TypeModel
 				}
 				default: {
 					if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new DataConfig.SynRankDefArray(), source);
-					source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+					source.AppendExtensionData(instance);
 					break;
 				}
 			}

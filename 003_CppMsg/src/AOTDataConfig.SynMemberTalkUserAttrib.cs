@@ -16,38 +16,38 @@ public sealed partial class AOTDataConfig : TypeModel
         // members would otherwise be silently lost.
         if (obj.GetType() != typeof(CppMsgSynMemberInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(CppMsgSynMemberInfo), obj.GetType());
         uint val0 = obj.ucProfession;
-        if(val0 != (uint)default(uint))
+        if(val0 != default)
         {
           // The header is one byte for fields 1 to 15, computed as (field << 3) | wire type. For
           // field 1 as a varint that is 0x08. A value such as 300 then adds two varint bytes.
           ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-          ProtoWriter.WriteUInt32((uint)val0, dest);
+          ProtoWriter.WriteUInt32(val0, dest);
         }
         uint val1 = obj.ucNobilityRank;
-        if(val1 != (uint)default(uint))
+        if(val1 != default)
         {
           ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-          ProtoWriter.WriteUInt32((uint)val1, dest);
+          ProtoWriter.WriteUInt32(val1, dest);
         }
         uint val2 = obj.ucLevel;
-        if(val2 != (uint)default(uint))
+        if(val2 != default)
         {
           ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-          ProtoWriter.WriteUInt32((uint)val2, dest);
+          ProtoWriter.WriteUInt32(val2, dest);
         }
         // sPk is signed and written as a plain varint, not zigzag. Any negative value, for example
         // -1, sign-extends to 64 bits and costs ten bytes on the wire, while 0 costs nothing.
         int val3 = obj.sPk;
-        if(val3 != (int)default(int))
+        if(val3 != default)
         {
           ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-          ProtoWriter.WriteInt32((int)val3, dest);
+          ProtoWriter.WriteInt32(val3, dest);
         }
         uint val4 = obj.dwLookFace;
-        if(val4 != (uint)default(uint))
+        if(val4 != default)
         {
           ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-          ProtoWriter.WriteUInt32((uint)val4, dest);
+          ProtoWriter.WriteUInt32(val4, dest);
         }
         // Only null is skipped. An empty array is still written as the header plus a zero length
         // byte, so empty and null stay distinguishable to the reader.
@@ -55,43 +55,43 @@ public sealed partial class AOTDataConfig : TypeModel
         if (val5 != null)
         {
           ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
-          ProtoWriter.WriteBytes((byte[])val5, dest);
+          ProtoWriter.WriteBytes(val5, dest);
         }
         byte[] val6 = obj.szMate;
         if (val6 != null)
         {
           ProtoWriter.WriteFieldHeader(7, WireType.String, dest);
-          ProtoWriter.WriteBytes((byte[])val6, dest);
+          ProtoWriter.WriteBytes(val6, dest);
         }
         int val7 = obj.nStatus;
-        if(val7 != (int)default(int))
+        if(val7 != default)
         {
           ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
-          ProtoWriter.WriteInt32((int)val7, dest);
+          ProtoWriter.WriteInt32(val7, dest);
         }
         uint val8 = obj.nEudProfferSort;
-        if(val8 != (uint)default(uint))
+        if(val8 != default)
         {
           ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
-          ProtoWriter.WriteUInt32((uint)val8, dest);
+          ProtoWriter.WriteUInt32(val8, dest);
         }
         uint val9 = obj.nTotalProfferSort;
-        if(val9 != (uint)default(uint))
+        if(val9 != default)
         {
           ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
-          ProtoWriter.WriteUInt32((uint)val9, dest);
+          ProtoWriter.WriteUInt32(val9, dest);
         }
         uint val10 = obj.usChallengePos;
-        if(val10 != (uint)default(uint))
+        if(val10 != default)
         {
           ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
-          ProtoWriter.WriteUInt32((uint)val10, dest);
+          ProtoWriter.WriteUInt32(val10, dest);
         }
         uint val11 = obj.usRank;
-        if(val11 != (uint)default(uint))
+        if(val11 != default)
         {
           ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
-          ProtoWriter.WriteUInt32((uint)val11, dest);
+          ProtoWriter.WriteUInt32(val11, dest);
         }
         // Writes back any unknown fields captured on read. This stays last so those fields follow
         // the known ones.
@@ -192,16 +192,16 @@ public sealed partial class AOTDataConfig : TypeModel
     {
         if (obj.GetType() != typeof(CppMsgSynProfferAttrib)) TypeModel.ThrowUnexpectedSubtype(typeof(CppMsgSynProfferAttrib), obj.GetType());
         uint val0 = obj.idUser;
-        if(val0 != (uint)default(uint))
+        if(val0 != default)
         {
           ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-          ProtoWriter.WriteUInt32((uint)val0, dest);
+          ProtoWriter.WriteUInt32(val0, dest);
         }
         uint val1 = obj.dwAttributeNum;
-        if(val1 != (uint)default(uint))
+        if(val1 != default)
         {
           ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-          ProtoWriter.WriteUInt32((uint)val1, dest);
+          ProtoWriter.WriteUInt32(val1, dest);
         }
         // A null list writes nothing, and an empty list also writes nothing. The two cases are
         // indistinguishable after a round trip.
@@ -264,34 +264,34 @@ public sealed partial class AOTDataConfig : TypeModel
     {
         if (obj.GetType() != typeof(CppMsgTalk)) TypeModel.ThrowUnexpectedSubtype(typeof(CppMsgTalk), obj.GetType());
         uint val0 = obj.unTxtAttribute;
-        if(val0 != (uint)default(uint))
+        if(val0 != default)
         {
           ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-          ProtoWriter.WriteUInt32((uint)val0, dest);
+          ProtoWriter.WriteUInt32(val0, dest);
         }
         uint val1 = obj.unTxtStyle;
-        if(val1 != (uint)default(uint))
+        if(val1 != default)
         {
           ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-          ProtoWriter.WriteUInt32((uint)val1, dest);
+          ProtoWriter.WriteUInt32(val1, dest);
         }
         uint val2 = obj.dwTime;
-        if(val2 != (uint)default(uint))
+        if(val2 != default)
         {
           ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-          ProtoWriter.WriteUInt32((uint)val2, dest);
+          ProtoWriter.WriteUInt32(val2, dest);
         }
         uint val3 = obj.idEffectItem;
-        if(val3 != (uint)default(uint))
+        if(val3 != default)
         {
           ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-          ProtoWriter.WriteUInt32((uint)val3, dest);
+          ProtoWriter.WriteUInt32(val3, dest);
         }
         uint val4 = obj.dwLookFace;
-        if(val4 != (uint)default(uint))
+        if(val4 != default)
         {
           ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-          ProtoWriter.WriteUInt32((uint)val4, dest);
+          ProtoWriter.WriteUInt32(val4, dest);
         }
         // Each chat buffer is written as its own field 6 entry, in list order. The reader depends
         // on that order to rebuild the list.
@@ -301,14 +301,14 @@ public sealed partial class AOTDataConfig : TypeModel
             List<byte[]>.Enumerator en = val5.GetEnumerator();
             while(en.MoveNext())
             { ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
-              ProtoWriter.WriteBytes((byte[])en.Current, dest);
+              ProtoWriter.WriteBytes(en.Current, dest);
             }
         }
         uint val6 = obj.dwWordsColor;
-        if(val6 != (uint)default(uint))
+        if(val6 != default)
         {
           ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-          ProtoWriter.WriteUInt32((uint)val6, dest);
+          ProtoWriter.WriteUInt32(val6, dest);
         }
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -348,7 +348,7 @@ public sealed partial class AOTDataConfig : TypeModel
                 int num = source.FieldNumber;
                 // AppendBytes receives null here, so each wire entry becomes its own new array.
                 // This differs from the single-field byte cases, which concatenate.
-                do tmp.Add(ProtoReader.AppendBytes((byte[])null, source));
+                do tmp.Add(ProtoReader.AppendBytes(null, source));
                 while (source.TryReadFieldHeader(num));
             } break;
             case 7:
@@ -371,16 +371,16 @@ public sealed partial class AOTDataConfig : TypeModel
     {
         if (obj.GetType() != typeof(CppMsgUserAttrib)) TypeModel.ThrowUnexpectedSubtype(typeof(CppMsgUserAttrib), obj.GetType());
         uint val0 = obj.idUser;
-        if(val0 != (uint)default(uint))
+        if(val0 != default)
         {
           ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-          ProtoWriter.WriteUInt32((uint)val0, dest);
+          ProtoWriter.WriteUInt32(val0, dest);
         }
         uint val1 = obj.dwAttributeNum;
-        if(val1 != (uint)default(uint))
+        if(val1 != default)
         {
           ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-          ProtoWriter.WriteUInt32((uint)val1, dest);
+          ProtoWriter.WriteUInt32(val1, dest);
         }
         List<CppMsgST_UserAttribStruct> val2 = obj.aUserAttrib;
         if (val2 != null)

@@ -33,7 +33,7 @@ namespace CppMsg
         /// sent as ten bytes rather than rejected.
         /// </summary>
         [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"iPageIndex", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int)0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         public int iPageIndex
         {
             get { return _iPageIndex; }

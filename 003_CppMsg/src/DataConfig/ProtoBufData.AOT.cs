@@ -358,7 +358,7 @@
                         // Field numbers not handled above are kept as extension data instead of
                         // being dropped, so a later Write can emit them again. The cast throws
                         // InvalidCastException if the type does not implement IExtensible.
-                        source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                        source.AppendExtensionData(instance);
                         break;
                     }
                 }
@@ -397,7 +397,7 @@
             // Unknown fields captured by Read are written after the known ones, so fields from a
             // newer schema survive a read-then-write round trip. The cast throws
             // InvalidCastException if the type does not implement IExtensible.
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
         /// <summary>
         /// Reads an ItemTypeArray. Entries are read in stream order, and each one uses the ItemType
@@ -430,7 +430,7 @@
                     }
                     default: {
                         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new DataConfig.ItemTypeArray(), source);
-                        source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                        source.AppendExtensionData(instance);
                         break;
                     }
                 }
@@ -457,7 +457,7 @@
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
                 global::ProtoBuf.ProtoWriter.WriteString(val1, dest);
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
         /// <summary>
         /// Reads one ProfessionalName with the same create-or-merge rule as the ItemType reader.
@@ -480,7 +480,7 @@
                     }
                     default: {
                         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new DataConfig.ProfessionalName(), source);
-                        source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                        source.AppendExtensionData(instance);
                         break;
                     }
                 }
@@ -504,7 +504,7 @@
                     global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
                 }
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
         /// <summary>
         /// Same run-of-field-1 reading as the ItemTypeArray reader, using the ProfessionalName
@@ -529,7 +529,7 @@
                     }
                     default: {
                         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new DataConfig.ProfessionalNameArray(), source);
-                        source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                        source.AppendExtensionData(instance);
                         break;
                     }
                 }
@@ -559,7 +559,7 @@
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
                 global::ProtoBuf.ProtoWriter.WriteString(val2, dest);
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
         /// <summary>
         /// Reads one SafetyCheckItemDef with the same create-or-merge rule. Field 3 fills Url, and
@@ -588,7 +588,7 @@
                     }
                     default: {
                         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new DataConfig.SafetyCheckItemDef(), source);
-                        source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                        source.AppendExtensionData(instance);
                         break;
                     }
                 }

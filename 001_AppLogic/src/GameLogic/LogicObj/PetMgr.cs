@@ -437,7 +437,7 @@ namespace GameLogic.LogicObj
 
 
                 // A score limit of 0 turns the quality check off.
-                if (nQua != 0 && (long)pSubItem.QualityLev < nQua)
+                if (nQua != 0 && pSubItem.QualityLev < nQua)
                 {
                     bRet = false;
                     if (bMsg) ND.ShowOk(30116/*需要颜色超过{1}的珍品宠物才能进行培养*/, nQua);
@@ -450,7 +450,7 @@ namespace GameLogic.LogicObj
 
                 // The loyalty limit has no zero check. A limit of 0 still passes because loyalty
                 // is compared with less-than.
-                if ((long)pSubItem.MonsterFidelity < maxFaili)
+                if (pSubItem.MonsterFidelity < maxFaili)
                 {
                     bRet = false;
                     if (bMsg) ND.ShowOk(30118/*需要忠诚度超过{1}的宠物才能进行培养*/, maxFaili);
@@ -471,7 +471,7 @@ namespace GameLogic.LogicObj
 
 
                 //in the end
-                if (bRet && (long)pSubItem.MonsterLev < maxlevel)
+                if (bRet && pSubItem.MonsterLev < maxlevel)
                 {
                     bRet = false;
                     bFeed = true;
@@ -857,7 +857,7 @@ namespace GameLogic.LogicObj
                         }
 
                         //quality
-                        if (nQua != 0 && (long)pItem.QualityLev < nQua)
+                        if (nQua != 0 && pItem.QualityLev < nQua)
                         {
                             bQuaStandard = false;
                         }
@@ -868,7 +868,7 @@ namespace GameLogic.LogicObj
                         }
 
                         //level
-                        if ((long)pItem.MonsterLev < maxlevel)
+                        if (pItem.MonsterLev < maxlevel)
                         {
                             bLevStandard = false;
                         }

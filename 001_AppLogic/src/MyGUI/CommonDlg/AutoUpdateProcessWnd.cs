@@ -66,7 +66,7 @@ namespace MyGUI.CommonDlg
             base.OnUpdate();
             if (mCount <= mFileLength && mCount > 0)
             {
-                float value = ((float)mCount)/((float)mFileLength);
+                float value = mCount / ((float)mFileLength);
                 if (value != m_nSlider.value)
                 {
                     m_nSlider.value = value;

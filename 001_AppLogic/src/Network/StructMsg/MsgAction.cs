@@ -65,7 +65,7 @@ namespace Network.StructMsg
 			CppMsg.CppMsgMsgAction cppMsgMsgAction = new CppMsg.CppMsgMsgAction();
 			cppMsgMsgAction.idUser = playerid;
 			cppMsgMsgAction.usAction = (uint)actionType;
-			cppMsgMsgAction.unDir = (uint)undir;
+			cppMsgMsgAction.unDir = undir;
 			cppMsgMsgAction.dwTimeStamp = dwTimeStamp;
 			cppMsgMsgAction.idTarget = unIdTarget;
 			MySingleton<CppMsgSender>.Instance.Send(cppMsgMsgAction, CppMsgId._CppMsg_GameServer_ACTION);
@@ -152,7 +152,7 @@ namespace Network.StructMsg
 			CppMsg.CppMsgMsgAction cppMsgMsgAction = new CppMsg.CppMsgMsgAction();
 			cppMsgMsgAction.idUser = 1u;
 			cppMsgMsgAction.usAction = 9698u;
-			cppMsgMsgAction.idTarget = (uint)page;
+			cppMsgMsgAction.idTarget = page;
 			cppMsgMsgAction.dwTimeStamp = 1u;
 			MySingleton<CppMsgSender>.Instance.Send(cppMsgMsgAction, CppMsgId._CppMsg_GameServer_ACTION);
 		}

@@ -105,7 +105,7 @@ namespace Network.StructMsg
 
             CppMsgEudPackage pMsg = new CppMsgEudPackage();
             pMsg.ucAction = (int)actionType.MSGEUDPACKAGE_CHECKIN;
-            pMsg.ucType = (uint)type;
+            pMsg.ucType = type;
             pMsg.id = npcId;
             pMsg.idItem = item.m_id;
             MySingleton<CppMsgSender>.Instance.Send(pMsg, CppMsgId._CppMsg_GameServer_EUDPACKAGE);
@@ -136,11 +136,11 @@ namespace Network.StructMsg
                 }
                 CppMsgEudPackage pMsg = new CppMsgEudPackage();
                 pMsg.ucAction = (int)actionType.MSGEUDPACKAGE_CHECKOUT;
-                pMsg.ucType = (uint)uType;
+                pMsg.ucType = uType;
                 pMsg.id = npcId;
                 pMsg.idItem = item.m_id;
                 // Withdrawals always ask for page 0.
-                pMsg.dwData = (uint)0; //当前页
+                pMsg.dwData = 0; //当前页
                 MySingleton<CppMsgSender>.Instance.Send(pMsg, CppMsgId._CppMsg_GameServer_EUDPACKAGE);
             }
         }

@@ -51,7 +51,7 @@ namespace Network.StructMsg
         {
             CppMsgItem newItem = new CppMsgItem();
             newItem.id = idPetItem;
-            newItem.dwData = (uint)nMode;
+            newItem.dwData = nMode;
             // The nMode argument travels in dwData.
             newItem.usAction = (int)eAction.ITEMACT_EUDEMON_EVOLVE;
             MySingleton<CppMsgSender>.Instance.Send(newItem, CppMsgId._CppMsg_GameServer_ITEM);

@@ -87,7 +87,7 @@ namespace Network.StructMsg
                 }
 
                 // Only items of package type 0 trigger a backpack refresh.
-                if ((int)item.GetPackageType() == 0)
+                if (item.GetPackageType() == 0)
                 {
                     MessageHelper.Broadcast(MessageName.BGPACKAGEEx, 0);
                 }

@@ -170,7 +170,7 @@ namespace Network.StructMsg
                     tmpContact.bOnline = vectorStringTmp[0].Equals("1");
                     tmpContact.szName = vectorStringTmp[1];
                     tmpContact.id = Convert.ToUInt32(vectorStringTmp[2]);
-                    tmpContact.isPhone = (System.UInt32)(vectorStringTmp.Length > 4 ? Convert.ToUInt32(vectorStringTmp[4]) : 0);
+                    tmpContact.isPhone = vectorStringTmp.Length > 4 ? Convert.ToUInt32(vectorStringTmp[4]) : 0;
                     // 添加到通讯录里面
                     gameManager.contactData.AddData(tmpContact);
                 }

@@ -109,7 +109,7 @@ namespace Network.StructMsg
 				    // broadcast for them.
 				    if (msg.ucType == (byte)MsgPackage.MSGPACKAGE_TYPE.MSGPACKAGE_TYPE_STORAGE )
 				    {
-                        gameManager.heroDataPool.SetOpenPackageSize(msg.dwData, (ItemContainer.Type)ItemContainer.Type.PACKAGE_STORAGE);
+                        gameManager.heroDataPool.SetOpenPackageSize(msg.dwData, ItemContainer.Type.PACKAGE_STORAGE);
                         for (int i = 0; i < msg.usItemAmount; i++)
                         {
                             // Looked up across the hero's data pool by id. A hit means the entry
@@ -183,7 +183,7 @@ namespace Network.StructMsg
                         c.Reset();
 
                         // Set after the reset, so the open size is taken from this reply's dwData.
-                        gameManager.heroDataPool.SetOpenPackageSize(msg.dwData, (ItemContainer.Type)ItemContainer.Type.PACKAGE_STORAGE);
+                        gameManager.heroDataPool.SetOpenPackageSize(msg.dwData, ItemContainer.Type.PACKAGE_STORAGE);
                         
                         for (int i = 0; i < msg.usItemAmount; i++)
                         {

@@ -10,8 +10,8 @@ namespace Network.StructMsg
         public static void SendMsg(uint idAccount, uint idAuthoAccount)
         {
             CppMsg.CppMsgRoleSelect msg = new CppMsgRoleSelect();
-            msg.idAccount = (uint)idAccount;
-            msg.idAuthoAccount = (uint)idAuthoAccount;
+            msg.idAccount = idAccount;
+            msg.idAuthoAccount = idAuthoAccount;
             MySingleton<CppInterface.CppMsgSender>.Instance.Send(msg, CppInterface.CppMsgId._CppMsg_GameServer_ROLE_SELECT);
         }
     }

@@ -28,7 +28,7 @@ namespace Network.StructMsg
             HeroData heroData = Singleton<GameManager>.Instance.heroDataPool;
             if (msg.unActionType == (int)MsgServerInfo.MSGSERVERINFO_TYPE.MSGSERVERINFO_SERVERSYSTEMTIME)
             {
-                int serverZone = ((int)msg.dwServerTimeZone);
+                int serverZone = msg.dwServerTimeZone;
                 heroData.ServerZone = serverZone;
 
                 heroData.ServerTime = msg.dwServerSystemTime;

@@ -50,7 +50,7 @@ namespace Network.StructMsg
 				return MsgTalk.SendMsgError.TalkToOneself;
 			}
 			CppMsg.CppMsgTalk cppMsgTalk = new CppMsg.CppMsgTalk();
-			cppMsgTalk.unTxtAttribute = (uint)channel;
+			cppMsgTalk.unTxtAttribute = channel;
 			cppMsgTalk.unTxtStyle |= 64u;
 			cppMsgTalk.dwTime = (uint)DateTimeEx.GetCreatetime();
 			// Buffer order is sender, receiver, an empty slot, then content. HandleStructMsg reads
@@ -177,7 +177,7 @@ namespace Network.StructMsg
 					{
 						chatHistoryItem.TimeTick = (uint)DateTimeEx.GetCreatTime_Format1(uniStr3);
 						chatHistoryItem.IsOffLineMsg = true;
-						DateTimeEx.GetTime((ulong)chatHistoryItem.TimeTick);
+						DateTimeEx.GetTime(chatHistoryItem.TimeTick);
 						try
 						{
 							// Reads two-digit fields at offsets 4, 6, 8 and 10 of the timestamp

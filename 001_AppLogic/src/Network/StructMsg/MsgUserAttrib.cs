@@ -37,7 +37,7 @@ namespace Network.StructMsg
             GameManager gm = Singleton<GameManager>.Instance;
 
             //广播匹配       
-            if(Singleton<GameManager>.Instance.heroDataPool.HeroUserId == (long)msg.idUser && msg.idUser != 0)
+            if(Singleton<GameManager>.Instance.heroDataPool.HeroUserId == msg.idUser && msg.idUser != 0)
             {
                 // Loops over dwAttributeNum, not the array length, so the count must not be larger
                 // than aUserAttrib.
@@ -72,7 +72,7 @@ namespace Network.StructMsg
                         case MsgUserAttrib.eUSERATTRIB._USERATTRIB_EUDEMON_PACKAGE_SIZE:
                             {
                                 // Repeats the outer hero check, so it is always true here.
-                                if(gm.heroDataPool.HeroUserId == (long)msg.idUser)
+                                if(gm.heroDataPool.HeroUserId == msg.idUser)
                                 {
                                     // Sets how many slots are open in the pet bag container.
                                     Singleton<GameManager>.Instance.heroDataPool.SetOpenPackageSize(msg.aUserAttrib[i].dwData, ItemContainer.Type.PACKAGE_PET);

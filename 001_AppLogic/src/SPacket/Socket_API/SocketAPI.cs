@@ -68,7 +68,7 @@ namespace SPacket.Socket_API
                 // IPAddress.Parse takes only a literal address, not a host name; a bad string
                 // lands in the last catch.
                 IPEndPoint iep = new IPEndPoint(IPAddress.Parse(ServerIP), nPort);
-                EndPoint epServer = (EndPoint)iep;
+                EndPoint epServer = iep;
 
                 tcpSocket.Connect(epServer);
                 return true;

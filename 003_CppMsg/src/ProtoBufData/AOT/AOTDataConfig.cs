@@ -16,7 +16,7 @@
         {
             // The check compares Type references, so a derived instance fails even though it is
             // assignable to this type.
-            if (((object)(value.GetType()) != (object)typeof(global::CppMsg.CppMsgItemAttrib)))
+            if ((value.GetType() != (object)typeof(global::CppMsg.CppMsgItemAttrib)))
             {
                 TypeModel.ThrowUnexpectedSubtype(typeof(global::CppMsg.CppMsgItemAttrib), value.GetType());
             }
@@ -170,7 +170,7 @@
         /// </summary>
         private static void Write(global::CppMsg.CppMsgItemInfo value, global::ProtoBuf.ProtoWriter writer)
         {
-            if (((object)(value.GetType()) != (object)typeof(global::CppMsg.CppMsgItemInfo)))
+            if ((value.GetType() != (object)typeof(global::CppMsg.CppMsgItemInfo)))
             {
                 TypeModel.ThrowUnexpectedSubtype(typeof(global::CppMsg.CppMsgItemInfo), value.GetType());
             }
@@ -865,7 +865,7 @@
         /// </summary>
         private static void Write(global::CppMsg.CppMsgKeyBytesPair value, global::ProtoBuf.ProtoWriter writer)
         {
-            if (((object)(value.GetType()) != (object)typeof(global::CppMsg.CppMsgKeyBytesPair)))
+            if ((value.GetType() != (object)typeof(global::CppMsg.CppMsgKeyBytesPair)))
             {
                 TypeModel.ThrowUnexpectedSubtype(typeof(global::CppMsg.CppMsgKeyBytesPair), value.GetType());
             }
@@ -964,7 +964,7 @@
         /// </summary>
         private static void Write(global::CppMsg.CppMsgKeyValuePair value, global::ProtoBuf.ProtoWriter writer)
         {
-            if (((object)(value.GetType()) != (object)typeof(global::CppMsg.CppMsgKeyValuePair)))
+            if ((value.GetType() != (object)typeof(global::CppMsg.CppMsgKeyValuePair)))
             {
                 TypeModel.ThrowUnexpectedSubtype(typeof(global::CppMsg.CppMsgKeyValuePair), value.GetType());
             }
@@ -1056,7 +1056,7 @@
         /// </summary>
         private static void Write(global::CppMsg.CppMsgKeyValuePairInfos value, global::ProtoBuf.ProtoWriter writer)
         {
-            if (((object)(value.GetType()) != (object)typeof(global::CppMsg.CppMsgKeyValuePairInfos)))
+            if ((value.GetType() != (object)typeof(global::CppMsg.CppMsgKeyValuePairInfos)))
             {
                 TypeModel.ThrowUnexpectedSubtype(typeof(global::CppMsg.CppMsgKeyValuePairInfos), value.GetType());
             }

@@ -205,7 +205,7 @@ namespace AppLogic.MainScene.Integral
         {
             // Only the success code updates the cache; every failure code leaves the stored
             // contacts unchanged.
-            switch ((MsgAddIntegralConsigneeRealS2C.returnCode)msg.rtCode)
+            switch (msg.rtCode)
             {
                 case MsgAddIntegralConsigneeRealS2C.returnCode.RT_OK:
                     {
@@ -225,7 +225,7 @@ namespace AppLogic.MainScene.Integral
         //修改实物商品收货人信息返回
         private static void HandleModifyIntegralConsigneeRealS2C(MsgModifyIntegralConsigneeRealS2C msg)
         {
-            switch ((MsgModifyIntegralConsigneeRealS2C.returnCode)msg.rtCode)
+            switch (msg.rtCode)
             {
                 case MsgModifyIntegralConsigneeRealS2C.returnCode.RT_OK:
                     {
@@ -245,7 +245,7 @@ namespace AppLogic.MainScene.Integral
         //增加虚拟游戏道具收货人返回
         private static void HandleAddIntegralConsigneeVirtualS2C(MsgAddIntegralConsigneeVirtualS2C msg)
         {
-            switch ((MsgAddIntegralConsigneeVirtualS2C.returnCode)msg.rtCode)
+            switch (msg.rtCode)
             {
                 case MsgAddIntegralConsigneeVirtualS2C.returnCode.RT_OK:
                     {
@@ -264,7 +264,7 @@ namespace AppLogic.MainScene.Integral
         //修改虚拟游戏道具收货人返回
         private static void HandleModifyIntegralConsigneeVirtualS2C(MsgModifyIntegralConsigneeVirtualS2C msg)
         {
-            switch ((MsgModifyIntegralConsigneeVirtualS2C.returnCode)msg.rtCode)
+            switch (msg.rtCode)
             {
                 case MsgModifyIntegralConsigneeVirtualS2C.returnCode.RT_OK:
                     {
@@ -286,7 +286,7 @@ namespace AppLogic.MainScene.Integral
         {
             // No case changes any state, so the item's remaining count in the shop cache stays
             // stale until it is queried again.
-            switch ((MsgExchangeIntegralItemS2C.returnCode)msg.rtCode)
+            switch (msg.rtCode)
             {
                 case MsgExchangeIntegralItemS2C.returnCode.RT_OK:    //兑换成功
                     break;

@@ -231,7 +231,7 @@ namespace AppLogic.MainScene.Passport
             {
                 strMsg = string.Format(Singleton<GameContents>.Instance.strDefConfig.GetStrById(10064), "");
 
-                GuiCommonDlg.Instance.dlgTip.ShowMsg(strMsg, (float)6);
+                GuiCommonDlg.Instance.dlgTip.ShowMsg(strMsg, 6);
                 return;
             }
 

@@ -261,7 +261,7 @@ namespace AppLogic.MainScene.Passport
                 }
             }
 
-            return (int)0;
+            return 0;
         }
 
         public void OnVeriCodeCheckFail(GuiCommonDlg.EnumCommonDlgResult enumResult)

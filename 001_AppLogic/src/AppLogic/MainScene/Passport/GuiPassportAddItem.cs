@@ -15,7 +15,7 @@ namespace AppLogic.MainScene.Passport
             if (Singleton<PassportInfoMgr>.Instance.GetBingPassportCount() >= maxBindPassportCount)
             {
                 GuiCommonDlg.Instance.dlgOk.ShowMsg(
-                    (uint)10069,
+                    10069,
                     null);
                 return;
             }
