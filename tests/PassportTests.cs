@@ -72,13 +72,14 @@ public class PassportTests : IDisposable
 
     private const string AddRow = "tfScrollContent/PassportAddItem(Clone)", Menu = "panelOperMenuParent/panelOperMenu/";
 
-    // Presses the passport's row and holds it until its menu opens.
-    private static void LongPress(GuiPassportListDlg list, string passport)
+    // Presses the passport's row and holds it until its menu opens, then does what is given, still holding.
+    private static void LongPress(GuiPassportListDlg list, string passport, Action whileHeld = null)
     {
         EventTrigger row = list.tfScrollContent.GetComponentsInChildren<GuiPassportListItem>()
             .First(r => r.gameObject.activeInHierarchy && r.txtPassPortName.text == PassportInfoMgr.TransForShow(passport)).GetComponent<EventTrigger>();
         row.OnPointerDown(null);
         Assert.True(TestApp.FramesUntil(() => list.panelOperMenu.gameObject.activeInHierarchy));
+        whileHeld?.Invoke();
         row.OnPointerUp(null);
     }
 
@@ -355,6 +356,14 @@ public class PassportTests : IDisposable
             Passport("gina02", CppMsgPassportInfo.PassportState.NORMAL), Passport("hank03", CppMsgPassportInfo.PassportState.UNVALID));
         GuiPassportListDlg list = ShowList();
         GuiEvents();
+
+        // A press held on opens the menu once: closed while still held, it stays closed.
+        LongPress(list, "gina02", () =>
+        {
+            TestApp.Click(list, Menu + "btnClose");
+            TestApp.Frames(2);
+            Assert.False(list.panelOperMenu.gameObject.activeInHierarchy);
+        });
 
         // An invalid passport's menu offers a rebind, not a switch; a valid one a switch.
         LongPress(list, "hank03");

@@ -107,8 +107,8 @@ namespace AppLogic.MainScene.Passport
                 m_FTimeElapse += Time.deltaTime;
                 if (m_FTimeElapse > m_FLongTouchSpan)
                 {
-                    // Fires every frame while held past the span, reopening the menu repeatedly
-                    // until the pointer is released.
+                    // Fires once per press: the press ends here, so the menu is not reopened.
+                    m_BPointDown = false;
                     GuiPassportListDlg.ShowOperMenu(m_PassportInfo);
                 }
             }
