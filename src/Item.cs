@@ -1627,7 +1627,7 @@ public class Item
         //处理BUFF信息的亮显
         for (int nSecFirstIdx = strInfo.IndexOf("[/0x"), i = 0; nSecFirstIdx != -1 && i < 10; i++)
         {
-            int idx = strInfo.IndexOf("]");
+            int idx = strInfo.IndexOf("]", nSecFirstIdx);
             if (idx != -1)
             {
                 strInfo = strInfo.Remove(nSecFirstIdx, idx - nSecFirstIdx + 1);
@@ -1639,7 +1639,7 @@ public class Item
 
         string strResultInfo = strInfo.Replace("\\n", "\n");
         //删除连续两个以上的空格
-        strResultInfo = System.Text.RegularExpressions.Regex.Replace(strResultInfo, "\\s+", " ").Trim();
+        strResultInfo = System.Text.RegularExpressions.Regex.Replace(strResultInfo, "[^\\S\n]+", " ").Trim();
 
         return strResultInfo;
     }

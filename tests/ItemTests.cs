@@ -168,7 +168,19 @@ public class ItemTests
     {
         LogIn();
         AddItem(521, 111005, 1);
-        AddItem(522, 1000005, 1);
+        // A description with a bracket before its highlight tag, and a line break.
+        DataConfig.ItemType pill = Singleton<GameContents>.Instance.itemConfig.GetItemInfoByTypeId(1000005);
+        string desc = pill.szDesc;
+        pill.szDesc = "[初级]恢复少量生命\\n[/0xff00ff00]可叠加";
+        try
+        {
+            AddItem(522, 1000005, 1);
+            TestApp.Frames();
+        }
+        finally
+        {
+            pill.szDesc = desc;
+        }
         TestApp.Frames();
         BackPackage dlg = ShowBackPackage();
 
@@ -184,10 +196,11 @@ public class ItemTests
         Assert.True(tip.m_Quality.TxtShangpin.gameObject.activeSelf);
         Assert.False(tip.m_Quality.TxtJipin.gameObject.activeSelf);
 
-        // Other items get the item tip.
+        // Other items get the item tip: the tag goes, the line break stays.
         dlg.m_Group.GetComponentsInChildren<WndItemGrid>()[1].OnPointerClick(null);
         TestApp.Click(dlg, "btnTips");
         Assert.True(GuiCommonDlg.Instance.wndItemTip.gameObject.activeSelf);
+        Assert.EndsWith("[初级]恢复少量生命\n可叠加", GuiCommonDlg.Instance.wndItemTip.m_TxtInfo.text);
 
         // A helmet with addition 2 and god addition 1 (250 exp), sorted second: the addition
         // table's god level 1 and addition 2 rows add up, and the god progress runs to
