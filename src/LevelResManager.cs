@@ -988,6 +988,8 @@ public class
                     }
 
                     LogModule.Warn("更新下载文件 {0}，MD5值不一致， 下载的 {1}, 远程配置的 {2}", request.bundleName, filemd5, request.fileMd5);
+                    m_DecompressFaildError = "下载文件失败！" + request.bundleName + " 原因：MD5值不一致";
+                    m_DecompressFaild = true;
                     return true;
                 }
                 else

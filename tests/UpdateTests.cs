@@ -358,6 +358,13 @@ public class UpdateTests
             Assert.Equal(cached, CachedVersion());
             Assert.False(File.Exists(CachePath("AssetBundle/" + missing.bundleName)));
 
+            // A bundle whose bytes differ from its hash, as after a broken transfer, fails the same way.
+            server.Files[BundlePath + missing.bundleName + ".z"] = PackedBundle("Assets/AB/Update/Missing.txt", "x");
+            server.Files[BundlePath + "Android"] = File.ReadAllBytes(CachePath("AssetBundle/Android"));
+            res = Restart(server);
+            Assert.Equal(ResManager.UpdateResult.DownloadFail, res.CurUpdateResult);
+            Assert.Equal(cached, CachedVersion());
+
             // Without its manifest the app can't load assets: start it again at the cached version.
             server.Put(VersionPath, cached[0] + "\t" + cached[1]);
             Assert.Equal(ResManager.UpdateResult.Success, Restart(server).CurUpdateResult);
