@@ -351,7 +351,7 @@ public class
             return null;
         }
         var resultSecond = assetBundle.LoadAsset<T>(WrapAssetPath(path));
-        if (loadType == AssetLoadType.Single)
+        if (loadType == AssetLoadType.Single && !m_DicAssetBundleCache.ContainsKey(bundleName))
         {
             assetBundle.Unload(false);
         }
