@@ -323,6 +323,11 @@ public class GameDataTests
         FromCore(CppMsgId._CppMsg_GameServer_EUDEMONATTRIB, attrib);
         Assert.Equal(25u, pet.GetMonsterLev());
         Assert.Equal(300u, pet.GetMonsterLife());
+        // An item attribute of code 2 is the pet's life.
+        CppMsgItemAttrib life = new CppMsgItemAttrib { idItem = 82001, dwAttributeNum = 1 };
+        life.setItemAttrib.Add(new CppMsgST_ITEMATTRIB { ucAttributeType = 2, dwAttributeData = 120 });
+        FromCore(CppMsgId._CppMsg_GameServer_ITEMATTRIB, life);
+        Assert.Equal(120u, pet.GetMonsterLife());
 
         // A pet storage list fills the storage of the NPC it names; a check-out reply removes it.
         CppMsgEudPackage storage = new CppMsgEudPackage { ucAction = (uint)MsgEudPackage.actionType.MSGEUDPACKAGE_QUERYLIST, ucType = (uint)MsgEudPackage.type.MSGPACKAGE_TYPE_EUDEMON_STORAGE, id = 9 };

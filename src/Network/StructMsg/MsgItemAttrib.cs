@@ -76,6 +76,8 @@ namespace Network.StructMsg
                         case eAttributeType._ITEMATTRIB_WARGHOSTEXP:
                             {
                                 item.SetWarGhostExp(msg.setItemAttrib[i].dwAttributeData);
+                                // Code 2 is also the pet's life.
+                                item.SetMonsterLife(msg.setItemAttrib[i].dwAttributeData);
                             }
                             break;
                         case eAttributeType._ITEMATTRIB_FLAG:
