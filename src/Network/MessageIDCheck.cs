@@ -8,9 +8,9 @@ namespace Network
     {
         static public bool IsStructMsg(Int16 sMessageId)
         {
-            // Ids above 1000 count as struct messages; 1000 and below, including negative ids, do
-            // not.
-            if (sMessageId > 1000)
+            // Ids from 1000 (MsgMinStructType) up count as struct messages; those below, including
+            // negative ids, do not.
+            if (sMessageId >= 1000)
             {
                 return true;
             }
