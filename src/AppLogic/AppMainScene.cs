@@ -224,6 +224,7 @@ namespace AppLogic
             MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.AppReqVeriCodeResult, OnAppReqVeriCodeResult);
             MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.AppLogout, OnAppLogout);
             MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)CppMsgId.SafetyNoticeLogResult, OnSafetyNoticeLogCall);
+            MessageHelper.RemoveListener(MessageName.IntegralChange, OnIntegralChange);
         }
 
         /// <summary>
@@ -245,15 +246,15 @@ namespace AppLogic
                 {
                     dlg.gameObject.SetActive(false);
                     dlg.Leave();
-                    currShowDlgAppCommon = EnumSubDlgAppCommon.MaxIndex;
                 }
+                currShowDlgAppCommon = EnumSubDlgAppCommon.MaxIndex;
                 dlg = GetSubDlg(currShowDlg);
                 if (dlg != null)
                 {
                     dlg.gameObject.SetActive(false);
                     dlg.Leave();
-                    currShowDlg = EnumSubDlg.MaxIndex;
                 }
+                currShowDlg = EnumSubDlg.MaxIndex;
             }
             catch (System.Exception e)
             {
